@@ -27,15 +27,6 @@ namespace PELRIMEX
     public partial class MainForm : DevExpress.XtraEditors.XtraForm
     {
 
-        /// <summary>
-        /// Animation phases of the ad banner, kept in this order: moving in, waiting, moving out.
-        /// </summary>
-        private enum AdState
-        {
-            MovingIn = 0,
-            Waiting = 1,
-            MovingOut = 2
-        }
 
         private async void tim_lanlanex_Tick(object sender, EventArgs e)
         {

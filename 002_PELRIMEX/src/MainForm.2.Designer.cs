@@ -627,7 +627,7 @@ namespace PELRIMEX
             // tim_lanlanex
             // 
             this.tim_lanlanex.Interval = 10000;
-            this.tim_lanlanex.Tick += new System.EventHandler(this.tim_lanlanex_TickAsync);
+            this.tim_lanlanex.Tick += new System.EventHandler(this.tim_lanlanex_Tick);
             // 
             // Adorner_notification
             // 

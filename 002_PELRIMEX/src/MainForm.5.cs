@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using MySql.Data.MySqlClient;
 using DevExpress.XtraBars.Ribbon;
 using Newtonsoft.Json;
-using OLEDB;
 using System.Net.Http;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraScheduler;

@@ -7,8 +7,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraScheduler;
 using Microsoft.Win32;
 using MODEL;
-using MODEL.Control;
-using MODEL.Dashboard;
 using Newtonsoft.Json;
 using System;
 using System.Data;

@@ -7,9 +7,6 @@ using System.Linq;
 using System.Windows.Forms;
 using DAL;
 using MODEL;
-using PELRIMEX.Helper;
-using PELRIMEX.USER_CONTROLS;
-using PELRIMEX.ADDITION_FORM;
 
 namespace PELRIMEX
 {

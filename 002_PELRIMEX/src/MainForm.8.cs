@@ -472,9 +472,6 @@ namespace PELRIMEX
         {
         }
 
-        private async Task DoMyWorkAsync()
-        {
-        }
 
 
         void FinishSyncLogic(Exception ex)
@@ -482,10 +479,6 @@ namespace PELRIMEX
             
         }
 
-        void UpdateProgress(int value, string text)
-        {
-           
-        }
         MATERIAL MapRowToMaterial(DataRow dr)
         {
             // Wraps the code in commas so it matches the ",code," form that material codes use for
@@ -520,142 +513,6 @@ namespace PELRIMEX
             return material;
         }
 
-        /// <summary>
-        /// معالجة التحديث المجمع للأرصدة
-        /// </summary>
-        async Task ProcessBulkBalanceUpdate()
-        {
-            string guids = "";
-
-            int startRow = 0;
-            int percentage = 60;
-
-            DataTable dt = DAL_GENERAL.select(@"select balnce_mata_code,balnce_mata_undo_code from material where balnce_mata_code is not null and balnce_mata_undo_code is not null
-                                            ");
-
-
-
-
-            DataTable balance_result = DAL_GENERAL.select("select product_id,sum(num_unit),sum(total),num_unit2 from result  " +
-                    "group by product_id,num_unit2");
-
-
-
-            int chunkSize = 1000;
-
-            // Uses <= so that one more chunk runs when the row count is an exact multiple of 1000.
-            // An empty result still makes one pass.
-            while (startRow <= balance_result.Rows.Count)
-            {
-                value.Text = percentage.ToString() + "%";
-                pro_status.Value = percentage;
-                percentage += 5;
-                // Example: with 2500 result rows, the steps report 2500, 1500 and 500 remaining,
-                // and the percentage reaches 60, 65 and 70.
-                bw.ReportProgress(1, "متبقي" + (balance_result.Rows.Count - startRow).ToString() + " سجل تحديث رصدة");
-
-
-                string bl = "";
-               // Each loop overwrites bl, so only the balnce_mata_code of the last row in the
-               // chunk is kept. It is then added as a raw SQL condition in str2.
-               for (int i = 0; i < chunkSize; i++)
-                {
-                    if ((startRow + i) < balance_result.Rows.Count)
-                    {
-                        bl = dt.Rows[startRow + i]["balnce_mata_code"].ToString();
-                    }
-                    else
-                    {
-                        break;
-                    }
-                }
-
-
-                DataTable dx;
-                // bal_order is taken from the first dt_user_settings row and applied as the
-                // mat_order filter in every query below.
-                dx = DAL_GENERAL.select("select bal_order from dt_user_settings");
-
-                string str2 = "(mat_id, COALESCE((select mat_order from dt_balance where dt_balance.mat_id=material.mat_id  and mat_order=" + int.Parse(dx.Rows[0][0].ToString()) + @" and (blns_code=balnce_mata_code)), 0)  - COALESCE((select mat_order from dt_balance where dt_balance.mat_id=material.mat_id  and mat_order=" + int.Parse(dx.Rows[0][0].ToString()) + @" and (blns_code=balnce_mata_undo_code)), 0)) from material where balnce_mata_code is not null and balnce_mata_undo_code is not null " + (bl.Length > 0 ? (" and " + bl) : "");
-                string str3 = @"update result r set balance=(select mat_order_balance2 from xxx where mat_id=r.product_id and mat_order=" + int.Parse(dx.Rows[0][0].ToString()) + @" and bal_unite_num=r.num_unit2)  where r.balance is null and 
-                    not exists(select 1 from xxx p where  p.mat_id=r.product_id and p.bal_unite_num<>r.num_unit2 and p.mat_order=" + int.Parse(dx.Rows[0][0].ToString()) + @");";
-                str3 += @"update result r set balance_unit2=(select mat_order_balance from xxx where mat_id=r.product_id and mat_order=" + int.Parse(dx.Rows[0][0].ToString()) + @" 
-                    and bal_unite_num=r.num_unit)  where r.balance_unit2 is null;";
-
-                string str4 = @"SELECT id as dt_id,
-EXISTS(SELECT 1 FROM xxx p WHERE p.mat_id = result.product_id) 
-
-AND NOT EXISTS (SELECT 1 FROM xxx p WHERE p.mat_id = result.product_id AND p.bal_unite_num = result.num_unit2 and p.mat_order="
-+ int.Parse(dx.Rows[0][0].ToString()) + @") AS isOk
-FROM result
-WHERE balance IS NULL or balance_unit2 is null";
-                // guids is never assigned in this method, so this block runs on every chunk.
-                if (guids.Length == 0)
-                {
-                    DAL_GENERAL.one_op("UPDATE result SET total = num_of_stand                 *amount            *length            *wave_length             *quantity_of_wave_length");
-                    DAL_GENERAL.one_op(@"UPDATE material
-            SET balance = 0, balance_unit2 = 0");
-                    DAL_GENERAL.one_op("update material set balance=0,balance_unit2=0");
-
-                    // Adds each material's balance to its descendants. Child codes start with the
-                    // parent code followed by a comma, which is why codes are wrapped in commas.
-                    DAL_GENERAL.one_op("WITH RECURSIVE ancestors AS ( SELECT 	mat.mat_id, 	mat.mat_code,	mat.mat_balance, mat.mat_balance2 FROM material AS mat " +
-                    "UNION ALL SELECT t.mat_id,t.mat_code, a.mat_balance,a.mat_balance2 FROM material AS t JOIN ancestors AS a ON t.mat_code = a.mat_code WHERE t.mat_code LIKE CONCAT(a.mat_code, ',%') " +
-                    ") " +
-                    "UPDATE material m JOIN ( SELECT mat.mat_id, mat.mat_code, SUM(a.mat_balance) AS total_balance, " +
-                    "SUM(a.mat_balance2) AS total_balance2 FROM material AS mat JOIN ancestors AS a ON MATCH(mat.mat_code) AGAINST(a.mat_code IN BOOLEAN MODE) GROUP BY mat.mat_id) AS x ON m.mat_id = x.mat_id " +
-                    "SET " +
-                    "m.balance = x.total_balance, " +
-                    "m.balance_unit2 = x.total_balance2");
-
-                    
-                    // With reset_balance_source set to 1, the unit-two balance is matched on each
-                    // material's own mat_unit2_num. Otherwise unit number 1 is always used.
-                    if (DAL_GENERAL.current_settings.reset_balance_source == 1)
-                    {
-
-                        DAL_GENERAL.one_op("update material set balance=COALESCE((select mat_order_balance2 from xxx where mat_id=material.mat_id  and mat_order=" + int.Parse(dx.Rows[0][0].ToString()) + @" and bal_unite_num=mat_unit2_num), 0), 
-                        balance_unit2=COALESCE((select mat_order_balance from xxx where mat_id=material.mat_id  and mat_order=" + int.Parse(dx.Rows[0][0].ToString()) + "), 0) WHERE EXISTS (SELECT 1 FROM xxx where mat_id=material.mat_id  and mat_order=" + int.Parse(dx.Rows[0][0].ToString()) + ");");
-
-
-                        DAL_GENERAL.one_op(str2);
-                        DAL_GENERAL.one_op(str3);
-
-                        DataTable dtUnit2Change = DAL_GENERAL.select(str4);
-                        foreach (DataRow r in dtUnit2Change.Rows)
-                        {
-                            // Only rows that have balance data but no entry for their second unit
-                            // are fixed one by one. All other rows are skipped.
-                            if (bool.Parse(r["isOk"].ToString()) == false) continue;
-                            DAL_GENERAL.one_op(@"update result r set balance=(select mat_order_balance2 from dt_balance where dt_balance.mat_id=r.product_id and dt_balance.mat_order=" + int.Parse(dx.Rows[0][0].ToString()) + @" and
-                                    dt_balance.bal_unite_num=r.num_unit2) where balance is null and balance_unit2 is null and r.id=" + r["dt_id"]);
-                            DAL_GENERAL.one_op(@"update result r set balance_unit2=(select mat_order_balance from dt_balance where dt_balance.mat_id=r.product_id and dt_balance.mat_order=" + int.Parse(dx.Rows[0][0].ToString()) + @" and
-                                    dt_balance.bal_unite_num=r.num_unit ) where balance_unit2 is null and r.id=" + r["dt_id"]);
-                        }
-                    }
-                    else
-                    {
-                        DAL_GENERAL.one_op("update material set balance=COALESCE((select mat_order_balance2 from xxx where mat_id=material.mat_id  and mat_order=" + int.Parse(dx.Rows[0][0].ToString()) + @" and bal_unite_num=1), 0), 
-                      balance_unit2=COALESCE((select mat_order_balance from xxx where mat_id=material.mat_id  and mat_order=" + int.Parse(dx.Rows[0][0].ToString()) + "), 0) WHERE EXISTS (SELECT 1 FROM xxx where mat_id=material.mat_id  and mat_order=" + int.Parse(dx.Rows[0][0].ToString()) + ");");
-
-                        DAL_GENERAL.one_op(str2);
-                        DAL_GENERAL.one_op(str3);
-                        DataTable dtUnit2Change = DAL_GENERAL.select(str4);
-                        foreach (DataRow r in dtUnit2Change.Rows)
-                        {
-                            if (bool.Parse(r["isOk"].ToString()) == false) continue;
-                            DAL_GENERAL.one_op(@"update result r set balance=(select mat_order_balance2 from dt_balance where dt_balance.mat_id=r.product_id and dt_balance.mat_order=" + int.Parse(dx.Rows[0][0].ToString()) + @" and
-                                    dt_balance.bal_unite_num=1 ) where balance is null and balance_unit2 is null and r.id=" + r["dt_id"]);
-                            DAL_GENERAL.one_op(@"update result r set balance_unit2=(select mat_order_balance from dt_balance where dt_balance.mat_id=r.product_id and dt_balance.mat_order=" + int.Parse(dx.Rows[0][0].ToString()) + @" and
-                                    dt_balance.bal_unite_num=1 ) where balance_unit2 is null and r.id=" + r["dt_id"]);
-                        }
-                    }
-
-                }
-                startRow += chunkSize;
-            }
-
-        }
 
         private void btn_work_ItemClick(object sender, EventArgs e)
         {

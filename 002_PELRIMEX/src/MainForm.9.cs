@@ -30,8 +30,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
-using PELRIMEX.agent;
-using PELRIMEX.ecr;
 
 
 namespace PELRIMEX
@@ -79,7 +77,7 @@ namespace PELRIMEX
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private async void bw_mobile_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        private async void bw_backup_email_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             string message = "";
             string destFile = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);

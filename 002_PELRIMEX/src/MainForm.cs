@@ -1,6 +1,3 @@
-using DAL.Model.DTO;
-using DAL.Repositories;
-using DAL.Services;
 using DevExpress.LookAndFeel;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Navigation;

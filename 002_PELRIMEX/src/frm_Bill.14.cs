@@ -421,7 +421,6 @@ namespace PELRIMEX
 
         }
 
-        private bool isUndoRedoOperation = false;
 
         private void SaveState()
         {

@@ -6,7 +6,6 @@ using System.Data;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Columns;
-using PELRIMEX.BLL;
 using DevExpress.XtraGrid;
 using Guna.UI2.WinForms;
 namespace PELRIMEX

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using DevExpress.Utils;
-using PELRIMEX.Reports;
 
 namespace PELRIMEX
 {

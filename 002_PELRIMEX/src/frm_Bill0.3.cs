@@ -1,6 +1,5 @@
 using DAL;
 using MODEL;
-using PELRIMEX.Libraries_Classes;
 using System;
 using System.Data;
 using System.Drawing;

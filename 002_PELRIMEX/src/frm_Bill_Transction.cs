@@ -11,7 +11,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraBars;
-using PELRIMEX.Master;
 using MODEL;
 using DAL;
 

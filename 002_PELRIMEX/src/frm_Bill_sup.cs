@@ -1,6 +1,4 @@
 using BarcodeLib;
-using BL;
-using BL.CustomControl;
 using DAL;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;

@@ -5,12 +5,12 @@ using System.Windows.Forms;
 
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using ttt = PELRIMEX.MODEL.Parm;
-using dd = PELRIMEX.DAL.DAL_SETTING;
-using tt = PELRIMEX.DAL.DAL_GENERAL;
-using log = PELRIMEX.DAL.DAL_LOGS;
-using PELRIMEX.DAL;
-using PELRIMEX.MODEL;
+using ttt = MODEL.Parm;
+using dd = DAL.DAL_SETTING;
+using tt = DAL.DAL_GENERAL;
+using log = DAL.DAL_LOGS;
+using DAL;
+using MODEL;
 namespace PELRIMEX
 {
     public partial class frm_Cond_Recycle : DevExpress.XtraEditors.XtraForm

@@ -4,7 +4,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Skins;
-using PELRIMEX.SellsOrder;
 using DevExpress.UserSkins;
 using DevExpress.LookAndFeel;
 using MODEL;

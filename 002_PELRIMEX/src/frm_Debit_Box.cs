@@ -13,7 +13,6 @@ using DevExpress.XtraGrid.Editors;
 using DAL;
 using DAL;
 using MODEL;
-using MODEL.Properties;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraGrid.Columns;
 using System.Security.Cryptography;
@@ -32,7 +31,6 @@ using System.Net.Http;
 using DevExpress.XtraBars;
 using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Helpers;
-using static PELRIMEX.frm_internet;
 
 namespace PELRIMEX
 {

@@ -931,7 +931,7 @@ namespace PELRIMEX
 
         private System.Data.DataTable dt_ids = new System.Data.DataTable();
         private System.Windows.Forms.BindingSource bs = new System.Windows.Forms.BindingSource();
-        DAL.MODEL.TRIP browse_trip = new DAL.MODEL.TRIP();
+        MODEL.TRIP browse_trip = new MODEL.TRIP();
         private System.Data.DataTable dt_accounts;
         private System.Data.DataTable dt_cur = new System.Data.DataTable();
         private System.Data.DataTable dt = new System.Data.DataTable();

@@ -220,9 +220,9 @@ namespace PELRIMEX
             }
             return true;
         }
-        private DAL.MODEL.TRIP Build_Debit()
+        private MODEL.TRIP Build_Debit()
         {
-            DAL.MODEL.TRIP return_value = new DAL.MODEL.TRIP();
+            MODEL.TRIP return_value = new MODEL.TRIP();
             return_value.TRP_ID = browse_trip.TRP_ID;
             return_value.CUR_ID = (int)cbo_currency.SelectedValue;
             return_value.CUR_PRICE = decimal.Parse(txt_cur_price.Text);
@@ -324,7 +324,7 @@ namespace PELRIMEX
 
             if (!Check_Input()) return;
 
-            DAL.MODEL.TRIP m = Build_Debit();
+            MODEL.TRIP m = Build_Debit();
 
             if (browse_trip.TRP_ID == -1)
             {

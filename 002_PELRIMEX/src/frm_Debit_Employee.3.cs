@@ -1,4 +1,3 @@
-using Accounting;
 using DAL;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Views;

@@ -14,12 +14,8 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using MODEL;
-using MyControl;
 using MySql.Data.MySqlClient;
-using PELRIMEX.JSON;
 using Owf.Controls;
-using RepportSystem;
-using VIEW;
 
 namespace PELRIMEX
 {

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Columns;
-using DALProject.objects;
 using DgvFilterPopup;
 using DevExpress.XtraGrid.Views.Base;
 using System.Security.Cryptography;

@@ -5,46 +5,11 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using PELRIMEX.ClassFolder;
-using PELRIMEX.MODEL;
-using PELRIMEX.UserControls;
 
 namespace PELRIMEX
 {
     public partial class frm_Debit_Voucher : DevExpress.XtraEditors.XtraForm
     {
-        #region variables
-        private TextBox txt_bil_no;
-        private TextBox txt_search;
-        private Panel pnl_material;
-        
-        #endregion
-        #region grid
-        private DevExpress.XtraGrid.GridControl grd_details;
-        private DevExpress.XtraGrid.Views.Grid.GridView dgv_details;
-        private DevExpress.XtraGrid.Columns.GridColumn det_loaner;
-        private DevExpress.XtraGrid.Columns.GridColumn det_acc;
-        private DevExpress.XtraGrid.Columns.GridColumn det_acc_id;
-        #endregion
-        private Timer timer1;
-        private usc_toolbar usc_toolbar1;
-        private TextBox txt_cur_price;
-        private DevExpress.XtraGrid.Columns.GridColumn cur_name;
-        private DevExpress.XtraGrid.Columns.GridColumn cur_price;
-        internal DevExpress.XtraEditors.GridLookUpEdit cbo_currency;
-        #region undo and redo
-        private Stack<(DataTable dt, int rowHandle, string colName)> undoStack;
-        private Stack<(DataTable dt, int rowHandle, string colName)> redoStack;
-        private bool isUndoRedoOperation = false;
-        #endregion
-        DataTable dt_ids;
-        BindingSource bs = new BindingSource();
-        Debit browse_debit = null;
-        bool set_value = false;
-        /// <summary>
-        /// Set whenever the user edits the voucher.
-        /// </summary>
-        bool HAS_CHANGES;
 
         private void dgv_details_CustomDrawRowIndicator(object sender, DevExpress.XtraGrid.Views.Grid.RowIndicatorCustomDrawEventArgs e)
         {

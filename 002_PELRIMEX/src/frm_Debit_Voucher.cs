@@ -150,7 +150,6 @@ namespace PELRIMEX
         DataTable dt_saleman = new DataTable();
       
         bool HAS_CHANGES = false;
-        private System.ComponentModel.IContainer components = null;
         #endregion
         public frm_Debit_Voucher(int deb_id, MODEL.SETTING_FORM set)
         {

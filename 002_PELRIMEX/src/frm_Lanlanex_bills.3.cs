@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using PELRIMEX.Master.Item;
 using DAL;
 using PdfSharp;
 using DevExpress.Utils;
@@ -13,13 +12,9 @@ using static iTextSharp.text.pdf.PdfDictionary;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using PELRIMEX.HELP.LANG;
 using System.Text.Json;
 using FastReport;
 using FastReport.Barcode;
-using SHARED;
-using PELRIMEX.WAREHOUSE;
-using static SHARED.ENFN_GET_MAIN;
 using FastReport.Utils;
 
 namespace PELRIMEX

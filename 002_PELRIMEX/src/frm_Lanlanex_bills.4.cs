@@ -16,11 +16,9 @@ using DevExpress.Utils.Frames;
 using DevExpress.XtraBars.Navigation;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
-using PELRIMEX.Browse;
 using System.Printing;
 using System.Drawing.Imaging;
 using DevExpress.Utils;
-using static PELRIMEX.Sales_invoice;
 
 namespace PELRIMEX
 {

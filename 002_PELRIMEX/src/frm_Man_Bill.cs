@@ -11,10 +11,9 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors.Repository;
-using MyControlSystem;
 using MODEL;
 using System.Linq.Expressions;
-using PELRIMEX.DAL;
+using DAL;
 using DevExpress.XtraBars.Docking;
 
 namespace PELRIMEX

@@ -22,7 +22,6 @@ using System.ComponentModel;
 using System.Data.Common;
 using System.Drawing;
 using System.Windows.Forms;
-using PELRIMEX.Models.ItemModel;
 
 
 

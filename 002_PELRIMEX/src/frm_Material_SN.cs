@@ -5,7 +5,6 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using static PELRIMEX.frm_basic_data;
 
 namespace PELRIMEX
 {

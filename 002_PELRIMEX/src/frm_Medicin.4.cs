@@ -5,7 +5,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.Net.Http;
 using System.Text.Json;
-using AI;
 using System.Net.Http.Headers;
 using System.IO;
 using PELRIMEX;

@@ -1103,16 +1103,6 @@ namespace PELRIMEX
                 throw new ArgumentException("Invalid image path", nameof(name));
             return full;
         }
-        private async Task LoadWebPAsync(string url, PictureEdit picBox)
-        {
-         
-            Image image = await Task.Run(() =>
-            {
-
-                return Pdf.LoadWebpFromUrl(url);
-            });
-            pic_image.Image = image;
-        }
 
         /// <summary>
         /// Saves the card, inserting a new material when mat_id is -1 and updating otherwise. It
@@ -1508,7 +1498,7 @@ namespace PELRIMEX
                     }
 
 
-                    if (DAL_MATERIAL.Material_Update(mat))
+                    if (DAL_MATERIAL.Material_Update(mat) == true)
                     {
                         try
                         {

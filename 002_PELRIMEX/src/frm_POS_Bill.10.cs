@@ -11,7 +11,6 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraNavBar;
-using static PELRIMEX.DAL_POS;
 using static DAL.DAL_GENERAL;
 using static DevExpress.Utils.Drawing.Helpers.NativeMethods;
 using static DevExpress.XtraPrinting.Export.Pdf.PdfImageCache;
@@ -21,11 +20,8 @@ using DevExpress.XtraPrinting;
 using Islam;
 using System.Windows;
 using DevExpress.Utils.Menu;
-using System.Windows.Media.Media3D;
 using Microsoft.Web.WebView2.WinForms;
-using System.Web.UI.Design.WebControls;
 using System.Net.Http.Headers;
-using System.Web.UI.Design;
 
 
 

@@ -28,8 +28,6 @@ using System.IO;
 using System.Linq;
 using System.Net.Http;
 using System.Windows.Forms;
-using PELRIMEX.Model;
-using PELRIMEX.REPORT;
 
 namespace PELRIMEX
 {

@@ -14,7 +14,6 @@ using System.Security.Policy;
 using System.Security.Principal;
 using System.Windows.Forms;
 using PELRIMEX.Properties;
-using static PELRIMEX.frm_search;
 
 namespace PELRIMEX
 {

@@ -14,16 +14,9 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Net.Http;
 using System.Windows.Forms;
-using PELRIMEX.Data_Set;
-using PELRIMEX.HW;
-using PELRIMEX.HW.W_I_A;
 using PELRIMEX.Properties;
-using PELRIMEX.Reports;
-using PELRIMEX.Reports2;
-using PELRIMEX.Reports2.rep_Purchases_Bills_after;
 using TreeEx;
 using DevExpress.XtraBars.Docking;
-using DAL.dsSalesTableAdapters;
 
 namespace PELRIMEX
 {

@@ -8,7 +8,6 @@ using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraBars;
 using DAL;
 using MODEL;
-using AC;
 
 namespace PELRIMEX
 {

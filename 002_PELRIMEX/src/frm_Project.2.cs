@@ -13,7 +13,6 @@ using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using MODEL;
-using Training.Models;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.TreeView;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors.Mask;

@@ -8,12 +8,11 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using MySql.Data.MySqlClient;
 
-using static PELRIMEX.DAL.DAL_DT;
-using static PELRIMEX.DAL.DAL_SETTING;
-using static PELRIMEX.DAL.DAL_ACCOUNT;
-using static PELRIMEX.DAL.DAL_GENERAL;
-using static PELRIMEX.DAL.DAL_Debit;
-using static PELRIMEX.DAL.DAL_Bill;
+using static DAL.DAL_DT;
+using static DAL.DAL_SETTING;
+using static DAL.DAL_ACCOUNT;
+using static DAL.DAL_GENERAL;
+using static DAL.DAL_Debit;
 
 
 namespace PELRIMEX

@@ -8,7 +8,6 @@ using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using PELRIMEX.Services;
 
 namespace PELRIMEX
 {

@@ -9,7 +9,6 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using PELRIMEX.frm_Bill_Pos;
 
 using DAL;
 using MODEL;

@@ -3,7 +3,6 @@ using DevExpress.Utils;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraNavBar;
-using MyFactory;
 using System;
 using System.Data;
 using System.Runtime.Remoting.Lifetime;

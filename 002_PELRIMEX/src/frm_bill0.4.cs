@@ -8,7 +8,6 @@ using DevExpress.Utils;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using System.ServiceProcess;
 using MySqlX.XDevAPI.Relational;
-using PELRIMEX.user_controls;
 
 namespace PELRIMEX
 {

@@ -12,7 +12,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using FastReport;
 using MODEL;
-using PELRIMEX.FReport;
 using TreeEx;
 
 namespace PELRIMEX

@@ -15,48 +15,13 @@ using Microsoft.Web.WebView2.Core;
 using Microsoft.Web.WebView2.WinForms;
 using System.Net.Http;
 using Newtonsoft.Json;
-using static MODEL.JsonClasses;
 namespace PELRIMEX
 {
     public partial class frm_offer : DevExpress.XtraEditors.XtraForm
     {
         #region Controls
-        private System.Windows.Forms.TextBox txt_search;
-        private System.Windows.Forms.Panel pnl_material;
-        private System.Windows.Forms.ComboBox cbo_store;
-        private System.Windows.Forms.ComboBox cbo_show;
-        private System.Windows.Forms.ComboBox cbo_price_type;
-        private System.Windows.Forms.TextBox txt_cur_price;
-        private System.Windows.Forms.TextBox txt_bill_payment1;
-        private System.Windows.Forms.TextBox lbl_bill_ammount;
-        private System.Windows.Forms.Label lbl_serial;
-        private DevExpress.XtraGrid.GridControl grd_details;
-        private DevExpress.XtraGrid.Views.Grid.GridView dgv_details;
-        private DevExpress.XtraGrid.Columns.GridColumn mat_name;
-        private DevExpress.XtraGrid.Columns.GridColumn det_quntity;
-        private DevExpress.XtraGrid.Columns.GridColumn det_bouns;
-        private DevExpress.XtraGrid.Columns.GridColumn det_single_price;
-        private DevExpress.XtraGrid.Columns.GridColumn det_discount;
-        private DevExpress.XtraGrid.Columns.GridColumn det_extra;
-        private DevExpress.XtraGrid.Columns.GridColumn det_net;
-        private DevExpress.XtraGrid.Columns.GridColumn det_price;
-        private DevExpress.XtraGrid.Columns.GridColumn det_serial;
-        private DevExpress.XtraGrid.Columns.GridColumn det_cost;
-        private DevExpress.XtraGrid.Columns.GridColumn mat_id;
-        private DevExpress.XtraGrid.Columns.GridColumn mat_balance;
-        private DevExpress.XtraGrid.Columns.GridColumn str_id;
-        private System.Windows.Forms.ToolStripMenuItem men_sortZA;
-        private System.Windows.Forms.ToolStripMenuItem men_sortAZ;
-        private usc_toolbar usc_toolbar1;
-        private System.Windows.Forms.Label lbl_show;
-        internal DevExpress.XtraEditors.GridLookUpEdit cbo_currency;
-        private DevExpress.XtraGrid.Columns.GridColumn colimg;
-        private GridLookUpEdit cbo_account;
         #endregion
         #region Events
-        private bool Add_Items = false;
-        DataTable dt_offer;
-        public SETTING_FORM setting_form = new SETTING_FORM();
         private void dgv_details_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
         {
             lbl_show.Text = "";

@@ -16,56 +16,6 @@ namespace PELRIMEX
 {
     public partial class frm_offer : DevExpress.XtraEditors.XtraForm
     {
-        private DevExpress.XtraEditors.Repository.RepositoryItemComboBox Repository_Poi;
-        private TextBox txt_search;
-        private Panel pnl_material;
-        private Guna.UI2.WinForms.Guna2TextBox txt_bil_no;
-        private ComboBox cbo_store;
-        private TextBox txt_cur_price;
-        private ComboBox cbo_pay_type;
-        private TextBox lbl_bill_net;
-        private TextBox txt_remain;
-        private TextBox txt_bill_payment1;
-        private TextBox txt_consuming;
-        private TextBox txt_discount_ammount;
-        private TextBox lbl_bill_ammount;
-        private Label lbl_discount_percent;
-        private Label lbl_consuming_perc;
-        private DevExpress.XtraGrid.Views.Grid.GridView dgv_details;
-        private DevExpress.XtraGrid.Columns.GridColumn mat_name;
-        private DevExpress.XtraGrid.Columns.GridColumn det_quntity;
-        private DevExpress.XtraGrid.Columns.GridColumn det_bouns;
-        private DevExpress.XtraGrid.Columns.GridColumn det_discount;
-        private DevExpress.XtraGrid.Columns.GridColumn det_price;
-        private DevExpress.XtraGrid.Columns.GridColumn det_cost;
-        private DevExpress.XtraGrid.Columns.GridColumn mat_id;
-        private DevExpress.XtraGrid.Columns.GridColumn str_id;
-        private DevExpress.XtraGrid.Columns.GridColumn poi_name;
-        private Timer timer1;
-        private usc_toolbar usc_toolbar1;
-        private usc_saleman txt_saleman;
-        public DevExpress.XtraEditors.PanelControl pnl_search;
-        private TextBox textBox1;
-        private TextBox txt_note;
-        private usc_center usc_center1;
-        private Label lbl_sum;
-        private TextBox txt_comission;
-        internal DevExpress.XtraEditors.GridLookUpEdit cbo_currency;
-        private TextBox txt_payment2;
-        private DevExpress.XtraGrid.Columns.GridColumn cnt_id;
-        private DevExpress.XtraEditors.Repository.RepositoryItemGridLookUpEdit repository_centers;
-        private DevExpress.XtraEditors.Repository.RepositoryItemGridLookUpEdit repositoryItem_str_id;
-        private DevExpress.XtraEditors.GridLookUpEdit cbo_account_cach;
-        private DevExpress.XtraEditors.GridLookUpEdit cbo_account;
-        private DataTable dt_store;
-        private DataTable dt_center;
-        private int current_row_search = -1;
-        private BILL browse_bill;
-        private DataTable dt_ids;
-        private BindingSource bs;
-        private DataTable dt_offer;
-        public SETTING_FORM setting_form;
-        private bool HAS_CHANGES;
 
         /// <summary>
         /// Timer1 event handler for form initialization

@@ -20,8 +20,6 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
 using Newtonsoft.Json.Linq;
-using PELRIMEX.Helpers;
-using PELRIMEX.MyController;
 using static System.Net.Mime.MediaTypeNames;
 using Font = System.Drawing.Font;
 using Timer = System.Windows.Forms.Timer;

@@ -18,7 +18,6 @@ using FastReport;
 using System.Text.RegularExpressions;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Menu;
-using static MODEL.BarCode;
 using static DAL.DAL_GENERAL;
 
 namespace PELRIMEX

@@ -173,6 +173,111 @@ namespace DAL
             return results;
         }
 
+        /// <summary>
+        /// Each sale bill's lines (bill_sales: material and quantity), read once for the costing
+        /// methods below.
+        /// </summary>
+        static List<PurchaseItem> SaleLines(Dictionary<int, BillProfitResult> billsDict)
+        {
+            List<PurchaseItem> lines = new List<PurchaseItem>();
+            if (billsDict.Count == 0) return lines;
+            DataTable dt = DAL_GENERAL.select("SELECT bil_id, mat_id, IFNULL(det_quantity, 0) AS det_quantity FROM bill_sales WHERE bil_id IN (" + string.Join(",", billsDict.Keys) + ")");
+            foreach (DataRow dr in dt.Rows)
+            {
+                int bilId = Convert.ToInt32(dr["bil_id"]);
+                lines.Add(new PurchaseItem
+                {
+                    BillId = bilId,
+                    BillDate = billsDict[bilId].bil_date,
+                    MatId = Convert.ToInt32(dr["mat_id"]),
+                    Qty = Math.Abs(Convert.ToDecimal(dr["det_quantity"]))
+                });
+            }
+            // Sales are costed in date order, so earlier sales take the earlier stock.
+            return lines.OrderBy(x => x.BillDate).ThenBy(x => x.BillId).ToList();
+        }
+
+        /// <summary>Cost of each sold unit = the average cost of the material's purchases up to the sale date.</summary>
+        static void ExecuteMovingAverage(List<PurchaseItem> purchases, DataTable billsTbl, Dictionary<int, BillProfitResult> billsDict)
+        {
+            foreach (PurchaseItem line in SaleLines(billsDict))
+            {
+                var bought = purchases.Where(x => x.MatId == line.MatId && x.BillDate <= line.BillDate).ToList();
+                decimal qty = bought.Sum(x => x.Qty);
+                decimal avg = qty == 0 ? 0 : bought.Sum(x => x.Qty * x.UnitCost) / qty;
+                billsDict[line.BillId].TotalCost += line.Qty * avg;
+            }
+        }
+
+        /// <summary>Cost of each sold unit = the material's last purchase cost up to the sale date.</summary>
+        static void ExecuteLastPurchase(List<PurchaseItem> purchases, DataTable billsTbl, Dictionary<int, BillProfitResult> billsDict)
+        {
+            foreach (PurchaseItem line in SaleLines(billsDict))
+            {
+                PurchaseItem last = purchases.Where(x => x.MatId == line.MatId && x.BillDate <= line.BillDate).LastOrDefault();
+                billsDict[line.BillId].TotalCost += line.Qty * (last == null ? 0 : last.UnitCost);
+            }
+        }
+
+        /// <summary>
+        /// First in, first out: each material's purchases become lots in date order, and each sale,
+        /// in date order, takes its quantity from the oldest lots bought by its date. A quantity no
+        /// lot covers is costed at the last lot's cost.
+        /// </summary>
+        static void ExecuteFIFO(List<PurchaseItem> purchases, DataTable billsTbl, Dictionary<int, BillProfitResult> billsDict)
+        {
+            var lots = new Dictionary<int, Queue<StockLot>>();
+            var lastCost = new Dictionary<int, decimal>();
+            int next = 0;
+            foreach (PurchaseItem line in SaleLines(billsDict))
+            {
+                // Purchases are already sorted by date; the ones up to this sale join the lots.
+                while (next < purchases.Count && purchases[next].BillDate <= line.BillDate)
+                {
+                    PurchaseItem p = purchases[next++];
+                    if (!lots.ContainsKey(p.MatId)) lots[p.MatId] = new Queue<StockLot>();
+                    lots[p.MatId].Enqueue(new StockLot { RemainingQty = p.Qty, UnitCost = p.UnitCost });
+                    lastCost[p.MatId] = p.UnitCost;
+                }
+                decimal need = line.Qty, cost = 0;
+                Queue<StockLot> queue = lots.ContainsKey(line.MatId) ? lots[line.MatId] : new Queue<StockLot>();
+                while (need > 0 && queue.Count > 0)
+                {
+                    StockLot lot = queue.Peek();
+                    decimal take = Math.Min(need, lot.RemainingQty);
+                    cost += take * lot.UnitCost;
+                    need -= take;
+                    lot.RemainingQty -= take;
+                    if (lot.RemainingQty <= 0) queue.Dequeue();
+                }
+                if (need > 0) cost += need * (lastCost.ContainsKey(line.MatId) ? lastCost[line.MatId] : 0);
+                billsDict[line.BillId].TotalCost += cost;
+            }
+        }
+
+        /// <summary>
+        /// Shares each bill's profit among the partners by their percentages (bills up to end_date),
+        /// and keeps in RemainingProfit the running total of what is left after the shares.
+        /// </summary>
+        public static void CalculatePartnerProfits(List<BillProfitResult> bills, List<PartnerInfo> partners, DateTime end_date)
+        {
+            decimal remaining = 0;
+            foreach (BillProfitResult bill in bills.OrderBy(x => x.bil_date).ThenBy(x => x.bil_id))
+            {
+                decimal shared = 0;
+                bill.PartnerProfits.Clear();
+                if (bill.bil_date.Date <= end_date.Date)
+                    foreach (PartnerInfo partner in partners)
+                    {
+                        decimal share = Math.Round(bill.NetProfit * partner.TargetPercent / 100, 2);
+                        bill.PartnerProfits[partner.AccName] = (bill.PartnerProfits.ContainsKey(partner.AccName) ? bill.PartnerProfits[partner.AccName] : 0) + share;
+                        shared += share;
+                    }
+                remaining += bill.NetProfit - shared;
+                bill.RemainingProfit = remaining;
+            }
+        }
+
         // يسمح فقط بالأرقام والفواصل في قوائم المعرفات قبل إدراجها في الاستعلام
         static string SafeIdList(string ids)
         {
@@ -222,12 +327,12 @@ namespace DAL
 
             // --- الأرقام المالية العامة ---
             dt.Columns.Add("bil_net", typeof(decimal));        // الصافي
-            dt.Columns.Add("bil_cost", typeof(decimal));       // تكلفة البضاعة المباعة الكلية
+            dt.Columns.Add("TotalCost", typeof(decimal));       // تكلفة البضاعة المباعة الكلية
             dt.Columns.Add("bil_discount", typeof(decimal));   // إجمالي الخصومات
             dt.Columns.Add("bil_total", typeof(decimal));      // صافي الفاتورة
             dt.Columns.Add("bil_addition", typeof(decimal));   // الإضافات
-            dt.Columns.Add("bil_profit", typeof(decimal));     // صافي الربح الكلي
-            dt.Columns.Add("bil_margin", typeof(decimal));     // نسبة الربح %
+            dt.Columns.Add("NetProfit", typeof(decimal));     // صافي الربح الكلي
+            dt.Columns.Add("ProfitMargin", typeof(decimal));     // نسبة الربح %
 
             // --- أعمدة الشركاء ديناميك ---
             List<string> partnerColNames = new List<string>();
@@ -244,7 +349,7 @@ namespace DAL
             }
 
             // --- الرصيد المتراكم ---
-            dt.Columns.Add("Cumulative_Profit", typeof(decimal));
+            dt.Columns.Add("الباقي", typeof(decimal));
 
             // --- ملء البيانات ---
             foreach (var item in results)
@@ -255,9 +360,9 @@ namespace DAL
                 row["bil_date"] = item.bil_date;
                 row["acc_name"] = item.acc_name;
                 row["bil_net"] = item.bil_net;
-                row["bil_cost"] = item.TotalCost;
-                row["bil_profit"] = item.NetProfit;
-                row["bil_margin"] = item.ProfitMargin;
+                row["TotalCost"] = item.TotalCost;
+                row["NetProfit"] = item.NetProfit;
+                row["ProfitMargin"] = item.ProfitMargin;
                 row["bil_discount"] = item.bil_discount;
                 row["bil_addition"] = item.bil_extra;
                 row["bil_total"] = item.bil_total;
@@ -272,8 +377,8 @@ namespace DAL
                     row[colName] = item.PartnerProfits.ContainsKey(q) ? item.PartnerProfits[q] : 0m;
                 }
 
-                // Cumulative_Profit is filled from RemainingProfit.
-                row["Cumulative_Profit"] = item.RemainingProfit;
+                // الباقي is filled from RemainingProfit.
+                row["الباقي"] = item.RemainingProfit;
 
                 dt.Rows.Add(row);
             }

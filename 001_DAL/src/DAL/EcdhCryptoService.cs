@@ -14,6 +14,7 @@ using System.Security.Cryptography;
 using System.Text;
 using Org.BouncyCastle.Asn1.X9;
 using A;
+using ECPoint = Org.BouncyCastle.Math.EC.ECPoint;
 namespace DAL
 {
     /// <summary>

@@ -5,7 +5,7 @@ using System;
 using System.Data;
 
 
-namespace DAL_MYSQL
+namespace DAL
 {
     /// <summary>
     /// Static data access for DOCUMENT records. Each write opens its own connection and
@@ -40,9 +40,12 @@ namespace DAL_MYSQL
                 MySqlParameter para_DOC_OLD_NAME = DBbase.Param(DBbase.Parameters(objComm), Constant.param_DOC_OLD_NAME, doc.DOC_OLD_NAME );
                 DBbase.Param(DBbase.Parameters(objComm), Constant.param_DOC_CASUAL, doc.DOC_CASUAL);
                 MySqlParameter para_DOC_WORKDESC = DBbase.Param(DBbase.Parameters(objComm), Constant.param_DOC_WORKDESC, doc.DOC_WORKDESC);
-                DBbase.Param(DBbase.Parameters(objComm), Constant.param_DOC_ENTERED_USER_CODE, Misc.toInt32(DAL_GENERAL.Entered_user));
+                DBbase.Param(DBbase.Parameters(objComm), Constant.param_DOC_DESCRIPTION, doc.DOC_DESCRIPTION);
+                DBbase.Param(DBbase.Parameters(objComm), Constant.param_DOC_SIZE, doc.DOC_SIZE);
+                DBbase.Param(DBbase.Parameters(objComm), Constant.param_ID_KIND, doc.ID_KIND);
+                DBbase.Param(DBbase.Parameters(objComm), Constant.param_ID_PK, doc.ID_PK);
+                DBbase.Param(DBbase.Parameters(objComm), Constant.param_DOC_ENTERED_USER_CODE, Misc.toInt32(DAL_GENERAL.Entered_user.usr_id));
                
-                int rtn = DBbase.ExecSQL(objComm);
                 // The method's return value is this scalar result cast to int. It is read before
                 // the commit, so a failure here rolls the transaction back.
                 execution_result = (int)DBbase.ExecSQLScalar(objComm);
@@ -95,6 +98,7 @@ namespace DAL_MYSQL
                 MySqlParameter para_DOC_OLD_NAME = DBbase.Param(DBbase.Parameters(objComm), Constant.param_DOC_OLD_NAME, doc.DOC_OLD_NAME);
                 DBbase.Param(DBbase.Parameters(objComm), Constant.param_DOC_CASUAL, doc.DOC_CASUAL);
                 MySqlParameter para_DOC_WORKDESC = DBbase.Param(DBbase.Parameters(objComm), Constant.param_DOC_WORKDESC, doc.DOC_WORKDESC);
+                DBbase.Param(DBbase.Parameters(objComm), Constant.param_DOC_DESCRIPTION, doc.DOC_DESCRIPTION);
 
                 int rtn = DBbase.ExecSQL(objComm);
                 DBbase.CommitTrans(objMySqlTransaction);
@@ -140,6 +144,7 @@ namespace DAL_MYSQL
                 // The affected-row count in rtn is not checked, so an id with no matching row
                 // still commits without an exception.
                 DBbase.CommitTrans(objMySqlTransaction);
+                blnDelete = Constant.OK != 0;
 
             }
             catch (MySqlException ex)
@@ -192,6 +197,7 @@ namespace DAL_MYSQL
                     document.DOC_PATH = Misc.String_clean(Convert.ToString(DBbase.Rows_Index(DBbase.Rows(dataTable), Constant.BAD)[Constant.column_DOC_PATH]));
                     document.DOC_NAME = Convert.ToString(DBbase.Rows_Index(DBbase.Rows(dataTable), Constant.BAD)[Constant.column_DOC_NAME]);
                     document.DOC_OLD_NAME = Convert.ToString(DBbase.Rows_Index(DBbase.Rows(dataTable), Constant.BAD)[Constant.column_DOC_OLD_NAME]);
+                    document.DOC_DESCRIPTION = Convert.ToString(DBbase.Rows_Index(DBbase.Rows(dataTable), Constant.BAD)[Constant.column_DOC_DESCRIPTION]);
                 }
             }
             catch (MySqlException ex)

@@ -4,7 +4,7 @@ using MySql.Data.MySqlClient;
 using DAL;
 using MODEL;
 
-namespace DAL_MYSQL
+namespace DAL
 {
   public  class DAL_LOGS
     {
@@ -27,7 +27,7 @@ namespace DAL_MYSQL
 
             MySqlParameter _PcName = mysqlCmd.Parameters.Add(new MySqlParameter("@PcName", DAL.DAL_GENERAL.pc_name));
 
-            MySqlParameter _Entereduser = mysqlCmd.Parameters.Add(new MySqlParameter("@Entereduser", DAL.DAL_GENERAL.Entered_user));
+            MySqlParameter _Entereduser = mysqlCmd.Parameters.Add(new MySqlParameter("@Entereduser", DAL.DAL_GENERAL.Entered_user.usr_id));
             MySqlParameter _NarrationID = mysqlCmd.Parameters.Add(new MySqlParameter("@NarrationID", log.NarrationID));
             mysqlCmd.Parameters.Add(new MySqlParameter("@Narration", log.Narration));
             MySqlParameter _TotalAmount = mysqlCmd.Parameters.Add(new MySqlParameter("@TotalAmount", log.TotalAmount));

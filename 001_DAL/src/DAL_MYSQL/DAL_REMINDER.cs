@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using MySql.Data.MySqlClient;
 
-namespace DAL_MYSQL
+namespace DAL
 {
     public class DAL_REMINDER
     {
@@ -26,13 +26,13 @@ namespace DAL_MYSQL
                 MySqlCommand cmd = new MySqlCommand(q, conn, ObjTrans);
                 cmd.CommandType = CommandType.StoredProcedure;
 
-                MySqlParameter p2 = cmd.Parameters.Add("sp_rem_name", rem.rem_name);
-                MySqlParameter p3 = cmd.Parameters.Add("sp_rem_b", rem.rem_b);
-                MySqlParameter p4 = cmd.Parameters.Add("sp_rem_t", rem.rem_t);
-                cmd.Parameters.Add("sp_rem_f", rem.rem_f);
-                MySqlParameter p7 = cmd.Parameters.Add("sp_rem_u", rem.rem_u);
-                MySqlParameter p9 = cmd.Parameters.Add("sp_rem_entered_by", DAL.DAL_GENERAL.Entered_user);
-                MySqlParameter p10 = cmd.Parameters.Add("sp_rem_c", rem.rem_detsils);
+                MySqlParameter p2 = cmd.Parameters.AddWithValue("sp_rem_name", rem.rem_name);
+                MySqlParameter p3 = cmd.Parameters.AddWithValue("sp_rem_b", rem.rem_b);
+                MySqlParameter p4 = cmd.Parameters.AddWithValue("sp_rem_t", rem.rem_t);
+                cmd.Parameters.AddWithValue("sp_rem_f", rem.rem_f);
+                MySqlParameter p7 = cmd.Parameters.AddWithValue("sp_rem_u", rem.rem_u);
+                MySqlParameter p9 = cmd.Parameters.AddWithValue("sp_rem_entered_by", DAL.DAL_GENERAL.Entered_user.usr_id);
+                MySqlParameter p10 = cmd.Parameters.AddWithValue("sp_rem_c", rem.rem_detsils);
                 cmd.ExecuteNonQuery();
                 query_valu = (int)cmd.ExecuteScalar();
                 ObjTrans.Commit();
@@ -65,13 +65,13 @@ namespace DAL_MYSQL
                 MySqlCommand cmd = new MySqlCommand(q, conn, ObjTrans);
                 cmd.CommandType = CommandType.StoredProcedure;
 
-                MySqlParameter p2 = cmd.Parameters.Add("sp_rem_name", rem.rem_name);
-                MySqlParameter p3 = cmd.Parameters.Add("sp_rem_b", rem.rem_b);
-                cmd.Parameters.Add("sp_rem_t", rem.rem_t);
-                cmd.Parameters.Add("sp_rem_f", rem.rem_f);
-                cmd.Parameters.Add("sp_rem_u", rem.rem_u);
-                MySqlParameter p9 = cmd.Parameters.Add("sp_rem_entered_by", DAL.DAL_GENERAL.Entered_user);
-                MySqlParameter p10 = cmd.Parameters.Add("sp_rem_enter_date", rem.rem_c);
+                MySqlParameter p2 = cmd.Parameters.AddWithValue("sp_rem_name", rem.rem_name);
+                MySqlParameter p3 = cmd.Parameters.AddWithValue("sp_rem_b", rem.rem_b);
+                cmd.Parameters.AddWithValue("sp_rem_t", rem.rem_t);
+                cmd.Parameters.AddWithValue("sp_rem_f", rem.rem_f);
+                cmd.Parameters.AddWithValue("sp_rem_u", rem.rem_u);
+                MySqlParameter p9 = cmd.Parameters.AddWithValue("sp_rem_entered_by", DAL.DAL_GENERAL.Entered_user.usr_id);
+                MySqlParameter p10 = cmd.Parameters.AddWithValue("sp_rem_enter_date", rem.rem_c);
 
                 cmd.ExecuteNonQuery();
 

@@ -5,7 +5,7 @@ using System.Data;
 using MySql.Data.MySqlClient;
 using DAL;
 
-namespace DAL_MYSQL
+namespace DAL
 {
     public partial class DAL_SETTING
     {

@@ -8,7 +8,6 @@ using System.Text;
 using System.Text.Json;
 using System.Text.Json.Serialization;
 using System.Net.Sockets;
-using ProjectA_CRM;
 
 namespace Customer_Service
 {

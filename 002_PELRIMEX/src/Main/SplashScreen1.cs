@@ -1,0 +1,16 @@
+using System.Windows.Forms;
+
+namespace PELRIMEX.Main
+{
+    /// <summary>
+    /// The start-up splash that Program.Main shows until MainForm has loaded (MainForm.3.cs closes it).
+    /// </summary>
+    public partial class SplashScreen1 : Form
+    {
+        public SplashScreen1()
+        {
+            InitializeComponent();
+            lbl_version.Text = Application.ProductVersion;
+        }
+    }
+}

@@ -1,0 +1,8 @@
+// Stand-in for the DgvFilterPopup namespace (outside library, not served). The program names it only in a
+// using line and calls nothing from it, so it holds one placeholder type.
+namespace DgvFilterPopup
+{
+    internal static class Placeholder
+    {
+    }
+}
