@@ -26,7 +26,7 @@ namespace PELRIMEX
         /// table, holiday greeting, backup, exchange-rate and service steps below run for every
         /// type, not only for 0.
         /// </summary>
-        private async void MainForm_Load(int type)
+        public async void open_fileAsync(int type)
         {
             // Timers and background workers are stopped first so none of them reads shared
             // DAL_GENERAL state while it is rebuilt. CancelAsync only asks a worker to stop, so a
@@ -356,7 +356,7 @@ namespace PELRIMEX
                 Program.server = new WebServer();            // start Server
                 // The server is started on a pool thread and the task is not awaited, so the load
                 // finishes without waiting for the port to open.
-                var serverTask = Task.Run(() => Program.server.StartServerOnPort());
+                var serverTask = Task.Run(() => Program.server.StartAsync());
             }
             // end of web services --------------------------------------
 

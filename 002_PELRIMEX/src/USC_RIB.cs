@@ -21,6 +21,7 @@ using iTextSharp.text.pdf;
 using DevExpress.Utils;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
+using PELRIMEX.frm_Report;
 
 
 

@@ -46,6 +46,9 @@ namespace PELRIMEX
         private DataTable dt_payment = new DataTable();
         private bool HAS_CHANGES = false;
         private System.ComponentModel.IContainer components = null;
+        // The bill tab (b1 to b4) shown now, and the account lookup that popup_accounts was opened on.
+        private Guna.UI2.WinForms.Guna2Button current_btn = null;
+        private DevExpress.XtraEditors.GridLookUpEdit activeGridLookUp = null;
 
         /// <summary>
         /// Configures the form for set.form_kind: labels, icon, permissions, offer data, date

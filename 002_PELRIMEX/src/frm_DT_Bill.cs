@@ -10,6 +10,120 @@ namespace PELRIMEX
 {
     public partial class frm_DT_Bill : DevExpress.XtraEditors.XtraForm
     {
+        MODEL.SETTING_FORM browse_setting_form = new MODEL.SETTING_FORM();
+        DataTable dt_items = new DataTable();
+        BindingSource bs = new BindingSource();
+
+        /// <summary>
+        /// Opens the bill types on form_id; -1 starts a new type.
+        /// </summary>
+        public frm_DT_Bill(int form_id)
+        {
+            InitializeComponent();
+
+            cbo_currency.DataSource = DAL_GENERAL.dt_cur.Copy();
+            cbo_currency.DisplayMember = "cur_name";
+            cbo_currency.ValueMember = "cur_id";
+            cbo_currency.SelectedValue = 0;
+
+            cbo_store.DataSource = DAL_DT.Store_All_Get();
+            cbo_store.DisplayMember = "str_name";
+            cbo_store.ValueMember = "str_id";
+
+            General.initlize_cbo(ref usc_account_acch, "  ACC_kind=1 ");
+            General.initlize_cbo(ref usc_account_client, "  ACC_kind=1 ");
+            General.initlize_cbo(ref usc_bill, "  ACC_kind=1 ");
+            General.initlize_cbo(ref usc_discount, "  ACC_kind=1 ");
+            General.initlize_cbo(ref usc_extra, "  ACC_kind=1 ");
+            General.initlize_cbo(ref usc_cost, "  ACC_kind=1 ");
+            General.initlize_cbo(ref usc_charg1, "  ACC_kind=1 ");
+            General.initlize_cbo(ref usc_charg2, "  ACC_kind=1 ");
+            General.initlize_cbo(ref usc_charg3, "  ACC_kind=1 ");
+            General.initlize_cbo(ref usc_charg1_side, "  ACC_kind=1 ");
+            General.initlize_cbo(ref usc_charg2_side, "  ACC_kind=1 ");
+            General.initlize_cbo(ref usc_charg3_side, "  ACC_kind=1 ");
+
+            // Column 0 holds the display name and column 1 the code stored as form_kind; the codes
+            // are the kinds that Frm_DT_Bill_Load lists.
+            DataTable dt_kinds = new DataTable();
+            dt_kinds.Columns.Add("name", typeof(string));
+            dt_kinds.Columns.Add("value", typeof(string));
+            dt_kinds.Rows.Add("فاتورة شراء", "buy");
+            dt_kinds.Rows.Add("مردود شراء", "undo_buy");
+            dt_kinds.Rows.Add("فاتورة مبيع", "sell");
+            dt_kinds.Rows.Add("مردود مبيع", "undo_sell");
+            dt_kinds.Rows.Add("ادخال", "input");
+            dt_kinds.Rows.Add("اخراج", "output");
+            dt_kinds.Rows.Add("بضاعة اول المدة", "bill0");
+            dt_kinds.Rows.Add("عرض سعر", "offer");
+            dt_kinds.Rows.Add("مناقلة", "transport");
+            dt_kinds.Rows.Add("نقطة بيع", "bill_point");
+            cbo_kind.DataSource = dt_kinds;
+            cbo_kind.ValueMember = "value";
+            cbo_kind.DisplayMember = "name";
+
+            browse_setting_form.form_id = form_id;
+        }
+
+        /// <summary>
+        /// Shows browse_setting_form on the screen, the reverse of buildObject.
+        /// </summary>
+        private void Fill_Bill_Setting_Fields()
+        {
+            MODEL.SETTING_FORM so = browse_setting_form;
+            txt_name.Text = so.form_name;
+            cbo_kind.SelectedValue = so.form_kind;
+            string[] balance = (so.balance_option ?? "").Split(',');
+            chk_men_movmentless.Checked = balance.Length > 0 && balance[0] == "True";
+            chk_menu_zero.Checked = balance.Length > 1 && balance[1] == "True";
+            chk_menu_negative.Checked = balance.Length > 2 && balance[2] == "True";
+            chk_menu_primary.Checked = balance.Length > 3 && balance[3] == "True";
+            cbo_currency.SelectedValue = so.cur_id;
+            cbo_price.SelectedIndex = so.price_type;
+            cbo_atten_balance.SelectedIndex = so.attention_balance;
+            cbo_atten_cost.SelectedIndex = so.attention_cost;
+            cbo_atten_min.SelectedIndex = so.attention_min;
+            cbo_atten_repetred.SelectedIndex = so.attention_repeated;
+            cbo_atten_store_balance.SelectedIndex = so.attention_store_quntity;
+            usc_account_acch.EditValue = so.acc_id_cach;
+            usc_account_client.EditValue = so.acc_id_client;
+            cbo_tax_active.SelectedIndex = so.tax_type;
+            num_tax_percent.Value = so.tax_percent;
+            usc_bill.EditValue = so.acc_id_bill;
+            usc_discount.EditValue = so.acc_id_discount;
+            usc_extra.EditValue = so.acc_id_extra;
+            usc_cost.EditValue = so.acc_id_cost;
+            usc_charg1.EditValue = so.acc_id_charg1;
+            usc_charg2.EditValue = so.acc_id_charg2;
+            usc_charg3.EditValue = so.acc_id_charg3;
+            usc_charg1_side.EditValue = so.acc_id_charg1_side;
+            usc_charg2_side.EditValue = so.acc_id_charg2_side;
+            usc_charg3_side.EditValue = so.acc_id_charg3_side;
+            cbo_store.SelectedValue = so.str_id;
+            cbo_pay_type.SelectedIndex = so.pay_type;
+            ((ColorEdit)ColorPickEdit1).Color = Color.FromArgb(so.backcolor2);
+            cbo_merg_repeated.SelectedIndex = so.merg_repeated;
+            cbo_offer.SelectedIndex = so.ofr_id;
+            rdo_debit_total.Checked = so.debit_type == 0;
+            rdo_debit_details.Checked = so.debit_type == 1;
+            rdo_debit_no.Checked = so.debit_type != 0 && so.debit_type != 1;
+            chk_charg1_effect.Checked = so.charg1_effect;
+            chk_charg2_effect.Checked = so.charg2_effect;
+            chk_charg3_effect.Checked = so.charg3_effect;
+            num_pasket.Value = so.bill_point_pasket_count;
+            rdo_icon_pasket.Checked = so.bill_point_pasket_icon == 0;
+            cbo_price_change.SelectedIndex = so.price_change;
+            cbo_print_after_save.SelectedIndex = so.print_after_save;
+            chk_calcualtor.EditValue = so.show_calculator;
+            chk_salman_active.EditValue = so.show_saleman;
+
+            tsb_save.Caption = "تعديل";
+            tsb_delete.Enabled = true;
+            RibbonStatusBar1.Refresh();
+
+            // The kind cannot be changed once the type is in use.
+            cbo_kind.Enabled = DAL_SETTING.Setting_Forms_Is_Used(so.form_id) == string.Empty;
+        }
 
         private MODEL.SETTING_FORM buildObject()
         {

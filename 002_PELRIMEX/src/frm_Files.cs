@@ -190,7 +190,7 @@ namespace PELRIMEX
                     string s = reader.GetValue(0).ToString();
                     if (s.Length < 4) continue;
                    
-                    if (s.Substring(0, 4).Equals(pre))
+                    if (s.StartsWith(pre))
                     {
                         System.Data.DataRow dr = DAL.DAL_GENERAL.db_info_get(s);
                         if (dr !=null)

@@ -484,9 +484,9 @@ namespace PELRIMEX
             parent_mat.mat_extra2 = DAL_GENERAL.DecNull(txt_extra2.Text);
             parent_mat.mat_extra3 = DAL_GENERAL.DecNull(txt_extra3.Text);
 
-            parent_mat.mat_bouns1 = DAL_GENERAL.DecNull(txt_bouns1.Text);
-            parent_mat.mat_bouns2 = DAL_GENERAL.DecNull(txt_bouns2.Text);
-            parent_mat.mat_bouns3 = DAL_GENERAL.DecNull(txt_bouns3.Text);
+            parent_mat.mat_bouns1 = txt_bouns1.Text;
+            parent_mat.mat_bouns2 = txt_bouns2.Text;
+            parent_mat.mat_bouns3 = txt_bouns3.Text;
             if (DAL_GENERAL.GetValueNull(txt_discount1.Text) == null)
             {
                 txt_discount1.Text = "0";

@@ -75,7 +75,7 @@ namespace PELRIMEX
                     mat.image_url = Guid.NewGuid().ToString() + ".jpeg";
                     // In the store version only the generated file name is kept in image_url, so
                     // the upload has to finish before Material_Add stores that name.
-                    await UploadImageAsync(mat.image_url, this.pic_image);
+                    await UploadImageToCloudAsync(mat.image_url, this.pic_image);
 
                 }
 
@@ -196,7 +196,7 @@ namespace PELRIMEX
                         if (DAL.DAL_GENERAL.version_type == "store")
                         {
                             // upload to  online server
-                            await UploadImageAsync(mat.image_url, this.pic_image);
+                            await UploadImageToCloudAsync(mat.image_url, this.pic_image);
                         }
                     }
                     bool? Result = DAL.DAL_MATERIAL.Material_Update(mat);

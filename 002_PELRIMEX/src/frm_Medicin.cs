@@ -12,6 +12,7 @@ using System.Security.Cryptography;
 using System.Threading.Tasks;
 using MODEL;
 using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Repository;
 using DevExpress.Utils.Drawing;
 using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
@@ -19,6 +20,255 @@ namespace PELRIMEX
 {
     public partial class frm_Medicin : DevExpress.XtraEditors.XtraForm
     {
+        /// <summary>
+        /// A binding source whose current item is the row view, so the card reads it by column name.
+        /// </summary>
+        class RowSource : BindingSource
+        {
+            public new DataRowView Current { get { return (DataRowView)base.Current; } }
+        }
+
+        DataTable dt_items;
+        RowSource bs = new RowSource();
+        MATERIAL browse_medicin = new MATERIAL();
+        int? parent_id;
+        /// <summary>The code put on a new card, e.g. a barcode typed in a bill.</summary>
+        public string code_new = "";
+        DataTable dt;
+        DataTable dt_saleman = new DataTable();
+        DataTable dt_child_material = new DataTable();
+        DataTable dt_meta_data = new DataTable();
+        DevExpress.XtraEditors.Repository.RepositoryItemComboBox Repository_Salesman;
+        decimal decimal_last_price = 0;
+        int last_acc_goods_before_Edit = -1;
+        int edit = 0;
+        int n = 0;
+        string image_file_path;
+
+        /// <summary>
+        /// Opens the card on the materials of dt_materials (browsed by mat_id). mat_id -1 starts a new card,
+        /// under parent_id when given.
+        /// </summary>
+        public frm_Medicin(DataTable dt_materials, int mat_id = -1, int? parent_id = null)
+        {
+            InitializeComponent();
+            dt_items = dt_materials;
+            dt_items.PrimaryKey = new DataColumn[] { dt_items.Columns["mat_id"] };
+            bs.DataSource = dt_items.DefaultView;
+            lbl_count.Caption = dt_items.Rows.Count.ToString();
+            browse_medicin.mat_id = mat_id;
+            this.parent_id = parent_id;
+
+            dt_saleman.Columns.Add("sal_name", typeof(string));
+            dt_child_material.Columns.Add("mat_id", typeof(int));
+            dt_child_material.Columns.Add("quntity", typeof(decimal));
+            dt_child_material.Columns.Add("ratio", typeof(decimal));
+            dt_child_material.Columns.Add("price", typeof(decimal));
+        }
+
+        private void frm_Medicin_Add_Load(object sender, EventArgs e)
+        {
+            cbo_parent.Properties.DataSource = DAL_MATERIAL.CATAGORY_ALL_GET();
+            cbo_parent.Properties.ValueMember = "mat_id";
+            cbo_parent.Properties.DisplayMember = "mat_name";
+            cbo_parent.Properties.TreeList.KeyFieldName = "mat_id";
+            cbo_parent.Properties.TreeList.ParentFieldName = "parent_id";
+            cbo_parent.EditValue = parent_id;
+
+            cbo_currency.DataSource = DAL_GENERAL.dt_cur.Copy();
+            cbo_currency.DisplayMember = "cur_name";
+            cbo_currency.ValueMember = "cur_id";
+
+            usc_goods.initilize("  acc_kind=1 ", true, 300, false);
+            usc_goods.Fill_DATASOURCE();
+            usc_cost.initilize("  acc_kind=1 ", true, 300, false);
+            usc_cost.Fill_DATASOURCE();
+            usc_sell.initilize("  acc_kind=1 ", true, 300, false);
+            usc_sell.Fill_DATASOURCE();
+            usc_undo_sell.initilize("  acc_kind=1 ", true, 300, false);
+            usc_undo_sell.Fill_DATASOURCE();
+
+            load_clean_setting();
+        }
+
+        private void short_new_Click(object sender, EventArgs e)
+        {
+            btn_new_Click(null, null);
+        }
+        private void short_save_Click(object sender, EventArgs e)
+        {
+            if (tsb_save.Enabled) Add_Edit();
+        }
+        private void short_delete_Click(object sender, EventArgs e)
+        {
+            if (tsb_delete.Enabled) btn_delete_Click(null, null);
+        }
+        private void men_undo_Click(object sender, EventArgs e)
+        {
+            if (tsb_undo.Enabled) btn_undo_Click(null, null);
+        }
+
+        private void cbo_colors_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            _SelectedIndexChanged(sender, e);
+        }
+        private void cbo_kind_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            _SelectedIndexChanged(sender, e);
+            // The sub-items page belongs to bundled materials (kind 2) only.
+            info.PageVisible = cbo_kind.SelectedValue is int && (int)cbo_kind.SelectedValue == 2;
+        }
+
+        private void men_sec_Click(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            men_security.ImageOptions.Image = e.Item.ImageOptions.Image;
+            men_security.Tag = e.Item.Tag;
+            if (browse_medicin.mat_id != -1) tsb_undo.Enabled = true;
+            tsb_save.Enabled = true;
+            RibbonStatusBar1.Refresh();
+        }
+        /// <summary>
+        /// Security ids are 0, 1 and 2; the menu Tag holds the id that buildObject saves.
+        /// </summary>
+        private void set_security(int sec_id)
+        {
+            if (sec_id == 0)
+            {
+                men_security.ImageOptions.Image = men_level1.ImageOptions.Image;
+                men_security.Tag = men_level1.Tag;
+            }
+            else if (sec_id == 1)
+            {
+                men_security.ImageOptions.Image = men_level2.ImageOptions.Image;
+                men_security.Tag = men_level2.Tag;
+            }
+            else if (sec_id == 2)
+            {
+                men_security.ImageOptions.Image = men_level3.ImageOptions.Image;
+                men_security.Tag = men_level3.Tag;
+            }
+        }
+
+        /// <summary>
+        /// The client of the picture bucket of the store editions. Its keys, region or address come
+        /// from the AWS SDK's own settings (environment or profile).
+        /// </summary>
+        private Amazon.S3.AmazonS3Client CreateClient()
+        {
+            return new Amazon.S3.AmazonS3Client();
+        }
+
+        /// <summary>
+        /// Copies the picture at path to the image share under the material code and returns the
+        /// copy's path, or "" when there is no such file.
+        /// </summary>
+        private string Load_Image_To_Server(string path, string code)
+        {
+            if (!File.Exists(path)) return "";
+            string target = ImagePath(@"\\media-server.example\PELRIMEX\imagemat", code + Path.GetExtension(path));
+            File.Copy(path, target, true);
+            return target;
+        }
+
+        /// <summary>
+        /// Copies the picture at path to the local image folder under the material code and returns
+        /// the copy's path, or "" when there is no such file.
+        /// </summary>
+        private string Load_Image_From_Server(string path, string code)
+        {
+            if (!File.Exists(path)) return "";
+            string target = ImagePath(Program.image_path, code + Path.GetExtension(path));
+            File.Copy(path, target, true);
+            return target;
+        }
+
+        /// <summary>The equipment rows (repairing_eqt) of the card's material, shown in grd_details.</summary>
+        class Equipment_Details
+        {
+            public int mat_id;
+            public DataTable dt;
+            public bool change;
+
+            /// <summary>Writes the status, colour, location and note of every edited row back.</summary>
+            public void Save_Records()
+            {
+                foreach (DataRow dr in dt.Rows)
+                    if (dr.RowState == DataRowState.Modified)
+                        DAL_GENERAL.one_op("update repairing_eqt set status=@parm1,color=@parm2,location=@parm3,note=@parm4 where eqt_id=@parm5 and mat_id=@parm6",
+                            dr["status"], dr["color"], dr["location"], dr["note"], dr["eqt_id"], mat_id);
+                dt.AcceptChanges();
+                change = false;
+            }
+        }
+        Equipment_Details equi_details = new Equipment_Details();
+
+        private void frm_Medicin_Details_Materials_tool_Click(object sender, EventArgs e)
+        {
+            grd_details.DataSource = equi_details.dt;
+            grd_details.RefreshDataSource();
+        }
+
+        /// <summary>
+        /// The pictures of a material kept beside its card picture in the attachments folder
+        /// (material\&lt;mat_id&gt;_&lt;n&gt;.png).
+        /// </summary>
+        class Material_Images
+        {
+            int mat_id = -1;
+            public List<Image> Images = new List<Image>();
+            public bool Change;
+
+            string Folder { get { return DAL_GENERAL.current_settings.Attachment_Path + @"\material\"; } }
+
+            public void SetImage(int id)
+            {
+                mat_id = id;
+                Images.Clear();
+                Change = false;
+                if (!Directory.Exists(Folder)) return;
+                foreach (string file in Directory.GetFiles(Folder, id + "_*.png").OrderBy(f => f))
+                    using (Bitmap bitmap = new Bitmap(file))
+                        Images.Add(new Bitmap(bitmap));
+            }
+
+            public void Save_Images()
+            {
+                Directory.CreateDirectory(Folder);
+                foreach (string file in Directory.GetFiles(Folder, mat_id + "_*.png"))
+                    File.Delete(file);
+                for (int i = 0; i < Images.Count; i++)
+                    Images[i].Save(Folder + mat_id + "_" + (i + 1) + ".png", ImageFormat.Png);
+                Change = false;
+            }
+        }
+        Material_Images grd_images = new Material_Images();
+
+        DataTable DT_PARENT_BAR;
+
+        /// <summary>Loads the card's pictures from files and web addresses without keeping the source open.</summary>
+        static class Pdf
+        {
+            public static Image Load_u(string path)
+            {
+                return FromBytes(File.ReadAllBytes(path));
+            }
+            public static long Get_File_Size(string path)
+            {
+                return new FileInfo(path).Length;
+            }
+            public static Image LoadFromUrl(string url)
+            {
+                using (var client = new System.Net.WebClient())
+                    return FromBytes(client.DownloadData(url));
+            }
+            static Image FromBytes(byte[] bytes)
+            {
+                using (var ms = new MemoryStream(bytes))
+                using (var image = Image.FromStream(ms))
+                    return new Bitmap(image);
+            }
+        }
+
         private bool check_input()
         {
 
@@ -786,11 +1036,11 @@ namespace PELRIMEX
                 General.SaveErrorLog(ex.Message + " Line217");
             }
            
-                usc_goods.SetValue(bs.Current["acc_id_goods"].ToString());
+                usc_goods.SetValue((int)(DAL_GENERAL.GetValueNull(bs.Current["acc_id_goods"].ToString()) ?? -1));
            
-            usc_cost.SetValue(bs.Current["acc_id_cost"].ToString());
-            usc_sell.SetValue(bs.Current["acc_id_sell"].ToString());
-            usc_undo_sell.SetValue(bs.Current["acc_id_undo_sell"].ToString());
+            usc_cost.SetValue((int)(DAL_GENERAL.GetValueNull(bs.Current["acc_id_cost"].ToString()) ?? -1));
+            usc_sell.SetValue((int)(DAL_GENERAL.GetValueNull(bs.Current["acc_id_sell"].ToString()) ?? -1));
+            usc_undo_sell.SetValue((int)(DAL_GENERAL.GetValueNull(bs.Current["acc_id_undo_sell"].ToString()) ?? -1));
             // Shows the position as "current/total". For example, the third of ten rows shows
             // "3/10".
             txt_index.Caption = (bs.Position + 1).ToString() + "/" + bs.Count.ToString();
@@ -871,13 +1121,13 @@ namespace PELRIMEX
                 // rows from the material's comma-separated list. Any failure is logged and leaves
                 // the grid as it is.
                 dt_saleman.Rows.Clear();
-                dgv_salesman.Columns["sal_id"].ColumnEdit.Items.Clear();
-                dgv_salesman.Columns["sal_name"].ColumnEdit.Items.Clear();
+                ((RepositoryItemComboBox)dgv_salesman.Columns["sal_id"].ColumnEdit).Items.Clear();
+                ((RepositoryItemComboBox)dgv_salesman.Columns["sal_name"].ColumnEdit).Items.Clear();
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
 
-                    dgv_salesman.Columns["sal_id"].ColumnEdit.Items.AddRange(new object[] { dt.Rows[i]["sal_id"].ToString() });
-                    dgv_salesman.Columns["sal_name"].ColumnEdit.Items.AddRange(new object[] { dt.Rows[i]["sal_name"].ToString() });
+                    ((RepositoryItemComboBox)dgv_salesman.Columns["sal_id"].ColumnEdit).Items.AddRange(new object[] { dt.Rows[i]["sal_id"].ToString() });
+                    ((RepositoryItemComboBox)dgv_salesman.Columns["sal_name"].ColumnEdit).Items.AddRange(new object[] { dt.Rows[i]["sal_name"].ToString() });
 
                 }
                 string[] sale = dt_items.Select("mat_id=" + browse_medicin.mat_id)[0]["sales_man"].ToString().Split(',');

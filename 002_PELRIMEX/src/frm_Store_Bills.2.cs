@@ -12,6 +12,7 @@ using System.Windows.Forms;
 
 using DAL;
 using MODEL;
+using PELRIMEX.frm_Bill_Pos;
 
 namespace PELRIMEX
 {

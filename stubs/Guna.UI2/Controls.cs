@@ -102,6 +102,28 @@ namespace Guna.UI2.WinForms
 
         public bool UseTransparentBackground { get; set; }
 
+        private HorizontalAlignment textAlign = HorizontalAlignment.Center;
+        private HorizontalAlignment imageAlign = HorizontalAlignment.Center;
+
+        /// <summary>Guna aligns a button's text and image horizontally; shown through the base button's alignment.</summary>
+        public new HorizontalAlignment TextAlign
+        {
+            get { return textAlign; }
+            set { textAlign = value; base.TextAlign = Middle(value); }
+        }
+
+        public new HorizontalAlignment ImageAlign
+        {
+            get { return imageAlign; }
+            set { imageAlign = value; base.ImageAlign = Middle(value); }
+        }
+
+        private static ContentAlignment Middle(HorizontalAlignment alignment)
+        {
+            return alignment == HorizontalAlignment.Left ? ContentAlignment.MiddleLeft
+                : alignment == HorizontalAlignment.Right ? ContentAlignment.MiddleRight : ContentAlignment.MiddleCenter;
+        }
+
         public bool Checked
         {
             get { return isChecked; }

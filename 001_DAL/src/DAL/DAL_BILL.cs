@@ -256,7 +256,7 @@ namespace DAL
                     tr.Rollback();
                     return false;
                 }
-                To_Recycle(con, tr, table, b.BIL_ID, 0, note);
+                To_Recycle(con, tr, table, b.BIL_ID, 1, note);
                 Delete_Details(con, tr, table, b.BIL_ID);
                 string cols = HEAD + (Is_Offer(table) ? "" : ",offer_id");
                 string set = "";
@@ -288,7 +288,7 @@ namespace DAL
             MySqlTransaction tr = con.BeginTransaction();
             try
             {
-                To_Recycle(con, tr, table, b.BIL_ID, 1, note);
+                To_Recycle(con, tr, table, b.BIL_ID, 0, note);
                 Delete_Details(con, tr, table, b.BIL_ID);
                 Cmd(con, tr, "delete from " + table + " where bil_id=@id", "@id", b.BIL_ID).ExecuteNonQuery();
                 tr.Commit();

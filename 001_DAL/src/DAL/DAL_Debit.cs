@@ -91,7 +91,10 @@ namespace DAL
                     if (!dt_dets.Columns.Contains(c)) continue;
                     cols += "," + c;
                     vals += ",@" + c;
-                    cmd.Parameters.AddWithValue("@" + c, row[c] ?? DBNull.Value);
+                    object v = row[c];
+                    // An empty side of a line is stored as 0.
+                    if (v == DBNull.Value && (c == "det_maduin" || c == "det_loaner")) v = 0m;
+                    cmd.Parameters.AddWithValue("@" + c, v);
                 }
                 decimal rate = 1;
                 if (dt_dets.Columns.Contains("cur_price") && row["cur_price"] != DBNull.Value)

@@ -103,12 +103,10 @@ namespace DAL
         {
             try
             {
-                dt_local_settings = Access_Select("select set_name,set_value from settings");
-                dt_local_size_location = Access_Select("select form_name,form_size,form_location from form_setting");
+                dt_local_settings = Access_Select("select * from settings");
+                dt_local_size_location = Access_Select("select * from form_setting");
                 dt_local_shortcuts = Access_Select("select * from shortcuts");
-                DataTable dt = Access_Select("select * from version_type");
-                if (dt.Rows.Count > 0)
-                    version_type = dt.Rows[0]["ty"].ToString();
+                version_type = Access_Select("select * from version_type").Rows[0]["ty"].ToString();
             }
             catch (Exception ex)
             {

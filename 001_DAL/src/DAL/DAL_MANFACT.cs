@@ -238,26 +238,26 @@ namespace DAL
         /// <summary>
         /// Saves a manufacturing operation, then its input bill (products into the store) and output
         /// bill (raw materials out of the store) through DAL_BILL with lnk_id set to it, and the
-        /// voucher, if any, with man_id set to it. Returns the operation's id, or -1 when its number
-        /// is already used.
+        /// voucher, if any, with man_id set to it. An operation that already stands under
+        /// m.BIL_ID is replaced (deleted with its bills and vouchers first). Returns the
+        /// operation's id, or -1 when its number is used by another operation.
         /// </summary>
         public static int BILL_ADD(MANFACT m, BILL input, BILL output, Debit deb)
         {
             int id;
-            MySqlConnection con = new MySqlConnection(DAL_GENERAL.str_connection_string);
-            con.Open();
-            MySqlTransaction tr = con.BeginTransaction();
+            using (MySqlConnection con = new MySqlConnection(DAL_GENERAL.str_connection_string))
+            {
+                con.Open();
+                if (Number_Used(con, null, "man_bill", m)) return -1;
+            }
+            if (m.BIL_ID != -1 && DAL_GENERAL.select("select bil_id from man_bill where bil_id=@parm1", m.BIL_ID).Rows.Count > 0)
+                BILL_DELETE(m, "");
+            MySqlConnection con2 = new MySqlConnection(DAL_GENERAL.str_connection_string);
+            con2.Open();
+            MySqlTransaction tr = con2.BeginTransaction();
             try
             {
-                MANFACT chk = new MANFACT();
-                chk.BIL_NUMBER = m.BIL_NUMBER;
-                chk.BIL_ID = -1;
-                if (Number_Used(con, tr, "man_bill", chk))
-                {
-                    tr.Rollback();
-                    return -1;
-                }
-                id = Insert(con, tr, "man_bill", m);
+                id = Insert(con2, tr, "man_bill", m);
                 tr.Commit();
             }
             catch (MySqlException ex)
@@ -268,7 +268,7 @@ namespace DAL
             }
             finally
             {
-                con.Close();
+                con2.Close();
             }
             if (input != null && input.DT_DETAILS != null && input.DT_DETAILS.Rows.Count > 0)
             {

@@ -587,9 +587,11 @@ namespace DAL
             Dictionary<int, decimal> bal = Balances(p);
             Dictionary<int, Lot> avg = Averages(p);
             Dictionary<int, List<Lot>> lots = Lots(p);
-            string[] cols = { "buy_quntity", "sell_quntity", "sell_show", "sell_price", "sell_undo_quntity", "sell_undo_price", "consum_quntity", "mat_balance", "cost", "winer" };
+            string[] cols = { "buy_quntity", "sell_quntity", "sell_show", "sell_price", "sell_undo_quntity", "sell_undo_price", "consum_quntity", "mat_balance", "cost", "winer", "det_cost", "det_price" };
             foreach (string c in cols) mats.Columns.Add(c, typeof(decimal));
             mats.Columns.Add("cur_name", typeof(string));
+            mats.Columns.Add("acc_name", typeof(string));
+            mats.Columns.Add("bil_date", typeof(DateTime));
             DataTable cur = Select("select cur_name from dt_currency where cur_id=@parm1", p.cur_id);
             DataTable result = mats.Clone();
             foreach (DataRow r in mats.Rows)
@@ -599,29 +601,49 @@ namespace DAL
                 if (mv.Length == 0 && !p.option_movmentless_material) continue;
                 foreach (string c in cols.Take(7)) r[c] = mv.Length == 0 ? 0 : Dec(mv[0][c]) / (c.EndsWith("price") ? m : 1);
                 r["mat_balance"] = bal.ContainsKey(id) ? bal[id] : 0;
+                if (cur.Rows.Count > 0) r["cur_name"] = cur.Rows[0][0];
                 decimal sold = Dec(r["sell_quntity"]) - Dec(r["sell_undo_quntity"]);
-                decimal unit_cost;
+                decimal sales = Dec(r["sell_price"]) - Dec(r["sell_undo_price"]);
+                // What was sold, taken from the lots: first in first out, or all at the average cost.
+                List<KeyValuePair<Lot, decimal>> taken = new List<KeyValuePair<Lot, decimal>>();
                 if (fifo && lots.ContainsKey(id))
                 {
-                    // The units sold are taken from the oldest lots that the stock left over does not hold.
-                    decimal in_stock = Dec(r["mat_balance"]);
+                    // The units sold come from the oldest lots that the stock left over does not hold.
                     List<Lot> list = lots[id];
-                    decimal total_qty = list.Sum(x => x.qty), skip = Math.Max(0, total_qty - in_stock - sold), cost = 0, need = sold;
+                    decimal skip = Math.Max(0, list.Sum(x => x.qty) - Dec(r["mat_balance"]) - sold), need = sold;
                     foreach (Lot l in list)
                     {
                         decimal q = l.qty;
                         decimal s = Math.Min(skip, q); skip -= s; q -= s;
                         decimal t = Math.Min(need, q); need -= t;
-                        cost += t * l.cost;
+                        if (t > 0) taken.Add(new KeyValuePair<Lot, decimal>(l, t));
                     }
-                    unit_cost = sold == 0 ? 0 : cost / sold;
+                    if (need > 0 && list.Count > 0) taken.Add(new KeyValuePair<Lot, decimal>(list[list.Count - 1], need));
                 }
-                else
-                    unit_cost = avg.ContainsKey(id) ? avg[id].cost : 0;
-                r["cost"] = Math.Round(sold * unit_cost / m, 6);
-                r["winer"] = Dec(r["sell_price"]) - Dec(r["sell_undo_price"]) - Dec(r["cost"]);
-                if (cur.Rows.Count > 0) r["cur_name"] = cur.Rows[0][0];
-                result.ImportRow(r);
+                else if (sold != 0)
+                    taken.Add(new KeyValuePair<Lot, decimal>(avg.ContainsKey(id) ? avg[id] : new Lot(), sold));
+                decimal cost = taken.Sum(k => k.Value * k.Key.cost) / m;
+                r["cost"] = Math.Round(cost, 6);
+                r["winer"] = sales - Dec(r["cost"]);
+                if (!(fifo && p.with_details))
+                {
+                    result.ImportRow(r);
+                    continue;
+                }
+                // One row per lot the sales were taken from, its share of the sales and its profit.
+                foreach (KeyValuePair<Lot, decimal> k in taken)
+                {
+                    DataRow n = result.NewRow();
+                    n.ItemArray = r.ItemArray;
+                    n["consum_quntity"] = k.Value;
+                    n["det_cost"] = Math.Round(k.Key.cost / m, 6);
+                    n["cost"] = Math.Round(k.Value * k.Key.cost / m, 6);
+                    n["det_price"] = sold == 0 ? 0 : Math.Round(sales * k.Value / sold, 6);
+                    n["winer"] = Dec(n["det_price"]) - Dec(n["cost"]);
+                    n["acc_name"] = k.Key.acc_name;
+                    if (k.Key.bil_id > 0) n["bil_date"] = k.Key.bil_date;
+                    result.Rows.Add(n);
+                }
             }
             return result;
         }

@@ -36,7 +36,7 @@ namespace A
             throw new NotSupportedException("Hidden number table VCT.P is not part of the source.");
         }
 
-        public static double J(int index)
+        public static float J(int index)
         {
             throw new NotSupportedException("Hidden number table VCT.J is not part of the source.");
         }

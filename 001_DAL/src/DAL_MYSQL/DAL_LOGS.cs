@@ -4,7 +4,7 @@ using MySql.Data.MySqlClient;
 using DAL;
 using MODEL;
 
-namespace DAL
+namespace DAL_MYSQL
 {
   public  class DAL_LOGS
     {

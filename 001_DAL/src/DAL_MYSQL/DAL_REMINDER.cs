@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using MySql.Data.MySqlClient;
 
-namespace DAL
+namespace DAL_MYSQL
 {
     public class DAL_REMINDER
     {

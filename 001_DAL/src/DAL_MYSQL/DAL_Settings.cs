@@ -5,7 +5,7 @@ using System.Data;
 using MySql.Data.MySqlClient;
 using DAL;
 
-namespace DAL
+namespace DAL_MYSQL
 {
     public partial class DAL_SETTING
     {

@@ -20,8 +20,6 @@ namespace DevExpress.LookAndFeel
         public LookAndFeelStyle Style { get; set; } = LookAndFeelStyle.Skin;
         public float TouchScaleFactor { get; set; } = 1;
         public DefaultBoolean TouchUIMode { get; set; }
-
-        public void SetSkinStyle(string skinName) { SkinName = skinName; }
     }
 
     public class DefaultLookAndFeel : Component

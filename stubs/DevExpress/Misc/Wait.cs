@@ -30,8 +30,6 @@ namespace DevExpress.XtraSplashScreen
             Application.DoEvents();
         }
 
-        public static void ShowForm(Type splashFormType) { ShowForm(null, splashFormType, true, true, false); }
-
         public static void CloseForm(bool throwExceptionIfAlreadyClosed)
         {
             if (splash == null || splash.IsDisposed)
@@ -43,8 +41,6 @@ namespace DevExpress.XtraSplashScreen
             splash.Dispose();
             splash = null;
         }
-
-        public static void CloseForm() { CloseForm(true); }
     }
 }
 

@@ -53,13 +53,7 @@ namespace DevExpress.XtraTab
         public XtraTabPage this[int index] { get { return Pages[index]; } }
         public int Count { get { return Pages.Count; } }
         public int IndexOf(XtraTabPage page) { return Pages.IndexOf(page); }
-        public bool Contains(XtraTabPage page) { return Pages.Contains(page); }
-
-        public XtraTabPage Add(XtraTabPage page) { Register(page); owner.ShowPages(); return page; }
-        public XtraTabPage Add(string text) { return Add(new XtraTabPage { Text = text }); }
         public void AddRange(XtraTabPage[] pages) { foreach (XtraTabPage p in pages) Register(p); owner.ShowPages(); }
-        public void Remove(XtraTabPage page) { Pages.Remove(page); page.Owner = null; owner.ShowPages(); }
-        public void Clear() { foreach (XtraTabPage p in Pages) p.Owner = null; Pages.Clear(); owner.ShowPages(); }
 
         internal void Register(XtraTabPage page)
         {
@@ -95,7 +89,7 @@ namespace DevExpress.XtraTab
     public class XtraTabControl : TabControl, ISupportInitialize
     {
         bool showing;
-        XtraTabPage previous;
+        XtraTabPage previous, pendingSelected;
         DefaultBoolean showTabHeader = DefaultBoolean.Default;
 
         public XtraTabControl()
@@ -144,7 +138,12 @@ namespace DevExpress.XtraTab
         public XtraTabPage SelectedTabPage
         {
             get { return SelectedTab as XtraTabPage; }
-            set { if (value != null && base.TabPages.Contains(value)) SelectedTab = value; }
+            set
+            {
+                // The designer may choose the page before it adds the pages.
+                pendingSelected = value;
+                if (value != null && base.TabPages.Contains(value)) SelectedTab = value;
+            }
         }
 
         public int SelectedTabPageIndex
@@ -163,7 +162,7 @@ namespace DevExpress.XtraTab
             showing = true;
             try
             {
-                XtraTabPage selected = SelectedTabPage;
+                XtraTabPage selected = pendingSelected ?? SelectedTabPage;
                 int shown = 0;
                 foreach (XtraTabPage p in TabPages.Pages)
                 {
@@ -176,9 +175,10 @@ namespace DevExpress.XtraTab
                     }
                     shown++;
                 }
-                if (selected != null && base.TabPages.Contains(selected)) SelectedTab = selected;
+                if (selected != null && base.TabPages.Contains(selected)) { SelectedTab = selected; pendingSelected = null; }
             }
             finally { showing = false; }
+            NotifySelection();
         }
 
         protected override void OnControlAdded(ControlEventArgs e)
@@ -191,7 +191,11 @@ namespace DevExpress.XtraTab
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
             base.OnSelectedIndexChanged(e);
-            if (showing) return;
+            if (!showing) NotifySelection();
+        }
+
+        void NotifySelection()
+        {
             XtraTabPage page = SelectedTabPage;
             if (page == previous) return;
             TabPageChangedEventArgs args = new TabPageChangedEventArgs(previous, page);

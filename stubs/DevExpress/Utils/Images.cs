@@ -37,8 +37,6 @@ namespace DevExpress.Utils
                 get { return index >= 0 && index < images.Count ? images[index] : null; }
             }
 
-            public int Count { get { return images.Count; } }
-            public void Add(Image image) { images.Add(image); }
             public void SetKeyName(int index, string name) { keys[index] = name; }
         }
     }

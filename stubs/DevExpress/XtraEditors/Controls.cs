@@ -72,7 +72,6 @@ namespace DevExpress.XtraEditors.Controls
         public int Add(object item) { return List.Add(item); }
         public void AddRange(object[] items) { foreach (object o in items) List.Add(o); }
         public int IndexOf(object item) { return List.IndexOf(item); }
-        public void Remove(object item) { List.Remove(item); }
         protected override void OnClearComplete() { CollectionChanged?.Invoke(this, EventArgs.Empty); }
         protected override void OnInsertComplete(int index, object value) { CollectionChanged?.Invoke(this, EventArgs.Empty); }
         protected override void OnRemoveComplete(int index, object value) { CollectionChanged?.Invoke(this, EventArgs.Empty); }
@@ -82,14 +81,11 @@ namespace DevExpress.XtraEditors.Controls
     public class CheckedListBoxItem
     {
         public CheckedListBoxItem() { Enabled = true; }
-        public CheckedListBoxItem(object value) : this(value, null) { }
         public CheckedListBoxItem(object value, string description) { Value = value; Description = description; Enabled = true; }
-        public CheckedListBoxItem(object value, string description, CheckState checkState) : this(value, description) { CheckState = checkState; }
 
         public object Value { get; set; }
         public string Description { get; set; }
         public bool Enabled { get; set; }
-        public CheckState CheckState { get; set; }
 
         public override string ToString() { return Description ?? (Value == null ? "" : Value.ToString()); }
     }
@@ -102,12 +98,9 @@ namespace DevExpress.XtraEditors.Controls
 
         public int Count { get { return items.Count; } }
         public object this[int index] { get { return items[index]; } }
-        public int Add(object value) { return items.Add(value is CheckedListBoxItem ? value : new CheckedListBoxItem(value)); }
         public int Add(object value, string description) { return items.Add(new CheckedListBoxItem(value, description)); }
-        public int Add(object value, bool isChecked) { return items.Add(new CheckedListBoxItem(value), isChecked); }
         public void AddRange(CheckedListBoxItem[] range) { foreach (CheckedListBoxItem i in range) items.Add(i); }
         public void Clear() { items.Clear(); }
-        public void RemoveAt(int index) { items.RemoveAt(index); }
         public IEnumerator GetEnumerator() { return items.GetEnumerator(); }
     }
 
@@ -135,8 +128,6 @@ namespace DevExpress.XtraEditors.Controls
 
     public class LookUpColumnInfoCollection : CollectionBase
     {
-        public LookUpColumnInfo this[int index] { get { return (LookUpColumnInfo)List[index]; } }
-        public int Add(LookUpColumnInfo column) { return List.Add(column); }
         public void AddRange(LookUpColumnInfo[] columns) { foreach (LookUpColumnInfo c in columns) List.Add(c); }
     }
 

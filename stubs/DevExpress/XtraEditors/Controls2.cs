@@ -74,12 +74,10 @@ namespace DevExpress.XtraEditors
 
     public class XtraMessageBoxArgs
     {
-        public XtraMessageBoxArgs() { HtmlTemplate = new DevExpress.Utils.Html.HtmlTemplate(); Buttons = new[] { DialogResult.OK }; }
-        public IWin32Window Owner { get; set; }
+        public XtraMessageBoxArgs() { HtmlTemplate = new DevExpress.Utils.Html.HtmlTemplate(); }
         public string Caption { get; set; }
         public string Text { get; set; }
         public int DefaultButtonIndex { get; set; }
-        public DialogResult[] Buttons { get; set; }
         public DevExpress.Utils.Html.HtmlTemplate HtmlTemplate { get; private set; }
     }
 
@@ -87,23 +85,7 @@ namespace DevExpress.XtraEditors
     public static class XtraMessageBox
     {
         public static DialogResult Show(string text) { return MessageBox.Show(text); }
-        public static DialogResult Show(string text, string caption) { return MessageBox.Show(text, caption); }
-        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons) { return MessageBox.Show(text, caption, buttons); }
-        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return MessageBox.Show(text, caption, buttons, icon); }
-        public static DialogResult Show(IWin32Window owner, string text) { return MessageBox.Show(owner, text); }
-        public static DialogResult Show(IWin32Window owner, string text, string caption) { return MessageBox.Show(owner, text, caption); }
-        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons) { return MessageBox.Show(owner, text, caption, buttons); }
         public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return MessageBox.Show(owner, text, caption, buttons, icon); }
-        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton) { return MessageBox.Show(owner, text, caption, buttons, icon, defaultButton); }
-
-        public static DialogResult Show(XtraMessageBoxArgs args)
-        {
-            MessageBoxButtons buttons = args.Buttons != null && args.Buttons.Length == 2 ? MessageBoxButtons.YesNo : MessageBoxButtons.OK;
-            MessageBoxDefaultButton d = args.DefaultButtonIndex == 1 ? MessageBoxDefaultButton.Button2 : MessageBoxDefaultButton.Button1;
-            return args.Owner != null
-                ? MessageBox.Show(args.Owner, args.Text, args.Caption, buttons, MessageBoxIcon.None, d)
-                : MessageBox.Show(args.Text, args.Caption, buttons, MessageBoxIcon.None, d);
-        }
     }
 
     public class BaseControl : Control
@@ -203,7 +185,6 @@ namespace DevExpress.XtraEditors
         public DropDownArrowStyle DropDownArrowStyle { get; set; }
         public IDXMenuManager MenuManager { get; set; }
         public object DropDownControl { get; set; }
-        public event EventHandler ArrowButtonClick;
 
         protected override void OnClick(EventArgs e)
         {
@@ -212,7 +193,6 @@ namespace DevExpress.XtraEditors
             if (strip != null) strip.Show(this, new Point(0, Height));
             DXPopupMenu menu = DropDownControl as DXPopupMenu;
             if (menu != null) menu.ShowPopup(this, new Point(0, Height));
-            ArrowButtonClick?.Invoke(this, EventArgs.Empty);
         }
     }
 
@@ -312,6 +292,7 @@ namespace DevExpress.XtraEditors
                 c.FlatStyle = FlatStyle.Flat;
                 c.FlatAppearance.BorderSize = 0;
                 c.Size = new Size(20, 16);
+                c.Font = new Font(c.Font.FontFamily, 6f);
                 c.Margin = new Padding(1, 0, 1, 0);
                 c.TabStop = false;
                 c.Text = string.IsNullOrEmpty(button.Properties.Caption) ? "•" : button.Properties.Caption;

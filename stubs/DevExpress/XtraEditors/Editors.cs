@@ -438,7 +438,8 @@ namespace DevExpress.XtraEditors
 
     public class ColorPickEdit : ColorEdit
     {
-        public ColorPickEdit() : base(new RepositoryItemColorPickEdit()) { }
+        public ColorPickEdit() : this(new RepositoryItemColorPickEdit()) { }
+        internal ColorPickEdit(RepositoryItemColorPickEdit properties) : base(properties) { }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public new RepositoryItemColorPickEdit Properties { get { return (RepositoryItemColorPickEdit)base.Properties; } }

@@ -43,7 +43,6 @@ namespace DevExpress.XtraEditors.ViewInfo
     {
         public Image ContextImage { get; set; }
         public void CalcViewInfo(Graphics g) { }
-        public void CalcViewInfo() { }
     }
 }
 

@@ -156,6 +156,7 @@ namespace DevExpress.XtraEditors
 
         protected override void OnKeyDown(KeyEventArgs e)
         {
+            if (e.KeyCode == Keys.Enter && !DroppedDown) AcceptTypedText();
             properties.RaiseKeyDown(this, e);
             base.OnKeyDown(e);
         }

@@ -177,7 +177,7 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemMemoEdit Properties { get { return (RepositoryItemMemoEdit)base.Properties; } }
     }
 
-    // A text editor with buttons beside its text; a click raises the item's ButtonClick.
+    // A text editor whose item has buttons; the grid shows them beside it (ButtonsHost).
     public class ButtonEdit : TextEdit
     {
         public ButtonEdit() : this(new RepositoryItemButtonEdit()) { }
@@ -188,29 +188,89 @@ namespace DevExpress.XtraEditors
         protected override void ApplyProperties()
         {
             base.ApplyProperties();
-            AddButtons(this, Properties);
+            if (Properties.TextEditStyle != TextEditStyles.Standard) ReadOnly = true;
+        }
+    }
+
+    // A link: its text shown as a link; a click raises the item's Click.
+    public class HyperLinkEdit : TextEdit
+    {
+        public HyperLinkEdit() : this(new RepositoryItemHyperLinkEdit()) { }
+        internal HyperLinkEdit(RepositoryItemHyperLinkEdit properties) : base(properties)
+        {
+            ReadOnly = true;
+            ForeColor = Color.Blue;
+            Cursor = Cursors.Hand;
         }
 
-        // Shows the item's buttons (other than the dropdown arrow) inside the editor, anew each time.
-        internal static void AddButtons(Control owner, RepositoryItemButtonEdit properties)
+        public new RepositoryItemHyperLinkEdit Properties { get { return (RepositoryItemHyperLinkEdit)base.Properties; } }
+
+        protected override void OnHandleCreated(EventArgs e)
         {
-            for (int i = owner.Controls.Count - 1; i >= 0; i--)
-                if (owner.Controls[i].Tag is EditorButton) owner.Controls.RemoveAt(i);
-            foreach (EditorButton b in properties.ActionButtons())
+            base.OnHandleCreated(e);
+            Font = new Font(Font, FontStyle.Underline);
+        }
+
+        protected override void OnClick(EventArgs e)
+        {
+            base.OnClick(e);
+            Properties.RaiseClick(this);
+        }
+    }
+
+    // An editor together with its item's buttons (other than the one that opens its list): the
+    // editor fills the box and the buttons stand at its side; a click raises the item's ButtonClick.
+    internal class ButtonsHost : Panel, IEditor
+    {
+        readonly Control inner;
+        readonly IEditor editor;
+        BaseEdit view;
+
+        public ButtonsHost(Control inner, RepositoryItemButtonEdit properties, EditorButton[] buttons)
+        {
+            this.inner = inner;
+            editor = (IEditor)inner;
+            Size = new Size(inner.Width, inner.Height);
+            inner.Dock = DockStyle.Fill;
+            Controls.Add(inner);
+            foreach (EditorButton b in buttons)
             {
                 EditorButton button = b;
                 Button c = new Button();
-                c.Text = button.Kind == ButtonPredefines.Plus ? "+" : string.IsNullOrEmpty(button.Caption) ? "…" : button.Caption;
                 c.Image = button.ImageOptions.Image;
-                c.Width = button.Width > 0 ? button.Width : 22;
+                c.Text = !string.IsNullOrEmpty(button.Caption) ? button.Caption : c.Image != null ? "" : ButtonText(button.Kind);
+                c.Width = button.Width > 0 ? button.Width : 24;
+                c.FlatStyle = FlatStyle.Flat;
+                c.Padding = Padding.Empty;
+                c.Font = new Font(c.Font.FontFamily, 7f);
                 c.Dock = button.IsLeft ? DockStyle.Left : DockStyle.Right;
                 c.Enabled = button.Enabled;
-                c.Cursor = Cursors.Default;
                 c.TabStop = false;
-                c.Tag = button;
-                c.Click += (s, e) => properties.RaiseButtonClick(owner, button);
-                owner.Controls.Add(c);
+                c.Click += (s, e) => properties.RaiseButtonClick(inner, button);
+                Controls.Add(c);
+            }
+            inner.KeyDown += (s, e) => OnKeyDown(e);
+        }
+
+        static string ButtonText(ButtonPredefines kind)
+        {
+            switch (kind)
+            {
+                case ButtonPredefines.Plus: return "+";
+                case ButtonPredefines.Minus: return "-";
+                case ButtonPredefines.Close: case ButtonPredefines.Delete: case ButtonPredefines.Clear: return "x";
+                case ButtonPredefines.OK: return "OK";
+                default: return "...";
             }
         }
+
+        protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); inner.Focus(); }
+
+        object IEditor.EditValue { get { return editor.EditValue; } set { editor.EditValue = value; } }
+        object IEditor.OldEditValue { get { return editor.OldEditValue; } }
+        RepositoryItem IEditor.Item { get { return editor.Item; } }
+        Control IEditor.Control { get { return inner; } }
+        BaseEdit IEditor.View { get { return view ?? (view = new BaseEdit(this)); } }
+        event EventHandler IEditor.EditValueChanged { add { editor.EditValueChanged += value; } remove { editor.EditValueChanged -= value; } }
     }
 }

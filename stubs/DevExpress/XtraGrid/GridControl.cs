@@ -196,6 +196,7 @@ namespace DevExpress.XtraGrid
                 int rows = view.RowCount;
                 if (grid.RowCount != rows)
                 {
+                    if (grid.IsCurrentCellInEditMode) grid.EndEdit();
                     if (rows == 0) grid.Rows.Clear();
                     else grid.RowCount = rows;
                 }

@@ -109,7 +109,5 @@ namespace DevExpress.Utils.Menu
     {
         public DXMenuItem this[int index] { get { return (DXMenuItem)List[index]; } }
         public int Add(DXMenuItem item) { return List.Add(item); }
-        public void Insert(int index, DXMenuItem item) { List.Insert(index, item); }
-        public void Remove(DXMenuItem item) { List.Remove(item); }
     }
 }

@@ -75,10 +75,8 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemCollection : CollectionBase
     {
-        public RepositoryItem this[int index] { get { return (RepositoryItem)List[index]; } }
         public int Add(RepositoryItem item) { return List.Add(item); }
         public void AddRange(RepositoryItem[] items) { foreach (RepositoryItem i in items) List.Add(i); }
-        public void Remove(RepositoryItem item) { List.Remove(item); }
     }
 
     public class TextEditAdvancedModeOptions
@@ -145,7 +143,23 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemButtonEdit : RepositoryItemTextEdit
     {
-        public RepositoryItemButtonEdit() { Buttons = new EditorButtonCollection(); }
+        readonly EditorButton defaultButton;
+
+        // A new item has one button; the designer's BeginInit drops it before adding its own.
+        public RepositoryItemButtonEdit()
+        {
+            Buttons = new EditorButtonCollection();
+            defaultButton = new EditorButton(DefaultButtonKind);
+            Buttons.Add(defaultButton);
+        }
+
+        protected virtual ButtonPredefines DefaultButtonKind { get { return ButtonPredefines.Ellipsis; } }
+
+        public override void BeginInit()
+        {
+            if (Buttons.Count == 1 && Buttons[0] == defaultButton) Buttons.Clear();
+            base.BeginInit();
+        }
 
         public EditorButtonCollection Buttons { get; private set; }
         public TextEditStyles TextEditStyle { get; set; }
@@ -154,19 +168,33 @@ namespace DevExpress.XtraEditors.Repository
 
         internal void RaiseButtonClick(object sender, EditorButton button) { ButtonClick?.Invoke(sender, new ButtonPressedEventArgs(button)); }
 
-        // Buttons other than the dropdown arrow: the editor shows them beside its text.
+        // Whether a button opens the editor's list rather than raising ButtonClick.
+        internal virtual bool OpensPopup(EditorButton b) { return b.IsDropDown; }
+
+        // Buttons other than the one that opens the list: shown beside the editor.
         internal EditorButton[] ActionButtons()
         {
             ArrayList list = new ArrayList();
-            foreach (EditorButton b in Buttons) if (b.Visible && !b.IsDropDown) list.Add(b);
+            foreach (EditorButton b in Buttons) if (b.Visible && !OpensPopup(b)) list.Add(b);
             return (EditorButton[])list.ToArray(typeof(EditorButton));
         }
 
-        public override Control CreateEditor() { return new ButtonEdit(this); }
+        // The editor, with the item's buttons beside it when it has any.
+        internal Control WithButtons(Control editor)
+        {
+            EditorButton[] buttons = ActionButtons();
+            return buttons.Length == 0 ? editor : new ButtonsHost(editor, this, buttons);
+        }
+
+        public override Control CreateEditor() { return WithButtons(new ButtonEdit(this)); }
     }
 
     public class RepositoryItemPopupBase : RepositoryItemButtonEdit
     {
+        protected override ButtonPredefines DefaultButtonKind { get { return ButtonPredefines.Combo; } }
+
+        // The first button of a popup editor opens its list, whatever its kind.
+        internal override bool OpensPopup(EditorButton b) { return b.IsDropDown || b.Index == 0; }
         public Size PopupFormSize { get; set; }
         public Size PopupFormMinSize { get; set; }
         public bool PopupSizeable { get; set; }
@@ -191,7 +219,7 @@ namespace DevExpress.XtraEditors.Repository
         public bool Sorted { get; set; }
         public int DropDownRows { get; set; } = 7;
 
-        public override Control CreateEditor() { return new ComboBoxEdit(this); }
+        public override Control CreateEditor() { return WithButtons(new ComboBoxEdit(this)); }
     }
 
     public class RepositoryItemImageComboBox : RepositoryItemComboBox
@@ -227,16 +255,21 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemHyperLinkEdit : RepositoryItemButtonEdit
     {
         public new event EventHandler Click { add { base.Click += value; } remove { base.Click -= value; } }
+
+        public override Control CreateEditor() { return new HyperLinkEdit(this); }
     }
 
     public class RepositoryItemColorEdit : RepositoryItemPopupBase
     {
         public Color AutomaticColor { get; set; }
         public Color NullColor { get; set; }
+
+        public override Control CreateEditor() { return new ColorEdit(this); }
     }
 
     public class RepositoryItemColorPickEdit : RepositoryItemColorEdit
     {
+        public override Control CreateEditor() { return new ColorPickEdit(this); }
     }
 
     public class RepositoryItemCheckEdit : RepositoryItem

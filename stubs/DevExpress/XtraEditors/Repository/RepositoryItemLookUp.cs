@@ -106,12 +106,6 @@ namespace DevExpress.XtraEditors.Repository
             return v == null || v is DBNull ? "" : DisplayFormat.Format(v);
         }
 
-        public object GetDisplayValueByKeyValue(object keyValue)
-        {
-            object row = GetRowByKeyValue(keyValue);
-            return row == null ? null : GetRowValue(row, DisplayMember);
-        }
-
         public override string GetDisplayText(object editValue)
         {
             if (editValue == null || editValue is DBNull) return NullText ?? "";
@@ -140,7 +134,7 @@ namespace DevExpress.XtraEditors.Repository
         public int DropDownRows { get; set; } = 7;
         public SearchMode SearchMode { get; set; }
 
-        public override Control CreateEditor() { return new LookUpEdit(this); }
+        public override Control CreateEditor() { return WithButtons(new LookUpEdit(this)); }
     }
 
     public class RepositoryItemGridLookUpEdit : RepositoryItemLookUpEditBase
@@ -161,7 +155,7 @@ namespace DevExpress.XtraEditors.Repository
             if (table != null && View.Columns.Count == 0) View.PopulateColumns(table);
         }
 
-        public override Control CreateEditor() { return new GridLookUpEdit(this); }
+        public override Control CreateEditor() { return WithButtons(new GridLookUpEdit(this)); }
     }
 
     public class RepositoryItemTreeListLookUpEdit : RepositoryItemLookUpEditBase
@@ -169,7 +163,7 @@ namespace DevExpress.XtraEditors.Repository
         public TreeList TreeList { get; set; }
         public PopupFilterMode PopupFilterMode { get; set; }
 
-        public override Control CreateEditor() { return new TreeListLookUpEdit(this); }
+        public override Control CreateEditor() { return WithButtons(new TreeListLookUpEdit(this)); }
     }
 
     public class RepositoryItemCheckedComboBoxEdit : RepositoryItemLookUpEditBase
@@ -194,6 +188,6 @@ namespace DevExpress.XtraEditors.Repository
             return string.Join(SeparatorChar + " ", (string[])texts.ToArray(typeof(string)));
         }
 
-        public override Control CreateEditor() { return new CheckedComboBoxEdit(this); }
+        public override Control CreateEditor() { return WithButtons(new CheckedComboBoxEdit(this)); }
     }
 }

@@ -285,9 +285,12 @@ namespace DevExpress.XtraGrid.Views.Base
             foreach (int h in handles)
             {
                 visibleRows.Add(h);
-                if (h < 0) { var g = groups[-h - 1]; if (expanded.TryGetValue(g.Key, out bool x) && x) AddVisible(g.Children); }
+                if (h < 0 && IsExpanded(groups[-h - 1])) AddVisible(groups[-h - 1].Children);
             }
         }
+
+        internal virtual bool GroupsExpandedByDefault => false;
+        bool IsExpanded(GroupRow g) => expanded.TryGetValue(g.Key, out bool x) ? x : GroupsExpandedByDefault;
 
         internal static int CompareValues(object a, object b)
         {
@@ -401,7 +404,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public int GetRowLevel(int rowHandle) { var g = GetGroup(rowHandle); return g != null ? g.Level : GroupCount; }
         public object GetGroupRowValue(int rowHandle) => GetGroup(rowHandle)?.Value;
         public object GetGroupRowValue(int rowHandle, GridColumn column) { var g = GetGroup(rowHandle); if (g == null) return null; while (g != null && g.Column != column && g.ParentHandle != GridControl.InvalidRowHandle) g = GetGroup(g.ParentHandle); return g != null && g.Column == column ? g.Value : null; }
-        public bool GetRowExpanded(int rowHandle) { var g = GetGroup(rowHandle); return g != null && expanded.TryGetValue(g.Key, out bool x) && x; }
+        public bool GetRowExpanded(int rowHandle) { var g = GetGroup(rowHandle); return g != null && IsExpanded(g); }
         public void SetRowExpanded(int rowHandle, bool expand) { var g = GetGroup(rowHandle); if (g == null) return; expanded[g.Key] = expand; DataChanged(); }
         public void ExpandGroupRow(int rowHandle) => SetRowExpanded(rowHandle, true);
         public void CollapseGroupRow(int rowHandle) => SetRowExpanded(rowHandle, false);
@@ -601,9 +604,13 @@ namespace DevExpress.XtraGrid.Views.Base
                 RaiseFocusedRowChanged(prev, value);
             }
         }
+        /// <summary>Where rows are selected by focusing them, the focused row becomes the selection.</summary>
+        internal virtual bool FocusSelects => true;
         void RaiseFocusedRowChanged(int prev, int focused)
         {
             columnErrors.Clear();
+            if (IsMultiSelect && FocusSelects && IsDataRow(focused)) { selectedListRows.Clear(); selectedListRows.Add(GetDataSourceRowIndex(focused)); }
+            if (list is BindingSource bs && IsDataRow(focused) && bs.Position != GetDataSourceRowIndex(focused)) bs.Position = GetDataSourceRowIndex(focused);
             GridControl?.ViewFocusChanged(this);
             FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, focused));
         }

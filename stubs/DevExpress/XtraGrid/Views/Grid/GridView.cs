@@ -39,6 +39,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridViewAppearances Appearance { get; } = new GridViewAppearances();
         public GridGroupSummaryItemCollection GroupSummary { get; } = new GridGroupSummaryItemCollection();
         internal override bool IgnoreNullsInSummaries => OptionsBehavior.SummariesIgnoreNullValues;
+        internal override bool FocusSelects => OptionsSelection.MultiSelectMode != GridMultiSelectMode.CheckBoxRowSelect;
         internal override bool AutoPopulateColumns => OptionsBehavior.AutoPopulateColumns;
 
         DrawFocusRectStyle focusRectStyle = DrawFocusRectStyle.CellFocus;

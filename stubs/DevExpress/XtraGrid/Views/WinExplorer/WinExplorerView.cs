@@ -21,7 +21,9 @@ namespace DevExpress.XtraGrid.Views.WinExplorer
         public WinExplorerViewColumns ColumnSet { get; } = new WinExplorerViewColumns();
         public WinExplorerViewOptionsViewStyles OptionsViewStyles { get; } = new WinExplorerViewOptionsViewStyles();
         public WinExplorerViewOptionsView OptionsView { get; } = new WinExplorerViewOptionsView();
-        public new WinExplorerViewOptionsSelection OptionsSelection { get; } = new WinExplorerViewOptionsSelection();
+        protected override ColumnViewOptionsSelection CreateOptionsSelection() => new WinExplorerViewOptionsSelection();
+        public new WinExplorerViewOptionsSelection OptionsSelection => (WinExplorerViewOptionsSelection)base.OptionsSelection;
+        internal override bool GroupsExpandedByDefault => true;
         public BorderStyles BorderStyle { get; set; }
         public new int GroupCount { get => base.GroupCount; set { foreach (GridColumn c in Columns) c.GroupIndex = -1; if (value > 0 && ColumnSet.GroupColumn != null) ColumnSet.GroupColumn.GroupIndex = 0; } }
         public event WinExplorerViewItemClickEventHandler ItemClick;

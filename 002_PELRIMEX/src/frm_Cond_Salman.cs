@@ -1,0 +1,183 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DAL;
+
+namespace PELRIMEX
+{
+    public partial class frm_Cond_Salman : DevExpress.XtraEditors.XtraForm
+    {
+        private MODEL.Parm p;
+
+        /// <summary>
+        /// The conditions of the salesmen report: which report (totals, one salesman's bills and
+        /// vouchers, or items), the period, salesman, route, account categories, currency and the
+        /// columns shown.
+        /// </summary>
+        public frm_Cond_Salman(ref MODEL.Parm par)
+        {
+            InitializeComponent();
+            p = par;
+            lst_category.Items.Add("-1", "الكل");
+            foreach (DataRow r in DAL_DT.Category_Account_All_Get().Rows)
+                lst_category.Items.Add(r["cat_id"].ToString(), r["cat_name"].ToString());
+            cbo_currency.Properties.DataSource = DAL_GENERAL.dt_cur.Copy();
+            cbo_currency.Properties.DisplayMember = "cur_name";
+            cbo_currency.Properties.ValueMember = "cur_id";
+            // The start picker may go one day before the period start, the end picker may not.
+            dtp_start.MinDate = DAL_GENERAL.current_settings.start_date.AddDays(-1);
+            dtp_start.MaxDate = DAL_GENERAL.current_settings.end_date;
+            dtp_end.MinDate = DAL_GENERAL.current_settings.start_date;
+            dtp_end.MaxDate = DAL_GENERAL.current_settings.end_date;
+            usc_saleman1.Fill_DATASOURCE(200);
+            MODEL.GENERAL_DT pathTable = new MODEL.GENERAL_DT();
+            pathTable.TABLE_NAME = "dt_path";
+            pathTable.FIELD_NUMBER_NAME = "pth_number";
+            cbo_path.DataSource = DAL_DT.GET_ALL(pathTable);
+            cbo_path.DisplayMember = "pth_name";
+            cbo_path.ValueMember = "pth_id";
+            // No route selected means pth_id = -1.
+            cbo_path.SelectedIndex = -1;
+            cbo_report_type.SelectedIndex = 0;
+            chk_bills.Checked = true;
+            chk_debits.Checked = true;
+            // Saved values are applied in order; one that does not fit stops the rest, which keep
+            // their defaults.
+            try
+            {
+                cbo_report_type.SelectedIndex = p.report_type >= 0 && p.report_type <= 2 ? p.report_type : 0;
+                dtp_start.Value = Program.Date_Value(p.start_date);
+                dtp_end.Value = Program.Date_Value(p.end_date);
+                usc_saleman1.SetValue(p.sal_id);
+                if (p.pth_id > 0) cbo_path.SelectedValue = p.pth_id;
+                cbo_currency.EditValue = p.cur_id;
+                if (p.cur_id != 0 && p.cur_price != 0)
+                    txt_cur_price.Text = DAL_GENERAL.Equal_Value_Get(p.cur_price);
+                Program.CheckList_Set_Value(ref lst_category, p.IDS ?? "");
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        private void frm_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            // Fixed '#' order: start, end, salesman, report, currency, route, categories, show bills,
+            // show vouchers; the salesmen menu reads the start back from position 0.
+            string pth = cbo_path.SelectedIndex == -1 ? "-1" : cbo_path.SelectedValue.ToString();
+            string s = dtp_start.Value.Date + "#" + dtp_end.Value.Date + "#" + usc_saleman1.GetValue() + "#" + cbo_report_type.SelectedIndex + "#" + Convert.ToString(cbo_currency.EditValue);
+            s = s + "#" + pth + "#" + Program.CheckList_Get_Value(lst_category) + "#" + chk_bills.Checked + "#" + chk_debits.Checked;
+            Program.cond_Setting_Save(Name, s);
+            // An owner still hidden (Opacity 0) was opened only for this dialog, so it closes with
+            // it; otherwise it is enabled again.
+            frm_Saleman_Teacher owner = (frm_Saleman_Teacher)Owner;
+            if (owner.Opacity == 0d)
+            {
+                Owner = null;
+                owner.Close();
+            }
+            else
+                owner.Enabled = true;
+        }
+
+        private void _KeyDown(object sender, KeyEventArgs e)
+        {
+            // Enter acts like Tab and moves to the next control.
+            if (e.KeyCode == Keys.Return)
+                SendKeys.Send("{TAB}");
+        }
+
+        private void btn_ok_Click(object sender, EventArgs e)
+        {
+            // Nothing is written to p unless every check passes.
+            if (dtp_start.Value.Date > dtp_end.Value.Date)
+            {
+                Program.Set_Error("تاريخ النهاية يجب ان يكون >= تاريخ البداية", dtp_start);
+                return;
+            }
+            // The salesman's own movement needs one salesman.
+            if (cbo_report_type.SelectedIndex == 1 && usc_saleman1.GetValue() == -1)
+            {
+                Program.Set_Error("يرجى اختيار المندوب", usc_saleman1);
+                return;
+            }
+            decimal cur_price;
+            if (cbo_currency.EditValue == null)
+            {
+                Program.Set_Error("يرجى اختيار العملة", cbo_currency);
+                return;
+            }
+            if (!decimal.TryParse(txt_cur_price.Text, out cur_price) || cur_price <= 0)
+            {
+                Program.Set_Error("يرجى ادخال المعادل", txt_cur_price);
+                return;
+            }
+            p.report_type = cbo_report_type.SelectedIndex;
+            p.start_date = dtp_start.Value.Date;
+            p.end_date = dtp_end.Value.Date;
+            p.sal_id = usc_saleman1.GetValue();
+            p.sal_name = usc_saleman1.GetText();
+            p.option_show_bills = chk_bills.Checked;
+            p.option_show_debits = chk_debits.Checked;
+            // The report reads an empty list as every category.
+            p.IDS = lst_category.GetItemChecked(0) ? "" : Program.CheckList_Get_Value(lst_category);
+            if (cbo_path.SelectedIndex == -1)
+                p.pth_id = -1;
+            else
+                p.pth_id = int.Parse(cbo_path.SelectedValue.ToString());
+            p.cur_id = Convert.ToInt32(cbo_currency.EditValue);
+            // The base currency 0 always has the rate 1.
+            p.cur_price = p.cur_id == 0 ? 1 : cur_price;
+
+            // The owner reads p in Fill, before Close saves the same choices.
+            frm_Saleman_Teacher owner = (frm_Saleman_Teacher)Owner;
+            owner.Fill();
+            Close();
+        }
+
+        private void btn_close_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        private void cbo_currency_EditValueChanged(object sender, EventArgs e)
+        {
+            // Currency 0 always takes the rate 1 and locks the rate box; another currency starts
+            // from its stored rate, which the user may edit.
+            try
+            {
+                int curId = Convert.ToInt32(cbo_currency.EditValue);
+                if (curId != 0)
+                {
+                    txt_cur_price.Text = DAL_GENERAL.Equal_Value_Get(decimal.Parse(DAL_GENERAL.dt_cur.Select("cur_id=" + curId.ToString())[0]["cur_price"].ToString()));
+                    txt_cur_price.Enabled = true;
+                }
+                else
+                {
+                    txt_cur_price.Text = "1";
+                    txt_cur_price.Enabled = false;
+                }
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        private void lst_ItemCheck(object sender, DevExpress.XtraEditors.Controls.ItemCheckEventArgs e)
+        {
+            // Item 0 is "all": checking it checks every other item and disables them, so "all" and
+            // single items cannot be mixed. The new state is read from the event.
+            CheckedListBoxControl lst = (CheckedListBoxControl)sender;
+            if (e.Index == 0)
+            {
+                bool chkd = e.State == CheckState.Checked;
+                for (int i = 1; i < lst.ItemCount; i++)
+                {
+                    lst.SetItemChecked(i, chkd);
+                    lst.Items[i].Enabled = !chkd;
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,193 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DAL;
+
+namespace PELRIMEX
+{
+    public partial class frm_Cond_TAx : DevExpress.XtraEditors.XtraForm
+    {
+        private MODEL.Parm p;
+
+        /// <summary>
+        /// The conditions of the tax report: the period, bill kinds, account, salesman, cash or credit,
+        /// a note or serial text shown in the header, and the currency.
+        /// </summary>
+        public frm_Cond_TAx(ref MODEL.Parm par)
+        {
+            InitializeComponent();
+            p = par;
+            // Item 0 ("-1") is "all" and must stay first for lst_ItemCheck.
+            lst_source.Items.Add("-1", "جميع الانواع");
+            foreach (DataRow r in DAL_SETTING.Setting_Forms_All_Get("'buy','undo_buy','sell','undo_sell'").Rows)
+                lst_source.Items.Add(r["form_id"].ToString(), r["form_name"].ToString());
+            General.initlize_cbo(ref cbo_account, "ACC_kind=1 and acc_security<=" + Program.Security_Prmission_Value("security_account").ToString());
+            // The editor starts empty: no account chosen.
+            cbo_account.EditValue = null;
+            cbo_currency.Properties.DataSource = DAL_GENERAL.dt_cur.Copy();
+            cbo_currency.Properties.DisplayMember = "cur_name";
+            cbo_currency.Properties.ValueMember = "cur_id";
+            // The start picker may go one day before the period start, the end picker may not.
+            dtp_start.MinDate = DAL_GENERAL.current_settings.start_date.AddDays(-1);
+            dtp_start.MaxDate = DAL_GENERAL.current_settings.end_date;
+            dtp_end.MinDate = DAL_GENERAL.current_settings.start_date;
+            dtp_end.MaxDate = DAL_GENERAL.current_settings.end_date;
+            usc_saleman1.Fill_DATASOURCE(200);
+            // Index 2 is "all", neither cash nor credit.
+            cbo_pay_type.SelectedIndex = 2;
+            // Saved values are applied in order; one that does not fit stops the rest, which keep
+            // their defaults.
+            try
+            {
+                dtp_start.Value = Program.Date_Value(p.start_date);
+                dtp_end.Value = Program.Date_Value(p.end_date);
+                usc_saleman1.SetValue(p.sal_id);
+                cbo_pay_type.SelectedIndex = p.type >= 0 && p.type <= 2 ? p.type : 2;
+                txt_note.Text = p.bil_note;
+                txt_serial.Text = p.mat_serial;
+                if (p.ACC_ID > 0) cbo_account.EditValue = p.ACC_ID;
+                cbo_currency.EditValue = p.cur_id;
+                if (p.cur_id != 0 && p.cur_price != 0)
+                    txt_cur_price.Text = DAL_GENERAL.Equal_Value_Get(p.cur_price);
+                Program.CheckList_Set_Value(ref lst_source, p.bill_kind ?? "");
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        private void frm_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            // Fixed '#' order: account, salesman, start, end, currency, pay type, bill kinds, bill kind
+            // names; the tax menu reads them back by position.
+            string acc = cbo_account.EditValue == null ? "-1" : cbo_account.EditValue.ToString();
+            string s = acc + "#" + usc_saleman1.GetValue() + "#" + dtp_start.Value.Date + "#" + dtp_end.Value.Date + "#" + Convert.ToString(cbo_currency.EditValue);
+            s = s + "#" + cbo_pay_type.SelectedIndex + "#" + Program.CheckList_Get_Value(lst_source) + "#" + Program.CheckList_Get_Text(lst_source);
+            Program.cond_Setting_Save(Name, s);
+            // An owner still hidden (Opacity 0) was opened only for this dialog, so it closes with
+            // it; otherwise it is enabled again.
+            frm_Tax_Report owner = (frm_Tax_Report)Owner;
+            if (owner.Opacity == 0d)
+            {
+                Owner = null;
+                owner.Close();
+            }
+            else
+                owner.Enabled = true;
+        }
+
+        private void _KeyDown(object sender, KeyEventArgs e)
+        {
+            // Enter acts like Tab and moves to the next control.
+            if (e.KeyCode == Keys.Return)
+                SendKeys.Send("{TAB}");
+        }
+
+        private void btn_ok_Click(object sender, EventArgs e)
+        {
+            // Nothing is written to p unless every check passes.
+            if (dtp_start.Value.Date > dtp_end.Value.Date)
+            {
+                Program.Set_Error("تاريخ النهاية يجب ان يكون >= تاريخ البداية", dtp_start);
+                return;
+            }
+            // An empty value means nothing is checked.
+            if (Program.CheckList_Get_Value(lst_source).Length == 0)
+            {
+                Program.Set_Error("يرجى اختيار نوع واحد على الاقل", lst_source);
+                return;
+            }
+            decimal cur_price;
+            if (cbo_currency.EditValue == null)
+            {
+                Program.Set_Error("يرجى اختيار العملة", cbo_currency);
+                return;
+            }
+            if (!decimal.TryParse(txt_cur_price.Text, out cur_price) || cur_price <= 0)
+            {
+                Program.Set_Error("يرجى ادخال المعادل", txt_cur_price);
+                return;
+            }
+            p.start_date = dtp_start.Value.Date;
+            p.end_date = dtp_end.Value.Date;
+            p.bill_kind = Program.CheckList_Get_Value(lst_source);
+            p.bill_kind_name = Program.CheckList_Get_Text(lst_source);
+            p.sal_id = usc_saleman1.GetValue();
+            p.salmane = usc_saleman1.GetValue() == -1 ? "" : usc_saleman1.GetText();
+            p.type = cbo_pay_type.SelectedIndex;
+            p.bil_note = txt_note.Text.Trim();
+            p.mat_serial = txt_serial.Text.Trim();
+            // The other bill filters are left open.
+            p.cnt_id = -1;
+            p.pth_id = -1;
+            p.IDS = "-1";
+            p.usr_ids = "";
+            p.bil_reminder = -1;
+            p.bil_reminder_date_from = null;
+            p.bil_reminder_date_to = null;
+            if (cbo_account.EditValue != null)
+            {
+                p.ACC_ID = Convert.ToInt32(cbo_account.EditValue);
+                p.acc_name = cbo_account.Text;
+            }
+            else
+            {
+                p.ACC_ID = -1;
+                p.acc_name = "";
+            }
+            p.cur_id = Convert.ToInt32(cbo_currency.EditValue);
+            // The base currency 0 always has the rate 1.
+            p.cur_price = p.cur_id == 0 ? 1 : cur_price;
+
+            // The owner reads p in Fill, before Close saves the same choices.
+            frm_Tax_Report owner = (frm_Tax_Report)Owner;
+            owner.Fill();
+            Close();
+        }
+
+        private void btn_close_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        private void cbo_currency_EditValueChanged(object sender, EventArgs e)
+        {
+            // Currency 0 always takes the rate 1 and locks the rate box; another currency starts
+            // from its stored rate, which the user may edit.
+            try
+            {
+                int curId = Convert.ToInt32(cbo_currency.EditValue);
+                if (curId != 0)
+                {
+                    txt_cur_price.Text = DAL_GENERAL.Equal_Value_Get(decimal.Parse(DAL_GENERAL.dt_cur.Select("cur_id=" + curId.ToString())[0]["cur_price"].ToString()));
+                    txt_cur_price.Enabled = true;
+                }
+                else
+                {
+                    txt_cur_price.Text = "1";
+                    txt_cur_price.Enabled = false;
+                }
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        private void lst_ItemCheck(object sender, DevExpress.XtraEditors.Controls.ItemCheckEventArgs e)
+        {
+            // Item 0 is "all": checking it checks every other item and disables them, so "all" and
+            // single items cannot be mixed. The new state is read from the event.
+            CheckedListBoxControl lst = (CheckedListBoxControl)sender;
+            if (e.Index == 0)
+            {
+                bool chkd = e.State == CheckState.Checked;
+                for (int i = 1; i < lst.ItemCount; i++)
+                {
+                    lst.SetItemChecked(i, chkd);
+                    lst.Items[i].Enabled = !chkd;
+                }
+            }
+        }
+    }
+}
