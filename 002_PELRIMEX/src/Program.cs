@@ -48,6 +48,11 @@ namespace PELRIMEX
         public static Color focus_menu_backcolor2;
         public static Color focus_menu_forecolor;
         public static ToolTip toolTip1;
+        /// <summary>
+        /// The interface language code that screens switch their layout on; nothing sets it, so
+        /// every screen takes its default (Arabic) layout.
+        /// </summary>
+        public static int KOD_LANG;
 
 
         /// <summary>

@@ -144,5 +144,11 @@ namespace PELRIMEX
             SetWIAProperty(scannnerItem.Properties, "6154", brightnessPercents);            // Brightness.  200(bright) ... -200(dark) = 0 is default
             SetWIAProperty(scannnerItem.Properties, "6155", contrastPercents);             // Contrast
         }
+
+        /// <summary>Sets one scanner property, named by its WIA property id.</summary>
+        private static void SetWIAProperty(WIA.Properties properties, object propName, object propValue)
+        {
+            properties[propName].Value = propValue;
+        }
     }
 }

@@ -115,7 +115,7 @@ namespace PELRIMEX
             {
                 List<Image> ImgList = new List<Image>(); // get image of form list
 
-                ImgList = WIAScanner.Scan();                  // function tow scan image
+                ImgList = WIAScanner2.Scan_Without_Dialog();                  // function tow scan image
                 // Two or more pages are merged into one PDF; exactly one page is saved as a JPEG.
                 // An empty scan result reaches ImgList[0] and throws, which the catch below
                 // reports as a scanner error.
@@ -129,7 +129,10 @@ namespace PELRIMEX
                         // Pages are added one per image in order, so index i always refers to the
                         // page just added.
                         XGraphics gfx = XGraphics.FromPdfPage(document.Pages[i]);  // fill page with image
-                        XImage img = (XImage)(ImgList[i]);
+                        MemoryStream ms = new MemoryStream();
+                        ImgList[i].Save(ms, System.Drawing.Imaging.ImageFormat.Png);
+                        ms.Position = 0;
+                        XImage img = XImage.FromStream(ms);
                         gfx.DrawImage(img, 0, 0);
                     }
 

@@ -54,7 +54,8 @@ namespace PELRIMEX
             salon = s == null ? null : DbService.LoadSalonDetails(s.Id);
             if (salon != null)
             {
-                canvas.Size = new Size(salon.CanvasWidth, salon.CanvasHeight);
+                // The map is at least as large as its panel, so a hall stored small still takes tables anywhere in view.
+                canvas.Size = new Size(Math.Max(salon.CanvasWidth, pnl_map.ClientSize.Width), Math.Max(salon.CanvasHeight, pnl_map.ClientSize.Height));
                 snapshot = new SalonSnapshot(salon.Walls, salon.Tables);
             }
             canvas.Invalidate();
@@ -227,6 +228,9 @@ namespace PELRIMEX
                 return;
             }
             int id = DbService.CreateSalon(name);
+            // A new hall takes the map size of a new Salon; the table's columns have no default.
+            Salon blank = new Salon();
+            DAL_GENERAL.one_op("update pos_hall set canvas_width=@parm1,canvas_height=@parm2 where hal_id=@parm3", blank.CanvasWidth, blank.CanvasHeight, id);
             txt_salon_name.Text = "";
             Fill_Salons(id);
         }
