@@ -148,7 +148,7 @@ namespace PELRIMEX
         }
         public static void Open_Account_Techer(Form frm, int acc_id)
         {
-            if (!Program.Has_Prmission("report_account_teacher", showMessage: true))
+            if (!Program.Has_Prmission("report_account_teacher", true))
             {
                 return;
             }
@@ -212,8 +212,8 @@ namespace PELRIMEX
         }
         public static void Open_Material_Movment(Form parent, int mat_id)
         {
-            if (!Program.Has_Prmission("report_material_movment", showMessage: true)) return;
-            if (!Program.Has_Prmission("report_material_movment", showMessage: true))
+            if (!Program.Has_Prmission("report_material_movment", true)) return;
+            if (!Program.Has_Prmission("report_material_movment", true))
             {
                 return;
             }
@@ -260,13 +260,13 @@ namespace PELRIMEX
             frm.Owner = parent;
             frm.Show(parent);
         }
-        public static void Open_Bill(int bil_id, Form frm, int? mat_id)
+        public static void Open_Bill(int bil_id, Form frm, int? mat_id = null)
         {
             // The bill is loaded before the permission check because the permission key is built
             // from its kind, e.g. "sell" becomes "sell_open".
             BILL bill = DAL.DAL_BILL.BILL_GET_BY_ID(bil_id);
             SETTING_FORM Sett_Form = DAL_SETTING.Setting_Form_Get(bill.setting_form.form_id);
-            if (!Program.Has_Prmission(bill.BIL_KIND + "_open", showMessage: true))
+            if (!Program.Has_Prmission(bill.BIL_KIND + "_open", true))
             {
                 return;
             }
@@ -311,6 +311,57 @@ namespace PELRIMEX
             }
             return false;
         }
+        #region material card pictures (frm_Medicin)
+        /// <summary>The running notes the material card writes about what its save did.</summary>
+        public static Label debug = new Label();
+
+        /// <summary>Adds one line with the time to error_log.txt.</summary>
+        public static void SaveErrorLog(string message)
+        {
+            System.IO.File.AppendAllText("error_log.txt", DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss") + " " + message + Environment.NewLine);
+        }
+
+        /// <summary>
+        /// The file of a material picture: the location itself when it is a file, else the picture
+        /// kept under that name (the material's guid) in the image folder.
+        /// </summary>
+        public static string GetImage(string name)
+        {
+            if (System.IO.File.Exists(name))
+                return name;
+            return Program.image_path + name + ".png";
+        }
+
+        /// <summary>The picture drawn at width x height; the copy keeps the source's Tag (its file).</summary>
+        public static Image ResizeImage(Image image, int width, int height)
+        {
+            Bitmap b = new Bitmap(width, height);
+            using (Graphics g = Graphics.FromImage(b))
+            {
+                g.InterpolationMode = InterpolationMode.HighQualityBicubic;
+                g.DrawImage(image, 0, 0, width, height);
+            }
+            b.Tag = image.Tag;
+            return b;
+        }
+
+        public static long Get_FileSize(string path)
+        {
+            return new FileInfo(path).Length;
+        }
+
+        /// <summary>True for a .png picture, which is uploaded as it is; other types are converted first.</summary>
+        public static bool Check_image_type(string path)
+        {
+            return Path.GetExtension(path).ToLower() == ".png";
+        }
+
+        /// <summary>True when material numbers may not repeat (the local setting given), so they must be whole numbers.</summary>
+        public static bool Check_Duplicat(Form frm, bool no_duplicat)
+        {
+            return no_duplicat;
+        }
+        #endregion
         #region loading saving data in computer files by stram
         public static bool SaveToFile(DataTable[] NW, string path)
         {

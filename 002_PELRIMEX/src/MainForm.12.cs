@@ -435,6 +435,19 @@ namespace PELRIMEX
         /// card keeps images up to 250 KB in the row itself.
         /// </summary>
         public int web_image_size_low = 250;
+
+        /// <summary>
+        /// The local settings the material card reads: MATERIAL_NO_DUPLICAT, material numbers may
+        /// not repeat; nothing sets it, so it stays off.
+        /// </summary>
+        public Local_Setting _local_setting_reference = new Local_Setting();
+
+        /// <summary>The open account tracking screen; no screen of this version opens one.</summary>
+        public Form frm_general_acound;
+        public class Local_Setting
+        {
+            public bool MATERIAL_NO_DUPLICAT;
+        }
         #endregion
 
         #region hb

@@ -54,6 +54,72 @@ namespace PELRIMEX
         /// </summary>
         public static int KOD_LANG;
 
+        #region material card
+        /// <summary>The folders of the material pictures and of their small copies.</summary>
+        public static string image_path = Application.StartupPath + @"\imagemat\";
+        public static string image_path_min = Application.StartupPath + @"\imagemini\";
+        /// <summary>How many movement rows the material card lists.</summary>
+        public static int row_limit = 100;
+        /// <summary>The lite edition keeps no picture files; this program is the full one.</summary>
+        public static bool lite_vershon = false;
+        /// <summary>The file of the open company: its database.</summary>
+        public static string Company_Path { get { return DAL_GENERAL.db_name; } }
+        public static Material_Services m = new Material_Services();
+        public static Material_Services repo_class = m;
+
+        public static void SaveErrorLog(string message)
+        {
+            General.SaveErrorLog(message);
+        }
+
+        /// <summary>The notice shown after a material is saved.</summary>
+        public static string NextMessage()
+        {
+            return "تم حفظ المادة";
+        }
+
+        /// <summary>Writes the picture at source as a PNG file at target.</summary>
+        public static void ConvertImages(string source, string target)
+        {
+            using (Image image = Image.FromFile(source))
+                image.Save(target, System.Drawing.Imaging.ImageFormat.Png);
+        }
+
+        /// <summary>Lets go of the picture a box shows, so its file can be replaced.</summary>
+        public static void DisposeImage(PictureBox pic)
+        {
+            if (pic.Image == null) return;
+            pic.Image.Dispose();
+            pic.Image = null;
+        }
+
+        /// <summary>The nearest end date of the material's stock lines, or null.</summary>
+        public static object Get_StockExpire(int mat_id)
+        {
+            DataTable dt = DAL_GENERAL.select("select min(det_enddate) from bill_details where mat_id=@parm1 and det_enddate is not null and det_quntity>0", mat_id);
+            return dt.Rows.Count == 0 || dt.Rows[0][0] == DBNull.Value ? null : dt.Rows[0][0];
+        }
+
+        /// <summary>What the material card asks for after a save.</summary>
+        public class Material_Services
+        {
+            /// <summary>Saves the bill again, so it follows the material's saved values.</summary>
+            public void update_bill(int bil_id, bool with_message)
+            {
+                BILL b = DAL_BILL.BILL_GET_BY_ID(bil_id);
+                if (b != null) DAL_BILL.BILL_UPDATE(b);
+            }
+
+            /// <summary>
+            /// The pharmacy edition's micro-store service; nothing in the source says more of it
+            /// than its name, so it does nothing.
+            /// </summary>
+            public void show_microstore_sevrice(string kind, int id)
+            {
+            }
+        }
+        #endregion
+
 
         /// <summary>
         /// The sound files are loaded from the application folder. A missing file only fails when
@@ -173,7 +239,7 @@ namespace PELRIMEX
 
         }
 
-        public static Boolean Has_Prmission(string per_name, bool with_message)
+        public static Boolean Has_Prmission(string per_name, bool with_message = true)
         {
             // User id 1 bypasses all permission checks.
             if (DAL_GENERAL.Entered_user.usr_id == 1)

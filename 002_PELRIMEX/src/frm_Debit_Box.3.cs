@@ -593,7 +593,7 @@ namespace PELRIMEX
             }
             else
             {
-                Program.open_debit(this, id);
+                Program.open_debit(this, id, null);
             }
         }
 

@@ -107,7 +107,7 @@ namespace PELRIMEX
             else
                 gridControl1_DoubleClick(null, null);
 
-            this.ActiveControl = cbo_users;
+            cbo_users.Select();
 
 
 
@@ -386,7 +386,7 @@ namespace PELRIMEX
                 tabNavigationPage4.PageVisible = true;
                 tabPane1.SelectedPageIndex = 2;
 
-                this.ActiveControl = cbo_users;
+                cbo_users.Select();
                 cbo_users.Focus();
 
 

@@ -274,7 +274,7 @@ namespace PELRIMEX
         }
         public async Task SearchAsync()
         {
-            string value = txt_search.TextBox.Text;
+            string value = txt_search.Text;
             string sqlCondition = "";
             // The first checked button wins, in the order New, InTransit, Delivered, Cancelled,
             // Returned. If none is checked the mode falls back to All.
@@ -353,7 +353,7 @@ namespace PELRIMEX
             // bs is replaced with an order-result source here. The bill navigation buttons also
             // move bs and index it against dt_ids, so after a search the two share the same field.
             bs = new BindingSource(dataTable, null);
-            dg_order.DataSource = bs;
+            grd_order.DataSource = bs;
             dgv_order.Columns["network_id"].Visible = false;
             dgv_order.Columns["bil_id"].Visible = false;
             dgv_order.Columns["order_id"].Visible = false;
@@ -456,7 +456,7 @@ namespace PELRIMEX
                 // stops here, before any notification is created.
                 if (!await Task.Run(() => DAL_ORDER.Order_update_status(order_id, MODEL.OrderStatus.Cancelled, note)))
                 {
-                    Program.Message_Error(this);
+                    Program.Message_Error(this, "فشلت العملية");
                     return;
                 }
             }

@@ -5,6 +5,7 @@ using DevExpress.Utils.Menu;
 using DevExpress.XtraEditors;
 using ImageMagick;
 using MySql.Data.MySqlClient;
+using MODEL;
 using Newtonsoft.Json;
 using System;
 using System.Data;
@@ -339,6 +340,10 @@ namespace PELRIMEX
 
 
 
+        // barItem11_ItemClick comes from another version: no item raises it, and these parts of
+        // that version's main material screen are not in this one.
+        dynamic Main_material, vControl1, Well_alert;
+
         private async void barItem11_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             MODEL.MATERIAL parent_mat = new MODEL.MATERIAL();
@@ -504,10 +509,10 @@ namespace PELRIMEX
             parent_mat.mat_auto_discount2 = chk_auto_discount2.Checked;
             parent_mat.mat_auto_discount3 = chk_auto_discount3.Checked;
 
-            parent_mat.acc_id_undo_sell = usc_undo_sell.Value;
-            parent_mat.acc_id_sell = usc_sell.Value;
-            parent_mat.acc_id_goods = usc_goods.Value;
-            parent_mat.acc_id_cost = usc_cost.Value;
+            parent_mat.acc_id_undo_sell = usc_undo_sell.GetValue();
+            parent_mat.acc_id_sell = usc_sell.GetValue();
+            parent_mat.acc_id_goods = usc_goods.GetValue();
+            parent_mat.acc_id_cost = usc_cost.GetValue();
             // The cost price must be a parseable number; an empty box throws here before anything
             // is inserted.
             parent_mat.cost_price = decimal.Parse(txt_cost_price.Text);

@@ -261,7 +261,7 @@ namespace PELRIMEX
 
             // Only form kinds 2, 8 and 9 load orders; any other kind leaves the order grid as it
             // was.
-            if (setting_form.form_kind == 2 || setting_form.form_kind == 8)
+            if (setting_form.form_kind == "2" || setting_form.form_kind == "8")
             {
                 DataTable dataTable = new DataTable();
                 // Statuses 0 and 2 send the same filter here, so "new" and "in transit" list the
@@ -313,7 +313,7 @@ namespace PELRIMEX
                 }
                 dgv_order.DataSource = dataTable;
             }
-            else if (setting_form.form_kind == 9)
+            else if (setting_form.form_kind == "9")
             {
                 DataTable dataTable = new DataTable();
                 if (order_kind == 0)

@@ -193,6 +193,9 @@ namespace DAL
         /// </summary>
         public static class GlobalCryptoProvider
         {
+            // An explicit static constructor: the instance is made when first used (the lanlanex
+            // edition), not when Mono compiles a method that names it.
+            static GlobalCryptoProvider() { }
             public static readonly EcdhCryptoService Instance = new EcdhCryptoService();
         }
     }

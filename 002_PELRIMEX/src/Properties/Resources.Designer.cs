@@ -1342,6 +1342,13 @@ namespace PELRIMEX.Properties {
             }
         }
         
+        internal static System.Drawing.Bitmap MODELS__2_ {
+            get {
+                object obj = ResourceManager.GetObject("MODELS (2)", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
         internal static System.Drawing.Bitmap monthview_32x32 {
             get {
                 object obj = ResourceManager.GetObject("monthview_32x32", resourceCulture);

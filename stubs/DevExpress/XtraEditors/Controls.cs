@@ -97,7 +97,7 @@ namespace DevExpress.XtraEditors.Controls
         internal CheckedListBoxItemCollection(CheckedListBox.ObjectCollection items) { this.items = items; }
 
         public int Count { get { return items.Count; } }
-        public object this[int index] { get { return items[index]; } }
+        public CheckedListBoxItem this[int index] { get { return (CheckedListBoxItem)items[index]; } }
         public int Add(object value, string description) { return items.Add(new CheckedListBoxItem(value, description)); }
         public void AddRange(CheckedListBoxItem[] range) { foreach (CheckedListBoxItem i in range) items.Add(i); }
         public void Clear() { items.Clear(); }

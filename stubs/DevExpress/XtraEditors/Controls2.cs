@@ -346,8 +346,25 @@ namespace DevExpress.XtraEditors
         }
     }
 
+    // One side of a SplitContainerControl: a panel filling its side of the split.
+    public class SplitGroupPanel : Panel, ISupportInitialize
+    {
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+
     public class SplitContainerControl : SplitContainer
     {
+        public SplitContainerControl()
+        {
+            Panel1 = new SplitGroupPanel { Dock = DockStyle.Fill };
+            Panel2 = new SplitGroupPanel { Dock = DockStyle.Fill };
+            base.Panel1.Controls.Add(Panel1);
+            base.Panel2.Controls.Add(Panel2);
+        }
+
+        public new SplitGroupPanel Panel1 { get; private set; }
+        public new SplitGroupPanel Panel2 { get; private set; }
         public int SplitterPosition { get { return SplitterDistance; } set { if (value > 0) SplitterDistance = value; } }
         public bool Horizontal
         {
@@ -381,8 +398,19 @@ namespace DevExpress.XtraEditors
             return item;
         }
 
+        // The program may check any item; the user cannot change a disabled one.
+        bool setting;
+        public new void SetItemChecked(int index, bool value)
+        {
+            bool was = setting;
+            setting = true;
+            try { base.SetItemChecked(index, value); } finally { setting = was; }
+        }
+
         protected override void OnItemCheck(System.Windows.Forms.ItemCheckEventArgs ice)
         {
+            CheckedListBoxItem item = base.Items[ice.Index] as CheckedListBoxItem;
+            if (!setting && item != null && !item.Enabled) { ice.NewValue = ice.CurrentValue; return; }
             if (CheckMode == CheckMode.Single && ice.NewValue == CheckState.Checked)
                 for (int i = 0; i < base.Items.Count; i++) if (i != ice.Index && GetItemChecked(i)) SetItemChecked(i, false);
             base.OnItemCheck(ice);

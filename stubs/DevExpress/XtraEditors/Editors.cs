@@ -117,6 +117,7 @@ namespace DevExpress.XtraEditors
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public RepositoryItemComboBox Properties { get { return properties; } }
+        public IDXMenuManager MenuManager { get; set; }
         public event EventHandler EditValueChanged;
         public object OldEditValue { get { return oldEditValue; } }
 
