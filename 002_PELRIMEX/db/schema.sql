@@ -111,6 +111,7 @@ CREATE TABLE dt_center (
   cnt_id int NOT NULL AUTO_INCREMENT,
   cnt_number int DEFAULT NULL,
   cnt_name varchar(200) NOT NULL,
+  cnt_start date DEFAULT NULL,
   PRIMARY KEY (cnt_id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 

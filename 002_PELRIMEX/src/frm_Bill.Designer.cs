@@ -2762,7 +2762,7 @@ namespace PELRIMEX
         private System.Windows.Forms.ComboBox cbo_show;
         private DevExpress.XtraEditors.PanelControl pnl_saleman;
         private PELRIMEX.usc_saleman txt_saleman;
-        private PELRIMEX.usc_center usc_center1;
+        internal PELRIMEX.usc_center usc_center1;
         private System.Windows.Forms.TextBox txt_note;
         private System.Windows.Forms.TextBox txt_name;
         private System.Windows.Forms.Label label1;

@@ -185,6 +185,7 @@ namespace PELRIMEX
             pnl_search.SuspendLayout();
             tableLayoutPanel3.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)gridView4).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cbo_account.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgv_accounts)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.popup_accounts)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.barManager1)).BeginInit();
@@ -1071,6 +1072,9 @@ namespace PELRIMEX
             this.men_open_vocher.Click += this.men_open_vocher_Click;
             this.men_sum.Click += this.men_sum_Click;
             this.نسخخليةToolStripMenuItem.Click += this.نسخخليةToolStripMenuItem_Click;
+            this.dgv_details.DoubleClick += this.Dgv_details_DoubleClick;
+            this.dgv_details.CustomDrawRowIndicator += this.gv_CustomDrawRowIndicator;
+            this.popup_accounts.BeforePopup += this.popup_accounts_BeforePopup;
             this.tableLayoutPanel2.AutoSize = true;
             base.CancelButton = this.btn_cancel;
             base.ClientSize = new Size(1382, 689);
@@ -1114,6 +1118,7 @@ namespace PELRIMEX
             tableLayoutPanel3.ResumeLayout(false);
             tableLayoutPanel3.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)gridView4).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cbo_account.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgv_accounts)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.popup_accounts)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.barManager1)).EndInit();

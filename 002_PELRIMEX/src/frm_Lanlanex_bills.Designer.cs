@@ -516,6 +516,7 @@ namespace PELRIMEX
             this.tsb_prev.Click += this.tsb_prev_Click;
             this.tsb_preview.Click += this.tsb_preview_Click;
             this.tsb_save.Click += this.tsb_save_Click;
+            this.FormClosed += this.frm_Accounts_View_FormClosed;
             this.popupMenu1.Manager = this.barManager1;
             this.barManager1.Form = this;
             this.grd_order.ContextMenuStrip = this.contextMenuStrip1;

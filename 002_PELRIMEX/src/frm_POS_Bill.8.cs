@@ -552,6 +552,12 @@ namespace PELRIMEX
 
         }
 
+        // The navigation bar's "ادارة المواد" menu does what the ribbon item of that caption does.
+        private void go(object sender, EventArgs e)
+        {
+            pop_board_ItemClick(sender, null);
+        }
+
         private void textEdit1_EditValueChanged(object sender, EventArgs e)
         {
             try

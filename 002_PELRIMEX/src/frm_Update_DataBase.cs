@@ -48,6 +48,16 @@ namespace PELRIMEX
             return flag;
         }
 
+        /// <summary>
+        /// The conversion steps of a database older than version 54. The base schema (db/schema.sql)
+        /// starts at 54, and the steps before it are not part of this program, so such a database is
+        /// refused rather than half converted.
+        /// </summary>
+        private void update_befror_55(int db_version)
+        {
+            throw new NotSupportedException("database version " + db_version + " is older than this program can update");
+        }
+
         public static int get_ver()
         {
             DataTable dataTable = new DataTable();

@@ -246,6 +246,31 @@ namespace DAL
         public static int Material_Add(GENERAL_DT g) { Names(g, "pos_group_material", "id", "mat_number", "mat_name"); return Save(g, Pos_Material(g)); }
         public static bool Material_Update(GENERAL_DT g) { Names(g, "pos_group_material", "id", "mat_number", "mat_name"); return Save(g, Pos_Material(g)) != -1; }
 
+        /// <summary>A project (cost centre, dt_center) with its partners' shares (dt_center_partner), as frm_Project saves them.</summary>
+        public static int ADD_CENTER(GENERAL_DT g, DataTable partners)
+        {
+            Names(g, "dt_center", "cnt_id", "cnt_number", "cnt_name");
+            int id = Save(g, "cnt_start", g.cnt_start, "cnt_end", g.cnt_end, "cnt_licence", g.cnt_licence ?? "");
+            if (id != -1) Save_Partners(id, partners);
+            return id;
+        }
+        public static bool UPDATE_CENTER(GENERAL_DT g, DataTable partners)
+        {
+            Names(g, "dt_center", "cnt_id", "cnt_number", "cnt_name");
+            if (Save(g, "cnt_start", g.cnt_start, "cnt_end", g.cnt_end, "cnt_licence", g.cnt_licence ?? "") == -1) return false;
+            Save_Partners(g.FIELD_ID_VALUE, partners);
+            return true;
+        }
+        static void Save_Partners(int cnt_id, DataTable partners)
+        {
+            DAL_GENERAL.one_op("delete from dt_center_partner where cnt_id=@parm1", cnt_id);
+            if (partners == null) return;
+            foreach (DataRow r in partners.Rows)
+                if (r.RowState != DataRowState.Deleted && r["acc_id"] != DBNull.Value)
+                    DAL_GENERAL.one_op("insert into dt_center_partner(cnt_id,acc_id,acc_percent,acc_note,acc_winer) values(@parm1,@parm2,@parm3,@parm4,@parm5)",
+                        cnt_id, r["acc_id"], r["acc_percent"] == DBNull.Value ? 0 : r["acc_percent"], r["acc_note"].ToString(), r["acc_winer"]);
+        }
+
         public static DataTable Store_All_Get() { return DAL_GENERAL.select("select * from dt_store order by str_number"); }
         public static DataTable Category_Account_All_Get() { return DAL_GENERAL.select("select * from dt_category_account order by cat_number"); }
         public static DataTable Point_All_Get() { return DAL_GENERAL.select("select * from dt_material_point order by poi_number"); }
