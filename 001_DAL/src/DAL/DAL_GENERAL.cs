@@ -30,7 +30,7 @@ namespace DAL
         /// </summary>
         public static string str_connection_string;
         public static string remote_connection_string;
-        public static string Access_str_connection_string = @"Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Application.StartupPath + @"\config.mdb;Jet OLEDB:DATABASE Password=CONFIG_DB_PASSWORD";
+        public static string Access_str_connection_string = @"Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config.mdb") + ";Jet OLEDB:DATABASE Password=CONFIG_DB_PASSWORD";
         public static string db_name;
         public static string remote_db_name;
         /// <summary>
