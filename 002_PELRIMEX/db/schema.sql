@@ -1079,8 +1079,10 @@ CREATE TABLE temp_formid_sell (
 -- app_ver 54: every upgrade block of frm_Update_DataBase (gates 57 .. 83) runs on first open.
 -- islam_city -1: prayer times off until a setting_islam city is chosen. dgv_print_option is read by
 -- Program.build_dgv_report as '#'-separated fields (sizes, header font, row height in mm, colours).
-INSERT INTO settings (id, app_ver, name, company_name, start_date, end_date, acc_id_box, backup_date, idrive_date, dgv_print_option, islam_city)
-VALUES (1, 54, 'شركة جديدة', 'شركة جديدة', '2026-01-01', '2026-12-31', 1, '2026-01-01', '2026-01-01', '0#0#5#tahoma#9#1#7#-1#-2302756', -1);
+-- picture is the company logo the main window shows (a blank 1x1 PNG until one is chosen).
+INSERT INTO settings (id, app_ver, name, company_name, start_date, end_date, acc_id_box, backup_date, idrive_date, dgv_print_option, islam_city, picture)
+VALUES (1, 54, 'شركة جديدة', 'شركة جديدة', '2026-01-01', '2026-12-31', 1, '2026-01-01', '2026-01-01', '0#0#5#tahoma#9#1#7#-1#-2302756', -1,
+  0x89504e470d0a1a0a0000000d49484452000000010000000108060000001f15c4890000000b49444154789c6360000200000500017a5eab3f0000000049454e44ae426082);
 
 -- cur_id 0 is the local currency (its price is 1), 1 is the dollar, whose price the program updates.
 INSERT INTO dt_currency (cur_id, cur_number, cur_name, cur_name_en, cur_part, cur_part_en, cur_price, cur_accourt, cur_formate, cur_div, cur_symbole)

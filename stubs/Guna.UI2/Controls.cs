@@ -76,10 +76,12 @@ namespace Guna.UI2.WinForms
             set { fillColor = value; ApplyState(); }
         }
 
+        Color borderColor;
         public Color BorderColor
         {
-            get { return FlatAppearance.BorderColor; }
-            set { FlatAppearance.BorderColor = value; }
+            get { return borderColor; }
+            // A flat button's border can't be see-through: such a colour is kept but not drawn.
+            set { borderColor = value; if (value.A == 255) FlatAppearance.BorderColor = value; }
         }
 
         public int BorderThickness

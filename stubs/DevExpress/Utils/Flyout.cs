@@ -51,6 +51,8 @@ namespace DevExpress.Utils
             Appearance = new AppearanceObject();
             LookAndFeel = new UserLookAndFeel();
             BorderStyle = BorderStyle.FixedSingle;
+            // A flyout shows only when it is popped up.
+            Visible = false;
         }
 
         public FlyoutPanelOptions Options { get; private set; }

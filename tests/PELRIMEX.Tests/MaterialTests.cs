@@ -1,0 +1,125 @@
+using DAL;
+using MODEL;
+using System;
+using System.Data;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace PELRIMEX.Tests
+{
+    [Collection("company")]
+    public class MaterialTests
+    {
+        // The material card (frm_Medicin): the user fills the card, its save checks and builds the
+        // material and hands it to DAL_MATERIAL.Material_Add; it reads back as entered.
+        [Fact]
+        public void A_material_entered_on_its_card_is_saved_and_read_back()
+        {
+            int cat = Stock.Category("mt");
+            Stock.Lists();
+            using (var frm = new frm_Medicin(DAL_MATERIAL.Material_All_Get("")))
+            {
+                frm.Show();
+                Stock.Field<Control>(frm, "txt_med_name").Text = "قلم أزرق";
+                Stock.Field<DevExpress.XtraEditors.TreeListLookUpEdit>(frm, "cbo_parent").EditValue = cat;
+                Stock.Field<Control>(frm, "txt_numbre").Text = "mt-101";
+                Stock.Field<Control>(frm, "txt_price1").Text = "150";
+                Stock.Field<Control>(frm, "cbo_unit1").Text = "قطعة";
+                Assert.True((bool)Stock.Call(frm, "check_input"));
+                var mat = (MATERIAL)Stock.Call(frm, "buildObject");
+
+                int? id = DAL_MATERIAL.Material_Add(mat);
+
+                var back = DAL_MATERIAL.Material_Get(id.Value, out int n);
+                Assert.Equal(1, n);
+                Assert.Equal("قلم أزرق", back.mat_name);
+                Assert.Equal("mt-101", back.mat_number);
+                Assert.Equal(cat, back.parent_id);
+                Assert.Equal(150m, back.mat_price1);
+                Assert.Equal("قطعة", back.mat_unit);
+                Assert.Equal(back.mat_id, DAL_MATERIAL.Material_Get("009mt-101", null, null, out n).mat_id);
+            }
+        }
+
+        // A material's number is its own, and so is its name under one category: a second card with
+        // either is refused, and the card tells the two apart by looking the number up.
+        [Fact]
+        public void A_taken_material_number_or_name_is_refused()
+        {
+            int cat = Stock.Category("mr");
+            Stock.Material("مسطرة", "mr-1", cat);
+
+            Assert.Equal(-1, DAL_MATERIAL.Material_Add(new MATERIAL { mat_name = "مسطرة خشب", mat_number = "mr-1", parent_id = cat, mat_code = ",mr-1x," }));
+            Assert.Equal(-2, DAL_MATERIAL.Material_Add(new MATERIAL { mat_name = "مسطرة", mat_number = "mr-2", parent_id = cat, mat_code = ",mr-2," }));
+            Assert.Equal(-1, DAL_MATERIAL.Material_Get(mat_number: "mr-2", rowsAffected: out int rows).mat_id);
+            var other = Stock.Material("مسطرة حديد", "mr-3", cat);
+            other.mat_number = "mr-1";
+            Assert.False(DAL_MATERIAL.Material_Update(other));
+        }
+    }
+
+    /// <summary>Materials and the reflection that reaches a form's own fields and routines, for the stock tests.</summary>
+    internal static class Stock
+    {
+        public static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
+        }
+
+        public static object Call(object o, string name, params object[] args)
+        {
+            return o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, args);
+        }
+
+        /// <summary>The shared lists that the main form loads when a company opens (MainForm.10), as the forms read them.</summary>
+        public static void Lists()
+        {
+            DAL_GENERAL.dt_cur = DAL_GENERAL.select("select cur_id,cur_image,cur_name,cur_formate,cur_accourt,cur_div,cur_price,cur_part,cur_name_en,cur_part_en  from dt_currency order by cur_id");
+            DAL_GENERAL.dt_unit1 = DAL_GENERAL.select("select distinct mat_unit from material where  mat_unit <>''  ");
+            DAL_GENERAL.dt_unit2 = DAL_GENERAL.select("select distinct mat_unit2 from material where  mat_unit2 <>'' ");
+            DAL_GENERAL.dt_type = DAL_GENERAL.select("select distinct mat_type from material where  mat_type <>'' ");
+        }
+
+        /// <summary>Types a value into a cell of a form's grid, as a user does: the row takes the focus first.</summary>
+        public static void Type(DevExpress.XtraGrid.Views.Grid.GridView grid, int row, string field, object value)
+        {
+            grid.FocusedRowHandle = row;
+            grid.SetRowCellValue(row, field, value);
+        }
+
+        /// <summary>A bill of one form with one line (quantity as the form stores it, negative for goods out).</summary>
+        public static BILL Bill(SETTING_FORM form, int number, DateTime date, int mat_id, decimal quantity, decimal price)
+        {
+            var lines = new DataTable();
+            lines.Columns.Add("mat_id", typeof(int));
+            lines.Columns.Add("det_quntity", typeof(decimal));
+            lines.Columns.Add("det_single_price", typeof(decimal));
+            lines.Columns.Add("det_net", typeof(decimal));
+            lines.Columns.Add("det_price", typeof(decimal));
+            lines.Columns.Add("DET_NUM", typeof(decimal));
+            lines.Columns.Add("mat_kind", typeof(int));
+            lines.Rows.Add(mat_id, quantity, price, Math.Abs(quantity) * price, Math.Abs(quantity) * price, 1, 0);
+            decimal total = Math.Abs(quantity) * price;
+            return new BILL
+            {
+                BIL_NUMBER = number, BIL_DATE = date, BIL_KIND = form.form_kind, setting_form = form, BIL_TOTAL = total, BIL_NET = total,
+                ACC_ID = form.acc_id_client ?? 4, ACC_ID_CACH = form.acc_id_cach ?? 1, CUR_ID = 0, CUR_PRICE = 1, CUR_EQUAL = 1,
+                CUR_ID_PAYMENT1 = 0, CUR_PRICE_PAYMENT1 = 1, CUR_ID_PAYMENT2 = 0, CUR_PRICE_PAYMENT2 = 1, DT_DETAILS = lines
+            };
+        }
+
+        /// <summary>A category (mat_kind 5) to hold the materials of one test.</summary>
+        public static int Category(string number)
+        {
+            return DAL_MATERIAL.Material_Add(new MATERIAL { mat_name = "فهرس " + number, mat_number = number, mat_kind = 5, mat_code = "," + number + "," }).Value;
+        }
+
+        public static MATERIAL Material(string name, string number, int parent_id)
+        {
+            var m = new MATERIAL { mat_name = name, mat_number = number, parent_id = parent_id, mat_code = "," + number + ",", mat_unit = "قطعة", mat_unit2_num = 1 };
+            m.mat_id = DAL_MATERIAL.Material_Add(m).Value;
+            return m;
+        }
+    }
+}
