@@ -16,10 +16,10 @@ namespace PELRIMEX.Tests
         [Fact]
         public void A_sale_bill_of_two_lines_is_saved_and_reopened_with_its_totals_and_journal_entry()
         {
-            Stock.Lists();
             int cat = Stock.Category("bs");
             Stock.Material("دفتر", "bs-1", cat);
             Stock.Material("ممحاة", "bs-2", cat);
+            Stock.Lists();
             SETTING_FORM sell = DAL_SETTING.Setting_Form_Get("sell");
             sell.print_after_save = 2;
             bool after_add = DAL_GENERAL.current_settings.after_bill_add;
@@ -47,7 +47,8 @@ namespace PELRIMEX.Tests
                 Assert.Equal(350m, bill.BIL_TOTAL);
                 Assert.Equal(350m, bill.BIL_NET);
                 Assert.Equal(2, bill.DT_DETAILS.Rows.Count);
-                Assert.Equal(300m, Convert.ToDecimal(bill.DT_DETAILS.Select("det_quntity=3")[0]["det_net"]));
+                // A sale takes the goods out: its lines are stored with negative quantities.
+                Assert.Equal(300m, Convert.ToDecimal(bill.DT_DETAILS.Select("det_quntity=-3")[0]["det_net"]));
 
                 DataTable entry = DAL_GENERAL.select("select d.acc_id,d.det_maduin,d.det_loaner from debit_details d join debit e on e.deb_id=d.deb_id where e.bil_id=@parm1 and e.ty='bill'", id);
                 Assert.NotEmpty(entry.Rows);

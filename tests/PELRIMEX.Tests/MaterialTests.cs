@@ -72,9 +72,15 @@ namespace PELRIMEX.Tests
             return o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, args);
         }
 
-        /// <summary>The shared lists that the main form loads when a company opens (MainForm.10), as the forms read them.</summary>
+        /// <summary>
+        /// The main window the forms report to (its notifications and images), made but not loaded, and the
+        /// shared lists that it loads when a company opens (MainForm.10) and after a change (bw_fill_medicin), as the forms read them.
+        /// </summary>
         public static void Lists()
         {
+            var main = typeof(MainForm).Assembly.GetType("PELRIMEX.Program").GetField("main_form_refernce");
+            if (main.GetValue(null) == null) main.SetValue(null, new MainForm());
+            Call(main.GetValue(null), "bw_fill_medicin_DoWork", null, null);
             DAL_GENERAL.dt_cur = DAL_GENERAL.select("select cur_id,cur_image,cur_name,cur_formate,cur_accourt,cur_div,cur_price,cur_part,cur_name_en,cur_part_en  from dt_currency order by cur_id");
             DAL_GENERAL.dt_unit1 = DAL_GENERAL.select("select distinct mat_unit from material where  mat_unit <>''  ");
             DAL_GENERAL.dt_unit2 = DAL_GENERAL.select("select distinct mat_unit2 from material where  mat_unit2 <>'' ");

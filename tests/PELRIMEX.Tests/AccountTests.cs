@@ -1,0 +1,56 @@
+using DAL;
+using DevExpress.XtraEditors;
+using MODEL;
+using System.Windows.Forms;
+using Xunit;
+
+namespace PELRIMEX.Tests
+{
+    [Collection("company")]
+    public class AccountTests
+    {
+        // The account card (frm_Account, opened as the account-card menu opens it): the user fills
+        // the card, its save checks the input, builds the account and hands it to DAL_ACCOUNT.ADD;
+        // DAL_ACCOUNT.GET reads it back as entered.
+        [Fact]
+        public void An_account_entered_on_its_card_is_saved_and_read_back()
+        {
+            using (var frm = new frm_Account(new ACCOUNT { ACC_ID = -1, PARENT_ID = -1 }))
+            {
+                frm.Show();
+                Stock.Field<GridLookUpEdit>(frm, "cbo_parent").EditValue = 2;
+                Stock.Field<Control>(frm, "txt_name").Text = "أحمد الزبون";
+                Stock.Field<Control>(frm, "txt_phone").Text = "011-223";
+                int number = int.Parse(Stock.Field<Control>(frm, "txt_no").Text);
+                Assert.True((bool)Stock.Call(frm, "Check_Input"));
+
+                int? id = DAL_ACCOUNT.ADD((ACCOUNT)Stock.Call(frm, "BuildAccountObject"));
+
+                var back = DAL_ACCOUNT.GET(id.Value);
+                Assert.Equal("احمد الزبون", back.ACC_NAME);
+                Assert.Equal(number, back.ACC_NUMBER);
+                Assert.Equal(2, back.PARENT_ID);
+                Assert.Equal(1, back.ACC_KIND);
+                Assert.Equal("011-223", back.ACC_PHONE);
+            }
+        }
+
+        // An account's number and name are its own: the DAL refuses a taken number (-1, which the
+        // card reports as a repeated number), and the card's check refuses a taken name.
+        [Fact]
+        public void A_taken_account_number_or_name_is_refused()
+        {
+            int id = Ledger.Account("حساب مكرر");
+            var taken = DAL_ACCOUNT.GET(id);
+
+            Assert.Equal(-1, DAL_ACCOUNT.ADD(new ACCOUNT { ACC_NUMBER = taken.ACC_NUMBER, ACC_NAME = "حساب آخر", ACC_KIND = 1 }));
+            using (var frm = new frm_Account(new ACCOUNT { ACC_ID = -1, PARENT_ID = -1 }))
+            {
+                frm.Show();
+                Stock.Field<GridLookUpEdit>(frm, "cbo_parent").EditValue = 2;
+                Stock.Field<Control>(frm, "txt_name").Text = "حساب مكرر";
+                Assert.False((bool)Stock.Call(frm, "Check_Input"));
+            }
+        }
+    }
+}

@@ -1,0 +1,83 @@
+using DAL;
+using DevExpress.XtraGrid.Views.Grid;
+using MODEL;
+using System;
+using System.Windows.Forms;
+using Xunit;
+
+namespace PELRIMEX.Tests
+{
+    [Collection("company")]
+    public class VoucherTests
+    {
+        static readonly SETTING_FORM Journal = DAL_SETTING.Setting_Form_Get(11);
+
+        /// <summary>Types an amount or account into a line of the voucher grid, as the user does.</summary>
+        static void Type(frm_Debit frm, int row, string column, object value)
+        {
+            var dgv = Stock.Field<GridView>(frm, "dgv_details");
+            dgv.FocusedRowHandle = row;
+            dgv.FocusedColumn = dgv.Columns[column];
+            dgv.SetRowCellValue(row, column, value);
+        }
+
+        static frm_Debit New_Voucher(int debit_acc, decimal debit, int credit_acc, decimal credit)
+        {
+            var frm = new frm_Debit(-1, Journal);
+            frm.Show();
+            Stock.Field<DateTimePicker>(frm, "dtp_date").Value = new DateTime(2026, 4, 2);
+            Type(frm, 0, "det_acc_id", debit_acc);
+            Type(frm, 0, "det_maduin", debit);
+            Type(frm, 1, "det_acc_id", credit_acc);
+            Type(frm, 1, "det_loaner", credit);
+            return frm;
+        }
+
+        // The journal voucher (frm_Debit): two lines typed on the grid pass the form's check, its
+        // save builds the voucher for DAL_Debit.Debit_Add, and the voucher reopened in the form
+        // shows both lines with equal debit and credit totals.
+        [Fact]
+        public void A_journal_voucher_is_saved_and_reopens_balanced()
+        {
+            int cash = Ledger.Account("صندوق القيد");
+            int bank = Ledger.Account("مصرف القيد");
+            int id;
+            using (var frm = New_Voucher(cash, 250, bank, 250))
+            {
+                Assert.True((bool)Stock.Call(frm, "Check_Input"));
+                id = DAL_Debit.Debit_Add((Debit)Stock.Call(frm, "Build_Debit")).Value;
+            }
+
+            using (var frm = new frm_Debit(id, Journal))
+            {
+                frm.Show();
+                Assert.Equal(250m, decimal.Parse(Stock.Field<TextBox>(frm, "txt_maduin").Text));
+                Assert.Equal(250m, decimal.Parse(Stock.Field<TextBox>(frm, "txt_loaner").Text));
+                var dgv = Stock.Field<GridView>(frm, "dgv_details");
+                Assert.Equal(cash, Convert.ToInt32(dgv.GetRowCellValue(0, "det_acc_id")));
+                Assert.Equal(bank, Convert.ToInt32(dgv.GetRowCellValue(1, "det_acc_id")));
+                Assert.Equal(bank, Convert.ToInt32(dgv.GetRowCellValue(0, "det_acc_id2")));
+            }
+        }
+
+        // The voucher's check: an entry whose debit and credit differ is refused with the form's
+        // message, and so is one that has no amount at all.
+        [Fact]
+        public void An_unbalanced_or_empty_journal_voucher_is_refused()
+        {
+            int a = Ledger.Account("مدين غير متوازن");
+            int b = Ledger.Account("دائن غير متوازن");
+            using (var frm = New_Voucher(a, 300, b, 200))
+            {
+                bool ok = true;
+                Assert.Equal("سند القيد غير متوازن", Ledger.Answering(() => ok = (bool)Stock.Call(frm, "Check_Input")));
+                Assert.False(ok);
+            }
+            using (var frm = new frm_Debit(-1, Journal))
+            {
+                frm.Show();
+                Assert.False((bool)Stock.Call(frm, "Check_Input"));
+            }
+        }
+    }
+}
