@@ -1097,19 +1097,19 @@ INSERT INTO users (usr_id, usr_name, usr_password, ofr_id) VALUES (1, 'admin', '
 
 -- The basic accounts (ACC_KIND 0 a main account, 1 a sub-account). Account 1 is the cash box
 -- (settings.acc_id_box, users.ACC_ID_BOX), the account of point-of-sale bills.
-INSERT INTO account (ACC_ID, ACC_NUMBER, ACC_NAME, ACC_KIND, parent_id, cur_id) VALUES
-  (1, 1, 'الصندوق', 1, 0, 0),
-  (2, 2, 'الزبائن', 0, 0, 0),
-  (3, 3, 'الموردين', 0, 0, 0),
-  (4, 21, 'زبون نقدي', 1, 2, 0),
-  (5, 4, 'المبيعات', 1, 0, 0),
-  (6, 5, 'المشتريات', 1, 0, 0),
-  (7, 6, 'مردود المبيعات', 1, 0, 0),
-  (8, 7, 'مردود المشتريات', 1, 0, 0),
-  (9, 8, 'الحسميات', 1, 0, 0),
-  (10, 9, 'الاضافات', 1, 0, 0),
-  (11, 10, 'البضاعة', 1, 0, 0),
-  (12, 11, 'رأس المال', 1, 0, 0);
+INSERT INTO account (ACC_ID, ACC_NUMBER, ACC_NAME, ACC_KIND, parent_id, cur_id, ACC_REFRENCE) VALUES
+  (1, 1, 'الصندوق', 1, 0, 0, 2),
+  (2, 2, 'الزبائن', 0, 0, 0, 2),
+  (3, 3, 'الموردين', 0, 0, 0, 2),
+  (4, 21, 'زبون نقدي', 1, 2, 0, 2),
+  (5, 4, 'المبيعات', 1, 0, 0, 0),
+  (6, 5, 'المشتريات', 1, 0, 0, 0),
+  (7, 6, 'مردود المبيعات', 1, 0, 0, 0),
+  (8, 7, 'مردود المشتريات', 1, 0, 0, 0),
+  (9, 8, 'الحسميات', 1, 0, 0, 1),
+  (10, 9, 'الاضافات', 1, 0, 0, 1),
+  (11, 10, 'البضاعة', 1, 0, 0, 0),
+  (12, 11, 'رأس المال', 1, 0, 0, 2);
 
 -- The opening journal entry: deb_id 1 is kept by the upgrade and holds the opening balances.
 INSERT INTO debit (deb_id, deb_number, deb_date, deb_note, TY, cur_id, cur_price, cnt_id, form_id)

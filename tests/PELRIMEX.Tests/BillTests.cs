@@ -48,7 +48,7 @@ namespace PELRIMEX.Tests
                 Assert.Equal(350m, bill.BIL_NET);
                 Assert.Equal(2, bill.DT_DETAILS.Rows.Count);
                 // A sale takes the goods out: its lines are stored with negative quantities.
-                Assert.Equal(300m, Convert.ToDecimal(bill.DT_DETAILS.Select("det_quntity=-3")[0]["det_net"]));
+                Assert.Equal(300m, Convert.ToDecimal(bill.DT_DETAILS.Select("det_quntity=-3")[0]["det_price"]));
 
                 DataTable entry = DAL_GENERAL.select("select d.acc_id,d.det_maduin,d.det_loaner from debit_details d join debit e on e.deb_id=d.deb_id where e.bil_id=@parm1 and e.ty='bill'", id);
                 Assert.NotEmpty(entry.Rows);

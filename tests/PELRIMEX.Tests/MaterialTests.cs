@@ -105,7 +105,7 @@ namespace PELRIMEX.Tests
             lines.Columns.Add("det_price", typeof(decimal));
             lines.Columns.Add("DET_NUM", typeof(decimal));
             lines.Columns.Add("mat_kind", typeof(int));
-            lines.Rows.Add(mat_id, quantity, price, Math.Abs(quantity) * price, Math.Abs(quantity) * price, 1, 0);
+            lines.Rows.Add(mat_id, quantity, price, price, Math.Abs(quantity) * price, 1, 0);
             decimal total = Math.Abs(quantity) * price;
             return new BILL
             {
