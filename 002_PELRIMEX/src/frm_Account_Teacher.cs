@@ -129,7 +129,7 @@ namespace PELRIMEX
                 Program.Header_ADD(usc_rib1.flow_header, "العملة: ", cur[0]["cur_name"].ToString());
                 Program.Header_ADD(usc_rib1.flow_header, "المعادل: ", Parm.cur_price.ToString());
             }
-            Program.Header_ADD(usc_rib1.flow_header, "الرصيد: ", closing.ToString("#,##0.##") + (closing < 0 ? " (مدين)" : closing > 0 ? " (دائن)" : ""));
+            Program.Header_ADD(usc_rib1.flow_header, "الرصيد: ", Math.Abs(closing).ToString("#,##0.##") + (closing < 0 ? " (مدين)" : closing > 0 ? " (دائن)" : ""));
 
             usc_rib1.dt_summury = dt1.Clone();
             DataRow r = usc_rib1.dt_summury.NewRow();

@@ -9,6 +9,8 @@ namespace PELRIMEX.Tests
     [Collection("company")]
     public class AccountTests
     {
+        public AccountTests() { Ledger.Opened(); }
+
         // The account card (frm_Account, opened as the account-card menu opens it): the user fills
         // the card, its save checks the input, builds the account and hands it to DAL_ACCOUNT.ADD;
         // DAL_ACCOUNT.GET reads it back as entered.

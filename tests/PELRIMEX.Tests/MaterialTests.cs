@@ -2,6 +2,8 @@ using DAL;
 using MODEL;
 using System;
 using System.Data;
+using System.Globalization;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -87,11 +89,24 @@ namespace PELRIMEX.Tests
             DAL_GENERAL.dt_type = DAL_GENERAL.select("select distinct mat_type from material where  mat_type <>'' ");
         }
 
-        /// <summary>Types a value into a cell of a form's grid, as a user does: the row takes the focus first.</summary>
+        /// <summary>
+        /// Types a value into a cell of a form's grid, as a user does: the cell takes the focus, its editor
+        /// opens, the text is typed and the editor closes (a cell whose editor is a drop-down takes the value).
+        /// </summary>
         public static void Type(DevExpress.XtraGrid.Views.Grid.GridView grid, int row, string field, object value)
         {
             grid.FocusedRowHandle = row;
-            grid.SetRowCellValue(row, field, value);
+            grid.FocusedColumn = grid.Columns[field];
+            grid.ShowEditor();
+            var cells = grid.GridControl.Controls.OfType<DataGridView>().FirstOrDefault();
+            if (cells != null && cells.IsCurrentCellInEditMode && cells.EditingControl != null)
+            {
+                cells.EditingControl.Text = Convert.ToString(value, CultureInfo.InvariantCulture);
+                cells.NotifyCurrentCellDirty(true);
+                grid.CloseEditor();
+            }
+            else
+                grid.SetRowCellValue(row, field, value);
         }
 
         /// <summary>A bill of one form with one line (quantity as the form stores it, negative for goods out).</summary>
@@ -113,6 +128,13 @@ namespace PELRIMEX.Tests
                 ACC_ID = form.acc_id_client ?? 4, ACC_ID_CACH = form.acc_id_cach ?? 1, CUR_ID = 0, CUR_PRICE = 1, CUR_EQUAL = 1,
                 CUR_ID_PAYMENT1 = 0, CUR_PRICE_PAYMENT1 = 1, CUR_ID_PAYMENT2 = 0, CUR_PRICE_PAYMENT2 = 1, DT_DETAILS = lines
             };
+        }
+
+        /// <summary>A store (dt_store), as the basic-data form adds one.</summary>
+        public static int Store(string number, string name)
+        {
+            return DAL_DT.ADD(new GENERAL_DT { TABLE_NAME = "dt_store", FIELD_ID_NAME = "str_id", FIELD_NUMBER_NAME = "str_number", FIELD_NAME_NAME = "str_name",
+                FIELD_ID_VALUE = -1, FIELD_NUMBER_VALUE = number, FIELD_NAME_VALUE = name });
         }
 
         /// <summary>A category (mat_kind 5) to hold the materials of one test.</summary>

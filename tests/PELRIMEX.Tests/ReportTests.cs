@@ -12,6 +12,8 @@ namespace PELRIMEX.Tests
     [Collection("company")]
     public class ReportTests
     {
+        public ReportTests() { Ledger.Opened(); }
+
         // The account statement (frm_Account_Teacher, its saved condition not asking for the
         // dialog): Search lists the account's sale bill and its receipt in date order with the
         // running balance, the bill's lines beside its entry, and the closing balance in the header.
@@ -109,11 +111,18 @@ namespace PELRIMEX.Tests
         /// </summary>
         public static MainForm Opened()
         {
-            if (main == null)
+            if (main == null || DAL_GENERAL.dt_cur == null || !DAL_GENERAL.dt_cur.Columns.Contains("cur_flag"))
             {
-                main = new MainForm();
+                main = main ?? new MainForm();
+                var TEMPP = typeof(MainForm).Assembly.GetType("PELRIMEX.Program");
+                TEMPP.GetField("font_menu").SetValue(null, new System.Drawing.Font("Tahoma", 9));
+                TEMPP.GetField("toolTip1").SetValue(null, new ToolTip());
                 typeof(MainForm).Assembly.GetType("PELRIMEX.Program").GetField("main_form_refernce").SetValue(null, main);
                 Answering(() => main.open_fileAsync(0));
+                // The accounts list (DAL_GENERAL.dt_accounts) loads in the background, as Reload_Data starts it.
+                var load = Stock.Field<System.ComponentModel.BackgroundWorker>(main, "bw_fill_medicin");
+                while (load.IsBusy)
+                    Application.DoEvents();
             }
             return main;
         }
@@ -121,7 +130,6 @@ namespace PELRIMEX.Tests
         /// <summary>A sub account (kind 1) under the parent (0 for none).</summary>
         public static int Account(string name, int parent = 0)
         {
-            Opened();
             var a = new ACCOUNT { ACC_NAME = name, PARENT_ID = parent, ACC_KIND = 1, ACC_REFRENCE = 2, acc_status = true, CAT_IMAGE = 1 };
             a.ACC_NUMBER = (int)DAL_ACCOUNT.ACCOUNT_ID_GENERATE(parent, 1);
             return DAL_ACCOUNT.ADD(a).Value;

@@ -10,26 +10,20 @@ namespace PELRIMEX.Tests
     [Collection("company")]
     public class VoucherTests
     {
-        static readonly SETTING_FORM Journal = DAL_SETTING.Setting_Form_Get(11);
+        public VoucherTests() { Ledger.Opened(); }
 
-        /// <summary>Types an amount or account into a line of the voucher grid, as the user does.</summary>
-        static void Type(frm_Debit frm, int row, string column, object value)
-        {
-            var dgv = Stock.Field<GridView>(frm, "dgv_details");
-            dgv.FocusedRowHandle = row;
-            dgv.FocusedColumn = dgv.Columns[column];
-            dgv.SetRowCellValue(row, column, value);
-        }
+        static SETTING_FORM Journal { get { return DAL_SETTING.Setting_Form_Get(11); } }
 
         static frm_Debit New_Voucher(int debit_acc, decimal debit, int credit_acc, decimal credit)
         {
             var frm = new frm_Debit(-1, Journal);
             frm.Show();
             Stock.Field<DateTimePicker>(frm, "dtp_date").Value = new DateTime(2026, 4, 2);
-            Type(frm, 0, "det_acc_id", debit_acc);
-            Type(frm, 0, "det_maduin", debit);
-            Type(frm, 1, "det_acc_id", credit_acc);
-            Type(frm, 1, "det_loaner", credit);
+            var dgv = Stock.Field<GridView>(frm, "dgv_details");
+            Stock.Type(dgv, 0, "det_acc_id", debit_acc);
+            Stock.Type(dgv, 0, "det_maduin", debit);
+            Stock.Type(dgv, 1, "det_acc_id", credit_acc);
+            Stock.Type(dgv, 1, "det_loaner", credit);
             return frm;
         }
 

@@ -417,6 +417,9 @@ namespace DAL
             mats.Columns.Add("bil_id", typeof(int));
             mats.Columns.Add("bil_date", typeof(DateTime));
             mats.Columns.Add("acc_name", typeof(string));
+            // The counted quantities of a stock-take, typed into the inventory report's grid.
+            mats.Columns.Add("new_quntity", typeof(decimal));
+            mats.Columns.Add("new_quntity_unit2", typeof(decimal));
             total = 0;
             foreach (DataRow r in mats.Rows)
             {

@@ -1,0 +1,77 @@
+using DAL;
+using DevExpress.XtraGrid.Views.Grid;
+using MODEL;
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace PELRIMEX.Tests
+{
+    [Collection("company")]
+    public class StockTests
+    {
+        // A transfer between two stores (frm_Bill_Transction): a line typed by material number is
+        // saved by the form through DAL_TRANSPORT.TRANSPORT_ADD, and the quantity leaves one store's
+        // balance and enters the other's.
+        [Fact]
+        public void A_transfer_moves_the_quantity_from_one_store_to_the_other()
+        {
+            int cat = Stock.Category("tr");
+            var m = Stock.Material("كرسي", "tr-1", cat);
+            int to = Stock.Store("71", "مستودع المعرض");
+            SETTING_FORM buy = DAL_SETTING.Setting_Form_Get("buy");
+            DAL_BILL.BILL_ADD(Stock.Bill(buy, DAL_BILL.Bill_New_NO(buy.form_id), new DateTime(2026, 2, 1), m.mat_id, 10, 50));
+            Stock.Lists();
+
+            using (var frm = new frm_Bill_Transction(DAL_SETTING.Setting_Form_Get("transport"), -1))
+            {
+                frm.Show();
+                Stock.Field<ComboBox>(frm, "cbo_store_to").SelectedValue = to;
+                var lines = Stock.Field<GridView>(frm, "dgv_details");
+                Stock.Type(lines, 0, "mat_number", "tr-1");
+                Stock.Type(lines, 0, "det_quntity", 4m);
+                Stock.Call(frm, "btn_save_Click");
+            }
+
+            Assert.Equal(6m, DAL_MATERIAL.Material_Balance_In_STORE(m.mat_id, 1, -1));
+            Assert.Equal(4m, DAL_MATERIAL.Material_Balance_In_STORE(m.mat_id, to, -1));
+            Assert.Equal(10m, DAL_MATERIAL.Material_Balance_NOW(m.mat_id, -1));
+        }
+    
+        // Inventory valuation (frm_Material_Inventory over DAL_REPORT.Goods_Price_AVG and _FIFO): ten
+        // bought at 10, ten at 20, fifteen sold; the five left are worth 75 at the average cost and
+        // 100 first-in first-out, where they come from the last purchase.
+        [Fact]
+        public void Inventory_is_valued_at_the_average_cost_and_first_in_first_out()
+        {
+            int cat = Stock.Category("iv");
+            var m = Stock.Material("مكتب", "iv-1", cat);
+            SETTING_FORM buy = DAL_SETTING.Setting_Form_Get("buy"), sell = DAL_SETTING.Setting_Form_Get("sell");
+            DAL_BILL.BILL_ADD(Stock.Bill(buy, DAL_BILL.Bill_New_NO(buy.form_id), new DateTime(2026, 1, 10), m.mat_id, 10, 10));
+            DAL_BILL.BILL_ADD(Stock.Bill(buy, DAL_BILL.Bill_New_NO(buy.form_id), new DateTime(2026, 2, 10), m.mat_id, 10, 20));
+            DAL_BILL.BILL_ADD(Stock.Bill(sell, DAL_BILL.Bill_New_NO(sell.form_id), new DateTime(2026, 3, 1), m.mat_id, -15, 30));
+            Stock.Lists();
+
+            Assert.Equal(75m, Valuation(m.mat_id, 0));
+            Assert.Equal(100m, Valuation(m.mat_id, 3));
+        }
+
+        /// <summary>
+        /// The stock value of one material as the inventory report shows it: opened as its menu item opens
+        /// it, priced the given way in its conditions dialog (0 average, 3 first-in first-out).
+        /// </summary>
+        static decimal Valuation(int mat_id, int price_type)
+        {
+            using (var frm = new frm_Material_Inventory(new Parm { show_cond = true, end_date = new DateTime(2026, 12, 31) }))
+            {
+                frm.Show();
+                var cond = frm.OwnedForms.OfType<frm_Cond_Material_Inventory>().Single();
+                Stock.Field<ComboBox>(cond, "cbo_price_type").SelectedIndex = price_type;
+                Stock.Call(cond, "btn_ok_Click", null, null);
+                return Convert.ToDecimal(Stock.Field<DataTable>(frm, "dt_source").Compute("sum(det_price)", "mat_id=" + mat_id));
+            }
+        }
+    }
+}
