@@ -37,17 +37,17 @@ namespace PELRIMEX
     {
         public static MainForm main_form_refernce = null;
         public static WebServer server;
-        public static Font font_string = null;
-        public static Font font_number = null;
-        public static Font font_menu = null;
-        public static Color focus_backcolor;
-        public static Color focus_forecolor;
-        public static Color COLOR_MADUIN;
-        public static Color COLOR_LOANER;
-        public static Color focus_menu_backcolor1;
-        public static Color focus_menu_backcolor2;
-        public static Color focus_menu_forecolor;
-        public static ToolTip toolTip1;
+        public static Font font_string = local_Font_Get("font");
+        public static Font font_number = local_Font_Get("font_number");
+        public static Font font_menu = local_Font_Get("font_menu");
+        public static Color focus_backcolor = local_Color_Get("focus_backcolor");
+        public static Color focus_forecolor = local_Color_Get("focus_forecolor");
+        public static Color COLOR_MADUIN = local_Color_Get("color_maduin");
+        public static Color COLOR_LOANER = local_Color_Get("color_loaner");
+        public static Color focus_menu_backcolor1 = local_Color_Get("focus_menu_backcolor1");
+        public static Color focus_menu_backcolor2 = local_Color_Get("focus_menu_backcolor2");
+        public static Color focus_menu_forecolor = local_Color_Get("focus_menu_forecolor");
+        public static ToolTip toolTip1 = new ToolTip();
         /// <summary>
         /// The interface language code that screens switch their layout on; nothing sets it, so
         /// every screen takes its default (Arabic) layout.
@@ -1149,6 +1149,18 @@ namespace PELRIMEX
             DAL_GENERAL.dt_local_settings.Select("set_name='" + set_name + "'")[0]["set_value"] = value;
         }
 
+        /// <summary>A font of the local settings, kept as "Name,Size,Style" the way frm_Setting_Shortcut saves it.</summary>
+        static Font local_Font_Get(string set_name)
+        {
+            string[] f = local_Setting_get(set_name).Split(',');
+            return new Font(f[0], float.Parse(f[1]), (FontStyle)Enum.Parse(typeof(FontStyle), f[2], true));
+        }
+
+        /// <summary>A colour of the local settings, kept as its ARGB number the way frm_Setting_Shortcut saves it.</summary>
+        static Color local_Color_Get(string set_name)
+        {
+            return Color.FromArgb(int.Parse(local_Setting_get(set_name)));
+        }
         public static string local_Setting_get(string set_name)
         {
             // Throws if set_name has no row. Values always come back as strings.

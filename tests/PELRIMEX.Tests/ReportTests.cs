@@ -114,10 +114,7 @@ namespace PELRIMEX.Tests
             if (main == null || DAL_GENERAL.dt_cur == null || !DAL_GENERAL.dt_cur.Columns.Contains("cur_flag"))
             {
                 main = main ?? new MainForm();
-                var TEMPP = typeof(MainForm).Assembly.GetType("PELRIMEX.Program");
-                TEMPP.GetField("font_menu").SetValue(null, new System.Drawing.Font("Tahoma", 9));
-                TEMPP.GetField("toolTip1").SetValue(null, new ToolTip());
-                typeof(MainForm).Assembly.GetType("PELRIMEX.Program").GetField("main_form_refernce").SetValue(null, main);
+                Program.main_form_refernce = main;
                 Answering(() => main.open_fileAsync(0));
                 // The accounts list (DAL_GENERAL.dt_accounts) loads in the background, as Reload_Data starts it.
                 var load = Stock.Field<System.ComponentModel.BackgroundWorker>(main, "bw_fill_medicin");
