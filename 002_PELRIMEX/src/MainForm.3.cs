@@ -400,6 +400,7 @@ namespace PELRIMEX
                 if (DAL_GENERAL.str_connection_string != null)
                 {
                     Program.local_setting_Save("style", this.LookAndFeel.ActiveSkinName);
+                    Save_Settings();
                     try
                     {
                         // A backup_timer of 0 offers a backup on every exit; otherwise the offer

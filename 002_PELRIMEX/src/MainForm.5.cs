@@ -605,7 +605,7 @@ namespace PELRIMEX
                 bool x = DAL.DAL_USER.Update_setting_layout_and_condtion();
 
                 // بيانات اعتماد قاعدة البيانات المحلية
-                string connectionString = @"Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Application.StartupPath + "\\config.mdb;Jet OLEDB:DATABASE Password=CONFIG_DB_PASSWORD";
+                string connectionString = DAL.DAL_GENERAL.Access_str_connection_string;
 
                 // The connection and transaction are disposed when the block ends. If an exception
                 // happens before Commit, the local updates are not committed.

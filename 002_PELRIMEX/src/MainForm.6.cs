@@ -383,6 +383,7 @@ namespace PELRIMEX
                     }
 
                 }
+                Save_Settings();
                 // Unhooks the closing handler first, so Close does not run this close logic a
                 // second time.
                 FormClosing -= MainForm2_FormClosing;

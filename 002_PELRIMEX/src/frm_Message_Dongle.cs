@@ -42,7 +42,7 @@ namespace PELRIMEX
         {
             InitializeComponent();
             OleDbConnection cn = new OleDbConnection();
-            cn.ConnectionString = @"Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Application.StartupPath+ @"\config.mdb;Jet OLEDB:DATABASE Password=CONFIG_DB_PASSWORD";
+            cn.ConnectionString = DAL.DAL_GENERAL.Access_str_connection_string;
             OleDbDataAdapter adp = new OleDbDataAdapter("select * from version_type", cn);
             cn.Open();
             System.Data.DataTable dt = new System.Data.DataTable();
@@ -145,7 +145,7 @@ namespace PELRIMEX
             Guna.UI2.WinForms.Guna2Button btn =(Guna.UI2.WinForms. Guna2Button )(sender); 
             String tag = btn.Tag.ToString();
             OleDbConnection cn = new OleDbConnection();
-            cn.ConnectionString = @"Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Application.StartupPath + @"\config.mdb;Jet OLEDB:DATABASE Password=CONFIG_DB_PASSWORD";
+            cn.ConnectionString = DAL.DAL_GENERAL.Access_str_connection_string;
             cn.Open();
             OleDbCommand cm = new OleDbCommand();
             cm.Connection = cn;

@@ -678,7 +678,7 @@ namespace PELRIMEX
             Program.local_setting_Save("printer_sell", printer_sample);
             OleDbConnection conn = new OleDbConnection();
 
-            conn.ConnectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Application.StartupPath + "\\config.mdb;Jet OLEDB:DATABASE Password=CONFIG_DB_PASSWORD";
+            conn.ConnectionString = DAL.DAL_GENERAL.Access_str_connection_string;
             conn.Open();
             // This UPDATE changes only an existing printer_sell row. If the row is missing,
             // nothing is written there.

@@ -213,7 +213,7 @@ namespace PELRIMEX
                 try
                 {
                     // The configuration database is expected next to the executable.
-                    cnnn.ConnectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Application.StartupPath + "\\config.mdb;Jet OLEDB:DATABASE Password=<CONFIG_DB_PASSWORD>";
+                    cnnn.ConnectionString = DAL.DAL_GENERAL.Access_str_connection_string;
 
                     cnnn.Open();
                     for (int i = 0; i < dgv_shortcut.RowCount; i++)

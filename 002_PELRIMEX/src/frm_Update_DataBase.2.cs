@@ -513,7 +513,7 @@ ALTER TABLE `contract`
                 OleDbConnection con2 = new OleDbConnection();
                 try
                 {
-                    con2.ConnectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + System.Windows.Forms.Application.StartupPath + @"\config.mdb" + ";Jet OLEDB:DATABASE Password=CONFIG_DB_PASSWORD";
+                    con2.ConnectionString = DAL.DAL_GENERAL.Access_str_connection_string;
                     con2.Open();
                     OleDbCommand cmd2 = new OleDbCommand("insert into form_setting (form_size,form_location,form_name)values(@from_size,@form_location,@form_name) ", con2);
                     cmd2.CommandType = System.Data.CommandType.Text;
@@ -682,7 +682,7 @@ ALTER TABLE `contract`
                 {
                     DataTable dt = new DataTable();
                     OleDbConnection con2 = new OleDbConnection();
-                    con2.ConnectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + System.Windows.Forms.Application.StartupPath + @"\config.mdb" + ";Jet OLEDB:DATABASE Password=CONFIG_DB_PASSWORD";
+                    con2.ConnectionString = DAL.DAL_GENERAL.Access_str_connection_string;
                     try
                     {
                         con2.Open();
