@@ -59,9 +59,59 @@ namespace PELRIMEX.Tests
             other.mat_number = "mr-1";
             Assert.False(DAL_MATERIAL.Material_Update(other));
         }
+
+        // The Excel import of materials (frm_material_import, opened from the material tree): the sheet
+        // the user picks is read through OleDb, a row already held is marked, and saving adds the
+        // others under the sheet's group with their barcode and price.
+        [Fact]
+        public void The_excel_import_reads_the_rows_of_the_sheet_and_adds_the_new_materials()
+        {
+            int cat = Stock.Category("xl");
+            Stock.Material("سلك نحاس", "xl-1", cat);
+            Stock.Lists();
+            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "t_stock_" + Guid.NewGuid().ToString("N") + ".xlsx");
+            var book = new NPOI.XSSF.UserModel.XSSFWorkbook();
+            var sheet = book.CreateSheet("Sheet1");
+            string[][] cells =
+            {
+                new[] { "اسم المادة", "المجموعة", "الباركود", "سعر المفرق" },
+                new[] { "سلك نحاس", "فهرس xl", "7001", "10" },
+                new[] { "مفتاح كهرباء", "أدوات كهربائية", "7002", "25" },
+                new[] { "قاطع", "أدوات كهربائية", "7003", "40" },
+            };
+            for (int r = 0; r < cells.Length; r++)
+            {
+                var row = sheet.CreateRow(r);
+                for (int c = 0; c < cells[r].Length; c++) row.CreateCell(c).SetCellValue(cells[r][c]);
+            }
+            using (var file = System.IO.File.Create(path)) book.Write(file);
+            try
+            {
+                using (var frm = new frm_material_import())
+                {
+                    Stock.Pick(path);
+                    frm.Show();
+                    var rows = (DataTable)Stock.Field<DevExpress.XtraGrid.GridControl>(frm, "gridControl1").DataSource;
+                    Assert.Equal(new[] { "سلك نحاس", "مفتاح كهرباء", "قاطع" }, rows.Rows.Cast<DataRow>().Select(r => r["اسم المادة"].ToString()));
+                    Assert.Equal("موجودة مسبقا", rows.Rows[0]["note"]);
+
+                    // Saving runs the import on the form's background worker; here its work runs in place.
+                    Stock.Call(frm, "backgroundWorker1_DoWork", null, new System.ComponentModel.DoWorkEventArgs(null));
+                }
+                var added = DAL_MATERIAL.Material_Get(",7003,", null, null, out int n);
+                Assert.Equal("قاطع", added.mat_name);
+                Assert.Equal(40m, added.mat_price3);
+                Assert.Equal("أدوات كهربائية", added.parent_name);
+                Assert.Equal(1, Convert.ToInt32(DAL_GENERAL.select("select count(*) from material where mat_name=@parm1", "سلك نحاس").Rows[0][0]));
+            }
+            finally
+            {
+                System.IO.File.Delete(path);
+            }
+        }
     }
 
-    /// <summary>Materials and the reflection that reaches a form's own fields and routines, for the stock tests.</summary>
+    /// <summary>Materials, stores and bills for the stock tests, and the reflection that reaches a form's own fields, routines and dialogs.</summary>
     internal static class Stock
     {
         public static T Field<T>(object o, string name)
@@ -109,6 +159,47 @@ namespace PELRIMEX.Tests
                 grid.SetRowCellValue(row, field, value);
         }
 
+        /// <summary>
+        /// Answers the next window of type T that the program opens as a dialog, as its user would: the
+        /// answer runs from the dialog's own message loop, so the modal call returns.
+        /// </summary>
+        public static void Answer<T>(Action<T> answer) where T : Form
+        {
+            EventHandler idle = null;
+            idle = (s, e) =>
+            {
+                T f = Application.OpenForms.OfType<T>().FirstOrDefault();
+                if (f == null || !f.Visible) return;
+                Application.Idle -= idle;
+                answer(f);
+            };
+            Application.Idle += idle;
+        }
+
+        /// <summary>Answers the next file dialog with this file, as a user picks it and presses Open.</summary>
+        public static void Pick(string path)
+        {
+            Type dialog_form = typeof(CommonDialog).GetNestedType("DialogForm", BindingFlags.NonPublic);
+            EventHandler idle = null;
+            idle = (s, e) =>
+            {
+                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType() == dialog_form && x.Visible);
+                if (f == null) return;
+                Application.Idle -= idle;
+                object fd = dialog_form.GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(fd)).Text = path;
+                ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(fd)).PerformClick();
+            };
+            Application.Idle += idle;
+        }
+
+        /// <summary>A store (dt_store), as the basic-data form adds one.</summary>
+        public static int Store(string number, string name)
+        {
+            return DAL_DT.ADD(new GENERAL_DT { TABLE_NAME = "dt_store", FIELD_ID_NAME = "str_id", FIELD_NUMBER_NAME = "str_number", FIELD_NAME_NAME = "str_name",
+                FIELD_ID_VALUE = -1, FIELD_NUMBER_VALUE = number, FIELD_NAME_VALUE = name });
+        }
+
         /// <summary>A bill of one form with one line (quantity as the form stores it, negative for goods out).</summary>
         public static BILL Bill(SETTING_FORM form, int number, DateTime date, int mat_id, decimal quantity, decimal price)
         {
@@ -130,22 +221,16 @@ namespace PELRIMEX.Tests
             };
         }
 
-        /// <summary>A store (dt_store), as the basic-data form adds one.</summary>
-        public static int Store(string number, string name)
-        {
-            return DAL_DT.ADD(new GENERAL_DT { TABLE_NAME = "dt_store", FIELD_ID_NAME = "str_id", FIELD_NUMBER_NAME = "str_number", FIELD_NAME_NAME = "str_name",
-                FIELD_ID_VALUE = -1, FIELD_NUMBER_VALUE = number, FIELD_NAME_VALUE = name });
-        }
-
         /// <summary>A category (mat_kind 5) to hold the materials of one test.</summary>
         public static int Category(string number)
         {
             return DAL_MATERIAL.Material_Add(new MATERIAL { mat_name = "فهرس " + number, mat_number = number, mat_kind = 5, mat_code = "," + number + "," }).Value;
         }
 
-        public static MATERIAL Material(string name, string number, int parent_id)
+        /// <summary>A material of one unit under a category; its barcode is its number unless one is given.</summary>
+        public static MATERIAL Material(string name, string number, int parent_id, string code = null)
         {
-            var m = new MATERIAL { mat_name = name, mat_number = number, parent_id = parent_id, mat_code = "," + number + ",", mat_unit = "قطعة", mat_unit2_num = 1 };
+            var m = new MATERIAL { mat_name = name, mat_number = number, parent_id = parent_id, mat_code = "," + (code ?? number) + ",", mat_unit = "قطعة", mat_unit2_num = 1 };
             m.mat_id = DAL_MATERIAL.Material_Add(m).Value;
             return m;
         }

@@ -39,7 +39,7 @@ namespace PELRIMEX.Tests
             Assert.Equal(4m, DAL_MATERIAL.Material_Balance_In_STORE(m.mat_id, to, -1));
             Assert.Equal(10m, DAL_MATERIAL.Material_Balance_NOW(m.mat_id, -1));
         }
-    
+
         // Inventory valuation (frm_Material_Inventory over DAL_REPORT.Goods_Price_AVG and _FIFO): ten
         // bought at 10, ten at 20, fifteen sold; the five left are worth 75 at the average cost and
         // 100 first-in first-out, where they come from the last purchase.
@@ -56,6 +56,49 @@ namespace PELRIMEX.Tests
 
             Assert.Equal(75m, Valuation(m.mat_id, 0));
             Assert.Equal(100m, Valuation(m.mat_id, 3));
+        }
+
+        // A manufacturing operation (frm_Man_Bill over DAL_MANFACT.BILL_ADD): four of a raw material
+        // are consumed and two of a product made; the operation's output bill takes the raw material
+        // out and its input bill brings the product in.
+        [Fact]
+        public void A_manufacturing_operation_consumes_its_materials_and_produces_its_product()
+        {
+            int cat = Stock.Category("mf");
+            var raw = Stock.Material("خشب", "mf-1", cat);
+            var product = Stock.Material("طاولة", "mf-2", cat);
+            SETTING_FORM buy = DAL_SETTING.Setting_Form_Get("buy");
+            DAL_BILL.BILL_ADD(Stock.Bill(buy, DAL_BILL.Bill_New_NO(buy.form_id), new DateTime(2026, 2, 1), raw.mat_id, 10, 5));
+            // The linked input and output bills need a client account, chosen in their form settings.
+            SETTING_FORM input = DAL_SETTING.Setting_Form_Get("input"), output = DAL_SETTING.Setting_Form_Get("output");
+            int? input_client = input.acc_id_client, output_client = output.acc_id_client;
+            input.acc_id_client = output.acc_id_client = 12;
+            DAL_SETTING.Setting_Form_Update(input);
+            DAL_SETTING.Setting_Form_Update(output);
+            Stock.Lists();
+
+            int number;
+            using (var frm = new frm_Man_Bill(-1))
+            {
+                frm.Show();
+                var lines = Stock.Field<GridView>(frm, "dgv_details");
+                Stock.Type(lines, 0, "mat_number", "mf-1");
+                Stock.Type(lines, 0, "det_quntity", 4m);
+                Stock.Type(lines, 1, "mat_number", "mf-2");
+                Stock.Type(lines, 1, "det_kind_name", "مادة مصنعة");
+                Stock.Type(lines, 1, "det_quntity", 2m);
+                number = int.Parse(Stock.Field<Control>(frm, "txt_bil_no").Text);
+                Stock.Call(frm, "btn_save_Click");
+            }
+            input.acc_id_client = input_client;
+            output.acc_id_client = output_client;
+            DAL_SETTING.Setting_Form_Update(input);
+            DAL_SETTING.Setting_Form_Update(output);
+
+            int id = Convert.ToInt32(DAL_GENERAL.select("select bil_id from man_bill where bil_number=@parm1", number).Rows[0][0]);
+            Assert.Equal(2, DAL_MANFACT.BILL_GET_BY_ID(id).DT_details.Rows.Count);
+            Assert.Equal(6m, DAL_MATERIAL.Material_Balance_NOW(raw.mat_id, -1));
+            Assert.Equal(2m, DAL_MATERIAL.Material_Balance_NOW(product.mat_id, -1));
         }
 
         /// <summary>

@@ -8,7 +8,7 @@ namespace DAL
     /// <summary>
     /// Bills (bill, bill_details, bill_details_serial, bill_out, bill_payment and the bill's journal
     /// entry in debit/debit_details with ty 'bill'), offers and orders (offer, offer_details) and the
-    /// recycle-bin copies (delete_bill, delete_bill_details; op_type 0 an edit, 1 a delete).
+    /// recycle-bin copies (delete_bill, delete_bill_details; op_type 0 a delete, 1 an edit).
     /// Quantities are stored as the form gives them: negative for the kinds that take goods out.
     /// </summary>
     public static class DAL_BILL
@@ -204,7 +204,7 @@ namespace DAL
             if (!Is_Offer(table)) Insert_Debit(con, tr, b, deb_id, deb_number);
         }
 
-        /// <summary>Copies a bill or offer with its lines into the recycle bin (op_type 0 an edit, 1 a delete).</summary>
+        /// <summary>Copies a bill or offer with its lines into the recycle bin (op_type 0 a delete, 1 an edit).</summary>
         static void To_Recycle(MySqlConnection con, MySqlTransaction tr, string table, int bil_id, int op_type, string note)
         {
             MySqlCommand cmd = Cmd(con, tr, "insert into delete_bill(" + DEL_HEAD + ",usr_id,op_date,op_note,op_type,PAY_TYPE,bil_charg,acc_id_charg,form_id) select " + DEL_HEAD +

@@ -12,8 +12,8 @@ namespace DAL
     /// </summary>
     public static class DAL_MATERIAL
     {
-        /// <summary>The kind of a manufacturing line: add is a finished product that enters the store.</summary>
-        public enum DET_KIND { add = 0 }
+        /// <summary>The kind of a manufacturing line (frm_Man_Bill's list: 0 raw, 1 semi-finished, 2 finished): add is a finished product that enters the store.</summary>
+        public enum DET_KIND { add = 2 }
         /// <summary>The kind of a material: MATERIAL is a traded stock item.</summary>
         public enum MAT_KIND { MATERIAL = 0 }
 
