@@ -269,7 +269,7 @@ CREATE TABLE setting_forms (
   print_copy_count int NOT NULL DEFAULT 0,
   print_desgin int NOT NULL DEFAULT 0,
   print_prochore int NOT NULL DEFAULT 0,
-  print_after_save int NOT NULL DEFAULT 0,
+  print_after_save int NOT NULL DEFAULT 2, -- 2: not printed after saving, since no print design ships
   print_balance_now int NOT NULL DEFAULT 0,
   print_balance_prev int NOT NULL DEFAULT 0,
   print_payment_zero int NOT NULL DEFAULT 0,
