@@ -490,7 +490,7 @@ namespace PELRIMEX
             tsb_save.ImageOptions.LargeImage = (Image)componentResourceManager.GetObject("tsb_save.ImageOptions.LargeImage");
             tsb_save.ItemShortcut = new BarShortcut(Keys.F2);
             tsb_save.Name = "tsb_save";
-            tsb_save.ItemClick += new ItemClickEventHandler(btn_save_ClickAsync);
+            tsb_save.ItemClick += new ItemClickEventHandler(short_save_Click);
             // 
             // tsb_undo
             // 
