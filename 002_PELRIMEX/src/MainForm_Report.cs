@@ -397,7 +397,6 @@ namespace PELRIMEX
             MODEL.Parm pr = new MODEL.Parm();
             try
             {
-                // Position 4 of the saved string is skipped here.
                 string[] g = dt_setting_condition.Select("form_name='frm_Cond_Account_Age'")[0]["cond"].ToString().Split('#');
                 pr.show_cond = true;
                 pr.ACC_ID = int.Parse(g[0]);
@@ -405,7 +404,7 @@ namespace PELRIMEX
                 pr.type = int.Parse(g[2]);
                 pr.cur_id = int.Parse(g[3]);
                 pr.IDS = g[5];
-                pr.end_date = DateTime.Parse(g[2]);
+                pr.end_date = DateTime.Parse(g[4]);
             }
             catch (Exception ef)
             {

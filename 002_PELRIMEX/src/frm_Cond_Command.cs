@@ -51,9 +51,10 @@ namespace PELRIMEX
 
         private void frm_FormClosed(object sender, FormClosedEventArgs e)
         {
-            // Fixed '#' order: cost centre, start, currencies, end, type.
+            // Fixed '#' order: cost centre, start, currencies, end, type; kept under the report's
+            // name, which the orders menu (MainForm_Report.cs) reads.
             string s = usc_center1.GetValue() + "#" + dtp_start.Value.Date + "#" + p.cur_ids + "#" + dtp_end.Value.Date + "#" + cbo_type.SelectedIndex;
-            Program.cond_Setting_Save(Name, s);
+            Program.cond_Setting_Save("frm_Command_Report", s);
             // An owner still hidden (Opacity 0) was opened only for this dialog, so it closes with
             // it; otherwise it is enabled again.
             frm_Command_Report owner = (frm_Command_Report)Owner;
