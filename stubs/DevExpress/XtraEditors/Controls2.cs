@@ -414,7 +414,17 @@ namespace DevExpress.XtraEditors
             if (CheckMode == CheckMode.Single && ice.NewValue == CheckState.Checked)
                 for (int i = 0; i < base.Items.Count; i++) if (i != ice.Index && GetItemChecked(i)) SetItemChecked(i, false);
             base.OnItemCheck(ice);
-            ItemCheck?.Invoke(this, new DevExpress.XtraEditors.Controls.ItemCheckEventArgs(ice.Index, ice.NewValue));
+            // The check has changed by the time the program hears of it, as its handlers read
+            // GetItemChecked; WinForms changes it only after this method.
+            var args = new DevExpress.XtraEditors.Controls.ItemCheckEventArgs(ice.Index, ice.NewValue);
+            if (IsHandleCreated) BeginInvoke((Action)(() => ItemCheck?.Invoke(this, args)));
+            else ItemCheck?.Invoke(this, args);
+        }
+
+        // The text an item shows, by its index.
+        public string GetItemText(int index)
+        {
+            return GetItemText(base.Items[index]);
         }
     }
 
