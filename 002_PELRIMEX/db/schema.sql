@@ -217,7 +217,7 @@ CREATE TABLE material (
   mat_image longblob DEFAULT NULL,
   mat_chk int NOT NULL DEFAULT 0,
   COLOR int DEFAULT NULL,
-  mat_jard int NOT NULL DEFAULT 0,
+  mat_jard tinyint(1) NOT NULL DEFAULT 0,
   mat_serial varchar(2000) DEFAULT NULL,
   mat_expiredate varchar(2000) DEFAULT NULL,
   mat_lastupdate datetime DEFAULT NULL,
@@ -1001,7 +1001,7 @@ CREATE TABLE setting_controls (
   page varchar(200) DEFAULT NULL,
   con_name varchar(200) NOT NULL,
   con_text varchar(500) DEFAULT NULL,
-  con_image longblob DEFAULT NULL,
+  con_image int DEFAULT NULL,
   PRIMARY KEY (ID)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 

@@ -115,6 +115,7 @@ namespace PELRIMEX
 
         private void men_managment_QR_Click(object sender, EventArgs e)
         {
+            if (DAL_GENERAL.current_settings.com_serial == string.Empty) { return; }
             frm_qr frm = new frm_qr(DAL_GENERAL.current_settings.com_serial, "امسح الرمز لربط تطبيق الموبايل");
             frm.ShowDialog(this);
         }

@@ -374,6 +374,8 @@ namespace PELRIMEX
             this.cbo_enddate_type.Dock = System.Windows.Forms.DockStyle.None;
             this.cbo_enddate_type.Location = new System.Drawing.Point(178, 22);
             this.cbo_enddate_type.Size = new System.Drawing.Size(150, 24);
+            this.cbo_enddate_type.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cbo_enddate_type.Items.AddRange(new object[] { "يوم-شهر-سنة", "شهر-سنة" });
             this.groupBox2.Controls.Add(this.cbo_enddate_type);
             this.chk_bill_total.Name = "chk_bill_total";
             this.chk_bill_total.Text = "اجمالي الفاتورة";

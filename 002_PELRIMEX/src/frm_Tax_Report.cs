@@ -73,6 +73,7 @@ namespace PELRIMEX
             this.dgv.Columns["tax_per"].DisplayFormat.FormatString = "G29";
             this.dgv.Columns["tax_per"].AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
             this.dgv.Columns["tax_per"].AppearanceCell.Font = Program.font_number;
+            usc_rib1.par = p;
             usc_rib1.Set_Gridview_Layout();
             usc_rib1.flow_header.Controls.Clear();
 

@@ -806,6 +806,7 @@ namespace DAL
             mats.Columns.Add("mat_balance", typeof(decimal));
             mats.Columns.Add("last_buy_date", typeof(DateTime));
             mats.Columns.Add("last_buy_price", typeof(decimal));
+            mats.Columns.Add("acc_name", typeof(string));
             mats.Columns.Add("mat_order", typeof(decimal));
             DataTable result = mats.Clone();
             foreach (DataRow r in mats.Rows)
@@ -821,6 +822,7 @@ namespace DAL
                     Lot l = lots[id][lots[id].Count - 1];
                     r["last_buy_date"] = l.bil_date;
                     r["last_buy_price"] = Math.Round(l.price, 6);
+                    r["acc_name"] = l.acc_name;
                 }
                 result.ImportRow(r);
             }

@@ -342,8 +342,12 @@ namespace DevExpress.XtraGrid
             try
             {
                 value = GridEditorHelper.ParseValue(view.GetColumnType(overlayColumn), value);
-                view.RaiseCellValueChanging(new CellValueChangedEventArgs(overlayRow, overlayColumn, value, oldValue));
-                view.SetRowCellValue(overlayRow, overlayColumn, value);
+                int row = overlayRow; var column = overlayColumn;
+                view.InCellFocus(row, column, () =>
+                {
+                    view.RaiseCellValueChanging(new CellValueChangedEventArgs(row, column, value, oldValue));
+                    view.SetRowCellValue(row, column, value);
+                });
                 return true;
             }
             catch (Exception ex) when (ex is FormatException || ex is InvalidCastException || ex is ArgumentException || ex is OverflowException) { return false; }
@@ -450,8 +454,11 @@ namespace DevExpress.XtraGrid
                 catch (Exception ex) when (ex is FormatException || ex is InvalidCastException || ex is OverflowException) { Rows[e.RowIndex].Cells[e.ColumnIndex].ErrorText = ex.Message; return; }
                 Rows[e.RowIndex].Cells[e.ColumnIndex].ErrorText = "";
                 if (ColumnView.CompareValues(old, value) == 0 && (old == null || old is DBNull) == (value == null || value is DBNull)) return;
-                v.RaiseCellValueChanging(new CellValueChangedEventArgs(h, c, value, old));
-                v.SetRowCellValue(h, c, value);
+                v.InCellFocus(h, c, () =>
+                {
+                    v.RaiseCellValueChanging(new CellValueChangedEventArgs(h, c, value, old));
+                    v.SetRowCellValue(h, c, value);
+                });
             }
 
             protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)

@@ -105,7 +105,8 @@ namespace DevExpress.XtraEditors.Repository
         public MaskProperties Mask { get; private set; }
         public TextEditAdvancedModeOptions AdvancedModeOptions { get; private set; }
         public ContextImageOptions ContextImageOptions { get; private set; }
-        public bool UseSystemPasswordChar { get; set; }
+        bool useSystemPasswordChar;
+        public bool UseSystemPasswordChar { get { return useSystemPasswordChar; } set { useSystemPasswordChar = value; OnPropertiesChanged(); } }
         public char PasswordChar { get; set; }
         public DefaultBoolean UseAdvancedMode { get; set; }
         public bool HideSelection { get; set; }

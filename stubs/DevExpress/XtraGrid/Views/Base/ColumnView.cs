@@ -87,6 +87,18 @@ namespace DevExpress.XtraGrid.Views.Base
         public event EventHandler HiddenEditor;
 
         internal void RaiseCellValueChanging(CellValueChangedEventArgs e) => CellValueChanging?.Invoke(this, e);
+        /// <summary>Runs a cell's value events with that cell focused, as the edited cell still is when its editor posts; the grid may already have moved on.</summary>
+        internal void InCellFocus(int rowHandle, GridColumn column, Action action)
+        {
+            int r = focusedRowHandle; var c = focusedColumn;
+            focusedRowHandle = rowHandle; focusedColumn = column;
+            try { action(); }
+            finally
+            {
+                if (focusedRowHandle == rowHandle) focusedRowHandle = r;
+                if (focusedColumn == column) focusedColumn = c;
+            }
+        }
         internal bool RaiseShowingEditor() { var e = new CancelEventArgs(); ShowingEditor?.Invoke(this, e); return !e.Cancel; }
         internal void RaiseShownEditor() => ShownEditor?.Invoke(this, EventArgs.Empty);
         internal void RaiseHiddenEditor() => HiddenEditor?.Invoke(this, EventArgs.Empty);
