@@ -176,6 +176,8 @@ namespace DevExpress.XtraTab
                     shown++;
                 }
                 if (selected != null && base.TabPages.Contains(selected)) { SelectedTab = selected; pendingSelected = null; }
+                // Mono leaves the page that takes over from a removed selected page hidden: select it again.
+                else if (selected != null && base.TabPages.Count > 0) { int at = Math.Max(0, SelectedIndex); SelectedIndex = -1; SelectedIndex = at; }
             }
             finally { showing = false; }
             NotifySelection();
