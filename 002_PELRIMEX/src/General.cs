@@ -229,7 +229,6 @@ namespace PELRIMEX
             Parm parm = new Parm();
             try
             {
-                string[] cond = DAL_GENERAL.dt_setting_condition.Select("form_name='frm_Cond_Material_Movment'")[0]["cond"].ToString().Split('#');
                 // show_cond is cleared first so it stays false if parsing fails before cond[8] is
                 // read. The catch does not reset it.
                 parm.show_cond = false;
@@ -237,6 +236,7 @@ namespace PELRIMEX
                 parm.id = mat_id;
                 parm.mat_name = mat.mat_name;
                 parm.end_date = DateTime.Now;
+                string[] cond = DAL_GENERAL.dt_setting_condition.Select("form_name='frm_Cond_Material_Movment'")[0]["cond"].ToString().Split('#');
                 parm.material_movment_prev = bool.Parse(cond[2]);
                 parm.material_movment_sum = bool.Parse(cond[3]);
                 parm.cur_id = mat.cur_id;

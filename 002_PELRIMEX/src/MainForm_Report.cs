@@ -210,9 +210,9 @@ namespace PELRIMEX
                 // All four final-account menus read the same saved frm_Cond_End settings and
                 // differ only in ACC_ID and the title: 3 operating, 0 trading, 1 profit and loss,
                 // 2 balance sheet.
-                string[] g = dt_setting_condition.Select("form_name='frm_Cond_End'")[0]["cond"].ToString().Split('#');
                 pr.ACC_ID = 3;//التشغيل
                 pr.acc_name = "التشغيل";
+                string[] g = dt_setting_condition.Select("form_name='frm_Cond_End'")[0]["cond"].ToString().Split('#');
                 pr.start_date = DateTime.Parse(g[2]);
                 pr.end_date = DateTime.Now;
                 pr.price_type = int.Parse(g[4]);
@@ -254,9 +254,9 @@ namespace PELRIMEX
             MODEL.Parm pr = new MODEL.Parm();
             try
             {
-                string[] g = dt_setting_condition.Select("form_name='frm_Cond_End'")[0]["cond"].ToString().Split('#');
                 pr.ACC_ID = 0;//المتاجرة
                 pr.acc_name = "المتاجرة";
+                string[] g = dt_setting_condition.Select("form_name='frm_Cond_End'")[0]["cond"].ToString().Split('#');
                 pr.start_date = DateTime.Parse(g[2]);
                 pr.end_date = DateTime.Now;
                 pr.price_type = int.Parse(g[4]);
@@ -303,9 +303,9 @@ namespace PELRIMEX
             MODEL.Parm pr = new MODEL.Parm();
             try
             {
-                string[] g = dt_setting_condition.Select("form_name='frm_Cond_End'")[0]["cond"].ToString().Split('#');
                 pr.ACC_ID = 1;//الأرباح والخسائر
                 pr.acc_name = "الأرباح والخسائر";
+                string[] g = dt_setting_condition.Select("form_name='frm_Cond_End'")[0]["cond"].ToString().Split('#');
                 pr.start_date = DateTime.Parse(g[2]);
                 pr.end_date = DateTime.Now;
                 pr.price_type = int.Parse(g[4]);
@@ -346,9 +346,9 @@ namespace PELRIMEX
             MODEL.Parm pr = new MODEL.Parm();
             try
             {
-                string[] g = dt_setting_condition.Select("form_name='frm_Cond_End'")[0]["cond"].ToString().Split('#');
                 pr.ACC_ID = 2;//الميزانية
                 pr.acc_name = "الميزانية العمومية";
+                string[] g = dt_setting_condition.Select("form_name='frm_Cond_End'")[0]["cond"].ToString().Split('#');
                 pr.start_date = DateTime.Parse(g[2]);
                 pr.end_date = DateTime.Now;
                 pr.price_type = int.Parse(g[4]);

@@ -669,7 +669,7 @@ namespace DAL
         /// </summary>
         public static DataTable Material_Movment(Parm parm, bool linked)
         {
-            string select = "select b.bil_id,b.bil_number,cast(b.bil_date as date) as bil_date,setting_forms.form_name as kind,b.bil_note,account.acc_name,dt_currency.cur_name,b.cur_price," +
+            string select = "select b.bil_id,b.bil_number,bd.det_id,bd.color,'new' as db_type,cast(b.bil_date as date) as bil_date,setting_forms.form_name as kind,b.bil_note,account.acc_name,dt_currency.cur_name,b.cur_price," +
                 "case when bd.det_quntity>0 then (bd.det_quntity+ifnull(bd.det_bouns,0))*ifnull(bd.det_num,1) else 0 end as det_quntity_in," +
                 "case when bd.det_quntity<0 then -(bd.det_quntity+ifnull(bd.det_bouns,0))*ifnull(bd.det_num,1) else 0 end as det_quntity_out,0.000 as balance," +
                 "bd.det_single_price,bd.det_price,bd.det_net,bd.det_cost,bd.det_discount,bd.det_extra,bd.det_bouns,bd.det_enddate,bd.det_note,bd.det_product,bd.det_tabkha," +
@@ -683,7 +683,7 @@ namespace DAL
             {
                 DataTable num = Select("select mat_number from material where mat_id=@parm1", parm.id);
                 if (num.Rows.Count == 0) return Select(select + "where 1=0");
-                dt = DAL_GENERAL.select_link(select + "where m.mat_number='" + MySqlHelper.EscapeString(num.Rows[0][0].ToString()) + "' and cast(b.bil_date as date) between '" +
+                dt = DAL_GENERAL.select_link(select.Replace("'new' as db_type", "'old' as db_type") + "where m.mat_number='" + MySqlHelper.EscapeString(num.Rows[0][0].ToString()) + "' and cast(b.bil_date as date) between '" +
                     parm.start_date.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) + "' and '" + parm.end_date.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) + "' order by b.bil_date,b.bil_id,bd.det_id");
             }
             else
