@@ -152,7 +152,8 @@ namespace DAL
             DataTable dt = DAL_GENERAL.select("select max(cast(mat_number as unsigned)) from material where ifnull(parent_id,0)=@parm1", parent_id);
             if (dt.Rows[0][0] != DBNull.Value) return (Convert.ToInt64(dt.Rows[0][0]) + 1).ToString();
             dt = DAL_GENERAL.select("select mat_number from material where mat_id=@parm1", parent_id);
-            return dt.Rows.Count == 0 ? "1" : dt.Rows[0][0].ToString() + "1";
+            // The first top category is "10": the category tree takes numbers of two digits at least.
+            return dt.Rows.Count == 0 ? "10" : dt.Rows[0][0].ToString() + "1";
         }
 
         /// <summary>The ids of the materials whose barcodes (mat_code or mat_unit2_code, stored as ",a,b,") hold this code.</summary>
