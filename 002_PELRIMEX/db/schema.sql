@@ -923,7 +923,7 @@ CREATE TABLE settings (
   ACCOURT_QUNTITY int NOT NULL DEFAULT 2,
   ACCOURT_QUNTITY_FORMATE varchar(50) NOT NULL DEFAULT 'n2',
   ACCOURT_EQUAL int NOT NULL DEFAULT 2,
-  ACCOURT_EQUAL_FORMATE varchar(50) NOT NULL DEFAULT 'n2',
+  ACCOURT_EQUAL_FORMATE varchar(50) NOT NULL DEFAULT '{0:#,##0.##}',
   AREA_FORMATE varchar(50) NOT NULL DEFAULT 'n2',
   HIEGHT_FORMATE varchar(50) NOT NULL DEFAULT 'n2',
   LENGTH_FORMATE varchar(50) NOT NULL DEFAULT 'n2',
@@ -956,7 +956,7 @@ CREATE TABLE settings (
   backup_auto_path varchar(500) DEFAULT NULL,
   idrive_timer int NOT NULL DEFAULT 0,
   idrive_date datetime DEFAULT NULL,
-  idrive_max_file int NOT NULL DEFAULT 0,
+  idrive_max_file int NOT NULL DEFAULT 10,
   dgv_print_header longblob DEFAULT NULL,
   dgv_print_option varchar(2000) DEFAULT NULL,
   islam_city int NOT NULL DEFAULT 0,
@@ -1074,14 +1074,30 @@ CREATE TABLE temp_formid_sell (
   form_id int NOT NULL
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- The names CostCalculationEngine (the sales bill profits) reads: purchases (with the opening stock)
+-- and bills with their lines in the first unit, the materials and the accounts. A bill's kind there is
+-- its form, its status its payment (1 cash, 2 credit), its ID each category of its account.
+CREATE VIEW bill_prchs_header AS SELECT BIL_ID AS bil_id, BIL_DATE AS bil_date, CUR_ID AS cur_id FROM bill WHERE BIL_KIND IN ('buy', 'bill0');
+CREATE VIEW bill_prchs AS SELECT BIL_ID AS bil_id, MAT_ID AS mat_id, det_quntity * IFNULL(DET_NUM, 1) AS det_quantity,
+  det_single_price / IFNULL(NULLIF(DET_NUM, 0), 1) AS mat_cost FROM bill_details;
+CREATE VIEW mat AS SELECT MAT_ID AS mat_id, MAT_NAME AS mat_name FROM material;
+CREATE VIEW bill_sales_header AS SELECT b.BIL_ID AS bil_id, b.BIL_NUMBER AS bil_number, b.BIL_DATE AS bil_date, b.ACC_ID AS acc_id,
+  b.bil_total, b.bil_discount, b.bil_extra AS bil_exs, b.CUR_ID AS cur_id, b.form_id AS bil_kind, b.SAL_ID AS sal_id, b.CNT_ID AS cnt_id,
+  a.pth_id, ac.cat_id AS ID, b.usr_id, b.bil_reminder, b.bil_reminder_date, b.pay_type + 1 AS bil_status
+  FROM bill b LEFT JOIN account a ON a.ACC_ID = b.ACC_ID LEFT JOIN account_category ac ON ac.acc_id = b.ACC_ID;
+CREATE VIEW bill_sales AS SELECT BIL_ID AS bil_id, MAT_ID AS mat_id, det_quntity * IFNULL(DET_NUM, 1) AS det_quantity FROM bill_details;
+CREATE VIEW accounts AS SELECT ACC_ID AS acc_id, ACC_NAME AS acc_name FROM account;
+-- Its partners are the cost centres; their share (cnt_note, a percentage) is not kept here: 0.
+CREATE VIEW cost_center AS SELECT cnt_id, cnt_name, NULL AS cnt_note FROM dt_center;
+
 -- Seed rows ------------------------------------------------------------------------------------
 
 -- app_ver 54: every upgrade block of frm_Update_DataBase (gates 57 .. 83) runs on first open.
 -- islam_city -1: prayer times off until a setting_islam city is chosen. dgv_print_option is read by
 -- Program.build_dgv_report as '#'-separated fields (sizes, header font, row height in mm, colours).
 -- picture is the company logo the main window shows (a blank 1x1 PNG until one is chosen).
-INSERT INTO settings (id, app_ver, name, company_name, start_date, end_date, acc_id_box, backup_date, idrive_date, dgv_print_option, islam_city, picture)
-VALUES (1, 54, 'شركة جديدة', 'شركة جديدة', '2026-01-01', '2026-12-31', 1, '2026-01-01', '2026-01-01', '0#0#5#tahoma#9#1#7#-1#-2302756', -1,
+INSERT INTO settings (id, app_ver, name, company_name, start_date, end_date, acc_id_box, backup_date, idrive_date, dgv_print_option, islam_city, db_serial, picture)
+VALUES (1, 54, 'شركة جديدة', 'شركة جديدة', '2026-01-01', '2026-12-31', 1, '2026-01-01', '2026-01-01', '0#0#5#tahoma#9#1#7#-1#-2302756', -1, UUID(),
   0x89504e470d0a1a0a0000000d49484452000000010000000108060000001f15c4890000000b49444154789c6360000200000500017a5eab3f0000000049454e44ae426082);
 
 -- cur_id 0 is the local currency (its price is 1), 1 is the dollar, whose price the program updates.
@@ -1096,7 +1112,8 @@ INSERT INTO dt_center (cnt_id, cnt_number, cnt_name) VALUES (1, 1, 'المركز
 INSERT INTO users (usr_id, usr_name, usr_password, ofr_id) VALUES (1, 'admin', '', 0);
 
 -- The basic accounts (ACC_KIND 0 a main account, 1 a sub-account). Account 1 is the cash box
--- (settings.acc_id_box, users.ACC_ID_BOX), the account of point-of-sale bills.
+-- (settings.acc_id_box, users.ACC_ID_BOX), the account of point-of-sale bills. The patterns' default accounts
+-- (setting_forms) are among them: 13 the wages of the employees' vouchers, 14 the purchases' supplier.
 INSERT INTO account (ACC_ID, ACC_NUMBER, ACC_NAME, ACC_KIND, parent_id, cur_id, ACC_REFRENCE) VALUES
   (1, 1, 'الصندوق', 1, 0, 0, 2),
   (2, 2, 'الزبائن', 0, 0, 0, 2),
@@ -1109,7 +1126,9 @@ INSERT INTO account (ACC_ID, ACC_NUMBER, ACC_NAME, ACC_KIND, parent_id, cur_id, 
   (9, 8, 'الحسميات', 1, 0, 0, 1),
   (10, 9, 'الاضافات', 1, 0, 0, 1),
   (11, 10, 'البضاعة', 1, 0, 0, 0),
-  (12, 11, 'رأس المال', 1, 0, 0, 2);
+  (12, 11, 'رأس المال', 1, 0, 0, 2),
+  (13, 12, 'الرواتب والأجور', 1, 0, 0, 1),
+  (14, 31, 'مورد نقدي', 1, 3, 0, 2);
 
 -- The opening journal entry: deb_id 1 is kept by the upgrade and holds the opening balances.
 INSERT INTO debit (deb_id, deb_number, deb_date, deb_note, TY, cur_id, cur_price, cnt_id, form_id)
@@ -1122,27 +1141,27 @@ VALUES (1, 1, '2026-01-01', 'القيد الافتتاحي', 0, 0, 1, 1, 11);
 -- frm_Project: project costs 115).
 -- The upgrade renames the order form 'طلبيات' and copies it into the sales-order form.
 INSERT INTO setting_forms (form_id, form_name, form_kind, form_icon, ACC_ID, ACC_ID_CLIENT, acc_id_cach, acc_id_bill, acc_id_discount, acc_id_extra, acc_id_cost, debit_type, pay_type, price_type, str_id) VALUES
-  (1, 'مشتريات', 'buy', 0, -1, 3, 1, 6, 9, 10, -1, 0, 0, 0, 1),
-  (2, 'مردود مشتريات', 'undo_buy', 0, -1, 3, 1, 8, 9, 10, -1, 0, 0, 0, 1),
+  (1, 'مشتريات', 'buy', 0, -1, 14, 1, 6, 9, 10, -1, 0, 0, 0, 1),
+  (2, 'مردود مشتريات', 'undo_buy', 0, -1, 14, 1, 8, 9, 10, -1, 0, 0, 0, 1),
   (3, 'مبيعات', 'sell', 0, -1, 4, 1, 5, 9, 10, 11, 0, 0, 0, 1),
   (4, 'مردود مبيعات', 'undo_sell', 0, -1, 4, 1, 7, 9, 10, 11, 0, 0, 0, 1),
-  (5, 'ادخال', 'input', 0, -1, -1, -1, 11, -1, -1, -1, 0, 0, 0, 1),
+  (5, 'ادخال', 'input', 0, -1, 11, 1, 11, -1, -1, -1, 0, 0, 0, 1),
   (6, 'بضاعة اول المدة', 'bill0', 0, -1, -1, -1, 11, -1, -1, -1, 2, 0, 0, 1),
   (7, 'مناقلة', 'transport', 0, -1, -1, -1, -1, -1, -1, -1, 2, 0, 0, 1),
   (8, 'طلبيات', 'offer', 0, -1, 3, 1, -1, -1, -1, -1, 2, 0, 0, 1),
-  (9, 'اخراج', 'output', 0, -1, -1, -1, 11, -1, -1, -1, 0, 0, 0, 1),
+  (9, 'اخراج', 'output', 0, -1, 11, 1, 11, -1, -1, -1, 0, 0, 0, 1),
   (10, 'فاتورة نقطة البيع', 'bill_point', 0, -1, 1, 1, 5, 9, 10, 11, 0, 0, 0, 1),
   (11, 'قيد يومية', 'debit', 0, -1, -1, -1, -1, -1, -1, -1, 4, 0, 0, 1),
-  (12, 'سند صندوق', 'debit_box', 0, 1, -1, 1, -1, -1, -1, -1, 4, 0, 0, 1),
+  (12, 'سند صندوق', 'debit_box', 0, 1, -1, 1, 1, -1, -1, -1, 4, 0, 0, 1),
   (13, 'سند قبض', 'debit_rv', 0, 1, -1, 1, -1, -1, -1, -1, 4, 0, 0, 1),
   (14, 'سند دفع', 'debit_pv', 0, 1, -1, 1, -1, -1, -1, -1, 4, 0, 0, 1),
   (15, 'سند قبض شيك', 'debit_rc', 0, 1, -1, 1, -1, -1, -1, -1, 4, 0, 0, 1),
   (16, 'سند دفع شيك', 'debit_pc', 0, 1, -1, 1, -1, -1, -1, -1, 4, 0, 0, 1),
   (17, 'سند مخصص', 'debit_customize', 0, 1, -1, 1, -1, -1, -1, -1, 4, 0, 0, 1),
-  (18, 'رواتب الموظفين', 'debit_employee', 0, 1, -1, 1, -1, -1, -1, -1, 4, 0, 0, 1),
-  (19, 'صرف رواتب', 'debit_employee_out', 0, 1, -1, 1, -1, -1, -1, -1, 4, 0, 0, 1),
-  (20, 'سند قبض مبسط', 'debit_rv_simple', 0, 1, -1, 1, -1, -1, -1, -1, 4, 0, 0, 1),
-  (21, 'سند دفع مبسط', 'debit_pv_simple', 0, 1, -1, 1, -1, -1, -1, -1, 4, 0, 0, 1),
+  (18, 'رواتب الموظفين', 'debit_employee', 0, 1, -1, 1, 13, -1, -1, -1, 4, 0, 0, 1),
+  (19, 'صرف رواتب', 'debit_employee_out', 0, 1, -1, 1, 13, -1, -1, -1, 4, 0, 0, 1),
+  (20, 'سند قبض مبسط', 'debit_rv_simple', 0, 1, -1, 1, -1, 9, -1, -1, 4, 0, 0, 1),
+  (21, 'سند دفع مبسط', 'debit_pv_simple', 0, 1, -1, 1, -1, 9, -1, -1, 4, 0, 0, 1),
   (22, 'سند حسم', 'debit_discount', 0, 9, -1, -1, -1, -1, -1, -1, 4, 0, 0, 1),
   (23, 'قيد فروقات العملة', 'debit_def', 0, -1, -1, -1, -1, -1, -1, -1, 4, 0, 0, 1),
   (24, 'سند', 'voucher', 0, 1, -1, 1, -1, -1, -1, -1, 4, 0, 0, 1),

@@ -477,7 +477,7 @@ namespace PELRIMEX
                     DAL.DAL_GENERAL.account_shortcuts += "," + dr["acc_id"].ToString();
 
                 Program.main_form_refernce.Fill_dgv_Accounts();
-                Program.main_form_refernce.frm_message.show(this, "تم اضافة اختصار للحساب: " + node["acc_number"].ToString() + " " + node["acc_name"].ToString());
+                Program.main_form_refernce.frm_message.show(this, "تم اضافة اختصار للحساب: " + node["acc_number"]?.ToString() + " " + node["acc_name"].ToString());
 
             }
         }

@@ -68,9 +68,11 @@ namespace PELRIMEX
             frm.Show(this);
         }
 
-        // No form for the new-year balance rollover stands in the source.
         private void men_mange_new_Year_Click(object sender, EventArgs e)
         {
+            if (!Program.Has_Prmission("manage_new_year", true)) return;
+            frm_File_Rollover frm = new frm_File_Rollover();
+            frm.ShowDialog(this);
         }
 
         private void men_mange_logs_Click(object sender, EventArgs e)
@@ -108,9 +110,11 @@ namespace PELRIMEX
             frm.Show(this);
         }
 
-        // No users and permissions form stands in the source.
         private void men_managment_users_Click(object sender, EventArgs e)
         {
+            if (!Program.Has_Prmission("manage_user", true)) return;
+            frm_Users frm = new frm_Users();
+            frm.ShowDialog(this);
         }
 
         private void men_managment_QR_Click(object sender, EventArgs e)
@@ -134,9 +138,13 @@ namespace PELRIMEX
             frm.ShowDialog(this);
         }
 
-        // No window-style chooser stands in the source; the style is kept by the "style" setting.
+        // The chosen skin goes to the main look and feel, which every form follows; the "style"
+        // setting keeps it at exit and MainForm_Load applies it at the next start.
         private void Men_local_style_Click(object sender, EventArgs e)
         {
+            frm_Setting_Style frm = new frm_Setting_Style(LookAndFeel.ActiveSkinName);
+            if (frm.ShowDialog(this) == DialogResult.OK)
+                defaultLookAndFeel1.LookAndFeel.SkinName = frm.skin_name;
         }
         #endregion
 
@@ -242,9 +250,32 @@ namespace PELRIMEX
             frm.Show(this);
         }
 
-        // No monthly material movement report stands in the source.
         private void men_report_store_month_Click(object sender, EventArgs e)
         {
+            if (!Program.Has_Prmission("report_material_monthly", true)) return;
+            foreach (Form f in OwnedForms)
+            {
+                if (f.GetType() == typeof(frm_Material_Monthly))
+                {
+                    f.Activate();
+                    if (f.WindowState == FormWindowState.Minimized) f.WindowState = FormWindowState.Normal;
+                    return;
+                }
+            }
+            Parm pr = new Parm() { cur_id = 0, cur_price = 1, str_ids = "", names = "", end_date = DateTime.Now, show_cond = true };
+            try
+            {
+                string[] g = DAL_GENERAL.dt_setting_condition.Select("form_name='frm_Cond_Material_Monthly'")[0]["cond"].ToString().Split('#');
+                pr.start_date = DateTime.Parse(g[0]);
+                pr.str_ids = g[2];
+            }
+            catch (Exception)
+            {
+                pr.start_date = DAL_GENERAL.current_settings.start_date;
+            }
+            frm_Material_Monthly frm = new frm_Material_Monthly(pr);
+            frm.Owner = this;
+            frm.Show(this);
         }
         #endregion
 

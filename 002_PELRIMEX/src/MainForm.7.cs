@@ -556,6 +556,9 @@ namespace PELRIMEX
             {
 
             }
+            frm_Contract_Inventory frm1 = new frm_Contract_Inventory();
+            frm1.Owner = this;
+            frm1.Show(this);
         }
         void men_contract_reminder_Click(object sender, EventArgs e)
         {

@@ -1674,7 +1674,7 @@ namespace PELRIMEX
                     foreach (Form form in parent.OwnedForms)
                     {
                         if (form.GetType() == typeof(frm_Debit_Employee_out))
-                            if (((frm_Debit_Employee)form).settting_forms.form_id == sett.form_id)
+                            if (((frm_Debit_Employee_out)form).settting_forms.form_id == sett.form_id)
                             {
                                 form.Activate();
                                 if (form.WindowState == FormWindowState.Minimized)
@@ -1706,7 +1706,7 @@ namespace PELRIMEX
                     foreach (Form form in parent.OwnedForms)
                     {
                         if (form.GetType() == typeof(frm_Debit_Discount))
-                            if (((frm_Debit_Command)form).sett.form_id == sett.form_id)
+                            if (((frm_Debit_Discount)form).sett.form_id == sett.form_id)
                             {
                                 form.Activate();
                                 if (form.WindowState == FormWindowState.Minimized)

@@ -57,7 +57,7 @@ namespace PELRIMEX
                 dtp_end.Value = Program.Date_Value(p.end_date);
                 usc_saleman1.SetValue(p.sal_id);
                 usc_center1.SetValue(p.cnt_id);
-                cbo_pay_type.SelectedIndex = p.type >= 0 && p.type <= 2 ? p.type : 2;
+                cbo_pay_type.SelectedIndex = p.type >= 0 && p.type <= 2 ? (p.type + 2) % 3 : 2;
                 if (p.ACC_ID > 0) cbo_account.EditValue = p.ACC_ID;
                 cbo_currency.EditValue = p.cur_id;
                 if (p.cur_id != 0 && p.cur_price != 0)
@@ -167,6 +167,15 @@ namespace PELRIMEX
             p.cur_price = p.cur_id == 0 ? 1 : cur_price;
             p.cur_ids = p.cur_id.ToString();
             p.price_type = cbo_price_type.SelectedIndex;
+            // CostCalculationEngine takes 0 for "no filter", and the payment as bill_sales_header.bil_status (1 cash, 2 credit).
+            if (p.sal_id == -1) p.sal_id = 0;
+            if (p.cnt_id == -1) p.cnt_id = 0;
+            if (p.pth_id == -1) p.pth_id = 0;
+            if (p.ACC_ID == -1) p.ACC_ID = 0;
+            if (p.IDS == "-1") p.IDS = "0";
+            p.mat_ids = "0";
+            p.bil_reminder = 0;
+            p.type = (cbo_pay_type.SelectedIndex + 1) % 3;
 
             // The owner reads p in Fill, before Close saves the same choices.
             frm_Bills_Winer owner = (frm_Bills_Winer)Owner;

@@ -120,8 +120,8 @@ namespace PELRIMEX
             p.option_show_main_account = chk_main.Checked;
             p.option_show_part_account = chk_part.Checked;
             p.option_show_zero_account = chk_zero.Checked;
-            // "All", or nothing checked, gives "-1": every kind.
-            p.material_type = lst_kind.GetItemChecked(0) || Program.CheckList_Get_Value(lst_kind).Length == 0 ? "-1" : Program.CheckList_Get_Value(lst_kind);
+            // "All", or nothing checked, gives every kind, as frm_Account_End reads them.
+            p.material_type = lst_kind.GetItemChecked(0) || Program.CheckList_Get_Value(lst_kind).Length == 0 ? "-1,0,1,2,3" : Program.CheckList_Get_Value(lst_kind);
             // "All", or nothing checked, gives "-1": every store.
             p.str_ids = lst_store.GetItemChecked(0) || Program.CheckList_Get_Value(lst_store).Length == 0 ? "-1" : Program.CheckList_Get_Value(lst_store);
             p.cur_id = Convert.ToInt32(cbo_currency.EditValue);

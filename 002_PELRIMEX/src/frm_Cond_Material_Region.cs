@@ -109,7 +109,8 @@ namespace PELRIMEX
                 return;
             }
             p.start_date = dtp_start.Value.Date;
-            p.end_date = dtp_end.Value.Date;
+            // The report compares the bills' time of day with the end date: it takes the whole last day.
+            p.end_date = dtp_end.Value.Date.AddDays(1).AddSeconds(-1);
             p.parent_id = Convert.ToInt32(cbo_group.EditValue);
             p.sal_id = usc_saleman1.GetValue();
             p.report_type = cbo_report_type.SelectedIndex;

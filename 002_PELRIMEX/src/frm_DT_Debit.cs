@@ -77,7 +77,7 @@ namespace PELRIMEX
 
             // Column 0 holds the display name and column 1 holds the code stored as form_kind.
             DataRow dtr = dt_users.NewRow(); dtr[0] = "سند قيد"; dtr[1] = "debit_customize"; dt_users.Rows.Add(dtr);
-            DataRow dtr1 = dt_users.NewRow(); dtr1[0] = "سند قبض"; dtr1[1] = "debi_rv"; dt_users.Rows.Add(dtr1);
+            DataRow dtr1 = dt_users.NewRow(); dtr1[0] = "سند قبض"; dtr1[1] = "debit_rv"; dt_users.Rows.Add(dtr1);
             DataRow dtr2 = dt_users.NewRow(); dtr2[0] = "سند دفع"; dtr2[1] = "debit_pv"; dt_users.Rows.Add(dtr2);
 
             DataRow dtr3 = dt_users.NewRow(); dtr3[0] = "أمر دفع"; dtr3[1] = "debit_pc"; dt_users.Rows.Add(dtr3);

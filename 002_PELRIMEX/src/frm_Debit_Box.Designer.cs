@@ -259,7 +259,6 @@ namespace PELRIMEX
             this.cbo_currency.Properties.UseAdvancedMode = DefaultBoolean.True;
             this.cbo_currency.Size = new Size(150, 26);
             this.cbo_currency.TabIndex = 89042;
-            this.cbo_currency.EditValueChanged += new EventHandler(this.cbo_currency_EditValueChanged);
             this.gridView2.Appearance.Row.Font = new Font("GE SS Two Light", 12f, FontStyle.Regular, GraphicsUnit.Point, 178);
             this.gridView2.Appearance.Row.Options.UseFont = true;
             this.gridView2.Columns.AddRange(new GridColumn[] { this.gridColumn14, this.gridColumn16, this.gridColumn17 });
@@ -889,7 +888,6 @@ namespace PELRIMEX
             this.cbo_account.Size = new System.Drawing.Size(336, 24);
             this.cbo_account.TabIndex = 3;
             this.cbo_account.Popup += new System.EventHandler(this.cbo_account_Popup);
-            this.cbo_account.EditValueChanged += new System.EventHandler(this.cbo_account_EditValueChanged);
             this.dgv_accounts.AutoFillColumn = this.gridColumn26;
             this.dgv_accounts.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.gridColumn27, this.gridColumn28, this.gridColumn26, this.gridColumn29, this.gridColumn30, this.gridColumn31, this.gridColumn32, this.gridColumn33, this.gridColumn34, this.gridColumn35, this.gridColumn36, this.gridColumn37, this.gridColumn38 });
             this.dgv_accounts.FocusRectStyle = DevExpress.XtraGrid.Views.Grid.DrawFocusRectStyle.RowFocus;
@@ -1063,7 +1061,6 @@ namespace PELRIMEX
             this.contextMenuStrip1.Opening += this.contextMenuStrip1_Opening;
             this.dgv_details.CellValueChanged += this.dgv_details_CellValueChanged;
             this.dgv_details.RowStyle += this.dgv_details_RowStyle;
-            this.dtp_date.ValueChanged += this.dtp_date_ValueChanged;
             this.ResizeBegin += this.frm_Debit_Box_ResizeBegin;
             this.gridView1.ShowingEditor += this.gridView1_ShowingEditor;
             this.men_bill_open.Click += this.men_bill_open_Click;

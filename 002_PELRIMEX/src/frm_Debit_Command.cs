@@ -815,6 +815,7 @@ namespace PELRIMEX
                dbt.deb_number = browse_debit.deb_number;
             }
             dbt.form_id = sett.form_id;
+            dbt.ty = sett.form_kind;
             DataTable dt_dets = new DataTable();
             DataColumn Column1 = dt_dets.Columns.Add("det_maduin", typeof(decimal));
             dt_dets.Columns.Add("det_loaner", typeof(decimal));

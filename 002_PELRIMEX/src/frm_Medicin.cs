@@ -998,7 +998,7 @@ namespace PELRIMEX
             txt_tax.Text = bs.Current["mat_tax"].ToString();
 
             cbo_unit1.Text = bs.Current["mat_unit"].ToString();
-            txt_med_unit2_num.Text = bs.Current["mat_unit2_num_display"].ToString();
+            txt_med_unit2_num.Text = Convert.ToDecimal(bs.Current["mat_unit2_num"]) == 1 ? "" : bs.Current["mat_unit2_num_display"].ToString();
             txt_med_min.Text = bs.Current["mat_min"].ToString();
             cbo_currency.SelectedValue = bs.Current["cur_id"];
             cbo_colors.EditValue = bs.Current["mat_color"];

@@ -170,6 +170,13 @@ namespace Guna.UI2.WinForms
 
         public StateColors HoverState { get; } = new StateColors();
 
+        // The box around the rounded field may be see-through; a text box can't be, so such a colour is not drawn.
+        public override Color BackColor
+        {
+            get { return base.BackColor; }
+            set { if (value.A == 255) base.BackColor = value; }
+        }
+
         public Color FillColor
         {
             get { return BackColor; }

@@ -26,8 +26,8 @@ namespace PELRIMEX.Tests
             Assert.Equal(300m, row["المبلغ المتبقي"]);
             Assert.Equal(600m, row["المدفوع"]);
             Assert.Equal("2026-01-05", row["تاريخ الاستحقاق"]);
-            Assert.Equal(-3, row["التأخير (أيام)"]);
-            Assert.Equal(4, row["BillId"]);
+            Assert.Equal(-3, row["days_diff"]);
+            Assert.Equal(4, row["bil_id"]);
         }
     }
 }

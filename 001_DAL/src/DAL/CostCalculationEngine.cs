@@ -330,7 +330,7 @@ namespace DAL
             dt.Columns.Add("TotalCost", typeof(decimal));       // تكلفة البضاعة المباعة الكلية
             dt.Columns.Add("bil_discount", typeof(decimal));   // إجمالي الخصومات
             dt.Columns.Add("bil_total", typeof(decimal));      // صافي الفاتورة
-            dt.Columns.Add("bil_addition", typeof(decimal));   // الإضافات
+            dt.Columns.Add("bil_extra", typeof(decimal));   // الإضافات
             dt.Columns.Add("NetProfit", typeof(decimal));     // صافي الربح الكلي
             dt.Columns.Add("ProfitMargin", typeof(decimal));     // نسبة الربح %
 
@@ -364,7 +364,7 @@ namespace DAL
                 row["NetProfit"] = item.NetProfit;
                 row["ProfitMargin"] = item.ProfitMargin;
                 row["bil_discount"] = item.bil_discount;
-                row["bil_addition"] = item.bil_extra;
+                row["bil_extra"] = item.bil_extra;
                 row["bil_total"] = item.bil_total;
 
                 for (int i = 0; i < partners.Count; i++)

@@ -195,7 +195,7 @@ namespace DAL
                 Cmd(con, tr, "delete from account_category where acc_id=@id", "@id", a.ACC_ID).ExecuteNonQuery();
                 Cmd(con, tr, "delete from account_child where parent_id=@id or acc_id=@id", "@id", a.ACC_ID).ExecuteNonQuery();
                 Cmd(con, tr, "delete from account_shortcut where acc_id=@id", "@id", a.ACC_ID).ExecuteNonQuery();
-                Cmd(con, tr, "delete from account where acc_id=@id", "@id", a.ACC_ID).ExecuteNonQuery();
+                Cmd(con, tr, "insert into audit(table_name,op_guid,op_by) select 'account',guid,current_user() from account where acc_id=@id and guid is not null; delete from account where acc_id=@id", "@id", a.ACC_ID).ExecuteNonQuery();
                 tr.Commit();
                 return 0;
             }

@@ -155,7 +155,7 @@ namespace DAL
             }
             if (deb_number == null) deb_number = Convert.ToInt32(Cmd(con, tr, "select ifnull(max(deb_number),0)+1 from debit").ExecuteScalar());
             MySqlCommand cmd = Cmd(con, tr, "insert into debit(" + (deb_id == null ? "" : "deb_id,") + "deb_number,deb_date,deb_note,ty,cur_id,cur_price,cnt_id,bil_id,form_id,deb_security,acc_id,guid,sync) " +
-                "values(" + (deb_id == null ? "" : "@deb_id,") + "@n,@d,@note,'bill',@cur,@rate,@cnt,@bil,@form,@sec,@acc,UUID(),0)", "@deb_id", deb_id, "@n", deb_number, "@d", b.BIL_DATE,
+                "values(" + (deb_id == null ? "" : "@deb_id,") + "@n,@d,@note,'bill',@cur,@rate,@cnt,@bil,@form,@sec,@acc,UUID(),0)", "@deb_id", deb_id, "@n", deb_number, "@d", b.BIL_DATE.Date,
                 "@note", b.BIL_NOTE ?? "", "@cur", b.CUR_ID, "@rate", b.CUR_PRICE, "@cnt", b.cnt_id, "@bil", b.BIL_ID, "@form", sf.form_id, "@sec", b.BIL_SECURITY, "@acc", b.ACC_ID);
             cmd.ExecuteNonQuery();
             long id = deb_id ?? cmd.LastInsertedId;
@@ -289,6 +289,9 @@ namespace DAL
             try
             {
                 To_Recycle(con, tr, table, b.BIL_ID, 0, note);
+                // The sync (MySqlSync.Sync_Delete) deletes the bill and its journal entry on the other side by their guids.
+                Cmd(con, tr, "insert into audit(table_name,op_guid,op_by) select @t,guid,current_user() from " + table + " where bil_id=@id and guid is not null" +
+                    (Is_Offer(table) ? "" : " union all select 'debit',guid,current_user() from debit where bil_id=@id and ty='bill' and guid is not null"), "@t", table, "@id", b.BIL_ID).ExecuteNonQuery();
                 Delete_Details(con, tr, table, b.BIL_ID);
                 Cmd(con, tr, "delete from " + table + " where bil_id=@id", "@id", b.BIL_ID).ExecuteNonQuery();
                 tr.Commit();

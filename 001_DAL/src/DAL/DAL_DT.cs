@@ -115,6 +115,8 @@ namespace DAL
             else if (t == "dt_saleman") sql = "select t.*,case t.sal_comission_type when 0 then 'المبيعات' else 'الارباح' end as sal_comission_type_name from dt_saleman t";
             else if (t == "pos_tax") sql = "select t.*,a.acc_name from pos_tax t left join account a on a.acc_id=t.acc_id";
             else if (t == "dt_room") sql = "select t.*,d.dep_name from dt_room t left join dt_department d on d.dep_id=t.dep_id";
+            else if (t == "pos_group_material") sql = "select * from (select t.*,g.grp_name,g.grp_number,k.kit_name,m.mat_name as mat_short from pos_group_material t left join pos_group g on g.grp_id=t.grp_id " +
+                "left join pos_kitchen k on k.kit_id=t.kit_id left join material m on m.mat_id=t.mat_id) t";
             if (g.FIELD_NUMBER_NAME != null) sql += " order by " + N(g.FIELD_NUMBER_NAME);
             DataTable dt = DAL_GENERAL.select(sql);
             int k = 0;
@@ -202,7 +204,14 @@ namespace DAL
             return new object[] { "cur_price", g.cur_price, "cur_part", g.cur_part ?? "", "cur_part_en", g.cur_part_en ?? "", "cur_name_en", g.cur_name_en ?? "",
                 "cur_accourt", g.cur_accourt, "cur_image", g.cur_image, "cur_div", g.cur_div, "cur_symbole", g.cur_symbole ?? "" };
         }
-        public static int CURRENCY_ADD(GENERAL_DT g) { Names(g, "dt_currency", "cur_id", "cur_number", "cur_name"); return Save(g, Currency(g)); }
+        /// <summary>Adds a currency under the next id (cur_id has no AUTO_INCREMENT: the local currency keeps id 0).</summary>
+        public static int CURRENCY_ADD(GENERAL_DT g)
+        {
+            Names(g, "dt_currency", "cur_id", "cur_number", "cur_name");
+            int id = Scalar("select ifnull(max(cur_id),0)+1 from dt_currency");
+            var extra = new List<object>(Currency(g)) { "cur_id", id };
+            return Save(g, extra.ToArray()) == -1 ? -1 : id;
+        }
         /// <summary>
         /// Updates a currency. When its divide flag changes, the rates its journal lines hold (stored as the
         /// multiplier into currency 0) are inverted so the balances stay the same.

@@ -225,7 +225,7 @@ namespace DAL
             try
             {
                 Copy_To_Recycle(con, tr, deb_id, 0, reason);
-                MySqlCommand cmd = new MySqlCommand("delete from debit_details where deb_id=@id; delete from debit where deb_id=@id;", con, tr);
+                MySqlCommand cmd = new MySqlCommand("insert into audit(table_name,op_guid,op_by) select 'debit',guid,current_user() from debit where deb_id=@id and guid is not null; delete from debit_details where deb_id=@id; delete from debit where deb_id=@id;", con, tr);
                 cmd.Parameters.AddWithValue("@id", deb_id);
                 cmd.ExecuteNonQuery();
                 tr.Commit();
@@ -504,7 +504,7 @@ namespace DAL
         }
         public static bool WORK_DELETE(int wrk_id)
         {
-            return DAL_GENERAL.one_op("delete from work_employee where wrk_id=@parm1; delete from work where wrk_id=@parm1;", wrk_id);
+            return DAL_GENERAL.one_op("insert into audit(table_name,op_guid,op_by) select 'work',guid,current_user() from work where wrk_id=@parm1 and guid is not null; delete from work_employee where wrk_id=@parm1; delete from work where wrk_id=@parm1;", wrk_id);
         }
     }
 }

@@ -107,11 +107,22 @@ namespace DAL
                 dt_local_size_location = Access_Select("select * from form_setting");
                 dt_local_shortcuts = Access_Select("select * from shortcuts");
                 version_type = Access_Select("select * from version_type").Rows[0]["ty"].ToString();
+                remote_connection_string = Remote_String(dt_local_settings.Select("set_name='remote_server'")[0]["set_value"].ToString());
             }
             catch (Exception ex)
             {
                 Console.WriteLine("Error loading local settings: " + ex.Message);
             }
+        }
+
+        /// <summary>
+        /// The sync server's connection from the local setting remote_server: "1#host#user#password#database",
+        /// a server as server_name names one and the server's own database; "" (no server) when empty.
+        /// </summary>
+        public static string Remote_String(string setting)
+        {
+            string[] r = setting.Split('#');
+            return r.Length < 5 ? "" : new MySqlConnectionStringBuilder("CHARSET=utf8; pooling = false; convert zero datetime=True") { Server = r[1], UserID = r[2], Password = r[3], Database = r[4] }.ConnectionString;
         }
 
         public static MySqlConnection GetConnection()

@@ -321,7 +321,7 @@ namespace DAL
             string sql = "select man_bill.bil_id,man_bill.bil_number,cast(man_bill.bil_date as date) as bil_date,d.mat_id,material.mat_name,d.det_quntity,d.det_single_price,d.det_price," +
                 "dt_currency.cur_name,man_bill.cur_price,dt_currency.cur_accourt from man_bill inner join man_bill_details d on man_bill.bil_id=d.bil_id " +
                 "inner join material on d.mat_id=material.mat_id inner join dt_currency on man_bill.cur_id=dt_currency.cur_id " +
-                "where d.det_kind=1 and cast(man_bill.bil_date as date) between @parm1 and @parm2";
+                "where d.det_kind=2 and cast(man_bill.bil_date as date) between @parm1 and @parm2";
             sql += " and (@parm3<=0 or d.mat_id=@parm3) and (@parm4<=0 or material.parent_id=@parm4)";
             sql += " order by man_bill.bil_date,man_bill.bil_number";
             return DAL_GENERAL.select(sql, parm.start_date.Date, parm.end_date.Date, parm.id, parm.parent_id);

@@ -227,9 +227,9 @@ namespace DAL
         }
 
         /// <summary>
-        /// The debts still open at parm.end_date by age: for each account with a debit (type 0) or
-        /// credit (type 1) balance in the currency, the entries that make it up, newest first, with
-        /// the part of each still unpaid and its age in days.
+        /// The debts still open at parm.end_date by age: for each balance-sheet account (acc_refrence 2)
+        /// with a debit (type 0) or credit (type 1) balance in the currency, the entries that make it up,
+        /// newest first, with the part of each still unpaid and its age in days (up to today at most).
         /// </summary>
         public static DataTable Debit_Age(Parm parm)
         {
@@ -239,7 +239,7 @@ namespace DAL
                 "sum(" + side + ") as total_amount,0.00 as remain,0 as age,(select cur_name from dt_currency where cur_id=@parm2) as cur_name,@parm3 as cur_price," +
                 "(select cur_accourt from dt_currency where cur_id=@parm2) as cur_accourt " +
                 "from debit_details inner join debit on debit_details.deb_id=debit.deb_id inner join account on debit_details.acc_id=account.acc_id " +
-                "where cast(debit.deb_date as date)<=@parm1 and account.acc_kind<>2 " + (parm.ACC_ID > 0 ? " and account.acc_id=" + parm.ACC_ID : "") +
+                "where cast(debit.deb_date as date)<=@parm1 and account.acc_kind<>2 and account.acc_refrence=2 " + (parm.ACC_ID > 0 ? " and account.acc_id=" + parm.ACC_ID : "") +
                 " group by account.acc_id,account.acc_name,account.acc_number,debit.deb_id,debit.bil_id,debit.deb_date,debit.deb_note having sum(" + side + ")<>0 " +
                 "order by account.acc_id,debit.deb_date desc,debit.deb_id desc", parm.end_date.Date, parm.cur_id, parm.cur_price);
             DataTable bal = Select("select debit_details.acc_id,sum(" + pp[0] + ")-sum(" + pp[1] + ") as balance from debit_details inner join debit on debit_details.deb_id=debit.deb_id " +
@@ -262,7 +262,7 @@ namespace DAL
                 decimal remain = Math.Min(amount, left);
                 open[acc] = left - remain;
                 r["remain"] = remain;
-                r["age"] = (int)(parm.end_date.Date - Convert.ToDateTime(r["deb_date"])).TotalDays;
+                r["age"] = (int)((parm.end_date.Date < DateTime.Today ? parm.end_date.Date : DateTime.Today) - Convert.ToDateTime(r["deb_date"])).TotalDays;
                 result.ImportRow(r);
             }
             return result;
@@ -294,7 +294,7 @@ namespace DAL
             if (parm.cnt_id > 0) where += " and debit.cnt_id=" + parm.cnt_id;
             return Select("select debit.deb_id,debit.deb_number,debit.voucher_number,cast(debit.deb_date as date) as deb_date,debit.ty,setting_forms.form_name as type,debit.acc_id,account.acc_name," +
                 "(select group_concat(distinct a.acc_name) from debit_details d inner join account a on d.acc_id=a.acc_id where d.deb_id=debit.deb_id and (debit.acc_id is null or d.acc_id<>debit.acc_id)) as acc_name2," +
-                "dt_center.cnt_name,debit.deb_note," + Conv("ifnull(debit.deb_amount,(select sum(det_maduin) from debit_details d where d.deb_id=debit.deb_id))", "debit.cur_id",
+                "dt_center.cnt_name,debit.deb_note," + Conv("ifnull(nullif(debit.deb_amount,0),(select sum(det_maduin) from debit_details d where d.deb_id=debit.deb_id))", "debit.cur_id",
                     "case when debit.cur_id=0 then 1 else (select case when cur_div=1 then 1/debit.cur_price else debit.cur_price end from dt_currency where cur_id=debit.cur_id) end", parm.cur_id, parm.cur_price) + " as deb_amount," +
                 "dt_currency.cur_name,debit.cur_price,dt_currency.cur_accourt from debit left join account on debit.acc_id=account.acc_id left join setting_forms on debit.form_id=setting_forms.form_id " +
                 "left join dt_center on debit.cnt_id=dt_center.cnt_id left join dt_currency on debit.cur_id=dt_currency.cur_id" + where + " order by debit.deb_date,debit.voucher_number",
@@ -719,7 +719,7 @@ namespace DAL
             string where = " where cast(b.bil_date as date)<=@parm1";
             if (!string.IsNullOrEmpty(parm.mat_serial)) where += " and s.sn like @parm2";
             if (parm.id > 0) where += " and bd.mat_id=" + parm.id;
-            return Select("select s.sn as det_serial,m.mat_name,pm.mat_name as PARENT_NAME,b.bil_number,cast(b.bil_date as date) as bil_date,setting_forms.form_name as kind,account.acc_name," +
+            return Select("select bd.det_id,bd.mat_id,b.bil_id,s.sn as det_serial,m.mat_name,pm.mat_name as PARENT_NAME,b.bil_number,cast(b.bil_date as date) as bil_date,setting_forms.form_name as kind,account.acc_name," +
                 "bd.det_num,bd.det_single_price,bd.det_discount,bd.det_extra,bd.det_net,bd.det_cost,bd.det_enddate,dt_currency.cur_name,b.cur_price,dt_currency.cur_accourt " +
                 "from bill_details_serial s inner join bill_details bd on s.det_id=bd.det_id inner join bill b on bd.bil_id=b.bil_id inner join material m on bd.mat_id=m.mat_id " +
                 "left join material pm on m.parent_id=pm.mat_id left join setting_forms on b.form_id=setting_forms.form_id left join account on b.acc_id=account.acc_id " +
@@ -764,22 +764,92 @@ namespace DAL
         }
 
         /// <summary>
-        /// The purchase lines with an expiry date, of materials still in stock: expired by
-        /// parm.end_date (type 0) or expiring within parm.value days after it (type 1); remain_days is
-        /// the days left.
+        /// The monthly movement of each material that moved, in the first unit: prev_quntity is the
+        /// stock before the period (opening bills always count); then for each month yyyyMM of the
+        /// period in_yyyyMM and out_yyyyMM, the quantity that came in and went out by the purchase,
+        /// sale, return, stock-in and stock-out bills, and balance_yyyyMM, the stock at the month's
+        /// end. Over all stores or the stores in str_ids, transfers counted in and out of those stores.
+        /// mat_balance is the stock at the end, total its value at the average cost in the currency.
+        /// </summary>
+        public static DataTable Material_Monthly(Parm parm)
+        {
+            string stores = Ids(parm.str_ids);
+            string q = "(bd.det_quntity+ifnull(bd.det_bouns,0))*ifnull(bd.det_num,1)";
+            string sql = "select bd.mat_id,case when b.bil_kind='bill0' or cast(b.bil_date as date)<@parm1 then 0 else year(b.bil_date)*100+month(b.bil_date) end as mon," +
+                "sum(case when bd.det_quntity>0 then " + q + " else 0 end) as q_in,sum(case when bd.det_quntity<0 then -" + q + " else 0 end) as q_out " +
+                "from bill_details bd inner join bill b on bd.bil_id=b.bil_id where b.bil_kind in('buy','undo_buy','sell','undo_sell','bill_point','undo_bill_point','input','output','bill0') " +
+                "and (b.bil_kind='bill0' or cast(b.bil_date as date)<=@parm2)" + (stores != null ? " and bd.str_id in(" + stores + ")" : "") + " group by bd.mat_id,mon";
+            if (stores != null)
+            {
+                string t = " from transport_details td inner join transport t on td.trs_id=t.trs_id where cast(t.trs_date as date)<=@parm2 and td.str_id_";
+                string mon = "case when cast(t.trs_date as date)<@parm1 then 0 else year(t.trs_date)*100+month(t.trs_date) end";
+                sql += " union all select td.mat_id," + mon + ",sum(td.det_quntity*ifnull(td.det_num,1)),0" + t + "to in(" + stores + ") group by td.mat_id," + mon +
+                       " union all select td.mat_id," + mon + ",0,sum(td.det_quntity*ifnull(td.det_num,1))" + t + "from in(" + stores + ") group by td.mat_id," + mon;
+            }
+            DataTable mov = Select(sql, parm.start_date.Date, parm.end_date.Date);
+            List<int> months = new List<int>();
+            for (DateTime d = new DateTime(parm.start_date.Year, parm.start_date.Month, 1); d <= parm.end_date.Date; d = d.AddMonths(1))
+                months.Add(d.Year * 100 + d.Month);
+            Dictionary<int, Lot> avg = Averages(parm);
+            decimal m = Currency_Multiplier(parm.cur_id, parm.cur_price);
+            int digits = Accourt(parm.cur_id);
+            DataTable mats = Materials(parm);
+            string[] info = { "mat_id", "mat_number", "mat_name", "mat_full_name", "parent_name", "mat_unit" };
+            DataTable dt = new DataTable();
+            foreach (string c in info) dt.Columns.Add(c, mats.Columns[c].DataType);
+            dt.Columns.Add("prev_quntity", typeof(decimal));
+            foreach (int n in months)
+            {
+                dt.Columns.Add("in_" + n, typeof(decimal));
+                dt.Columns.Add("out_" + n, typeof(decimal));
+                dt.Columns.Add("balance_" + n, typeof(decimal));
+            }
+            dt.Columns.Add("mat_balance", typeof(decimal));
+            dt.Columns.Add("total", typeof(decimal));
+            foreach (DataRow r in mats.Rows)
+            {
+                int id = Convert.ToInt32(r["mat_id"]);
+                DataRow[] mv = mov.Select("mat_id=" + id);
+                if (mv.Length == 0) continue;
+                DataRow row = dt.NewRow();
+                foreach (string c in info) row[c] = r[c];
+                decimal bal = mv.Where(x => Convert.ToInt32(x["mon"]) == 0).Sum(x => Dec(x["q_in"]) - Dec(x["q_out"]));
+                row["prev_quntity"] = bal;
+                foreach (int n in months)
+                {
+                    DataRow[] mn = mv.Where(x => Convert.ToInt32(x["mon"]) == n).ToArray();
+                    row["in_" + n] = mn.Sum(x => Dec(x["q_in"]));
+                    row["out_" + n] = mn.Sum(x => Dec(x["q_out"]));
+                    bal += Dec(row["in_" + n]) - Dec(row["out_" + n]);
+                    row["balance_" + n] = bal;
+                }
+                row["mat_balance"] = bal;
+                row["total"] = Math.Round(bal * (avg.ContainsKey(id) ? avg[id].cost : 0) / m, digits);
+                dt.Rows.Add(row);
+            }
+            return dt;
+        }
+
+        /// <summary>
+        /// The purchase lines with an expiry date, of materials still in stock, by the days left at
+        /// parm.end_date (today when none is given), remain_days: type 0 within the material's alert
+        /// limit (mat_time), 1 expired, 2 more than parm.value days, 3 fewer than parm.value days.
         /// </summary>
         public static DataTable EndDate_Report(Parm parm)
         {
+            if (parm.end_date == DateTime.MinValue) parm.end_date = DateTime.Today;
             int days = 0;
-            if (parm.type == 1) int.TryParse(parm.value, out days);
-            DataTable dt = Select("select bd.mat_id,m.mat_number,m.mat_name,concat(case when pm.mat_name is null then '' else concat(pm.mat_name,' ') end,m.mat_name) as mat_full_name," +
+            int.TryParse(parm.value, out days);
+            string[] kinds = { "<=ifnull(m.mat_time,0)", "<=0", ">@parm2", "<@parm2" };
+            DataTable dt = Select("select bd.mat_id,b.bil_id,m.mat_number,m.mat_name,concat(case when pm.mat_name is null then '' else concat(pm.mat_name,' ') end,m.mat_name) as mat_full_name," +
                 "pm.mat_name as parent_name,m.mat_type,m.mat_kind,m.mat_min,m.mat_note,m.mat_time,m.mat_time_option,m.mat_serial_option,m.mat_unit2_num_display,b.form_id,setting_forms.form_kind,setting_forms.form_name," +
                 "account.acc_name,cast(b.bil_date as date) as bil_date,bd.str_id,bd.det_quntity,bd.det_bouns,bd.det_single_price,bd.det_discount,bd.det_extra,bd.det_net,bd.det_price,bd.det_cost,bd.det_num," +
                 "bd.det_note,bd.det_product,bd.det_tabkha,case when bd.det_num=1 then m.mat_unit else m.mat_unit2 end as det_unit,bd.det_enddate,datediff(bd.det_enddate,@parm1) as remain_days," +
                 "0.000 as mat_balance,0.000 as mat_balance_unit1,0.000 as mat_balance_unit2 " +
                 "from bill_details bd inner join bill b on bd.bil_id=b.bil_id inner join material m on bd.mat_id=m.mat_id left join material pm on m.parent_id=pm.mat_id " +
                 "left join setting_forms on b.form_id=setting_forms.form_id left join account on b.acc_id=account.acc_id " +
-                "where bd.det_enddate is not null and bd.det_quntity>0 and bd.det_enddate<=@parm2 order by bd.det_enddate", parm.end_date.Date, parm.end_date.Date.AddDays(days));
+                "where bd.det_enddate is not null and bd.det_quntity>0" + (parm.type >= 0 && parm.type <= 3 ? " and datediff(bd.det_enddate,@parm1)" + kinds[parm.type] : "") +
+                " order by bd.det_enddate", parm.end_date.Date, days);
             Dictionary<int, decimal> bal = Balances(parm);
             DataTable result = dt.Clone();
             foreach (DataRow r in dt.Rows)
@@ -908,16 +978,14 @@ namespace DAL
         /// <summary>The contracts of kind parm.bill_kind in the period with their payments (by cor_id) and the totals.</summary>
         public static DataSet Contract_Inventory(Parm p)
         {
-            int kind;
-            int.TryParse(p.bill_kind, out kind);
-            DataTable head = Select("select c.cor_id,c.cor_id as id,c.cor_number,c.cor_date,c.cor_kind,case c.cor_kind when 1 then 'بيع' when 2 then 'ايجار' else 'استثمار' end as cor_kind_name," +
+            DataTable head = Select("select c.cor_id,c.cor_id as id,c.cor_number,c.cor_date,c.cor_kind,case c.cor_kind when 0 then 'بيع' when 1 then 'شراء' when 2 then 'ايجار' else 'خارجي' end as cor_kind_name," +
                 "a.acc_name as acc_client,c.name1,c.name2,c.cnt_id,dt_center.cnt_name,c.cor_note," + Conv("c.cor_amount", "c.cur_id", "case when c.cur_id=0 then 1 else c.cur_price end", p.cur_id, p.cur_price) + " as cor_amount," +
                 Conv("c.cor_payments_amount", "c.cur_id", "case when c.cur_id=0 then 1 else c.cur_price end", p.cur_id, p.cur_price) + " as cor_payments_amount," +
                 Conv("c.cor_payments_remain", "c.cur_id", "case when c.cur_id=0 then 1 else c.cur_price end", p.cur_id, p.cur_price) + " as cor_payments_remain," +
                 "'' as det_note1,dt_currency.cur_name,c.cur_price,dt_currency.cur_accourt from contract c left join account a on c.acc_client=a.acc_id left join dt_center on c.cnt_id=dt_center.cnt_id " +
-                "left join dt_currency on c.cur_id=dt_currency.cur_id where c.cor_kind=@parm3 and c.cor_date between @parm1 and @parm2 order by c.cor_date", p.start_date.Date, p.end_date.Date, kind);
+                "left join dt_currency on c.cur_id=dt_currency.cur_id where find_in_set(c.cor_kind,@parm3) and c.cor_date between @parm1 and @parm2 order by c.cor_date", p.start_date.Date, p.end_date.Date, p.bill_kind);
             DataTable pay = Select("select cp.pay_id as id,cp.cor_id,cp.pay_date,cp.pay_amount,cp.pay_note from contract_payment cp inner join contract c on cp.cor_id=c.cor_id " +
-                "where c.cor_kind=@parm3 and c.cor_date between @parm1 and @parm2 order by cp.cor_id,cp.pay_date", p.start_date.Date, p.end_date.Date, kind);
+                "where find_in_set(c.cor_kind,@parm3) and c.cor_date between @parm1 and @parm2 order by cp.cor_id,cp.pay_date", p.start_date.Date, p.end_date.Date, p.bill_kind);
             DataTable sum = new DataTable("sum");
             sum.Columns.Add("cor_amount", typeof(decimal));
             sum.Columns.Add("cor_payments_amount", typeof(decimal));

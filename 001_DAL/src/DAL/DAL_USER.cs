@@ -46,6 +46,80 @@ namespace DAL
             return DAL_GENERAL.select("select usr_id,usr_name from users order by usr_id");
         }
 
+        /// <summary>Whether another user (not usr_id) already bears the name.</summary>
+        public static bool Name_Used(string usr_name, int usr_id)
+        {
+            return DAL_GENERAL.select("select usr_id from users where usr_name=@parm1 and usr_id<>@parm2", usr_name, usr_id).Rows.Count > 0;
+        }
+
+        /// <summary>Adds a user with its name and password; -1 when the name is empty or taken.</summary>
+        public static int Add(USER usr)
+        {
+            if (string.IsNullOrWhiteSpace(usr.usr_name) || Name_Used(usr.usr_name, -1)) return -1;
+            int id = DAL_GENERAL.New_ID("users", "usr_id");
+            if (!DAL_GENERAL.one_op("insert into users(usr_id,usr_name,usr_password) values(@parm1,@parm2,@parm3)", id, usr.usr_name, usr.usr_password ?? ""))
+                return -1;
+            return id;
+        }
+
+        /// <summary>Renames a user; false when the name is empty or taken.</summary>
+        public static bool Rename(int usr_id, string usr_name)
+        {
+            if (string.IsNullOrWhiteSpace(usr_name) || Name_Used(usr_name, usr_id)) return false;
+            return DAL_GENERAL.one_op("update users set usr_name=@parm1 where usr_id=@parm2", usr_name, usr_id);
+        }
+
+        public static bool Change_Password(int usr_id, string usr_password)
+        {
+            return DAL_GENERAL.one_op("update users set usr_password=@parm1 where usr_id=@parm2", usr_password ?? "", usr_id);
+        }
+
+        /// <summary>Deletes a user with its permissions; user 1 (the administrator) stays.</summary>
+        public static bool Delete(int usr_id)
+        {
+            if (usr_id == 1) return false;
+            return DAL_GENERAL.one_op("delete from user_permissions where usr_id=@parm1; delete from users where usr_id=@parm1", usr_id);
+        }
+
+        /// <summary>The user's permission rows (per_name, per_value).</summary>
+        public static DataTable Permissions_Get(int usr_id)
+        {
+            return DAL_GENERAL.select("select per_name,per_value from user_permissions where usr_id=@parm1", usr_id);
+        }
+
+        /// <summary>Replaces the user's permission rows with the given ones (per_name, per_value), all or none.</summary>
+        public static bool Permissions_Save(int usr_id, DataTable permissions)
+        {
+            MySqlConnection con = new MySqlConnection(DAL_GENERAL.str_connection_string);
+            con.Open();
+            MySqlTransaction tr = con.BeginTransaction();
+            try
+            {
+                MySqlCommand del = new MySqlCommand("delete from user_permissions where usr_id=@usr_id", con, tr);
+                del.Parameters.AddWithValue("@usr_id", usr_id);
+                del.ExecuteNonQuery();
+                foreach (DataRow r in permissions.Rows)
+                {
+                    MySqlCommand cmd = new MySqlCommand("insert into user_permissions(usr_id,per_name,per_value) values(@usr_id,@per_name,@per_value)", con, tr);
+                    cmd.Parameters.AddWithValue("@usr_id", usr_id);
+                    cmd.Parameters.AddWithValue("@per_name", r["per_name"]);
+                    cmd.Parameters.AddWithValue("@per_value", r["per_value"]);
+                    cmd.ExecuteNonQuery();
+                }
+                tr.Commit();
+                return true;
+            }
+            catch (MySqlException)
+            {
+                tr.Rollback();
+                return false;
+            }
+            finally
+            {
+                con.Close();
+            }
+        }
+
         /// <summary>
         /// Writes back the logged-in user's grid layouts that were changed (changed=1; id_pk -1 is a new row)
         /// and replaces the user's saved report conditions with the rows held in memory.

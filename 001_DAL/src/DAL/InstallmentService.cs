@@ -51,7 +51,7 @@ namespace DAL
             // بناء الأعمدة
             dt.Columns.Add("تسلسل", typeof(int));
             // Column order: sequence, bill, customer, mobile, remaining, original, paid, due date,
-            // status, days, then BillId and AccId.
+            // status, days, then bil_id and acc_id.
             dt.Columns.Add("فاتورة", typeof(string));
             dt.Columns.Add("الزبون", typeof(string));
             dt.Columns.Add("الموبايل", typeof(string));
@@ -60,11 +60,11 @@ namespace DAL
             dt.Columns.Add("المدفوع", typeof(decimal));
             dt.Columns.Add("تاريخ الاستحقاق", typeof(string));
             dt.Columns.Add("الحالة", typeof(string));
-            dt.Columns.Add("التأخير (أيام)", typeof(int));
+            dt.Columns.Add("days_diff", typeof(int));
 
             // الأعمدة المخفية (للربط)
-            dt.Columns.Add("BillId", typeof(int));
-            dt.Columns.Add("AccId", typeof(int));
+            dt.Columns.Add("bil_id", typeof(int));
+            dt.Columns.Add("acc_id", typeof(int));
 
             // ملء البيانات
 

@@ -226,9 +226,15 @@ namespace PELRIMEX
             {
                 DataTable dt = Query(side[0], "select audit_id,op_guid from audit where table_name=@parm1 and sync=0 and op_guid is not null", new object[] { table });
                 foreach (DataRow r in dt.Rows)
-                    if (Execute(side[1], "delete from `" + table + "` where guid=@parm1", new object[] { r["op_guid"] }))
+                    if (Execute(side[1], Lines(table) + "delete from `" + table + "` where guid=@parm1", new object[] { r["op_guid"] }))
                         Execute(side[0], "update audit set sync=1 where audit_id=@parm1", new object[] { r["audit_id"] });
             }
+        }
+        /// <summary>For a document, the statement that deletes its lines along with it (by its guid, @parm1).</summary>
+        static string Lines(string table)
+        {
+            string id = table == "debit" ? "deb_id" : "bil_id";
+            return table == "bill" || table == "offer" || table == "debit" ? "delete from `" + table + "_details` where `" + id + "` in(select `" + id + "` from `" + table + "` where guid=@parm1);" : "";
         }
         public static void Upload_Bill(int bil_id)
         {

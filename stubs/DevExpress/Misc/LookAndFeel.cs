@@ -1,6 +1,7 @@
 // Stand-in for DevExpress (not served by any registry here), written from the program's calls.
 // Skins and looks: the stand-in draws with plain WinForms, so these hold the chosen names only.
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using DevExpress.Utils;
 
@@ -41,7 +42,24 @@ namespace DevExpress.UserSkins
 
 namespace DevExpress.Skins
 {
-    internal class NamespacePlaceholder { }
+    /// <summary>The skins the stand-in knows, by name only (it draws none of them).</summary>
+    public class SkinManager
+    {
+        public static SkinManager Default { get; } = new SkinManager();
+        public List<SkinContainer> Skins { get; } = new List<SkinContainer>();
+
+        SkinManager()
+        {
+            foreach (string name in new[] { "DevExpress Style", "DevExpress Dark Style", "Office 2016 Colorful", "Office 2016 Dark", "Office 2019 White", "Office 2019 Colorful", "Office 2019 Black", "Basic" })
+                Skins.Add(new SkinContainer(name));
+        }
+    }
+
+    public class SkinContainer
+    {
+        public SkinContainer(string name) { SkinName = name; }
+        public string SkinName { get; private set; }
+    }
 }
 
 namespace DevExpress.Skins.Info

@@ -53,7 +53,8 @@ namespace DevExpress.XtraEditors
 
         public object OldEditValue
         {
-            get { return editor != null ? editor.OldEditValue : oldEditValue; }
+            // A grid cell's editor keeps the cell's value from before the edit (set when it opens).
+            get { return editor != null && oldEditValue == null ? editor.OldEditValue : oldEditValue; }
             internal set { oldEditValue = value; }
         }
 

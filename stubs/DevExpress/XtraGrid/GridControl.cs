@@ -312,7 +312,7 @@ namespace DevExpress.XtraGrid
             if (ctl == null) return false;
             var edit = BaseEdit.FromEditor(ctl);
             object value = view.GetRowCellValue(handle, column);
-            if (edit != null) edit.EditValue = value;
+            if (edit != null) edit.EditValue = edit.OldEditValue = value;
             overlay = ctl; overlayColumn = column; overlayRow = handle;
             ctl.Bounds = grid.GetCellDisplayRectangle(colIndex, rowIndex, false);
             ctl.KeyDown += OverlayKeyDown;

@@ -14,7 +14,10 @@ namespace DevExpress.XtraGrid
     {
         public GridSummaryItem() { }
         public GridSummaryItem(SummaryItemType summaryType, string fieldName, string displayFormat) { SummaryType = summaryType; FieldName = fieldName; DisplayFormat = displayFormat; }
-        public SummaryItemType SummaryType { get; set; } = SummaryItemType.None;
+        // A total switched off (None) is no longer shown, but its value is still worked out as it was last counted (a sum at first).
+        SummaryItemType summaryType = SummaryItemType.None;
+        internal SummaryItemType counted = SummaryItemType.Sum;
+        public SummaryItemType SummaryType { get { return summaryType; } set { summaryType = value; if (value != SummaryItemType.None) counted = value; } }
         public string FieldName { get; set; } = "";
         public string DisplayFormat { get; set; } = "";
         public object Tag { get; set; }
@@ -41,8 +44,8 @@ namespace DevExpress.XtraGrid
             get
             {
                 var view = column?.View;
-                if (view == null || SummaryType == SummaryItemType.None) return null;
-                return view.CalcSummary(SummaryType, Field, this, view.AllDataHandles());
+                if (view == null) return null;
+                return view.CalcSummary(counted, Field, this, view.AllDataHandles());
             }
         }
         public string GetDisplayText(object value) => FormatSummary(DisplayFormat, SummaryType, value);

@@ -440,7 +440,8 @@ namespace DevExpress.XtraGrid.Views.Base
             if (!string.IsNullOrEmpty(column.UnboundExpression))
             {
                 if (column.parsedExpression == null) column.parsedExpression = UnboundExpression.Parse(column.UnboundExpression);
-                object v = column.parsedExpression.Evaluate(f => GetListSourceRowCellValue(listSourceRowIndex, f));
+                // An expression naming its own column's field reads that data field.
+                object v = column.parsedExpression.Evaluate(f => ColumnOf(f) == column ? GetFieldValue(listSourceRowIndex, f) : GetListSourceRowCellValue(listSourceRowIndex, f));
                 if (v != null && column.UnboundDataType != null && column.UnboundDataType != typeof(object) && v is IConvertible)
                     try { v = Convert.ChangeType(v, column.UnboundDataType, CultureInfo.InvariantCulture); } catch (Exception) { }
                 return v;
