@@ -6,6 +6,7 @@ SET NAMES utf8mb4;
 
 -- Accounts ------------------------------------------------------------------------------------
 
+-- acc_id 15 stays free: frm_Project asks ACCOUNT_ID_GENERATE for parent 15 to get a project's number.
 CREATE TABLE account (
   ACC_ID int NOT NULL AUTO_INCREMENT,
   ACC_NUMBER bigint NOT NULL,
@@ -30,7 +31,7 @@ CREATE TABLE account (
   PRIMARY KEY (ACC_ID),
   UNIQUE KEY ACC_NUMBER (ACC_NUMBER),
   KEY parent_id (parent_id)
-) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+) ENGINE=InnoDB AUTO_INCREMENT=16 DEFAULT CHARSET=utf8mb4;
 
 CREATE TABLE account_category (
   acc_id int NOT NULL,
@@ -312,7 +313,7 @@ CREATE TABLE setting_forms (
   backcolor2 int NOT NULL DEFAULT 0,
   bill_point_count int DEFAULT NULL,
   bill_point_icon int DEFAULT NULL,
-  bill_point_pasket_count int NOT NULL DEFAULT 0,
+  bill_point_pasket_count int NOT NULL DEFAULT 7,
   bill_point_pasket_icon int NOT NULL DEFAULT 0,
   show_calculator tinyint(1) NOT NULL DEFAULT 0,
   show_saleman tinyint(1) NOT NULL DEFAULT 0,
@@ -1066,6 +1067,7 @@ CREATE TABLE temp_acc (
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 CREATE TABLE temp_formid (
+  id int NOT NULL AUTO_INCREMENT PRIMARY KEY,
   form_id int NOT NULL
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
@@ -1136,9 +1138,9 @@ VALUES (1, 1, '2026-01-01', 'القيد الافتتاحي', 0, 0, 1, 1, 11);
 
 -- The form kinds the menus are built from, and the print options of the reports that name a kind
 -- (account_teacher, material_tree, voucher, command, man_bill, man_patern). debit_type: 0 one
--- journal entry per bill, 2 none, 4 a voucher form (frm_DT_Bill, frm_DT_Debit). Ids 9, 114 and
--- 115 are named by the code (frm_Project.2: output bill 9, frm_Bills_Winer: journal 114,
--- frm_Project: project costs 115).
+-- journal entry per bill, 2 none, 4 a voucher form (frm_DT_Bill, frm_DT_Debit). Ids 9, 110, 111, 114
+-- and 115 are named by the code (frm_Project.2: output bill 9, a partner's receipt 110 and payment 111,
+-- frm_Bills_Winer: journal 114, frm_Project: project costs 115).
 -- The upgrade renames the order form 'طلبيات' and copies it into the sales-order form.
 INSERT INTO setting_forms (form_id, form_name, form_kind, form_icon, ACC_ID, ACC_ID_CLIENT, acc_id_cach, acc_id_bill, acc_id_discount, acc_id_extra, acc_id_cost, debit_type, pay_type, price_type, str_id) VALUES
   (1, 'مشتريات', 'buy', 0, -1, 14, 1, 6, 9, 10, -1, 0, 0, 0, 1),
@@ -1170,6 +1172,8 @@ INSERT INTO setting_forms (form_id, form_name, form_kind, form_icon, ACC_ID, ACC
   (27, 'دليل المواد', 'material_tree', 0, -1, -1, -1, -1, -1, -1, -1, 0, 0, 0, 1),
   (28, 'فاتورة تصنيع', 'man_bill', 0, -1, -1, -1, -1, -1, -1, -1, 0, 0, 0, 1),
   (29, 'نموذج تصنيع', 'man_patern', 0, -1, -1, -1, -1, -1, -1, -1, 0, 0, 0, 1),
+  (110, 'سند قبض المشاريع', 'debit_rv', 0, 1, -1, 1, -1, -1, -1, -1, 4, 0, 0, 1),
+  (111, 'سند دفع المشاريع', 'debit_pv', 0, 1, -1, 1, -1, -1, -1, -1, 4, 0, 0, 1),
   (114, 'قيد توزيع الارباح', 'debit', 0, -1, -1, -1, -1, -1, -1, -1, 4, 0, 0, 1),
   (115, 'تكاليف المشاريع', 'project_cost', 0, 1, -1, 1, -1, -1, -1, -1, 4, 0, 0, 1);
 

@@ -431,7 +431,9 @@ namespace PELRIMEX
         {
             bill_reminder_count = InstallmentService.GetDueAndOverdueInstallments(3).Count;
             int min = DAL_REPORT.Min_Quntity_Report().Rows.Count;
-            int end = DAL_REPORT.EndDate_Report(new Parm() { parent_id = -1, type = 0, value = "", end_date = DateTime.Now }).Rows.Count;
+            // The same list gives the point of sale its expiry notices (DT_ENDDATE: mat_id, remain_days, mat_note).
+            DAL_GENERAL.DT_ENDDATE = DAL_REPORT.EndDate_Report(new Parm() { parent_id = -1, type = 0, value = "", end_date = DateTime.Now });
+            int end = DAL_GENERAL.DT_ENDDATE.Rows.Count;
             e.Result = new int[] { min, end };
         }
 

@@ -455,7 +455,9 @@ namespace PELRIMEX
             }
             else
             {
-                this.Close();
+                // Closed once this handler has returned: Mono raises no FormClosing for a Close made
+                // inside it, which would end the program without the exit's saving and backup.
+                if (!IsDisposed) BeginInvoke((MethodInvoker)Close);
             }
 
 

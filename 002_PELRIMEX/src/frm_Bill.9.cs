@@ -433,6 +433,8 @@ namespace PELRIMEX
             par.bill = bill1;
             par.cur_id = bill1.CUR_ID;
             par.cur_price = bill1.CUR_PRICE;
+            // The cost is worked out at the bill's date, with or without a saved condition.
+            par.end_date = dtp_date.Value.Date;
             try
             {
                 // The setting is read as fields separated by '#'. If the setting is missing or
@@ -443,7 +445,6 @@ namespace PELRIMEX
                 par.price_type = int.Parse(cond[0]);
                 par.show_cond = bool.Parse(cond[1]);
                 par.bill_kind = cond[2];
-                par.end_date = dtp_date.Value.Date;
             }
             catch (Exception) { }
             frm_Bill_cost frm = new frm_Bill_cost(par);

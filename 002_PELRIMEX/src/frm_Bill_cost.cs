@@ -385,6 +385,9 @@ namespace PELRIMEX
         private void Fill_DGV_LAST()
         {
             usc_rib1.form.Name = "cost_bill_last";
+            // The last purchase is looked up among the bill kinds of the condition, as the average path does.
+            DAL.DAL_GENERAL.one_op("delete from temp_formid");
+            DAL.DAL_GENERAL.one_op($"insert into   temp_formid select null,form_id from setting_forms where form_id in({parm.bill_kind})");
 
            
          

@@ -35,10 +35,10 @@ namespace PELRIMEX
             usc_rib1.chk_SelectBox.Visibility = DevExpress.XtraBars.BarItemVisibility.Always;
             usc_rib1.New_UC += New_Click;
             usc_rib1.Refersh_UC += Search;
-            Search();
             p.start_date = new DateTime(1950,1,1);
             p.end_date=new DateTime(2050,1,1);
             p.bill_kind = "0,1";
+            Search();
         }
         public void Search()
         {

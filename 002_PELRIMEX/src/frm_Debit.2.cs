@@ -603,7 +603,7 @@ namespace PELRIMEX
             txt_maduin.Text = "0";
             txt_loaner.Text = "0";
             lbl_link.Text = "";
-            usc_center1.SetValue(-1);
+            usc_center1.SetValue(settting_forms.cnt_id ?? -1);
             txt_note.Text = string.Empty;
             usc_toolbar1.tsb_delete.Enabled = false;
             usc_toolbar1.tsb_attachment.Enabled = false;

@@ -216,7 +216,7 @@ namespace PELRIMEX
 
         /// <summary>
         /// Replaces the new company's definitions with the open company's (the columns both have),
-        /// and gives its settings row the new name and period.
+        /// and gives its settings row the new name and period, unlocked.
         /// </summary>
         static void Copy_Definitions(string old_db, string db, string name, DateTime start_date, DateTime end_date)
         {
@@ -246,7 +246,8 @@ namespace PELRIMEX
                     string table = "`" + t.Replace("`", "``") + "`";
                     new MySqlCommand("delete from " + to + table + "; insert into " + to + table + "(" + c + ") select " + c + " from " + from + table, con).ExecuteNonQuery();
                 }
-                cmd = new MySqlCommand("update settings set name=@name,start_date=@start,end_date=@end", con);
+                // The old period's lock does not carry into the new one.
+                cmd = new MySqlCommand("update settings set name=@name,start_date=@start,end_date=@end,lock_date=null,file_lock=0", con);
                 cmd.Parameters.AddWithValue("@name", name);
                 cmd.Parameters.AddWithValue("@start", start_date);
                 cmd.Parameters.AddWithValue("@end", end_date);

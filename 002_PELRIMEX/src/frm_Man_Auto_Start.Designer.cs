@@ -19,6 +19,7 @@ namespace PELRIMEX
             this.grd = new DevExpress.XtraGrid.GridControl();
             this.dgv = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.btn_close = new DevExpress.XtraEditors.SimpleButton();
+            this.btn_start = new DevExpress.XtraEditors.SimpleButton();
             ((System.ComponentModel.ISupportInitialize)(this.grd)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgv)).BeginInit();
             this.SuspendLayout();
@@ -58,11 +59,21 @@ namespace PELRIMEX
             this.btn_close.Click += new System.EventHandler(this.btn_close_Click);
             this.btn_close.TabIndex = 2;
             // 
+            // btn_start
+            // 
+            this.btn_start.Location = new System.Drawing.Point(662, 474);
+            this.btn_start.Size = new System.Drawing.Size(110, 32);
+            this.btn_start.Name = "btn_start";
+            this.btn_start.Text = "تصنيع";
+            this.btn_start.Click += new System.EventHandler(this.btn_start_Click);
+            this.btn_start.TabIndex = 3;
+            // 
             // frm_Man_Auto_Start
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 16F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(900, 520);
+            this.Controls.Add(this.btn_start);
             this.Controls.Add(this.btn_close);
             this.Controls.Add(this.grd);
             this.Controls.Add(this.lbl_info);
@@ -82,5 +93,6 @@ namespace PELRIMEX
         private DevExpress.XtraGrid.GridControl grd;
         private DevExpress.XtraGrid.Views.Grid.GridView dgv;
         private DevExpress.XtraEditors.SimpleButton btn_close;
+        private DevExpress.XtraEditors.SimpleButton btn_start;
     }
 }

@@ -17,6 +17,8 @@ namespace PELRIMEX
         int cat_id, mat_id, count, cur_id;
         DateTime date;
         decimal cur_price;
+        // The runs of each pattern in the plan shown, by pattern id.
+        System.Collections.Generic.Dictionary<int, int> pat_runs = new System.Collections.Generic.Dictionary<int, int>();
         public frm_Man_Auto_Start(int cat_id, int mat_id, DateTime date, int cur_id, decimal cur_price, int count)
         {
             InitializeComponent();
@@ -46,6 +48,7 @@ namespace PELRIMEX
             plan.Columns.Add("mat_balance", typeof(decimal));
             plan.Columns.Add("balance_after", typeof(decimal));
             string[] kinds = { "مادة اولية", "مادة نصف مصنعة", "مادة مصنعة" };
+            pat_runs.Clear();
             foreach (DataRow p in products.Rows)
             {
                 int pat = Convert.ToInt32(p["pat_id"]);
@@ -62,6 +65,7 @@ namespace PELRIMEX
                     decimal balance = Balance(product);
                     runs = balance >= 0 || made <= 0 ? 0 : (int)Math.Ceiling(-balance / made);
                 }
+                pat_runs[pat] = runs;
                 foreach (DataRow l in lines.Rows)
                 {
                     int kind = Convert.ToInt32(l["det_kind"]);
@@ -99,6 +103,27 @@ namespace PELRIMEX
             object v = dgv.GetRowCellValue(e.RowHandle, "balance_after");
             if (v != null && v != DBNull.Value && Convert.ToDecimal(v) < 0)
                 e.Appearance.ForeColor = System.Drawing.Color.Red;
+        }
+        /// <summary>
+        /// Carries the plan out: each pattern that runs becomes one manufacturing operation, which
+        /// frm_Man_Bill builds from the pattern and its count, saves and closes; the plan is then
+        /// shown again with the balances that follow.
+        /// </summary>
+        private void btn_start_Click(object sender, EventArgs e)
+        {
+            if (General.Check_File_Lock(this)) return;
+            int done = 0;
+            foreach (var p in pat_runs)
+            {
+                if (p.Value <= 0) continue;
+                frm_Man_Bill frm = new frm_Man_Bill(-1);
+                frm.pat_id = p.Key;
+                frm.pat_count = p.Value;
+                frm.ShowDialog(this);
+                if (frm.result) done++;
+            }
+            Fill();
+            Program.main_form_refernce.frm_message.show(this, "تم حفظ عمليات التصنيع: " + done);
         }
         private void btn_close_Click(object sender, EventArgs e)
         {

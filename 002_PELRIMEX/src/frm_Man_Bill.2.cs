@@ -37,7 +37,8 @@ namespace PELRIMEX
             txt_count.Text = "1";
             txt_note.Text = bil.BIL_NOTE;
             cbo_currency.SelectedValue = bil.CUR_ID;
-            cbo_price_type.SelectedIndex = bil.price_type;
+            // The pattern's list has no first-in first-out entry, so its types after the first stand one place later here.
+            cbo_price_type.SelectedIndex = bil.price_type == 0 ? 0 : bil.price_type + 1;
             cbo_form_input.SelectedValue = bil.FORM_ID_INPUT;
             cbo_form_output.SelectedValue = bil.FORM_ID_OUTPUT;
             dt_out.Rows.Clear();

@@ -3,6 +3,7 @@ using DevExpress.XtraEditors;
 using MODEL;
 using System;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 
 
@@ -55,12 +56,17 @@ namespace PELRIMEX
             foreach (DataColumn c in dt_monthly.Columns)
             {
                 string[] n = c.ColumnName.Split('_');
-                if (n.Length != 2 || n[1].Length != 6) continue;
+                int ym;
+                if (n.Length != 2 || n[1].Length != 6 || !int.TryParse(n[1], out ym)) continue;
                 string month = n[1].Substring(4) + "/" + n[1].Substring(0, 4);
                 dgv.Columns[c.ColumnName].Caption = (n[0] == "in" ? "وارد " : n[0] == "out" ? "صادر " : "رصيد ") + month;
             }
             usc_rib1.par = parm;
             usc_rib1.Set_Gridview_Layout();
+            // The printed fields chosen in the preview drop the months that this period does not show.
+            DataRow[] layout = DAL_GENERAL.dt_setting_layout.Select("form_name='" + Name + "'");
+            if (layout.Length > 0)
+                layout[0]["print_fields"] = string.Join(",", layout[0]["print_fields"].ToString().Split(',').Where(f => dt_monthly.Columns.Contains(f)));
 
             usc_rib1.flow_header.Controls.Clear();
             Program.Header_ADD(usc_rib1.flow_header, "ضمن الفترة: ", parm.start_date.ToShortDateString() + "-" + parm.end_date.ToShortDateString());

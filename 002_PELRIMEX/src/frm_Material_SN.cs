@@ -98,6 +98,8 @@ namespace PELRIMEX
                 }
 
             }
+            // An open editor would write its own text back over its cell when it closes.
+            dgv_material.EndEdit();
             for(int i=0;i< dgv_material.RowCount; i++)
             {
                 // Numbers continue from the highest stored suffix, one per grid row. With a stored

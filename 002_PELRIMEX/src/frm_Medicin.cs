@@ -998,16 +998,16 @@ namespace PELRIMEX
             txt_tax.Text = bs.Current["mat_tax"].ToString();
 
             cbo_unit1.Text = bs.Current["mat_unit"].ToString();
-            txt_med_unit2_num.Text = Convert.ToDecimal(bs.Current["mat_unit2_num"]) == 1 ? "" : bs.Current["mat_unit2_num_display"].ToString();
+            txt_med_unit2_num.Text = browse_medicin.mat_unit2_num == 1 ? "" : bs.Current["mat_unit2_num_display"].ToString();
             txt_med_min.Text = bs.Current["mat_min"].ToString();
             cbo_currency.SelectedValue = bs.Current["cur_id"];
-            cbo_colors.EditValue = bs.Current["mat_color"];
+            cbo_colors.EditValue = bs.Current["mat_color"] == DBNull.Value ? null : bs.Current["mat_color"];
             txt_time.Text = bs.Current["mat_time"].ToString();
             cbo_serial_option.SelectedIndex = int.Parse(bs.Current["mat_serial_option"].ToString());
             cbo_time_option.SelectedIndex = int.Parse(bs.Current["mat_time_option"].ToString());
             txt_printname.Text = bs.Current["mat_print"].ToString();
-            cbo_unit2.SelectedText = string.Empty;
-            txt_code_unit2.Text = string.Empty;
+            cbo_unit2.Text = txt_med_unit2_num.Text.Length == 0 ? string.Empty : browse_medicin.mat_unit2;
+            txt_code_unit2.Text = (browse_medicin.mat_unit2_code ?? "").Trim(',').Replace(",", Environment.NewLine);
 
             txt_note.Text = bs.Current["mat_note"].ToString();
             cbo_type.Text = bs.Current["mat_type"].ToString();

@@ -41,6 +41,8 @@ namespace PELRIMEX
 {
     partial class frm_POS_Bill
     {
+        private DevExpress.XtraGrid.Columns.GridColumn col_mat_balance_unit1 = new DevExpress.XtraGrid.Columns.GridColumn();
+        private DevExpress.XtraGrid.Columns.GridColumn col_mat_balance_unit2 = new DevExpress.XtraGrid.Columns.GridColumn();
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
@@ -728,7 +730,7 @@ namespace PELRIMEX
             this.grd_material.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.dgv_materials });
             this.dgv_materials.Appearance.Row.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.dgv_materials.Appearance.Row.Options.UseFont = true;
-            this.dgv_materials.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.col_mat_id, this.col_mat_number, this.col_parent_name, this.col_mat_name, this.col_mat_full_name, this.mat_type, this.col_mat_unit, this.col_mat_price1, this.col_mat_price2, this.col_mat_price3, this.col_mat_price4, this.col_last_price, this.gridColumn7, this.col_cur_name, this.col_mat_balance, this.col_mat_note });
+            this.dgv_materials.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.col_mat_id, this.col_mat_number, this.col_parent_name, this.col_mat_name, this.col_mat_full_name, this.mat_type, this.col_mat_unit, this.col_mat_price1, this.col_mat_price2, this.col_mat_price3, this.col_mat_price4, this.col_last_price, this.gridColumn7, this.col_cur_name, this.col_mat_balance, this.col_mat_balance_unit1, this.col_mat_balance_unit2, this.col_mat_note });
             this.dgv_materials.FocusRectStyle = DevExpress.XtraGrid.Views.Grid.DrawFocusRectStyle.None;
             this.dgv_materials.GridControl = this.grd_material;
             this.dgv_materials.Name = "dgv_materials";
@@ -875,6 +877,17 @@ namespace PELRIMEX
             this.col_mat_balance.Name = "col_mat_balance";
             this.col_mat_balance.Visible = true;
             this.col_mat_balance.VisibleIndex = 15;
+            // The pharmacy edition's balances in the first and second unit (hidden in the others).
+            this.col_mat_balance_unit1.Caption = "المخزون 1";
+            this.col_mat_balance_unit1.FieldName = "mat_balance_unit1";
+            this.col_mat_balance_unit1.Name = "col_mat_balance_unit1";
+            this.col_mat_balance_unit1.Visible = true;
+            this.col_mat_balance_unit1.VisibleIndex = 16;
+            this.col_mat_balance_unit2.Caption = "المخزون 2";
+            this.col_mat_balance_unit2.FieldName = "mat_balance_unit2";
+            this.col_mat_balance_unit2.Name = "col_mat_balance_unit2";
+            this.col_mat_balance_unit2.Visible = true;
+            this.col_mat_balance_unit2.VisibleIndex = 17;
             this.col_mat_note.Caption = "ملاحظات";
             this.col_mat_note.FieldName = "mat_note";
             this.col_mat_note.MinWidth = 60;

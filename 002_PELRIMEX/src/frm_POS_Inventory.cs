@@ -143,8 +143,8 @@ namespace PELRIMEX
                 // follows form_id there. The opening word must match the query it is appended to.
                 sql_detail += sql_con;
             }
-            DataTable dt_bil = DAL.DAL_GENERAL.select(sql_sum,parm.start_date,parm.end_date.Date); ;
-            DataTable dt_detail = DAL.DAL_GENERAL.select(sql_detail, parm.start_date, parm.end_date.Date); ;
+            DataTable dt_bil = DAL.DAL_GENERAL.select(sql_sum,parm.start_date.Date,parm.end_date.Date); ;
+            DataTable dt_detail = DAL.DAL_GENERAL.select(sql_detail, parm.start_date.Date, parm.end_date.Date); ;
             DataSet set = new DataSet();
             set.Relations.Clear();
             set.Tables.Clear();

@@ -168,6 +168,8 @@ namespace PELRIMEX
             bll.dt_out = new DataTable();
 
             frm_Bill frm_close = new frm_Bill(bll.setting_form, -1);
+            // The bill reports back to its owner, the orders report, once it is saved (set_status).
+            frm_close.Owner = this;
             frm_close.Show();
             frm_close.Fill_Fields_Only(bll);
         }

@@ -70,7 +70,8 @@ namespace PELRIMEX.Tests
         }
 
         // The attendance-with-output voucher (frm_Debit_Employee_out, kind debit_employee_out)
-        // opens, works out a line's amounts from its own quantity and price columns, and saves.
+        // opens, works out a line's amounts from its quantity (a column bound to det_quntity that
+        // also carries an expression) and price columns, and saves.
         [Fact]
         public void An_attendance_with_output_voucher_computes_and_saves()
         {
@@ -89,7 +90,7 @@ namespace PELRIMEX.Tests
                 Stock.Call(frm, "dgv_SetValue", 0, "mat_id_out", used.mat_id);
                 Stock.Call(frm, "dgv_SetValue", 0, "det_quntity_out", 2m);
                 Stock.Call(frm, "dgv_SetValue", 0, "det_single_price_out", 3m);
-                Assert.Equal(20m, Convert.ToDecimal(dgv.GetRowCellValue(0, "det_quntity")));
+                Assert.Equal(20m, Convert.ToDecimal(dgv.GetRowCellValue(0, "det_price")));
                 Assert.Equal(6m, Convert.ToDecimal(dgv.GetRowCellValue(0, "det_price_out")));
                 Ledger.Answering(() => Stock.Call(frm, "btn_save_Click"));
             }

@@ -21,7 +21,8 @@ namespace DAL
             // تحويل العملة
             decimal curPrice = parm.cur_price;
             // Active currencies invert the rate, so a rate of 4 becomes a multiplier of 0.25.
-            if (Convert.ToBoolean(DAL_GENERAL.dt_cur.Select("cur_id=" + parm.cur_id)[0]["cur_active"]))
+            // The flag is read from the table: the currency list the program keeps (dt_cur) leaves it out.
+            if (Convert.ToBoolean(DAL_GENERAL.select("select cur_active from dt_currency where cur_id=@parm1", parm.cur_id).Rows[0][0]))
                 curPrice = 1 / curPrice;
 
             string curconv = "";

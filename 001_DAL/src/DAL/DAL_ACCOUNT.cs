@@ -30,15 +30,24 @@ namespace DAL
             return s.Length == 0 ? "-1" : s;
         }
 
-        /// <summary>The next account number under a parent: the last child's number plus one, or the parent's number followed by 1.</summary>
+        /// <summary>
+        /// The next free account number under a parent: the last child's number plus one, or the parent's number followed by 1.
+        /// Parent 15 is how frm_Project asks for a new project's number: the next free one of dt_center.
+        /// </summary>
         public static long ACCOUNT_ID_GENERATE(int parent_id, int kind)
         {
+            if (parent_id == 15) return Convert.ToInt64(DAL_GENERAL.select("select ifnull(max(cast(cnt_number as signed)),0)+1 from dt_center").Rows[0][0]);
             DataTable dt = DAL_GENERAL.select("select max(acc_number) from account where ifnull(parent_id,0)=@parm1", parent_id);
-            if (dt.Rows.Count > 0 && dt.Rows[0][0] != DBNull.Value) return Convert.ToInt64(dt.Rows[0][0]) + 1;
-            if (parent_id == 0) return 1;
-            dt = DAL_GENERAL.select("select acc_number from account where acc_id=@parm1", parent_id);
-            if (dt.Rows.Count == 0) return 1;
-            return Convert.ToInt64(dt.Rows[0][0]) * 10 + 1;
+            long n = 1;
+            if (dt.Rows.Count > 0 && dt.Rows[0][0] != DBNull.Value) n = Convert.ToInt64(dt.Rows[0][0]) + 1;
+            else if (parent_id != 0)
+            {
+                dt = DAL_GENERAL.select("select acc_number from account where acc_id=@parm1", parent_id);
+                if (dt.Rows.Count > 0) n = Convert.ToInt64(dt.Rows[0][0]) * 10 + 1;
+            }
+            // The number proposed is one that no account holds yet (a child of another parent may hold the next one).
+            while (DAL_GENERAL.select("select acc_id from account where acc_number=@parm1", n).Rows.Count > 0) n++;
+            return n;
         }
 
         /// <summary>True when another account already has this name.</summary>

@@ -346,7 +346,7 @@ namespace DAL
                 (bill ? "(select group_concat(sn order by id) from bill_details_serial s where s.det_id=d.det_id) as det_serial," +
                         "(select group_concat(color order by id) from bill_details_serial s where s.det_id=d.det_id) as det_color," +
                         "(select group_concat(motor order by id) from bill_details_serial s where s.det_id=d.det_id) as det_motor "
-                      : "null as det_serial,null as det_color,null as det_motor ") +
+                      : "null as det_serial,null as det_color,null as det_motor" + (table == "offer_details" ? ",null as det_count,null as det_unit2 " : " ")) +
                 "from " + table + " d join material m on m.mat_id=d.mat_id left join vw_material v on v.mat_id=d.mat_id left join vw_material_balance bl on bl.mat_id=d.mat_id " +
                 "left join dt_material_point p on p.poi_id=d.poi_id where d." + key + "=@parm1 order by d.det_id", id);
         }

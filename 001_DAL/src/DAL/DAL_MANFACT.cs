@@ -9,7 +9,7 @@ namespace DAL
     /// Manufacturing: patterns (man_patern with its lines, costs and markups) and manufacturing
     /// operations (man_bill likewise). An operation also saves an input bill of the products and an
     /// output bill of the raw materials, both linked to it by lnk_id, and optionally a voucher
-    /// linked by man_id. Line kinds: 0 raw material, 1 product, 2 production expense.
+    /// linked by man_id. Line kinds: 0 raw material, 1 semi-finished material, 2 finished product.
     /// </summary>
     public static class DAL_MANFACT
     {
@@ -210,7 +210,7 @@ namespace DAL
             m.ACC_ID_CHARG3 = Convert.ToInt32(r["acc_id_charg3"]);
             m.DT_details = DAL_GENERAL.select("select d.mat_id,material.mat_number,material.mat_name," +
                 "case when d.det_num=1 then material.mat_unit else material.mat_unit2 end as DET_UNIT,d.det_quntity,d.det_single_price,d.det_price,d.det_note as DET_NOTE,d.det_num,d.str_id,dt_store.str_name,d.det_kind," +
-                "case d.det_kind when 0 then 'مادة اولية' when 1 then 'مادة مصنعة' else 'مصاريف انتاج' end as det_kind_name " +
+                "case d.det_kind when 0 then 'مادة اولية' when 1 then 'مادة نصف مصنعة' else 'مادة مصنعة' end as det_kind_name " +
                 "from " + table + "_details d inner join material on d.mat_id=material.mat_id left join dt_store on d.str_id=dt_store.str_id where d.bil_id=@parm1 order by d.det_id", id);
             m.DT_out = DAL_GENERAL.select("select acc_id,acc_id2,out_amount,out_note,out_external from " + table + "_out where bil_id=@parm1 order by id", id);
             m.DT_calc = DAL_GENERAL.select("select det_name,det_amount,det_percent from " + table + "_calc where bil_id=@parm1 order by id", id);

@@ -936,8 +936,8 @@ namespace DAL
                 " from " + table + " b left join account on b.acc_id=account.acc_id left join setting_forms on b.form_id=setting_forms.form_id " +
                 "left join dt_currency on b.cur_id=dt_currency.cur_id left join users on b.usr_id=users.usr_id" + where + " order by b.bil_date,b.bil_id", p.start_date.Date, p.end_date.Date, from, to);
             DataTable det = Select("select bd.bil_id,bd.det_id as det_id_pk,bd.mat_id,m.mat_number,m.mat_name,bd.det_quntity,bd.det_bouns,bd.det_single_price,bd.det_discount,bd.det_extra,bd.det_net,bd.det_price," +
-                "bd.det_cost,bd.det_enddate,case when bd.det_num=1 then m.mat_unit else m.mat_unit2 end as det_unit,bd.det_note,bd.det_width,bd.det_length,bd.det_height,bd.det_area,bd.det_size " +
-                "from " + table + "_details bd inner join " + table + " b on bd.bil_id=b.bil_id inner join material m on bd.mat_id=m.mat_id left join account on b.acc_id=account.acc_id" + where +
+                "bd.det_cost,bd.det_enddate,case when bd.det_num=1 then m.mat_unit else m.mat_unit2 end as det_unit,bd.det_note,bd.det_width,bd.det_length,bd.det_height,bd.det_area,bd.det_size" +
+                (table == "offer" ? ",bd.bil_id as offer_id " : " ") + "from " + table + "_details bd inner join " + table + " b on bd.bil_id=b.bil_id inner join material m on bd.mat_id=m.mat_id left join account on b.acc_id=account.acc_id" + where +
                 " order by bd.bil_id,bd.det_id", p.start_date.Date, p.end_date.Date, from, to);
             DataTable sum = new DataTable("sum");
             sum.Columns.Add("bil_total", typeof(decimal));
@@ -962,15 +962,16 @@ namespace DAL
         {
             return Bills(p, security, "bill", ",b.bil_reminder,b.bil_reminder_date");
         }
-        /// <summary>The offers of the condition (parm.offer_status: one status, -1 all), as Bill_Inventory.</summary>
+        /// <summary>The offers of the condition (parm.offer_status: 0 not executed, 1 executed, 2 both, as frm_Cond_Offer sets it), as Bill_Inventory.</summary>
         public static DataSet Offer_Inventory(Parm p, int security)
         {
             DataSet ds = Bills(p, security, "offer", ",b.bil_id as offer_id,cast(b.bil_date as date) as offer_date,b.bill_status");
-            if (p.offer_status >= 0)
+            if (p.offer_status == 0 || p.offer_status == 1)
             {
                 DataTable head = ds.Tables[0];
+                // An order without a status has not been executed.
                 for (int i = head.Rows.Count - 1; i >= 0; i--)
-                    if (head.Rows[i]["bill_status"] == DBNull.Value || Convert.ToInt32(head.Rows[i]["bill_status"]) != p.offer_status) head.Rows.RemoveAt(i);
+                    if ((head.Rows[i]["bill_status"] == DBNull.Value ? 0 : Convert.ToInt32(head.Rows[i]["bill_status"])) != p.offer_status) head.Rows.RemoveAt(i);
             }
             return ds;
         }

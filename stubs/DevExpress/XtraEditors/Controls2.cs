@@ -398,6 +398,9 @@ namespace DevExpress.XtraEditors
             return item;
         }
 
+        // The values (GetItemValue) of the checked items.
+        public new System.Collections.Generic.List<object> CheckedItems { get { var l = new System.Collections.Generic.List<object>(); foreach (int i in CheckedIndices) l.Add(GetItemValue(i)); return l; } }
+
         // The program may check any item; the user cannot change a disabled one.
         bool setting;
         public new void SetItemChecked(int index, bool value)

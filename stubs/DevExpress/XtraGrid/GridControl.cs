@@ -166,7 +166,7 @@ namespace DevExpress.XtraGrid
                         dc.Width = Math.Max(dc.MinimumWidth, c.Width);
                         dc.FillWeight = Math.Max(1, c.Width);
                         dc.SortMode = DataGridViewColumnSortMode.Programmatic;
-                        dc.ReadOnly = !editable || c.ReadOnly || !string.IsNullOrEmpty(c.UnboundExpression);
+                        dc.ReadOnly = !editable || c.ReadOnly || view.Computed(c);
                         grid.Columns.Add(dc);
                         shownColumns.Add(c);
                     }

@@ -167,12 +167,14 @@ namespace DevExpress.XtraGrid.Views.Base
         internal void ColumnsChanged() { DataChanged(); }
         internal void GroupingChanged() { expanded.Clear(); }
         internal bool HasField(string field) => props == null || Find(field) != null;
+        // An expression gives the values of a column that no field of the source binds (a column named after a field is bound to it).
+        internal bool Computed(GridColumn column) => !string.IsNullOrEmpty(column.UnboundExpression) && Find(column.FieldName) == null;
         PropertyDescriptor Find(string field) => props == null || string.IsNullOrEmpty(field) ? null : props.Find(field, true);
 
         internal Type GetColumnType(GridColumn column)
         {
             var pd = Find(column.FieldName);
-            if (pd != null && string.IsNullOrEmpty(column.UnboundExpression) && column.UnboundType == UnboundColumnType.Bound) return pd.PropertyType;
+            if (pd != null && !Computed(column) && column.UnboundType == UnboundColumnType.Bound) return pd.PropertyType;
             switch (column.UnboundType)
             {
                 case UnboundColumnType.String: return typeof(string);
@@ -437,11 +439,10 @@ namespace DevExpress.XtraGrid.Views.Base
         public object GetListSourceRowCellValue(int listSourceRowIndex, GridColumn column)
         {
             if (list == null || listSourceRowIndex < 0 || listSourceRowIndex >= list.Count || column == null) return null;
-            if (!string.IsNullOrEmpty(column.UnboundExpression))
+            if (Computed(column))
             {
                 if (column.parsedExpression == null) column.parsedExpression = UnboundExpression.Parse(column.UnboundExpression);
-                // An expression naming its own column's field reads that data field.
-                object v = column.parsedExpression.Evaluate(f => ColumnOf(f) == column ? GetFieldValue(listSourceRowIndex, f) : GetListSourceRowCellValue(listSourceRowIndex, f));
+                object v = column.parsedExpression.Evaluate(f => GetListSourceRowCellValue(listSourceRowIndex, f));
                 if (v != null && column.UnboundDataType != null && column.UnboundDataType != typeof(object) && v is IConvertible)
                     try { v = Convert.ChangeType(v, column.UnboundDataType, CultureInfo.InvariantCulture); } catch (Exception) { }
                 return v;

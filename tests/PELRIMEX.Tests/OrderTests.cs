@@ -1,0 +1,139 @@
+using DAL;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using MODEL;
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace PELRIMEX.Tests
+{
+    /// <summary>Orders (frm_offer and the orders report), a sale bill's cost analysis and serial entry.</summary>
+    [Collection("company")]
+    public class OrderTests
+    {
+        public OrderTests() { Ledger.Opened(); }
+
+        static SETTING_FORM Form(int id)
+        {
+            var f = DAL_SETTING.Setting_Form_Get(id);
+            // A new company holds no print design: the forms are set not to print after saving.
+            f.print_after_save = 2;
+            return f;
+        }
+
+        static BILL Two_Lines(SETTING_FORM form, int number, MATERIAL a, decimal qa, decimal pa, MATERIAL b, decimal qb, decimal pb)
+        {
+            var bill = Stock.Bill(form, number, DateTime.Today, a.mat_id, qa, pa);
+            bill.DT_DETAILS.Rows.Add(b.mat_id, qb, pb, pb, Math.Abs(qb) * pb, 1, 0);
+            bill.BIL_TOTAL = bill.BIL_NET = Math.Abs(qa) * pa + Math.Abs(qb) * pb;
+            // A line's det_cost is its net unit price, as the bill forms work it out when saving.
+            bill.DT_DETAILS.Columns.Add("det_cost", typeof(decimal), "det_single_price");
+            return bill;
+        }
+
+        static int Order(int number, MATERIAL a, MATERIAL b)
+        {
+            var order = Two_Lines(Form(8), number, a, 3, 36, b, 2, 10);
+            order.ACC_ID = 4;
+            return DAL_BILL.OFFER_ADD(order).Value;
+        }
+
+        static int[] Materials(GridView lines)
+        {
+            return Enumerable.Range(0, lines.RowCount).Select(i => lines.GetRowCellValue(i, "mat_id")).Where(v => v != null && v != DBNull.Value).Select(Convert.ToInt32).ToArray();
+        }
+
+        // A saved order of two lines reopens in frm_offer with both, and saving it again keeps them.
+        [Fact]
+        public void An_order_of_two_lines_reopens_with_both_and_an_edit_keeps_them()
+        {
+            int cat = Stock.Category("or");
+            var a = Stock.Material("مادة الطلبية 1", "or-1", cat);
+            var b = Stock.Material("مادة الطلبية 2", "or-2", cat);
+            int id = Order(2002, a, b);
+            using (var frm = new frm_offer(Form(8), -1))
+            {
+                frm.Show();
+                Stock.Call(frm, "tsb_last_ItemClick");
+                Assert.Equal(new[] { a.mat_id, b.mat_id }, Materials(Stock.Field<GridView>(frm, "dgv_details")));
+                Ledger.Answering(() => Stock.Call(frm, "btn_save_Click"));
+            }
+            Assert.Equal(2, DAL_BILL.OFFER_GET_BY_ID(id).DT_DETAILS.Rows.Count);
+        }
+
+        // The orders report (frm_Offers_Inventory) lists an order with its lines, and its
+        // "execute" menu turns the focused order into a sale bill that is saved with the order's id.
+        [Fact]
+        public void The_orders_report_lists_an_order_and_turns_it_into_a_sale_bill()
+        {
+            int cat = Stock.Category("oi");
+            var a = Stock.Material("مادة التنفيذ 1", "oi-1", cat);
+            var b = Stock.Material("مادة التنفيذ 2", "oi-2", cat);
+            int id = Order(2001, a, b);
+            var p = new Parm { start_date = DateTime.Today, end_date = DateTime.Today, cur_id = 0, cur_price = 1, offer_status = 0, show_cond = false };
+            using (var report = new frm_Offers_Inventory(p))
+            {
+                report.Show();
+                var dgv = Stock.Field<GridView>(report, "dgv");
+                dgv.FocusedRowHandle = Enumerable.Range(0, dgv.RowCount).First(i => Convert.ToInt32(dgv.GetRowCellValue(i, "offer_id")) == id);
+                Assert.Equal(2, ((DataTable)Stock.Field<DevExpress.XtraGrid.GridControl>(report, "grd").DataSource).DataSet.Tables[1].Select("offer_id=" + id).Length);
+                Stock.Call(report, "men_bill_Click", new ToolStripMenuItem { Tag = "3" }, EventArgs.Empty);
+                var bill = Application.OpenForms.OfType<frm_Bill>().Last();
+                Ledger.Answering(() => Stock.Call(bill, "btn_save_Click"));
+                bill.Close();
+            }
+            DataTable saved = DAL_GENERAL.select("select bil_id,bil_net from bill where offer_id=@parm1", id);
+            Assert.Equal(128m, Convert.ToDecimal(saved.Rows[0]["bil_net"]));
+        }
+
+        // A sale bill's cost analysis (its menu "الكلفة", frm_Bill_cost with the kinds chosen in
+        // frm_Cond_Cost) prices each line at its purchase cost and shows the profit.
+        [Theory]
+        [InlineData(0)]
+        [InlineData(1)]
+        public void The_cost_analysis_of_a_sale_shows_its_cost_and_profit_from_the_purchases(int price_type)
+        {
+            int cat = Stock.Category("ca" + price_type);
+            var a = Stock.Material("مادة الكلفة 1", "ca" + price_type + "-1", cat);
+            var b = Stock.Material("مادة الكلفة 2", "ca" + price_type + "-2", cat);
+            DAL_BILL.BILL_ADD(Two_Lines(Form(1), DAL_BILL.Bill_New_NO(1), a, 10, 29, b, 10, 8));
+            int sale = DAL_BILL.BILL_ADD(Two_Lines(Form(3), DAL_BILL.Bill_New_NO(3), a, -3, 35, b, -2, 10)).Value;
+            Program.cond_Setting_Save("frm_Cond_Cost", price_type + "#True#1");
+            using (var frm = new frm_Bill(Form(3), sale))
+            {
+                frm.Show();
+                Stock.Call(frm, "men_cost_Click", null, EventArgs.Empty);
+                var cost = Application.OpenForms.OfType<frm_Bill_cost>().Last();
+                var cond = Application.OpenForms.OfType<frm_Cond_Cost>().Last();
+                Stock.Call(cond, "btn_ok_Click", null, EventArgs.Empty);
+                var dgv = Stock.Field<GridView>(cost, "dgv");
+                int row = Enumerable.Range(0, dgv.RowCount).First(i => Convert.ToInt32(dgv.GetRowCellValue(i, "mat_id")) == a.mat_id);
+                Assert.Equal(29m, Convert.ToDecimal(dgv.GetRowCellValue(row, "det_cost")));
+                Assert.Equal(18m, Convert.ToDecimal(dgv.GetRowCellValue(row, "winer")));
+                cost.Close();
+            }
+        }
+
+        // Serial numbers generated for three units on a bill line (frm_Material_SN) are all kept,
+        // the first one included, while the grid's first cell is in edit mode.
+        [Fact]
+        public void Three_serials_generated_for_three_units_are_all_kept()
+        {
+            var m = Stock.Material("مادة التسلسل", "sr-1", Stock.Category("sr"));
+            using (var frm = new frm_Material_SN("", "", "", 3, m.mat_id))
+            {
+                frm.Show();
+                var cells = Stock.Field<DataGridView>(frm, "dgv_material");
+                cells.Focus();
+                cells.CurrentCell = cells[0, 0];
+                cells.BeginEdit(true);
+                Stock.Call(frm, "kryptonButton1_Click", null, EventArgs.Empty);
+                Stock.Call(frm, "btn_save_Click", null, EventArgs.Empty);
+                Assert.Equal("sr-1-1,sr-1-2,sr-1-3", frm.SN);
+            }
+        }
+    }
+}

@@ -1,0 +1,215 @@
+using DAL;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using MODEL;
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace PELRIMEX.Tests
+{
+    [Collection("company")]
+    public class VoucherJobTests
+    {
+        public VoucherJobTests() { Ledger.Opened(); }
+
+        static int Count(string sql, params object[] v)
+        {
+            return Convert.ToInt32(DAL_GENERAL.select(sql, v).Rows[0][0]);
+        }
+
+        // The cash box sheet (frm_Debit_Box, pattern 12): an amount typed on a line and the account
+        // picked from the search list save the day's entry against the box, and the sheet lists it.
+        [Fact]
+        public void The_cash_box_sheet_saves_and_lists_the_days_entry()
+        {
+            DateTime day = new DateTime(2026, 3, 17);
+            using (var frm = new frm_Debit_Box(DAL_SETTING.Setting_Form_Get(12)))
+            {
+                frm.Show();
+                Stock.Field<GridLookUpEdit>(frm, "cbo_account").EditValue = 1;
+                frm.dtp_date.Value = day;
+                Stock.Type(frm.dgv_details, 0, "det_maduin", 150m);
+                Stock.Field<TextBox>(frm, "txt_search").Text = "رأس المال";
+                Stock.Call(frm, "dgv_account_RowCellClick", null, null);
+
+                frm.Search();
+                Assert.Equal(12, Convert.ToInt32(frm.dgv_details.GetRowCellValue(0, "det_acc_id")));
+                Assert.Equal(150m, decimal.Parse(Stock.Field<TextBox>(frm, "txt_maduin").Text));
+            }
+            Assert.Equal(1, Count("select count(*) from debit d inner join debit_details dd on d.deb_id=dd.deb_id where d.ty='debit_box' and d.deb_date=@parm1 and dd.acc_id=12 and dd.det_loaner=150", day));
+        }
+
+        // Program.open_debit: a second click on an open attendance-with-output or discount pattern
+        // brings its voucher forward instead of failing on the open form's type.
+        [Fact]
+        public void Reopening_an_open_attendance_or_discount_voucher_brings_it_forward()
+        {
+            var main = Ledger.Opened();
+            foreach (int form_id in new[] { 19, 22 })
+            {
+                Program.open_debit(main, -1, form_id);
+                Program.open_debit(main, -1, form_id);
+            }
+            var open = main.OwnedForms.Where(f => f is frm_Debit_Employee_out || f is frm_Debit_Discount).ToList();
+            Assert.Single(open.OfType<frm_Debit_Employee_out>());
+            Assert.Single(open.OfType<frm_Debit_Discount>());
+            open.ForEach(f => f.Dispose());
+        }
+
+        // The voucher patterns (frm_DT_Debit): a receipt pattern saved there is listed again when the
+        // patterns screen reopens, and its kind is the one the voucher menus read.
+        [Fact]
+        public void A_saved_receipt_pattern_stays_listed()
+        {
+            using (var frm = new frm_DT_Debit(-1))
+            {
+                frm.Show();
+                Stock.Field<Control>(frm, "txt_name").Text = "قبض فرع الاختبار";
+                Stock.Field<ComboBox>(frm, "cbo_kind").SelectedIndex = 1;
+                Stock.Call(frm, "men1_Click", Stock.Field<ToolStripMenuItem>(frm, "m62"), EventArgs.Empty);
+                Stock.Call(frm, "Tsb_save_ItemClick", null, null);
+            }
+            using (var frm = new frm_DT_Debit(-1))
+            {
+                frm.Show();
+                var row = Stock.Field<DataTable>(frm, "dt_items").Rows.Cast<DataRow>().Single(r => r["form_name"].ToString() == "قبض فرع الاختبار");
+                Assert.Equal("debit_rv", DAL_SETTING.Setting_Form_Get(Convert.ToInt32(row["form_id"])).form_kind);
+            }
+        }
+
+        // The account tree (Frm_Accounts_Tree): the focused account is added to the user's
+        // favourites, and the list the main window reads holds it.
+        [Fact]
+        public void An_account_is_added_to_the_favourites_from_the_tree()
+        {
+            int acc = Ledger.Account("حساب المفضلة");
+            using (var frm = new Frm_Accounts_Tree())
+            {
+                frm.Show();
+                var tree = Stock.Field<DevExpress.XtraTreeList.TreeList>(frm, "TreeList1");
+                tree.FocusedNode = tree.FindNodeByKeyID(acc);
+                Stock.Call(frm, "men_desktop_shortcut_Click", null, EventArgs.Empty);
+            }
+            Assert.Contains(acc.ToString(), DAL_GENERAL.account_shortcuts.Split(','));
+            Assert.Equal(1, Count("select count(*) from account_shortcut where acc_id=@parm1", acc));
+        }
+
+        // The contracts report menu (men_contract_report) opens the contracts screen it looks for.
+        [Fact]
+        public void The_contracts_report_menu_opens_the_contracts_screen()
+        {
+            var main = Ledger.Opened();
+            Stock.Call(main, "men_rel_report_Click", null, EventArgs.Empty);
+            var frm = main.OwnedForms.OfType<frm_Contract_Inventory>().Single();
+            frm.Dispose();
+        }
+
+        // A payment order (frm_Debit_Command, pattern 16) saved from its screen is listed by the
+        // payment-orders report (DAL_REPORT.Debit_Command) with its amount.
+        [Fact]
+        public void A_payment_order_appears_in_its_report_with_its_amount()
+        {
+            int acc = Ledger.Account("مستفيد أمر الدفع");
+            using (var frm = new frm_Debit_Command(-1, DAL_SETTING.Setting_Form_Get(16)))
+            {
+                frm.Show();
+                Stock.Field<usc_account>(frm, "usc_account1").SetValue(1);
+                Stock.Call(frm, "dgv_SetValue", 0, "det_acc_id", acc);
+                Stock.Call(frm, "dgv_SetValue", 0, "det_acc", "مستفيد أمر الدفع");
+                Stock.Call(frm, "dgv_SetValue", 0, "det_maduin", 750m);
+                Stock.Call(frm, "dgv_SetValue", 0, "det_loaner", 0m);
+                Stock.Call(frm, "Calculate_Sum");
+                Stock.Call(frm, "btn_save_Click");
+            }
+            var parm = new Parm { type = 1, start_date = new DateTime(2026, 1, 1), end_date = new DateTime(2026, 12, 31), cur_id = 0, cur_price = 1 };
+            var row = DAL_REPORT.Debit_Command(parm).Rows.Cast<DataRow>().Single(r => r["acc_name2"].ToString() == "مستفيد أمر الدفع");
+            Assert.Equal("debit_pc", row["ty"]);
+            Assert.Equal(750m, Convert.ToDecimal(row["deb_amount"]));
+        }
+
+        // The instalments due (frm_Bill_Reminder): a sale bill's open instalment due tomorrow is
+        // listed with its bill and account, the key columns hidden.
+        [Fact]
+        public void The_instalments_screen_lists_a_due_instalment()
+        {
+            int client = Ledger.Account("زبون الأقساط", 2);
+            var payment = new DataTable();
+            payment.Columns.Add("pay_date", typeof(DateTime));
+            payment.Columns.Add("pay_amount", typeof(decimal));
+            payment.Columns.Add("pay_note", typeof(string));
+            payment.Rows.Add(DateTime.Today.AddDays(1), 300m, "");
+            var b = new BILL { BIL_NUMBER = DAL_BILL.Bill_New_NO(3), BIL_KIND = "sell", BIL_DATE = new DateTime(2026, 5, 1), ACC_ID = client, ACC_ID_CACH = client, CUR_ID = 0, CUR_PRICE = 1,
+                BIL_TOTAL = 900, BIL_NET = 900, setting_form = DAL_SETTING.Setting_Form_Get(3), dt_payment = payment };
+            int bill = DAL_BILL.BILL_ADD(b).Value;
+
+            using (var frm = new frm_Bill_Reminder())
+            {
+                frm.Show();
+                var dgv = Stock.Field<GridView>(frm, "dgv");
+                int row = Enumerable.Range(0, dgv.RowCount).Single(i => Convert.ToInt32(dgv.GetRowCellValue(i, "bil_id")) == bill);
+                Assert.Equal(client, Convert.ToInt32(dgv.GetRowCellValue(row, "acc_id")));
+                Assert.Equal(1, Convert.ToInt32(dgv.GetRowCellValue(row, "days_diff")));
+                Assert.False(dgv.Columns["acc_id"].Visible);
+                Assert.Equal("الايام", dgv.Columns["days_diff"].Caption);
+            }
+        }
+
+        // The recycle bin from the dashboard panel (pnl_Recycle_MouseClick, no saved filter): it opens
+        // with its condition dialog, and the dialog's choice lists a deleted bill.
+        [Fact]
+        public void The_recycle_bin_lists_a_deleted_bill()
+        {
+            var main = Ledger.Opened();
+            int client = Ledger.Account("زبون الحذف", 2);
+            int bill = Ledger.Sale(client, 120, new DateTime(2026, 8, 3));
+            DAL_BILL.BILL_DELETE(new BILL { BIL_ID = bill }, "");
+
+            Stock.Call(main, "pnl_Recycle_MouseClick", null, null);
+            var frm = main.OwnedForms.OfType<frm_Recycle>().Last();
+            try
+            {
+                var cond = frm.OwnedForms.OfType<frm_Cond_Recycle>().Single();
+                var kinds = Stock.Field<CheckedListBoxControl>(cond, "lst_source");
+                kinds.SetItemChecked(Enumerable.Range(0, kinds.ItemCount).Single(i => kinds.GetItemValue(i).ToString() == "3"), true);
+                Stock.Field<CheckBox>(cond, "chk_delete").Checked = true;
+                Stock.Field<DateTimePicker>(cond, "dtp_start").Value = new DateTime(2026, 1, 1);
+                Stock.Call(cond, "btn_ok_Click", null, EventArgs.Empty);
+
+                var rows = (DataTable)Stock.Field<DevExpress.XtraGrid.GridControl>(frm, "grd").DataSource;
+                Assert.Contains(rows.Rows.Cast<DataRow>(), r => Convert.ToInt32(r["bil_id"]) == bill && r["bil_kind"].ToString() == "sell");
+            }
+            finally
+            {
+                frm.Dispose();
+            }
+        }
+
+        // The trading account (frm_Account_End through its dialog frm_Cond_End, all material kinds):
+        // the closing stock includes the trading goods (kind 0) bought in the period.
+        [Fact]
+        public void The_trading_account_shows_the_closing_stock_of_trading_goods()
+        {
+            var mat = Stock.Material("بضاعة الحساب الختامي", "fa-1", Stock.Category("fa"));
+            DAL_BILL.BILL_ADD(Stock.Bill(DAL_SETTING.Setting_Form_Get(1), DAL_BILL.Bill_New_NO(1), new DateTime(2026, 2, 1), mat.mat_id, 10, 100));
+            var parm = new Parm { ACC_ID = 0, acc_name = "المتاجرة", start_date = new DateTime(2026, 1, 1), end_date = new DateTime(2026, 12, 31), cnt_id = -1 };
+            using (var frm = new frm_Account_End(parm))
+            {
+                frm.Show();
+                var cond = frm.OwnedForms.OfType<frm_Cond_End>().Single();
+                Stock.Field<CheckedListBoxControl>(cond, "lst_kind").SetItemChecked(0, true);
+                Stock.Call(cond, "btn_ok_Click", null, EventArgs.Empty);
+                var work = Stock.Field<System.ComponentModel.BackgroundWorker>(frm, "backgroundWorker1");
+                while (work.IsBusy)
+                    Application.DoEvents();
+
+                var closing = Stock.Field<DataTable>(frm, "dt_trading").Rows[0];
+                Assert.StartsWith("بضاعة", closing["acc_name2"].ToString());
+                Assert.True(Convert.ToDecimal(closing["loaner"]) >= 1000m);
+            }
+        }
+    }
+}
