@@ -557,9 +557,9 @@ namespace PELRIMEX
 
         /// <summary>
         /// The folder is created without a parent, so it lands at the Drive root. Drive allows
-        /// duplicate names, so calling this twice makes two folders. The new id is not returned.
+        /// duplicate names, so calling this twice makes two folders. The new id is returned.
         /// </summary>
-        public static async Task CreateFolderAsync(DriveService service, string folderName)
+        public static async Task<string> CreateFolderAsync(DriveService service, string folderName)
         {
             var fileMetadata = new Google.Apis.Drive.v3.Data.File()
             {
@@ -569,7 +569,7 @@ namespace PELRIMEX
 
             var request = service.Files.Create(fileMetadata);
             request.Fields = "id";
-            await request.ExecuteAsync();
+            return (await request.ExecuteAsync()).Id;
         }
 
         public static async Task<string> FindFileIdByNameAsync(DriveService service, string fileName)

@@ -117,7 +117,7 @@ namespace PELRIMEX
                             {
                                 try
                                 {
-                                    await General.CreateFolderAsync(service, FolderName);
+                                    folderId = await General.CreateFolderAsync(service, FolderName);
                                 }
                                 catch(Exception ex)
                                 {

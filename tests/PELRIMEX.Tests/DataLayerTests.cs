@@ -261,6 +261,74 @@ namespace PELRIMEX.Tests
             Assert.True(DAL_GENERAL.current_settings.idrive_max_file > 1);
         }
 
+        // A new company's attendance voucher (frm_Debit_Employee, kind debit_employee) saves a line
+        // with no second account against the pattern's default account, and reopens with it.
+        [Fact]
+        public void An_attendance_voucher_saves_with_its_pattern_default_account()
+        {
+            int worker = Ledger.Account("عامل الدوام");
+            SETTING_FORM attendance = DAL_SETTING.Setting_Form_Get("debit_employee");
+            using (var frm = new frm_Debit_Employee(-1, attendance))
+            {
+                frm.Show();
+                Stock.Call(frm, "dgv_SetValue", 0, "det_acc_id", worker);
+                Stock.Call(frm, "dgv_SetValue", 0, "det_sat", 2m);
+                Stock.Call(frm, "dgv_SetValue", 0, "det_single_price", 30m);
+                Ledger.Answering(() => Stock.Call(frm, "btn_save_Click"));
+            }
+
+            int deb = Convert.ToInt32(DAL_GENERAL.select("select max(deb_id) from debit where form_id=@parm1", attendance.form_id).Rows[0][0]);
+            Assert.Equal("الرواتب والأجور", DAL_ACCOUNT.GET(attendance.acc_id_bill.Value).ACC_NAME);
+            using (var frm = new frm_Debit_Employee(deb, attendance))
+            {
+                frm.Show();
+                var dgv = Stock.Field<GridView>(frm, "dgv_details");
+                Assert.Equal(worker, Convert.ToInt32(dgv.GetRowCellValue(0, "det_acc_id")));
+                Assert.Equal(attendance.acc_id_bill, Convert.ToInt32(dgv.GetRowCellValue(0, "det_acc_id2")));
+                Assert.Equal(DateTime.Today, Stock.Field<DateTimePicker>(frm, "dtp_date").Value.Date);
+            }
+        }
+
+        // Two Drive backups as the main window sends them (bw_backup_email_RunWorkerCompleted):
+        // the folder made on the first backup takes it, and the cleanup keeps both.
+        [Fact]
+        public void Two_Drive_backups_stay_in_the_backup_folder()
+        {
+            MainForm main = Ledger.Opened();
+            // UploadFileAsync reports its progress through the window's Invoke, which needs its handle.
+            IntPtr handle = main.Handle;
+            string drive = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "drive-" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("PELRIMEX_DRIVE_FOLDER", drive);
+            var service = new Google.Apis.Drive.v3.DriveService(new Google.Apis.Services.BaseClientService.Initializer());
+            string folder = Wait(General.CreateFolderAsync(service, "تداول"));
+            foreach (string name in new[] { "a.zip", "b.zip" })
+            {
+                string file = drive + "-" + name;
+                System.IO.File.WriteAllText(file, name);
+                Wait((System.Threading.Tasks.Task)Stock.Call(main, "UploadFileAsync", service, file, folder));
+                Wait(General.CleanupFolderAsync(service, folder, DAL_GENERAL.current_settings.idrive_max_file));
+            }
+            Assert.Equal(folder, Wait(General.FindFolderIdByNameAsync(service, "تداول")));
+            Assert.Equal(2, System.IO.Directory.GetFiles(System.IO.Path.Combine(drive, "تداول")).Length);
+            Environment.SetEnvironmentVariable("PELRIMEX_DRIVE_FOLDER", null);
+            System.IO.Directory.Delete(drive, true);
+            System.IO.File.Delete(drive + "-a.zip");
+            System.IO.File.Delete(drive + "-b.zip");
+        }
+
+        static T Wait<T>(System.Threading.Tasks.Task<T> task)
+        {
+            Wait((System.Threading.Tasks.Task)task);
+            return task.Result;
+        }
+
+        static void Wait(System.Threading.Tasks.Task task)
+        {
+            while (!task.IsCompleted)
+                Application.DoEvents();
+            task.Wait();
+        }
+
         // Local settings → fonts and colours (frm_Setting_Shortcut, page 0) saves and writes the
         // regional settings to the registry.
         [Fact]
