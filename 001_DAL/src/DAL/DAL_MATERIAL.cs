@@ -392,12 +392,11 @@ namespace DAL
 
         /// <summary>
         /// The prices of a material in a bill's currency and unit (unit 1 is the second unit): [0..3] the four
-        /// price levels, [4] the last cost, [5] the last purchase price, [6] the last sale price to the account, [8] the
-        /// average cost (the manufacturing operation's "السعر الوسطي").
+        /// price levels, [4] the last cost, [5] the last purchase price, [6] the last sale price to the account.
         /// </summary>
         public static decimal?[] MATERIAL_Prices_Get(MATERIAL mat, int unit, int cur_id, decimal cur_price, int? acc_id)
         {
-            decimal?[] p = new decimal?[9];
+            decimal?[] p = new decimal?[7];
             decimal mat_rate = Rate(mat.cur_id);
             decimal?[] level = { mat.mat_price1, mat.mat_price2, mat.mat_price3, mat.mat_price4 };
             decimal?[] level2 = { mat.mat_unit2_price1, mat.mat_unit2_price2, mat.mat_unit2_price3, mat.mat_unit2_price4 };
@@ -415,7 +414,6 @@ namespace DAL
                 p[4] = Convert_Price(Dec(r["cost"]) * unit_num, Int(r["cur_id"]), Dec(r["cur_price"]) ?? 1, cur_id, cur_price);
                 p[5] = Convert_Price(Dec(r["price"]) * unit_num, Int(r["cur_id"]), Dec(r["cur_price"]) ?? 1, cur_id, cur_price);
             }
-            p[8] = Convert_Price(GetMovingAveragePrice(mat.mat_id) * unit_num, 0, 1, cur_id, cur_price);
             if (acc_id != null)
             {
                 dt = DAL_GENERAL.select(last + "and b.acc_id=@parm3 order by b.bil_date desc,d.det_id desc limit 1", mat.mat_id, "sell", acc_id.Value);
@@ -425,9 +423,14 @@ namespace DAL
             return p;
         }
 
-        /// <summary>The price of the form's price type (0..3 the levels, 4 last cost, 5 last purchase, 6 last sale to the account).</summary>
+        /// <summary>
+        /// The price of the form's price type (0..3 the levels, 4 last cost, 5 last purchase, 6 last sale to the account,
+        /// 8 the average cost: the manufacturing operation's "السعر الوسطي").
+        /// </summary>
         public static decimal? MATERIAL_Prices_Get_POS(MATERIAL mat, int unit, int cur_id, decimal cur_price, int price_type, int? acc_id = null)
         {
+            if (price_type == 8)
+                return Convert_Price(GetMovingAveragePrice(mat.mat_id) * (unit == 1 ? mat.mat_unit2_num : 1), 0, 1, cur_id, cur_price);
             decimal?[] p = MATERIAL_Prices_Get(mat, unit, cur_id, cur_price, acc_id);
             return price_type >= 0 && price_type < p.Length ? p[price_type] : null;
         }
