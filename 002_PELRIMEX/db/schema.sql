@@ -189,7 +189,7 @@ CREATE TABLE material (
   MAT_UNIT2_PRICE2 decimal(18,4) DEFAULT NULL,
   MAT_UNIT2_PRICE3 decimal(18,4) DEFAULT NULL,
   MAT_UNIT2_PRICE4 decimal(18,4) DEFAULT NULL,
-  mat_min decimal(18,4) DEFAULT NULL,
+  mat_min int DEFAULT NULL,
   mat_time decimal(18,4) DEFAULT NULL,
   MAT_TIME_OPTION int NOT NULL DEFAULT 0,
   MAT_SERIAL_OPTION int NOT NULL DEFAULT 0,
@@ -216,7 +216,7 @@ CREATE TABLE material (
   sales_man varchar(2000) DEFAULT NULL,
   mat_has_image tinyint(1) NOT NULL DEFAULT 0,
   mat_image longblob DEFAULT NULL,
-  mat_chk int NOT NULL DEFAULT 0,
+  mat_chk tinyint(1) NOT NULL DEFAULT 0,
   COLOR int DEFAULT NULL,
   mat_jard tinyint(1) NOT NULL DEFAULT 0,
   mat_serial varchar(2000) DEFAULT NULL,
@@ -270,7 +270,7 @@ CREATE TABLE setting_forms (
   print_copy_count int NOT NULL DEFAULT 0,
   print_desgin int NOT NULL DEFAULT 0,
   print_prochore int NOT NULL DEFAULT 0,
-  print_after_save int NOT NULL DEFAULT 2, -- 2: not printed after saving, since no print design ships
+  print_after_save int NOT NULL DEFAULT 2, -- 0 printed to the kind's printers after saving, 1 the print window, 2 not printed
   print_balance_now int NOT NULL DEFAULT 0,
   print_balance_prev int NOT NULL DEFAULT 0,
   print_payment_zero int NOT NULL DEFAULT 0,
@@ -1096,10 +1096,11 @@ CREATE VIEW cost_center AS SELECT cnt_id, cnt_name, NULL AS cnt_note FROM dt_cen
 
 -- app_ver 54: every upgrade block of frm_Update_DataBase (gates 57 .. 83) runs on first open.
 -- islam_city -1: prayer times off until a setting_islam city is chosen. dgv_print_option is read by
--- Program.build_dgv_report as '#'-separated fields (sizes, header font, row height in mm, colours).
+-- Program.build_dgv_report as '#'-separated fields (sizes, header font, row height in mm, colours);
+-- its first, the page width in mm, prints a report grid on design 1 (210), 2 (297) or 3 (any other).
 -- picture is the company logo the main window shows (a blank 1x1 PNG until one is chosen).
 INSERT INTO settings (id, app_ver, name, company_name, start_date, end_date, acc_id_box, backup_date, idrive_date, dgv_print_option, islam_city, db_serial, picture)
-VALUES (1, 54, 'شركة جديدة', 'شركة جديدة', '2026-01-01', '2026-12-31', 1, '2026-01-01', '2026-01-01', '0#0#5#tahoma#9#1#7#-1#-2302756', -1, UUID(),
+VALUES (1, 54, 'شركة جديدة', 'شركة جديدة', '2026-01-01', '2026-12-31', 1, '2026-01-01', '2026-01-01', '210#0#5#tahoma#9#1#7#-1#-2302756', -1, UUID(),
   0x89504e470d0a1a0a0000000d49484452000000010000000108060000001f15c4890000000b49444154789c6360000200000500017a5eab3f0000000049454e44ae426082);
 
 -- cur_id 0 is the local currency (its price is 1), 1 is the dollar, whose price the program updates.
@@ -1157,8 +1158,8 @@ INSERT INTO setting_forms (form_id, form_name, form_kind, form_icon, ACC_ID, ACC
   (12, 'سند صندوق', 'debit_box', 0, 1, -1, 1, 1, -1, -1, -1, 4, 0, 0, 1),
   (13, 'سند قبض', 'debit_rv', 0, 1, -1, 1, -1, -1, -1, -1, 4, 0, 0, 1),
   (14, 'سند دفع', 'debit_pv', 0, 1, -1, 1, -1, -1, -1, -1, 4, 0, 0, 1),
-  (15, 'سند قبض شيك', 'debit_rc', 0, 1, -1, 1, -1, -1, -1, -1, 4, 0, 0, 1),
-  (16, 'سند دفع شيك', 'debit_pc', 0, 1, -1, 1, -1, -1, -1, -1, 4, 0, 0, 1),
+  (15, 'امر دفع', 'debit_rc', 0, 1, -1, 1, -1, -1, -1, -1, 4, 0, 0, 1),
+  (16, 'امر صرف', 'debit_pc', 0, 1, -1, 1, -1, -1, -1, -1, 4, 0, 0, 1),
   (17, 'سند مخصص', 'debit_customize', 0, 1, -1, 1, -1, -1, -1, -1, 4, 0, 0, 1),
   (18, 'رواتب الموظفين', 'debit_employee', 0, 1, -1, 1, 13, -1, -1, -1, 4, 0, 0, 1),
   (19, 'صرف رواتب', 'debit_employee_out', 0, 1, -1, 1, 13, -1, -1, -1, 4, 0, 0, 1),
@@ -1177,7 +1178,444 @@ INSERT INTO setting_forms (form_id, form_name, form_kind, form_icon, ACC_ID, ACC
   (114, 'قيد توزيع الارباح', 'debit', 0, -1, -1, -1, -1, -1, -1, -1, 4, 0, 0, 1),
   (115, 'تكاليف المشاريع', 'project_cost', 0, 1, -1, 1, -1, -1, -1, -1, 4, 0, 0, 1);
 
-INSERT INTO setting_resturant (id_pk, form_id, acc_id_box, acc_id_discount, acc_id_extra, price_type, str_id, ofr_id)
-VALUES (1, 10, 1, 9, 10, 0, 1, 0);
+INSERT INTO setting_resturant (id_pk, form_id, acc_id_box, acc_id_discount, acc_id_extra, price_type, str_id, ofr_id, des_clinet, des_kitchen)
+VALUES (1, 3, 1, 9, 10, 0, 1, 0, 5, 6);
+
+-- The print designs (FastReport .frx), one plain design of each report kind that the print designer
+-- (frm_Report_Desginer) lists: a title, the header fields and a data band over the lines, bound to the
+-- tables that its print code registers as DS (DAL_REPORT.Print_*). Designs 1 and 2 print the report
+-- grids at page widths 210 and 297 (Program.build_dgv_report adds the columns); id 3, the grids'
+-- custom width, is inserted by frm_Update_DataBase. The restaurant prints its bill on design 5 and its
+-- kitchen orders on 6 (Print_POS_Items); designs of the same data are copies.
+INSERT INTO setting_reports (DES_ID, DES_NAME, REPORT_NAME, DES_CONTENT) VALUES
+  (1, 'ورق A4', 'dgv', '<?xml version="1.0" encoding="utf-8"?>
+<Report ScriptLanguage="CSharp">
+  <Dictionary>
+    <TableDataSource Name="DataTable1" ReferenceName="DS.DataTable1" DataType="System.Int32" Enabled="true">
+      <Column Name="picture" DataType="System.Byte[]"/>
+      <Column Name="report_name"/>
+    </TableDataSource>
+  </Dictionary>
+  <ReportPage Name="Page1" PaperWidth="210" PaperHeight="297">
+    <ReportTitleBand Name="ReportTitle1" Width="718.2" Height="37.8">
+      <TextObject Name="Text1" Width="718.2" Height="37.8" Text="[DataTable1.report_name]" HorzAlign="Center" VertAlign="Center" Font="Tahoma, 12pt, style=Bold"/>
+    </ReportTitleBand>
+    <PageHeaderBand Name="PageHeader1" Top="41.8" Width="718.2" Height="18.9"/>
+    <DataBand Name="Data1" Top="64.7" Width="718.2" Height="18.9"/>
+    <PageFooterBand Name="PageFooter1" Top="87.6" Width="718.2" Height="18.9">
+      <TextObject Name="Text2" Width="718.2" Height="18.9" Text="[Page] / [TotalPages#]" HorzAlign="Center" Font="Arial, 10pt"/>
+    </PageFooterBand>
+  </ReportPage>
+</Report>'),
+  (2, 'ورق A4 عرضي', 'dgv', '<?xml version="1.0" encoding="utf-8"?>
+<Report ScriptLanguage="CSharp">
+  <Dictionary>
+    <TableDataSource Name="DataTable1" ReferenceName="DS.DataTable1" DataType="System.Int32" Enabled="true">
+      <Column Name="picture" DataType="System.Byte[]"/>
+      <Column Name="report_name"/>
+    </TableDataSource>
+  </Dictionary>
+  <ReportPage Name="Page1" PaperWidth="297" PaperHeight="210" Landscape="true">
+    <ReportTitleBand Name="ReportTitle1" Width="1047.06" Height="37.8">
+      <TextObject Name="Text1" Width="1047.06" Height="37.8" Text="[DataTable1.report_name]" HorzAlign="Center" VertAlign="Center" Font="Tahoma, 12pt, style=Bold"/>
+    </ReportTitleBand>
+    <PageHeaderBand Name="PageHeader1" Top="41.8" Width="1047.06" Height="18.9"/>
+    <DataBand Name="Data1" Top="64.7" Width="1047.06" Height="18.9"/>
+    <PageFooterBand Name="PageFooter1" Top="87.6" Width="1047.06" Height="18.9">
+      <TextObject Name="Text2" Width="1047.06" Height="18.9" Text="[Page] / [TotalPages#]" HorzAlign="Center" Font="Arial, 10pt"/>
+    </PageFooterBand>
+  </ReportPage>
+</Report>'),
+  (4, 'فاتورة', 'bill', '<?xml version="1.0" encoding="utf-8"?>
+<Report ScriptLanguage="CSharp">
+  <Dictionary>
+    <TableDataSource Name="bill" ReferenceName="DS.bill" DataType="System.Int32" Enabled="true">
+      <Column Name="form_name"/>
+      <Column Name="BIL_NUMBER" DataType="System.Int32"/>
+      <Column Name="BIL_DATE" DataType="System.DateTime"/>
+      <Column Name="acc_name"/>
+      <Column Name="cur_name"/>
+      <Column Name="bil_total" DataType="System.Decimal"/>
+      <Column Name="bil_discount" DataType="System.Decimal"/>
+      <Column Name="bil_extra" DataType="System.Decimal"/>
+      <Column Name="bil_net" DataType="System.Decimal"/>
+    </TableDataSource>
+    <TableDataSource Name="details" ReferenceName="DS.details" DataType="System.Int32" Enabled="true">
+      <Column Name="mat_number"/>
+      <Column Name="mat_name"/>
+      <Column Name="det_unit"/>
+      <Column Name="det_quntity" DataType="System.Decimal"/>
+      <Column Name="det_single_price" DataType="System.Decimal"/>
+      <Column Name="det_price" DataType="System.Decimal"/>
+    </TableDataSource>
+    <TableDataSource Name="company" ReferenceName="DS.company" DataType="System.Int32" Enabled="true">
+      <Column Name="company_name"/>
+    </TableDataSource>
+  </Dictionary>
+  <ReportPage Name="Page1">
+    <ReportTitleBand Name="ReportTitle1" Width="718.2" Height="66.15">
+      <TextObject Name="Text1" Width="718.2" Height="28.35" Text="[company.company_name] - [bill.form_name]" HorzAlign="Center" Font="Tahoma, 12pt, style=Bold"/>
+      <TextObject Name="Text2" Top="37.8" Width="718.2" Height="18.9" Text="رقم: [bill.BIL_NUMBER]   التاريخ: [bill.BIL_DATE]   الحساب: [bill.acc_name]   العملة: [bill.cur_name]" RightToLeft="true"/>
+    </ReportTitleBand>
+    <PageHeaderBand Name="PageHeader1" Top="70.15" Width="718.2" Height="18.9">
+      <TextObject Name="Text3" Left="628.43" Width="89.78" Height="18.9" Text="رقم المادة" Border.Lines="All" Font="Tahoma, 9pt, style=Bold"/>
+      <TextObject Name="Text4" Left="359.1" Width="269.33" Height="18.9" Text="المادة" Border.Lines="All" Font="Tahoma, 9pt, style=Bold"/>
+      <TextObject Name="Text5" Left="269.33" Width="89.78" Height="18.9" Text="الوحدة" Border.Lines="All" Font="Tahoma, 9pt, style=Bold"/>
+      <TextObject Name="Text6" Left="179.55" Width="89.78" Height="18.9" Text="الكمية" Border.Lines="All" Font="Tahoma, 9pt, style=Bold"/>
+      <TextObject Name="Text7" Left="89.78" Width="89.78" Height="18.9" Text="السعر" Border.Lines="All" Font="Tahoma, 9pt, style=Bold"/>
+      <TextObject Name="Text8" Width="89.78" Height="18.9" Text="القيمة" Border.Lines="All" Font="Tahoma, 9pt, style=Bold"/>
+    </PageHeaderBand>
+    <DataBand Name="Data1" Top="93.05" Width="718.2" Height="18.9" DataSource="details">
+      <TextObject Name="Text9" Left="628.43" Width="89.78" Height="18.9" Text="[details.mat_number]" Border.Lines="All"/>
+      <TextObject Name="Text10" Left="359.1" Width="269.33" Height="18.9" Text="[details.mat_name]" Border.Lines="All"/>
+      <TextObject Name="Text11" Left="269.33" Width="89.78" Height="18.9" Text="[details.det_unit]" Border.Lines="All"/>
+      <TextObject Name="Text12" Left="179.55" Width="89.78" Height="18.9" Text="[details.det_quntity]" Border.Lines="All"/>
+      <TextObject Name="Text13" Left="89.78" Width="89.78" Height="18.9" Text="[details.det_single_price]" Border.Lines="All"/>
+      <TextObject Name="Text14" Width="89.78" Height="18.9" Text="[details.det_price]" Border.Lines="All"/>
+    </DataBand>
+    <ReportSummaryBand Name="ReportSummary1" Top="115.95" Width="718.2" Height="18.9">
+      <TextObject Name="Text15" Width="718.2" Height="18.9" Text="المجموع: [bill.bil_total]   الحسم: [bill.bil_discount]   الاضافات: [bill.bil_extra]   الصافي: [bill.bil_net]" RightToLeft="true"/>
+    </ReportSummaryBand>
+  </ReportPage>
+</Report>'),
+  (6, 'طلب المطبخ', 'bill_resturant', '<?xml version="1.0" encoding="utf-8"?>
+<Report ScriptLanguage="CSharp">
+  <Dictionary>
+    <TableDataSource Name="bill" ReferenceName="DS.bill" DataType="System.Int32" Enabled="true">
+      <Column Name="bil_number"/>
+      <Column Name="print_date" DataType="System.DateTime"/>
+      <Column Name="tbl_number"/>
+    </TableDataSource>
+    <TableDataSource Name="details" ReferenceName="DS.details" DataType="System.Int32" Enabled="true">
+      <Column Name="mat_name"/>
+      <Column Name="det_quntity" DataType="System.Decimal"/>
+      <Column Name="det_note"/>
+    </TableDataSource>
+    <TableDataSource Name="company" ReferenceName="DS.company" DataType="System.Int32" Enabled="true">
+      <Column Name="company_name"/>
+    </TableDataSource>
+  </Dictionary>
+  <ReportPage Name="Page1">
+    <ReportTitleBand Name="ReportTitle1" Width="718.2" Height="66.15">
+      <TextObject Name="Text1" Width="718.2" Height="28.35" Text="[company.company_name] - طلب المطبخ" HorzAlign="Center" Font="Tahoma, 12pt, style=Bold"/>
+      <TextObject Name="Text2" Top="37.8" Width="718.2" Height="18.9" Text="رقم: [bill.bil_number]   الطاولة: [bill.tbl_number]   الوقت: [bill.print_date]" RightToLeft="true"/>
+    </ReportTitleBand>
+    <PageHeaderBand Name="PageHeader1" Top="70.15" Width="718.2" Height="18.9">
+      <TextObject Name="Text3" Left="359.1" Width="359.1" Height="18.9" Text="المادة" Border.Lines="All" Font="Tahoma, 9pt, style=Bold"/>
+      <TextObject Name="Text4" Left="239.4" Width="119.7" Height="18.9" Text="الكمية" Border.Lines="All" Font="Tahoma, 9pt, style=Bold"/>
+      <TextObject Name="Text5" Width="239.4" Height="18.9" Text="ملاحظات" Border.Lines="All" Font="Tahoma, 9pt, style=Bold"/>
+    </PageHeaderBand>
+    <DataBand Name="Data1" Top="93.05" Width="718.2" Height="18.9" DataSource="details">
+      <TextObject Name="Text6" Left="359.1" Width="359.1" Height="18.9" Text="[details.mat_name]" Border.Lines="All"/>
+      <TextObject Name="Text7" Left="239.4" Width="119.7" Height="18.9" Text="[details.det_quntity]" Border.Lines="All"/>
+      <TextObject Name="Text8" Width="239.4" Height="18.9" Text="[details.det_note]" Border.Lines="All"/>
+    </DataBand>
+  </ReportPage>
+</Report>'),
+  (7, 'فاتورة تصنيع', 'man_bill', '<?xml version="1.0" encoding="utf-8"?>
+<Report ScriptLanguage="CSharp">
+  <Dictionary>
+    <TableDataSource Name="bill" ReferenceName="DS.bill" DataType="System.Int32" Enabled="true">
+      <Column Name="bil_number" DataType="System.Int32"/>
+      <Column Name="bil_date" DataType="System.DateTime"/>
+      <Column Name="bil_name"/>
+      <Column Name="cur_name"/>
+    </TableDataSource>
+    <TableDataSource Name="details" ReferenceName="DS.details" DataType="System.Int32" Enabled="true">
+      <Column Name="det_kind_name"/>
+      <Column Name="mat_name"/>
+      <Column Name="det_unit"/>
+      <Column Name="det_quntity" DataType="System.Decimal"/>
+      <Column Name="det_single_price" DataType="System.Decimal"/>
+      <Column Name="det_price" DataType="System.Decimal"/>
+    </TableDataSource>
+    <TableDataSource Name="company" ReferenceName="DS.company" DataType="System.Int32" Enabled="true">
+      <Column Name="company_name"/>
+    </TableDataSource>
+  </Dictionary>
+  <ReportPage Name="Page1">
+    <ReportTitleBand Name="ReportTitle1" Width="718.2" Height="66.15">
+      <TextObject Name="Text1" Width="718.2" Height="28.35" Text="[company.company_name] - [bill.bil_name]" HorzAlign="Center" Font="Tahoma, 12pt, style=Bold"/>
+      <TextObject Name="Text2" Top="37.8" Width="718.2" Height="18.9" Text="رقم: [bill.bil_number]   التاريخ: [bill.bil_date]   العملة: [bill.cur_name]" RightToLeft="true"/>
+    </ReportTitleBand>
+    <PageHeaderBand Name="PageHeader1" Top="70.15" Width="718.2" Height="18.9">
+      <TextObject Name="Text3" Left="628.43" Width="89.78" Height="18.9" Text="النوع" Border.Lines="All" Font="Tahoma, 9pt, style=Bold"/>
+      <TextObject Name="Text4" Left="359.1" Width="269.33" Height="18.9" Text="المادة" Border.Lines="All" Font="Tahoma, 9pt, style=Bold"/>
+      <TextObject Name="Text5" Left="269.33" Width="89.78" Height="18.9" Text="الوحدة" Border.Lines="All" Font="Tahoma, 9pt, style=Bold"/>
+      <TextObject Name="Text6" Left="179.55" Width="89.78" Height="18.9" Text="الكمية" Border.Lines="All" Font="Tahoma, 9pt, style=Bold"/>
+      <TextObject Name="Text7" Left="89.78" Width="89.78" Height="18.9" Text="السعر" Border.Lines="All" Font="Tahoma, 9pt, style=Bold"/>
+      <TextObject Name="Text8" Width="89.78" Height="18.9" Text="القيمة" Border.Lines="All" Font="Tahoma, 9pt, style=Bold"/>
+    </PageHeaderBand>
+    <DataBand Name="Data1" Top="93.05" Width="718.2" Height="18.9" DataSource="details">
+      <TextObject Name="Text9" Left="628.43" Width="89.78" Height="18.9" Text="[details.det_kind_name]" Border.Lines="All"/>
+      <TextObject Name="Text10" Left="359.1" Width="269.33" Height="18.9" Text="[details.mat_name]" Border.Lines="All"/>
+      <TextObject Name="Text11" Left="269.33" Width="89.78" Height="18.9" Text="[details.det_unit]" Border.Lines="All"/>
+      <TextObject Name="Text12" Left="179.55" Width="89.78" Height="18.9" Text="[details.det_quntity]" Border.Lines="All"/>
+      <TextObject Name="Text13" Left="89.78" Width="89.78" Height="18.9" Text="[details.det_single_price]" Border.Lines="All"/>
+      <TextObject Name="Text14" Width="89.78" Height="18.9" Text="[details.det_price]" Border.Lines="All"/>
+    </DataBand>
+  </ReportPage>
+</Report>'),
+  (9, 'مناقلة', 'transport', '<?xml version="1.0" encoding="utf-8"?>
+<Report ScriptLanguage="CSharp">
+  <Dictionary>
+    <TableDataSource Name="transport" ReferenceName="DS.transport" DataType="System.Int32" Enabled="true">
+      <Column Name="trs_number" DataType="System.Int32"/>
+      <Column Name="trs_date" DataType="System.DateTime"/>
+      <Column Name="str_name_from"/>
+      <Column Name="str_name_to"/>
+    </TableDataSource>
+    <TableDataSource Name="details" ReferenceName="DS.details" DataType="System.Int32" Enabled="true">
+      <Column Name="mat_number"/>
+      <Column Name="mat_name"/>
+      <Column Name="det_unit"/>
+      <Column Name="det_quntity" DataType="System.Decimal"/>
+      <Column Name="det_note"/>
+    </TableDataSource>
+    <TableDataSource Name="company" ReferenceName="DS.company" DataType="System.Int32" Enabled="true">
+      <Column Name="company_name"/>
+    </TableDataSource>
+  </Dictionary>
+  <ReportPage Name="Page1">
+    <ReportTitleBand Name="ReportTitle1" Width="718.2" Height="66.15">
+      <TextObject Name="Text1" Width="718.2" Height="28.35" Text="[company.company_name] - مناقلة" HorzAlign="Center" Font="Tahoma, 12pt, style=Bold"/>
+      <TextObject Name="Text2" Top="37.8" Width="718.2" Height="18.9" Text="رقم: [transport.trs_number]   التاريخ: [transport.trs_date]   من: [transport.str_name_from]   الى: [transport.str_name_to]" RightToLeft="true"/>
+    </ReportTitleBand>
+    <PageHeaderBand Name="PageHeader1" Top="70.15" Width="718.2" Height="18.9">
+      <TextObject Name="Text3" Left="628.43" Width="89.78" Height="18.9" Text="رقم المادة" Border.Lines="All" Font="Tahoma, 9pt, style=Bold"/>
+      <TextObject Name="Text4" Left="359.1" Width="269.33" Height="18.9" Text="المادة" Border.Lines="All" Font="Tahoma, 9pt, style=Bold"/>
+      <TextObject Name="Text5" Left="269.33" Width="89.78" Height="18.9" Text="الوحدة" Border.Lines="All" Font="Tahoma, 9pt, style=Bold"/>
+      <TextObject Name="Text6" Left="179.55" Width="89.78" Height="18.9" Text="الكمية" Border.Lines="All" Font="Tahoma, 9pt, style=Bold"/>
+      <TextObject Name="Text7" Width="179.55" Height="18.9" Text="ملاحظات" Border.Lines="All" Font="Tahoma, 9pt, style=Bold"/>
+    </PageHeaderBand>
+    <DataBand Name="Data1" Top="93.05" Width="718.2" Height="18.9" DataSource="details">
+      <TextObject Name="Text8" Left="628.43" Width="89.78" Height="18.9" Text="[details.mat_number]" Border.Lines="All"/>
+      <TextObject Name="Text9" Left="359.1" Width="269.33" Height="18.9" Text="[details.mat_name]" Border.Lines="All"/>
+      <TextObject Name="Text10" Left="269.33" Width="89.78" Height="18.9" Text="[details.det_unit]" Border.Lines="All"/>
+      <TextObject Name="Text11" Left="179.55" Width="89.78" Height="18.9" Text="[details.det_quntity]" Border.Lines="All"/>
+      <TextObject Name="Text12" Width="179.55" Height="18.9" Text="[details.det_note]" Border.Lines="All"/>
+    </DataBand>
+  </ReportPage>
+</Report>'),
+  (10, 'قيد يومية', 'debit', '<?xml version="1.0" encoding="utf-8"?>
+<Report ScriptLanguage="CSharp">
+  <Dictionary>
+    <TableDataSource Name="debit" ReferenceName="DS.debit" DataType="System.Int32" Enabled="true">
+      <Column Name="form_name"/>
+      <Column Name="deb_number" DataType="System.Int32"/>
+      <Column Name="deb_date" DataType="System.DateTime"/>
+      <Column Name="cur_name"/>
+      <Column Name="deb_note"/>
+    </TableDataSource>
+    <TableDataSource Name="details" ReferenceName="DS.details" DataType="System.Int32" Enabled="true">
+      <Column Name="acc_number" DataType="System.Int32"/>
+      <Column Name="acc_name"/>
+      <Column Name="det_maduin" DataType="System.Decimal"/>
+      <Column Name="det_loaner" DataType="System.Decimal"/>
+      <Column Name="det_note"/>
+    </TableDataSource>
+    <TableDataSource Name="company" ReferenceName="DS.company" DataType="System.Int32" Enabled="true">
+      <Column Name="company_name"/>
+    </TableDataSource>
+  </Dictionary>
+  <ReportPage Name="Page1">
+    <ReportTitleBand Name="ReportTitle1" Width="718.2" Height="66.15">
+      <TextObject Name="Text1" Width="718.2" Height="28.35" Text="[company.company_name] - [debit.form_name]" HorzAlign="Center" Font="Tahoma, 12pt, style=Bold"/>
+      <TextObject Name="Text2" Top="37.8" Width="718.2" Height="18.9" Text="رقم: [debit.deb_number]   التاريخ: [debit.deb_date]   العملة: [debit.cur_name]   البيان: [debit.deb_note]" RightToLeft="true"/>
+    </ReportTitleBand>
+    <PageHeaderBand Name="PageHeader1" Top="70.15" Width="718.2" Height="18.9">
+      <TextObject Name="Text3" Left="628.43" Width="89.78" Height="18.9" Text="رقم الحساب" Border.Lines="All" Font="Tahoma, 9pt, style=Bold"/>
+      <TextObject Name="Text4" Left="359.1" Width="269.33" Height="18.9" Text="الحساب" Border.Lines="All" Font="Tahoma, 9pt, style=Bold"/>
+      <TextObject Name="Text5" Left="269.33" Width="89.78" Height="18.9" Text="مدين" Border.Lines="All" Font="Tahoma, 9pt, style=Bold"/>
+      <TextObject Name="Text6" Left="179.55" Width="89.78" Height="18.9" Text="دائن" Border.Lines="All" Font="Tahoma, 9pt, style=Bold"/>
+      <TextObject Name="Text7" Width="179.55" Height="18.9" Text="البيان" Border.Lines="All" Font="Tahoma, 9pt, style=Bold"/>
+    </PageHeaderBand>
+    <DataBand Name="Data1" Top="93.05" Width="718.2" Height="18.9" DataSource="details">
+      <TextObject Name="Text8" Left="628.43" Width="89.78" Height="18.9" Text="[details.acc_number]" Border.Lines="All"/>
+      <TextObject Name="Text9" Left="359.1" Width="269.33" Height="18.9" Text="[details.acc_name]" Border.Lines="All"/>
+      <TextObject Name="Text10" Left="269.33" Width="89.78" Height="18.9" Text="[details.det_maduin]" Border.Lines="All"/>
+      <TextObject Name="Text11" Left="179.55" Width="89.78" Height="18.9" Text="[details.det_loaner]" Border.Lines="All"/>
+      <TextObject Name="Text12" Width="179.55" Height="18.9" Text="[details.det_note]" Border.Lines="All"/>
+    </DataBand>
+  </ReportPage>
+</Report>'),
+  (11, 'سند', 'voucher', '<?xml version="1.0" encoding="utf-8"?>
+<Report ScriptLanguage="CSharp">
+  <Dictionary>
+    <TableDataSource Name="debit" ReferenceName="DS.debit" DataType="System.Int32" Enabled="true">
+      <Column Name="form_name"/>
+      <Column Name="voucher_number" DataType="System.Int32"/>
+      <Column Name="deb_date" DataType="System.DateTime"/>
+      <Column Name="acc_name"/>
+      <Column Name="deb_amount" DataType="System.Decimal"/>
+      <Column Name="cur_name"/>
+      <Column Name="deb_note"/>
+    </TableDataSource>
+    <TableDataSource Name="details" ReferenceName="DS.details" DataType="System.Int32" Enabled="true">
+      <Column Name="acc_name"/>
+      <Column Name="det_maduin" DataType="System.Decimal"/>
+      <Column Name="det_loaner" DataType="System.Decimal"/>
+      <Column Name="det_note"/>
+    </TableDataSource>
+    <TableDataSource Name="company" ReferenceName="DS.company" DataType="System.Int32" Enabled="true">
+      <Column Name="company_name"/>
+    </TableDataSource>
+  </Dictionary>
+  <ReportPage Name="Page1">
+    <ReportTitleBand Name="ReportTitle1" Width="718.2" Height="66.15">
+      <TextObject Name="Text1" Width="718.2" Height="28.35" Text="[company.company_name] - [debit.form_name]" HorzAlign="Center" Font="Tahoma, 12pt, style=Bold"/>
+      <TextObject Name="Text2" Top="37.8" Width="718.2" Height="18.9" Text="رقم: [debit.voucher_number]   التاريخ: [debit.deb_date]   الصندوق: [debit.acc_name]   المبلغ: [debit.deb_amount] [debit.cur_name]" RightToLeft="true"/>
+    </ReportTitleBand>
+    <PageHeaderBand Name="PageHeader1" Top="70.15" Width="718.2" Height="18.9">
+      <TextObject Name="Text3" Left="410.4" Width="307.8" Height="18.9" Text="الحساب" Border.Lines="All" Font="Tahoma, 9pt, style=Bold"/>
+      <TextObject Name="Text4" Left="307.8" Width="102.6" Height="18.9" Text="مدين" Border.Lines="All" Font="Tahoma, 9pt, style=Bold"/>
+      <TextObject Name="Text5" Left="205.2" Width="102.6" Height="18.9" Text="دائن" Border.Lines="All" Font="Tahoma, 9pt, style=Bold"/>
+      <TextObject Name="Text6" Width="205.2" Height="18.9" Text="البيان" Border.Lines="All" Font="Tahoma, 9pt, style=Bold"/>
+    </PageHeaderBand>
+    <DataBand Name="Data1" Top="93.05" Width="718.2" Height="18.9" DataSource="details">
+      <TextObject Name="Text7" Left="410.4" Width="307.8" Height="18.9" Text="[details.acc_name]" Border.Lines="All"/>
+      <TextObject Name="Text8" Left="307.8" Width="102.6" Height="18.9" Text="[details.det_maduin]" Border.Lines="All"/>
+      <TextObject Name="Text9" Left="205.2" Width="102.6" Height="18.9" Text="[details.det_loaner]" Border.Lines="All"/>
+      <TextObject Name="Text10" Width="205.2" Height="18.9" Text="[details.det_note]" Border.Lines="All"/>
+    </DataBand>
+    <ReportSummaryBand Name="ReportSummary1" Top="115.95" Width="718.2" Height="18.9">
+      <TextObject Name="Text11" Width="718.2" Height="18.9" Text="البيان: [debit.deb_note]" RightToLeft="true"/>
+    </ReportSummaryBand>
+  </ReportPage>
+</Report>'),
+  (13, 'كشف حساب', 'account_teacher', '<?xml version="1.0" encoding="utf-8"?>
+<Report ScriptLanguage="CSharp">
+  <Dictionary>
+    <TableDataSource Name="teacher" ReferenceName="DS.teacher" DataType="System.Int32" Enabled="true">
+      <Column Name="deb_date" DataType="System.DateTime"/>
+      <Column Name="deb_number" DataType="System.Int32"/>
+      <Column Name="form_name"/>
+      <Column Name="deb_note"/>
+      <Column Name="det_maduin" DataType="System.Decimal"/>
+      <Column Name="det_loaner" DataType="System.Decimal"/>
+      <Column Name="balance" DataType="System.Decimal"/>
+    </TableDataSource>
+    <TableDataSource Name="header" ReferenceName="DS.header" DataType="System.Int32" Enabled="true">
+      <Column Name="acc_number" DataType="System.Int32"/>
+      <Column Name="acc_name"/>
+      <Column Name="start_date" DataType="System.DateTime"/>
+      <Column Name="end_date" DataType="System.DateTime"/>
+      <Column Name="cur_name"/>
+    </TableDataSource>
+    <TableDataSource Name="company" ReferenceName="DS.company" DataType="System.Int32" Enabled="true">
+      <Column Name="company_name"/>
+    </TableDataSource>
+  </Dictionary>
+  <ReportPage Name="Page1">
+    <ReportTitleBand Name="ReportTitle1" Width="718.2" Height="66.15">
+      <TextObject Name="Text1" Width="718.2" Height="28.35" Text="[company.company_name] - كشف حساب" HorzAlign="Center" Font="Tahoma, 12pt, style=Bold"/>
+      <TextObject Name="Text2" Top="37.8" Width="718.2" Height="18.9" Text="الحساب: [header.acc_number] [header.acc_name]   من: [header.start_date]   الى: [header.end_date]   العملة: [header.cur_name]" RightToLeft="true"/>
+    </ReportTitleBand>
+    <PageHeaderBand Name="PageHeader1" Top="70.15" Width="718.2" Height="18.9">
+      <TextObject Name="Text3" Left="638.4" Width="79.8" Height="18.9" Text="التاريخ" Border.Lines="All" Font="Tahoma, 9pt, style=Bold"/>
+      <TextObject Name="Text4" Left="558.6" Width="79.8" Height="18.9" Text="الرقم" Border.Lines="All" Font="Tahoma, 9pt, style=Bold"/>
+      <TextObject Name="Text5" Left="478.8" Width="79.8" Height="18.9" Text="النوع" Border.Lines="All" Font="Tahoma, 9pt, style=Bold"/>
+      <TextObject Name="Text6" Left="239.4" Width="239.4" Height="18.9" Text="البيان" Border.Lines="All" Font="Tahoma, 9pt, style=Bold"/>
+      <TextObject Name="Text7" Left="159.6" Width="79.8" Height="18.9" Text="مدين" Border.Lines="All" Font="Tahoma, 9pt, style=Bold"/>
+      <TextObject Name="Text8" Left="79.8" Width="79.8" Height="18.9" Text="دائن" Border.Lines="All" Font="Tahoma, 9pt, style=Bold"/>
+      <TextObject Name="Text9" Width="79.8" Height="18.9" Text="الرصيد" Border.Lines="All" Font="Tahoma, 9pt, style=Bold"/>
+    </PageHeaderBand>
+    <DataBand Name="Data1" Top="93.05" Width="718.2" Height="18.9" DataSource="teacher">
+      <TextObject Name="Text10" Left="638.4" Width="79.8" Height="18.9" Text="[teacher.deb_date]" Border.Lines="All"/>
+      <TextObject Name="Text11" Left="558.6" Width="79.8" Height="18.9" Text="[teacher.deb_number]" Border.Lines="All"/>
+      <TextObject Name="Text12" Left="478.8" Width="79.8" Height="18.9" Text="[teacher.form_name]" Border.Lines="All"/>
+      <TextObject Name="Text13" Left="239.4" Width="239.4" Height="18.9" Text="[teacher.deb_note]" Border.Lines="All"/>
+      <TextObject Name="Text14" Left="159.6" Width="79.8" Height="18.9" Text="[teacher.det_maduin]" Border.Lines="All"/>
+      <TextObject Name="Text15" Left="79.8" Width="79.8" Height="18.9" Text="[teacher.det_loaner]" Border.Lines="All"/>
+      <TextObject Name="Text16" Width="79.8" Height="18.9" Text="[teacher.balance]" Border.Lines="All"/>
+    </DataBand>
+  </ReportPage>
+</Report>'),
+  (14, 'عقد بيع وشراء', 'contract', '<?xml version="1.0" encoding="utf-8"?>
+<Report ScriptLanguage="CSharp">
+  <Dictionary>
+    <TableDataSource Name="contract" ReferenceName="DS.contract" DataType="System.Int32" Enabled="true">
+      <Column Name="COR_NUMBER" DataType="System.Int32"/>
+      <Column Name="COR_DATE" DataType="System.DateTime"/>
+      <Column Name="acc_client_name"/>
+      <Column Name="COR_AMOUNT" DataType="System.Decimal"/>
+      <Column Name="cur_name"/>
+      <Column Name="NAME1"/>
+      <Column Name="NAME2"/>
+    </TableDataSource>
+    <TableDataSource Name="payments" ReferenceName="DS.payments" DataType="System.Int32" Enabled="true">
+      <Column Name="PAY_DATE" DataType="System.DateTime"/>
+      <Column Name="PAY_AMOUNT" DataType="System.Decimal"/>
+      <Column Name="PAY_NOTE"/>
+    </TableDataSource>
+    <TableDataSource Name="company" ReferenceName="DS.company" DataType="System.Int32" Enabled="true">
+      <Column Name="company_name"/>
+    </TableDataSource>
+  </Dictionary>
+  <ReportPage Name="Page1">
+    <ReportTitleBand Name="ReportTitle1" Width="718.2" Height="66.15">
+      <TextObject Name="Text1" Width="718.2" Height="28.35" Text="[company.company_name] - عقد رقم [contract.COR_NUMBER]" HorzAlign="Center" Font="Tahoma, 12pt, style=Bold"/>
+      <TextObject Name="Text2" Top="37.8" Width="718.2" Height="18.9" Text="التاريخ: [contract.COR_DATE]   الزبون: [contract.acc_client_name]   الطرف الاول: [contract.NAME1]   الطرف الثاني: [contract.NAME2]" RightToLeft="true"/>
+    </ReportTitleBand>
+    <PageHeaderBand Name="PageHeader1" Top="70.15" Width="718.2" Height="18.9">
+      <TextObject Name="Text3" Left="574.56" Width="143.64" Height="18.9" Text="التاريخ" Border.Lines="All" Font="Tahoma, 9pt, style=Bold"/>
+      <TextObject Name="Text4" Left="430.92" Width="143.64" Height="18.9" Text="الدفعة" Border.Lines="All" Font="Tahoma, 9pt, style=Bold"/>
+      <TextObject Name="Text5" Width="430.92" Height="18.9" Text="البيان" Border.Lines="All" Font="Tahoma, 9pt, style=Bold"/>
+    </PageHeaderBand>
+    <DataBand Name="Data1" Top="93.05" Width="718.2" Height="18.9" DataSource="payments">
+      <TextObject Name="Text6" Left="574.56" Width="143.64" Height="18.9" Text="[payments.PAY_DATE]" Border.Lines="All"/>
+      <TextObject Name="Text7" Left="430.92" Width="143.64" Height="18.9" Text="[payments.PAY_AMOUNT]" Border.Lines="All"/>
+      <TextObject Name="Text8" Width="430.92" Height="18.9" Text="[payments.PAY_NOTE]" Border.Lines="All"/>
+    </DataBand>
+    <ReportSummaryBand Name="ReportSummary1" Top="115.95" Width="718.2" Height="18.9">
+      <TextObject Name="Text9" Width="718.2" Height="18.9" Text="قيمة العقد: [contract.COR_AMOUNT] [contract.cur_name]" RightToLeft="true"/>
+    </ReportSummaryBand>
+  </ReportPage>
+</Report>'),
+  (17, 'دليل المواد', 'material_tree', '<?xml version="1.0" encoding="utf-8"?>
+<Report ScriptLanguage="CSharp">
+  <Dictionary>
+    <TableDataSource Name="header" ReferenceName="DS.header" DataType="System.Int32" Enabled="true">
+      <Column Name="title"/>
+    </TableDataSource>
+    <TableDataSource Name="material" ReferenceName="DS.material" DataType="System.Int32" Enabled="true">
+      <Column Name="mat_number"/>
+      <Column Name="mat_name"/>
+    </TableDataSource>
+    <TableDataSource Name="company" ReferenceName="DS.company" DataType="System.Int32" Enabled="true">
+      <Column Name="company_name"/>
+    </TableDataSource>
+  </Dictionary>
+  <ReportPage Name="Page1">
+    <ReportTitleBand Name="ReportTitle1" Width="718.2" Height="66.15">
+      <TextObject Name="Text1" Width="718.2" Height="28.35" Text="[company.company_name] - [header.title]" HorzAlign="Center" Font="Tahoma, 12pt, style=Bold"/>
+    </ReportTitleBand>
+    <PageHeaderBand Name="PageHeader1" Top="70.15" Width="718.2" Height="18.9">
+      <TextObject Name="Text2" Left="574.56" Width="143.64" Height="18.9" Text="رقم المادة" Border.Lines="All" Font="Tahoma, 9pt, style=Bold"/>
+      <TextObject Name="Text3" Width="574.56" Height="18.9" Text="المادة" Border.Lines="All" Font="Tahoma, 9pt, style=Bold"/>
+    </PageHeaderBand>
+    <DataBand Name="Data1" Top="93.05" Width="718.2" Height="18.9" DataSource="material">
+      <TextObject Name="Text4" Left="574.56" Width="143.64" Height="18.9" Text="[material.mat_number]" Border.Lines="All"/>
+      <TextObject Name="Text5" Width="574.56" Height="18.9" Text="[material.mat_name]" Border.Lines="All"/>
+    </DataBand>
+  </ReportPage>
+</Report>');
+INSERT INTO setting_reports (DES_ID, DES_NAME, REPORT_NAME, DES_CONTENT) SELECT 5, 'فاتورة المطعم', 'bill_resturant', DES_CONTENT FROM setting_reports WHERE DES_ID = 4;
+INSERT INTO setting_reports (DES_ID, DES_NAME, REPORT_NAME, DES_CONTENT) SELECT 8, 'نموذج تصنيع', 'man_patern', DES_CONTENT FROM setting_reports WHERE DES_ID = 7;
+INSERT INTO setting_reports (DES_ID, DES_NAME, REPORT_NAME, DES_CONTENT) SELECT 12, 'أمر صرف', 'command', DES_CONTENT FROM setting_reports WHERE DES_ID = 11;
+INSERT INTO setting_reports (DES_ID, DES_NAME, REPORT_NAME, DES_CONTENT) SELECT 15, 'عقد اجار', 'contract_rent', DES_CONTENT FROM setting_reports WHERE DES_ID = 14;
+INSERT INTO setting_reports (DES_ID, DES_NAME, REPORT_NAME, DES_CONTENT) SELECT 16, 'عقد خارجي', 'contract_out', DES_CONTENT FROM setting_reports WHERE DES_ID = 14;
+-- Each pattern prints on the design of its kind; vouchers print through pattern 24, orders of payment
+-- through 25, and offers, the point of sale and project costs (frm_Lanlanex_bills) on the bill design.
+UPDATE setting_forms SET print_desgin = CASE
+  WHEN form_kind IN ('debit', 'debit_def') THEN 10
+  WHEN form_kind IN ('debit_rc', 'debit_pc', 'command') THEN 12
+  WHEN form_kind LIKE 'debit%' OR form_kind = 'voucher' THEN 11
+  WHEN form_kind = 'transport' THEN 9
+  WHEN form_kind = 'man_bill' THEN 7
+  WHEN form_kind = 'man_patern' THEN 8
+  WHEN form_kind = 'account_teacher' THEN 13
+  WHEN form_kind = 'material_tree' THEN 17
+  ELSE 4 END;
 
 INSERT INTO query_date (parm1, parm2, parm3, parm4) VALUES ('2026-01-01', '2026-12-31', '2026-01-01', '2026-12-31');

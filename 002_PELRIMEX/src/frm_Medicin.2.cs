@@ -98,6 +98,7 @@ namespace PELRIMEX
                 int row_id = int.Parse(dt_items.Rows[bs.Position]["mat_id"].ToString());
                 int result;
                 browse_medicin = DAL.DAL_MATERIAL.Material_Get(null, null, row_id, out result);
+                bs.Row = DAL.DAL_MATERIAL.Material_All_Get(" where mat_id=@parm1", row_id).DefaultView[0];
                 Fill_fieldsAsync();
             }
 

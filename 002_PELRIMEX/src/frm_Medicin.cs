@@ -21,11 +21,13 @@ namespace PELRIMEX
     public partial class frm_Medicin : DevExpress.XtraEditors.XtraForm
     {
         /// <summary>
-        /// A binding source whose current item is the row view, so the card reads it by column name.
+        /// A binding source over the materials that the caller hands in, whose current item is the current material's
+        /// full row as the materials query has it (Row, read by fnDisplayPosition on each move), so the card reads it by column name.
         /// </summary>
         class RowSource : BindingSource
         {
-            public new DataRowView Current { get { return (DataRowView)base.Current; } }
+            public DataRowView Row;
+            public new DataRowView Current { get { return Row; } }
         }
 
         DataTable dt_items;
@@ -1130,7 +1132,7 @@ namespace PELRIMEX
                     ((RepositoryItemComboBox)dgv_salesman.Columns["sal_name"].ColumnEdit).Items.AddRange(new object[] { dt.Rows[i]["sal_name"].ToString() });
 
                 }
-                string[] sale = dt_items.Select("mat_id=" + browse_medicin.mat_id)[0]["sales_man"].ToString().Split(',');
+                string[] sale = bs.Current["sales_man"].ToString().Split(',');
                 for (int i = 0; i < sale.Length; i++)
                 {
                     // Skips the empty piece that the trailing comma leaves after the split.

@@ -22,7 +22,7 @@ namespace PELRIMEX.Tests
             Stock.Material("ممحاة", "bs-2", cat);
             Stock.Lists();
             SETTING_FORM sell = DAL_SETTING.Setting_Form_Get("sell");
-            // The form is set not to print after saving: a new company holds no print design.
+            // The form is set not to print after saving, as the seeded patterns are.
             sell.print_after_save = 2;
             int number;
             using (var frm = new frm_Bill(sell, -1))

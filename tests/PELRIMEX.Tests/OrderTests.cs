@@ -19,7 +19,7 @@ namespace PELRIMEX.Tests
         static SETTING_FORM Form(int id)
         {
             var f = DAL_SETTING.Setting_Form_Get(id);
-            // A new company holds no print design: the forms are set not to print after saving.
+            // The forms are set not to print after saving, as the seeded patterns are.
             f.print_after_save = 2;
             return f;
         }

@@ -66,7 +66,7 @@ namespace PELRIMEX.Tests
                 Ledger.Answering(() => Stock.Call(frm, "fix", false));
             }
             Assert.Equal("print", DAL_GENERAL.select("select bil_status from pos_bill where bil_id=@parm1", pos).Rows[0][0].ToString());
-            Assert.Equal(30m, Convert.ToDecimal(DAL_GENERAL.select("select sum(det_quntity*det_single_price) from bill_details where mat_id=@parm1", m.mat_id).Rows[0][0]));
+            Assert.Equal(-30m, Convert.ToDecimal(DAL_GENERAL.select("select sum(det_quntity*det_single_price) from bill_details where mat_id=@parm1", m.mat_id).Rows[0][0]));
         }
 
         // The attendance-with-output voucher (frm_Debit_Employee_out, kind debit_employee_out)

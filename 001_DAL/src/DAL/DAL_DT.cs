@@ -111,7 +111,7 @@ namespace DAL
         {
             string t = N(g.TABLE_NAME).ToLower();
             string sql = "select * from " + t;
-            if (t == "dt_path") sql = "select t.*,s.sal_name from dt_path t left join dt_saleman s on s.sal_id=t.sal_id";
+            if (t == "dt_path") sql = "select t.*,s.sal_name,c.cur_name from dt_path t left join dt_saleman s on s.sal_id=t.sal_id left join dt_currency c on c.cur_id=t.cur_id";
             else if (t == "dt_saleman") sql = "select t.*,case t.sal_comission_type when 0 then 'المبيعات' else 'الارباح' end as sal_comission_type_name from dt_saleman t";
             else if (t == "pos_tax") sql = "select t.*,a.acc_name from pos_tax t left join account a on a.acc_id=t.acc_id";
             else if (t == "dt_room") sql = "select t.*,d.dep_name from dt_room t left join dt_department d on d.dep_id=t.dep_id";

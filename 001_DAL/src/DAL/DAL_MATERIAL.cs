@@ -121,14 +121,14 @@ namespace DAL
         /// <summary>
         /// All materials as the material view shows them, with the card's extra columns: guid, mat_balance (the stock balance), last_price
         /// (last purchase price) and Can_Change_Type ('True' while no bill line uses it). cond is the caller's
-        /// where clause (e.g. " where mat_kind&lt;&gt;5 and mat_security&lt;=1"), empty for all.
+        /// where clause (e.g. " where mat_kind&lt;&gt;5 and mat_security&lt;=1"), empty for all; v are its @parmN values.
         /// </summary>
-        public static DataTable Material_All_Get(string cond)
+        public static DataTable Material_All_Get(string cond, params object[] v)
         {
             return DAL_GENERAL.select("select * from (select v.*,m.guid,(select b.mat_balance from vw_material_balance b where b.mat_id=v.mat_id) as mat_balance," +
                 "(select d.det_single_price from bill_details d join bill b on b.bil_id=d.bil_id where d.mat_id=v.mat_id and b.bil_kind='buy' order by b.bil_date desc,d.det_id desc limit 1) as last_price," +
                 "if(exists(select 1 from bill_details d where d.mat_id=v.mat_id),'False','True') as Can_Change_Type " +
-                "from vw_material v join material m on m.mat_id=v.mat_id) vw_material " + (cond ?? "") + " order by mat_number");
+                "from vw_material v join material m on m.mat_id=v.mat_id) vw_material " + (cond ?? "") + " order by mat_number", v);
         }
 
         /// <summary>The materials for the pickers, with their balance and last purchase and sale prices.</summary>

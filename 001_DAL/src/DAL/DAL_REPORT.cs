@@ -965,11 +965,11 @@ namespace DAL
         /// <summary>The offers of the condition (parm.offer_status: 0 not executed, 1 executed, 2 both, as frm_Cond_Offer sets it), as Bill_Inventory.</summary>
         public static DataSet Offer_Inventory(Parm p, int security)
         {
-            DataSet ds = Bills(p, security, "offer", ",b.bil_id as offer_id,cast(b.bil_date as date) as offer_date,b.bill_status");
+            DataSet ds = Bills(p, security, "offer", ",b.bil_id as offer_id,cast(b.bil_date as date) as offer_date,exists(select 1 from bill where bill.offer_id=b.bil_id) as bill_status");
             if (p.offer_status == 0 || p.offer_status == 1)
             {
                 DataTable head = ds.Tables[0];
-                // An order without a status has not been executed.
+                // An order is executed once a bill is made from it (the bill carries it as offer_id).
                 for (int i = head.Rows.Count - 1; i >= 0; i--)
                     if ((head.Rows[i]["bill_status"] == DBNull.Value ? 0 : Convert.ToInt32(head.Rows[i]["bill_status"])) != p.offer_status) head.Rows.RemoveAt(i);
             }

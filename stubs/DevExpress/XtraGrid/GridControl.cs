@@ -331,6 +331,7 @@ namespace DevExpress.XtraGrid
                 var gv = Grid;
                 if (e.KeyCode == Keys.Tab || (gv != null && gv.OptionsNavigation.EnterMoveNextColumn)) MoveNextCell();
             }
+            else if ((e.KeyCode == Keys.Up || e.KeyCode == Keys.Down) && sender is TextBox tb && !tb.Multiline) { CloseOverlay(true); grid.Focus(); grid.MoveByKey(e); e.Handled = true; }
         }
         bool CommitOverlay()
         {
@@ -469,7 +470,8 @@ namespace DevExpress.XtraGrid
                 if (c.ColumnEdit != null && !(Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn) && !(Columns[e.ColumnIndex] is DataGridViewImageColumn))
                 {
                     e.Cancel = true;
-                    BeginInvoke((MethodInvoker)(() => O.OpenOverlay(e.RowIndex, e.ColumnIndex)));
+                    if (typing) O.OpenOverlay(e.RowIndex, e.ColumnIndex);
+                    else BeginInvoke((MethodInvoker)(() => O.OpenOverlay(e.RowIndex, e.ColumnIndex)));
                     return;
                 }
                 object value = v.GetRowCellValue(h, c);
@@ -695,12 +697,25 @@ namespace DevExpress.XtraGrid
             {
                 if (!inKeyDown && (e.KeyCode == Keys.Enter || e.KeyCode == Keys.Escape || e.KeyCode == Keys.Tab))
                 {
+                    // They close a cell's editor, posting its value unless Escape, before the grid moves on.
+                    if (O.overlay != null) { O.CloseOverlay(e.KeyCode != Keys.Escape); Focus(); if (e.KeyCode == Keys.Escape) return true; }
+                    if (!IsCurrentCellInEditMode) O.SyncNow();
                     inKeyDown = true;
                     try { RaiseKeys(e); } finally { inKeyDown = false; }
                     if (e.Handled) return true;
                 }
                 return base.ProcessDataGridViewKey(e);
             }
+            // Keys typed on the grid go to the view's focused cell; the key that opens a cell's editor is that editor's first key.
+            bool typing;
+            protected override bool ProcessKeyEventArgs(ref Message m)
+            {
+                if (O.overlay != null) { var k = Message.Create(O.overlay.Handle, m.Msg, m.WParam, m.LParam); O.overlay.WindowTarget.OnMessage(ref k); return true; }
+                if (!IsCurrentCellInEditMode) O.SyncNow();
+                typing = true;
+                try { return base.ProcessKeyEventArgs(ref m); } finally { typing = false; }
+            }
+            internal void MoveByKey(KeyEventArgs e) => OnKeyDown(e);
             protected override void OnKeyUp(KeyEventArgs e) { V?.RaiseKeyUp(e); base.OnKeyUp(e); }
             protected override void OnKeyPress(KeyPressEventArgs e) { V?.RaiseKeyPress(e); O.OnKeyPress(e); base.OnKeyPress(e); }
             protected override void OnEnter(EventArgs e) { base.OnEnter(e); V?.RaiseGotFocus(); }

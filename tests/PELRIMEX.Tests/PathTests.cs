@@ -1,0 +1,34 @@
+using DAL;
+using DevExpress.XtraGrid.Views.Grid;
+using MODEL;
+using System.Data;
+using System.Linq;
+using Xunit;
+
+namespace PELRIMEX.Tests
+{
+    [Collection("company")]
+    public class PathTests
+    {
+        // Definitions → paths (frm_DTs, the DT_PATH tab): the list names each path's salesman and
+        // currency, under the captions the tab gives its columns.
+        [Fact]
+        public void The_paths_tab_lists_each_path_with_its_salesman_and_currency()
+        {
+            int sal = DAL_DT.ADD_SALEMAN(new GENERAL_DT { FIELD_ID_VALUE = -1, FIELD_NUMBER_VALUE = "37001", FIELD_NAME_VALUE = "مندوب37", acc_id = -1, acc_id2 = -1 });
+            DAL_DT.PATH_ADD(new GENERAL_DT { FIELD_ID_VALUE = -1, FIELD_NUMBER_VALUE = "37001", FIELD_NAME_VALUE = "مسار37", SAL_ID = sal, price_type = 2, cur_id = 1 });
+            Stock.Lists();
+            using (var frm = new frm_DTs())
+            {
+                frm.Show();
+                Stock.Field<DevExpress.XtraTab.XtraTabControl>(frm, "xtraTabControl1").SelectedTabPageIndex = 4;
+                var dgv = Stock.Field<GridView>(frm, "dgv_details");
+                Assert.Equal("العملة", dgv.Columns["cur_name"].Caption);
+                Assert.False(dgv.Columns["sal_id"].Visible);
+                DataRow row = Enumerable.Range(0, dgv.DataRowCount).Select(i => dgv.GetDataRow(i)).Single(r => r["pth_name"].ToString() == "مسار37");
+                Assert.Equal("مندوب37", row["sal_name"]);
+                Assert.Equal("دولار", row["cur_name"]);
+            }
+        }
+    }
+}

@@ -1,0 +1,33 @@
+using DAL;
+using FastReport;
+using MODEL;
+using System;
+using Xunit;
+
+namespace PELRIMEX.Tests
+{
+    /// <summary>The print designs a new company is made with (setting_reports, from db/schema.sql).</summary>
+    [Collection("company")]
+    public class PrintDesignTests
+    {
+        public PrintDesignTests() { Ledger.Opened(); }
+
+        // A purchase bill's print button (frm_Message_Print → Program.Build_FReport) loads the design its
+        // pattern names, with no "no default design" message, and the design's data band runs over the
+        // bill's lines (the details table of DAL_REPORT.Print_Bill).
+        [Fact]
+        public void A_new_companys_bill_prints_through_its_patterns_design()
+        {
+            var mat = Stock.Material("مادة الطباعة 35", "35001", Stock.Category("35000"));
+            var form = DAL_SETTING.Setting_Form_Get(1);
+            int id = DAL_BILL.BILL_ADD(Stock.Bill(form, 35001, DateTime.Today, mat.mat_id, 2, 350)).Value;
+            var options = new PrintOptions { report_type = "bill", print_type = "print", doc_id = id, setting_form = form, Parms = new Parm() };
+
+            Report report = null;
+            string message = Ledger.Answering(() => report = (Report)typeof(MainForm).Assembly.GetType("PELRIMEX.Program").GetMethod("Build_FReport").Invoke(null, new object[] { options }));
+
+            Assert.Null(message);
+            Assert.Equal("details", ((DataBand)((ReportPage)report.Pages[0]).Bands[0]).DataSource.Name);
+        }
+    }
+}

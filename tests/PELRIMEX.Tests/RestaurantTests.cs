@@ -1,0 +1,31 @@
+using DAL;
+using System;
+using Xunit;
+
+namespace PELRIMEX.Tests
+{
+    /// <summary>The restaurant: a table order paid into a sale bill (DAL_RESTURANT.BILL_Fix).</summary>
+    [Collection("company")]
+    public class RestaurantTests
+    {
+        public RestaurantTests() { Ledger.Opened(); }
+
+        // A paid table order is a sale of the restaurant's form: its lines take their quantities out of stock.
+        [Fact]
+        public void A_paid_table_order_takes_its_quantities_out_of_stock()
+        {
+            var m = Stock.Material("طبق 33", "33001", Stock.Category("33000"));
+            DAL_GENERAL.one_op("insert into pos_bill(bil_number,bil_date,tbl_id,usr_id,bil_status) values(33,now(),1,1,'busy')");
+            int pos = Convert.ToInt32(DAL_GENERAL.select("select max(bil_id) from pos_bill").Rows[0][0]);
+            DAL_GENERAL.one_op("insert into pos_bill_details(bil_id,mat_id,det_quntity,det_single_price,det_price,det_net) values(@parm1,@parm2,2,20,40,20)", pos, m.mat_id);
+            DAL_RESTURANT.Setting_Resturant_Get();
+            var bill = DAL_RESTURANT.BILL_GET_BY_ID(pos);
+            bill.setting_form = DAL_SETTING.Setting_Form_Get(DAL_GENERAL.setting_resturant.form_id);
+            bill.ACC_ID = -1;
+            int id = DAL_RESTURANT.BILL_Fix(bill);
+            var line = DAL_GENERAL.select("select d.det_quntity,b.bil_kind from bill_details d join bill b on b.bil_id=d.bil_id where d.bil_id=@parm1", id).Rows[0];
+            Assert.Equal("sell", line["bil_kind"].ToString());
+            Assert.Equal(-2m, Convert.ToDecimal(line["det_quntity"]));
+        }
+    }
+}
