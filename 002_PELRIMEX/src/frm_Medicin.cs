@@ -979,7 +979,8 @@ namespace PELRIMEX
             {
                 General.SaveErrorLog(ex.Message + " Line144");
             }
-            txt_code.Text = bs.Current["mat_code"].ToString();
+            // The stored ",a,b," list shows one code a line, as buildObject joins them again.
+            txt_code.Text = bs.Current["mat_code"].ToString().Trim(',').Replace(",", Environment.NewLine);
             txt_numbre.Text = bs.Current["mat_number"].ToString();
             if (bs.Current["parent_id"] != DBNull.Value)
                 cbo_parent.EditValue = int.Parse(bs.Current["parent_id"].ToString());

@@ -31,6 +31,8 @@ namespace PELRIMEX.Tests
                 Application.DoEvents();
                 Assert.Equal("مادة 34001", Stock.Field<Control>(card, "txt_med_name").Text);
                 Assert.Equal(75m, decimal.Parse(Stock.Field<Control>(card, "txt_price1").Text));
+                // Saved again, its barcode list stays as it was.
+                Assert.Equal(",34001,", ((MATERIAL)Stock.Call(card, "buildObject")).mat_code);
                 card.Close();
             }
         }

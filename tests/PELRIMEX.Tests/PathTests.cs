@@ -30,5 +30,25 @@ namespace PELRIMEX.Tests
                 Assert.Equal("دولار", row["cur_name"]);
             }
         }
+
+        // A bill takes the salesman and price type of its customer's path (frm_Bill cbo_account_EditValueChanged,
+        // read from the account lookup's popup view).
+        [Fact]
+        public void A_customer_on_a_path_gives_the_bill_its_salesman_and_price_type()
+        {
+            int sal = DAL_DT.ADD_SALEMAN(new GENERAL_DT { FIELD_ID_VALUE = -1, FIELD_NUMBER_VALUE = "37002", FIELD_NAME_VALUE = "مندوب37 ب", acc_id = -1, acc_id2 = -1 });
+            int pth = DAL_DT.PATH_ADD(new GENERAL_DT { FIELD_ID_VALUE = -1, FIELD_NUMBER_VALUE = "37002", FIELD_NAME_VALUE = "مسار37 ب", SAL_ID = sal, price_type = 2, cur_id = 1 });
+            int client = Ledger.Account("زبون37");
+            DAL_GENERAL.one_op("update account set pth_id=@parm1 where acc_id=@parm2", pth, client);
+            DAL_GENERAL.dt_accounts = DAL_ACCOUNT.GetAll("");
+            Stock.Lists();
+            using (var frm = new frm_Bill(DAL_SETTING.Setting_Form_Get("sell"), -1))
+            {
+                frm.Show();
+                Stock.Field<DevExpress.XtraEditors.GridLookUpEdit>(frm, "cbo_account").EditValue = client;
+                Assert.Equal(sal, Stock.Field<usc_saleman>(frm, "txt_saleman").GetValue());
+                Assert.Equal(2, Stock.Field<System.Windows.Forms.ComboBox>(frm, "cbo_price_type").SelectedIndex);
+            }
+        }
     }
 }

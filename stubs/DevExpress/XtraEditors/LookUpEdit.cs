@@ -81,6 +81,7 @@ namespace DevExpress.XtraEditors
 
         void RaiseChanged()
         {
+            (properties as RepositoryItemGridLookUpEdit)?.FocusChosen(editValue);
             EditValueChanged?.Invoke(this, EventArgs.Empty);
             properties.RaiseEditValueChanged(this);
         }

@@ -155,6 +155,16 @@ namespace DevExpress.XtraEditors.Repository
             if (table != null && View.Columns.Count == 0) View.PopulateColumns(table);
         }
 
+        // The popup view lists the data source with the chosen row focused, where the code reads the choice's other columns.
+        internal void FocusChosen(object value)
+        {
+            if (popupView == null) return;
+            if (popupView.DataSource != DataSource) popupView.DataSource = DataSource;
+            int h = DevExpress.XtraGrid.GridControl.InvalidRowHandle;
+            for (int i = 0; i < popupView.DataRowCount && h < 0; i++) if (KeysEqual(popupView.GetRowCellValue(i, ValueMember), value)) h = i;
+            popupView.FocusedRowHandle = h;
+        }
+
         public override Control CreateEditor() { return WithButtons(new GridLookUpEdit(this)); }
     }
 
