@@ -92,8 +92,8 @@ namespace DAL
             bill.BIL_DATE = DateTime.Now;
             bill.ACC_ID_CACH = DAL_GENERAL.setting_resturant.acc_id_box;
             if (bill.ACC_ID == -1) bill.ACC_ID = DAL_GENERAL.setting_resturant.acc_id_box;
-            // A sale takes stock out: its quantity and bonus are stored negative, as the bill forms do.
-            foreach (DataRow r in bill.DT_DETAILS.Rows) { r["det_quntity"] = -Convert.ToDecimal(r["det_quntity"]); r["det_bouns"] = -Convert.ToDecimal(r["det_bouns"]); }
+            // A sale takes stock out: its quantity is stored negative, as the bill forms do (an order line has no bonus).
+            foreach (DataRow r in bill.DT_DETAILS.Rows) r["det_quntity"] = -Convert.ToDecimal(r["det_quntity"]);
             int? id = DAL_BILL.BILL_ADD(bill);
             bill.BIL_ID = pos_id;
             if (id == null || id.Value < 0) return -1;
