@@ -267,7 +267,7 @@ CREATE TABLE setting_forms (
   form_kind varchar(100) NOT NULL,
   form_icon int NOT NULL DEFAULT 0,
   print_policy int NOT NULL DEFAULT 0,
-  print_copy_count int NOT NULL DEFAULT 0,
+  print_copy_count int NOT NULL DEFAULT 1,
   print_desgin int NOT NULL DEFAULT 0,
   print_prochore int NOT NULL DEFAULT 0,
   print_after_save int NOT NULL DEFAULT 2, -- 0 printed to the kind's printers after saving, 1 the print window, 2 not printed
@@ -755,10 +755,14 @@ CREATE TABLE man_patern_calc LIKE man_bill_calc;
 
 -- Point of sale and restaurant -----------------------------------------------------------------
 
+-- DbService.CreateSalon and the hall add of the restaurant settings leave the map size to these defaults,
+-- the 100 x 100 that the upgrade gives the halls it finds.
 CREATE TABLE pos_hall (
   hal_id int NOT NULL AUTO_INCREMENT,
   hal_number int DEFAULT NULL,
   hal_name varchar(200) NOT NULL,
+  canvas_width int DEFAULT 100,
+  canvas_height int DEFAULT 100,
   PRIMARY KEY (hal_id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
@@ -1138,7 +1142,7 @@ INSERT INTO debit (deb_id, deb_number, deb_date, deb_note, TY, cur_id, cur_price
 VALUES (1, 1, '2026-01-01', 'القيد الافتتاحي', 0, 0, 1, 1, 11);
 
 -- The form kinds the menus are built from, and the print options of the reports that name a kind
--- (account_teacher, material_tree, voucher, command, man_bill, man_patern). debit_type: 0 one
+-- (account_teacher, material_tree, voucher, command, man_bill, man_patern, contracts). debit_type: 0 one
 -- journal entry per bill, 2 none, 4 a voucher form (frm_DT_Bill, frm_DT_Debit). Ids 9, 110, 111, 114
 -- and 115 are named by the code (frm_Project.2: output bill 9, a partner's receipt 110 and payment 111,
 -- frm_Bills_Winer: journal 114, frm_Project: project costs 115).
@@ -1173,6 +1177,9 @@ INSERT INTO setting_forms (form_id, form_name, form_kind, form_icon, ACC_ID, ACC
   (27, 'دليل المواد', 'material_tree', 0, -1, -1, -1, -1, -1, -1, -1, 0, 0, 0, 1),
   (28, 'فاتورة تصنيع', 'man_bill', 0, -1, -1, -1, -1, -1, -1, -1, 0, 0, 0, 1),
   (29, 'نموذج تصنيع', 'man_patern', 0, -1, -1, -1, -1, -1, -1, -1, 0, 0, 0, 1),
+  (30, 'عقد بيع وشراء', 'contract', 0, -1, -1, -1, -1, -1, -1, -1, 0, 0, 0, 1),
+  (31, 'عقد اجار', 'contract_rent', 0, -1, -1, -1, -1, -1, -1, -1, 0, 0, 0, 1),
+  (32, 'عقد خارجي', 'contract_out', 0, -1, -1, -1, -1, -1, -1, -1, 0, 0, 0, 1),
   (110, 'سند قبض المشاريع', 'debit_rv', 0, 1, -1, 1, -1, -1, -1, -1, 4, 0, 0, 1),
   (111, 'سند دفع المشاريع', 'debit_pv', 0, 1, -1, 1, -1, -1, -1, -1, 4, 0, 0, 1),
   (114, 'قيد توزيع الارباح', 'debit', 0, -1, -1, -1, -1, -1, -1, -1, 4, 0, 0, 1),
@@ -1616,6 +1623,9 @@ UPDATE setting_forms SET print_desgin = CASE
   WHEN form_kind = 'man_patern' THEN 8
   WHEN form_kind = 'account_teacher' THEN 13
   WHEN form_kind = 'material_tree' THEN 17
+  WHEN form_kind = 'contract' THEN 14
+  WHEN form_kind = 'contract_rent' THEN 15
+  WHEN form_kind = 'contract_out' THEN 16
   ELSE 4 END;
 
 INSERT INTO query_date (parm1, parm2, parm3, parm4) VALUES ('2026-01-01', '2026-12-31', '2026-01-01', '2026-12-31');

@@ -341,11 +341,19 @@ namespace PELRIMEX
         {
             if (is_first == true)
             {
+                // The tree's layout row is created on demand, as a grid's is, so the print finds it.
+                if (DAL.DAL_GENERAL.dt_setting_layout.Select("form_name='" + form.Name + "'").Length == 0)
+                {
+                    DataRow dr = DAL.DAL_GENERAL.dt_setting_layout.NewRow();
+                    dr["form_name"] = form.Name;
+                    dr["usr_id"] = DAL.DAL_GENERAL.Entered_user.usr_id;
+                    DAL.DAL_GENERAL.dt_setting_layout.Rows.Add(dr);
+                }
                 try
                 {
 
-                    // A missing layout row or a layout that fails to parse is swallowed by the
-                    // empty catch, and the tree keeps its designer layout.
+                    // A layout that fails to parse is swallowed by the empty catch, and the tree
+                    // keeps its designer layout.
                     var data = DAL.DAL_GENERAL.dt_setting_layout.Select("form_name='" + form.Name + "'")[0]["layout"].ToString();
 
                     byte[] array = Encoding.ASCII.GetBytes(data);

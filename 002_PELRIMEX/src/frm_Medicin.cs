@@ -1044,6 +1044,8 @@ namespace PELRIMEX
             usc_cost.SetValue((int)(DAL_GENERAL.GetValueNull(bs.Current["acc_id_cost"].ToString()) ?? -1));
             usc_sell.SetValue((int)(DAL_GENERAL.GetValueNull(bs.Current["acc_id_sell"].ToString()) ?? -1));
             usc_undo_sell.SetValue((int)(DAL_GENERAL.GetValueNull(bs.Current["acc_id_undo_sell"].ToString()) ?? -1));
+            // The level menu shows the stored material's level, which buildObject saves again.
+            set_security(browse_medicin.mat_security);
             // Shows the position as "current/total". For example, the third of ten rows shows
             // "3/10".
             txt_index.Caption = (bs.Position + 1).ToString() + "/" + bs.Count.ToString();

@@ -228,7 +228,7 @@ namespace PELRIMEX
                 return;
             }
             int id = DbService.CreateSalon(name);
-            // A new hall takes the map size of a new Salon; the table's columns have no default.
+            // A new hall takes the map size of a new Salon, over the columns' default.
             Salon blank = new Salon();
             DAL_GENERAL.one_op("update pos_hall set canvas_width=@parm1,canvas_height=@parm2 where hal_id=@parm3", blank.CanvasWidth, blank.CanvasHeight, id);
             txt_salon_name.Text = "";

@@ -84,6 +84,7 @@ namespace PELRIMEX
             this.btn_save = new DevExpress.XtraEditors.SimpleButton();
             this.btn_delete = new DevExpress.XtraEditors.SimpleButton();
             this.btn_close = new DevExpress.XtraEditors.SimpleButton();
+            this.btn_print = new DevExpress.XtraEditors.SimpleButton();
             ((System.ComponentModel.ISupportInitialize)(this.grd_payment)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgv_payment)).BeginInit();
             this.SuspendLayout();
@@ -619,11 +620,21 @@ namespace PELRIMEX
             this.btn_close.Click += new System.EventHandler(this.btn_close_Click);
             this.btn_close.TabIndex = 67;
             // 
+            // btn_print
+            // 
+            this.btn_print.Location = new System.Drawing.Point(500, 655);
+            this.btn_print.Size = new System.Drawing.Size(110, 32);
+            this.btn_print.Name = "btn_print";
+            this.btn_print.Text = "طباعة";
+            this.btn_print.Click += new System.EventHandler(this.btn_print_Click);
+            this.btn_print.TabIndex = 68;
+            // 
             // frm_contract
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 16F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(992, 699);
+            this.Controls.Add(this.btn_print);
             this.Controls.Add(this.btn_close);
             this.Controls.Add(this.btn_delete);
             this.Controls.Add(this.btn_save);
@@ -773,5 +784,6 @@ namespace PELRIMEX
         private DevExpress.XtraEditors.SimpleButton btn_save;
         private DevExpress.XtraEditors.SimpleButton btn_delete;
         private DevExpress.XtraEditors.SimpleButton btn_close;
+        private DevExpress.XtraEditors.SimpleButton btn_print;
     }
 }

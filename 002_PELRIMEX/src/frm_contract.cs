@@ -70,6 +70,7 @@ namespace PELRIMEX
             txt_number.Text = c.COR_NUMBER.ToString();
             dtp_date.Value = c.COR_DATE;
             cbo_kind.SelectedIndex = c.COR_KIND >= 0 && c.COR_KIND < KINDS.Length ? c.COR_KIND : 0;
+            kind = cbo_kind.SelectedIndex;
             if (c.cnt_id.HasValue) cbo_center.SelectedValue = c.cnt_id.Value;
             cbo_client.EditValue = c.ACC_CLIENT;
             cbo_box.EditValue = c.ACC_BOX;
@@ -277,6 +278,25 @@ namespace PELRIMEX
             DAL_GENERAL.one_op("delete from debit_details where deb_id in(select deb_id from debit where cor_id=@parm1); delete from debit where cor_id=@parm1; " +
                 "delete from contract_payment where cor_id=@parm1; delete from contract where cor_id=@parm1;", cor_id);
             Close();
+        }
+        /// <summary>
+        /// A saved contract prints on the pattern of its saved kind: sale and purchase contract, rent
+        /// contract_rent, external contract_out.
+        /// </summary>
+        private void btn_print_Click(object sender, EventArgs e)
+        {
+            if (cor_id == -1)
+            {
+                Program.Message_Error(this, "احفظ العقد اولا");
+                return;
+            }
+            PrintOptions p = new PrintOptions();
+            p.report_type = new string[] { "contract", "contract", "contract_rent", "contract_out" }[kind];
+            p.print_type = "view";
+            p.doc_id = cor_id;
+            p.setting_form = DAL_SETTING.Setting_Form_Get(p.report_type);
+            frm_Message_Print f = new frm_Message_Print(p);
+            f.ShowDialog(this);
         }
         private void btn_close_Click(object sender, EventArgs e)
         {

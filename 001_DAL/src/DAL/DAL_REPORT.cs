@@ -924,21 +924,21 @@ namespace DAL
             if (p.bil_reminder_date_from.HasValue) w += " and b.bil_reminder_date between @parm3 and @parm4";
             return w;
         }
-        /// <summary>Bills or offers (table) with their lines and the totals per form, in the chosen currency.</summary>
-        static DataSet Bills(Parm p, int security, string table, string extra)
+        /// <summary>Bills or offers (table) with their lines and the totals per form, in the chosen currency; cond adds to the where clause (its value is @parm5).</summary>
+        static DataSet Bills(Parm p, int security, string table, string extra, string cond = "", object value = null)
         {
             DateTime from = p.bil_reminder_date_from ?? DateTime.MinValue, to = p.bil_reminder_date_to ?? DateTime.MaxValue;
-            string where = Bill_Where(p, security);
+            string where = Bill_Where(p, security) + cond;
             DataTable head = Select("select b.bil_id,b.bil_id as BIL_ID,b.bil_number,cast(b.bil_date as date) as bil_date,time_format(b.bil_date,'%h:%i %p') as bil_time,b.bil_name,account.acc_name,b.bil_note," +
                 Bill_Conv("b.bil_total", "b", p.cur_id, p.cur_price) + " as bil_total," + Bill_Conv("b.bil_discount", "b", p.cur_id, p.cur_price) + " as bil_discount," +
                 Bill_Conv("b.bil_extra", "b", p.cur_id, p.cur_price) + " as bil_extra," + Bill_Conv("b.bil_net", "b", p.cur_id, p.cur_price) + " as bil_net," +
                 "setting_forms.form_name as det_note1,-1 as det_id_pk,dt_currency.cur_name,b.cur_price,dt_currency.cur_formate,users.usr_name,b.form_id" + extra +
                 " from " + table + " b left join account on b.acc_id=account.acc_id left join setting_forms on b.form_id=setting_forms.form_id " +
-                "left join dt_currency on b.cur_id=dt_currency.cur_id left join users on b.usr_id=users.usr_id" + where + " order by b.bil_date,b.bil_id", p.start_date.Date, p.end_date.Date, from, to);
+                "left join dt_currency on b.cur_id=dt_currency.cur_id left join users on b.usr_id=users.usr_id" + where + " order by b.bil_date,b.bil_id", p.start_date.Date, p.end_date.Date, from, to, value);
             DataTable det = Select("select bd.bil_id,bd.det_id as det_id_pk,bd.mat_id,m.mat_number,m.mat_name,bd.det_quntity,bd.det_bouns,bd.det_single_price,bd.det_discount,bd.det_extra,bd.det_net,bd.det_price," +
                 "bd.det_cost,bd.det_enddate,case when bd.det_num=1 then m.mat_unit else m.mat_unit2 end as det_unit,bd.det_note,bd.det_width,bd.det_length,bd.det_height,bd.det_area,bd.det_size" +
                 (table == "offer" ? ",bd.bil_id as offer_id " : " ") + "from " + table + "_details bd inner join " + table + " b on bd.bil_id=b.bil_id inner join material m on bd.mat_id=m.mat_id left join account on b.acc_id=account.acc_id" + where +
-                " order by bd.bil_id,bd.det_id", p.start_date.Date, p.end_date.Date, from, to);
+                " order by bd.bil_id,bd.det_id", p.start_date.Date, p.end_date.Date, from, to, value);
             DataTable sum = new DataTable("sum");
             sum.Columns.Add("bil_total", typeof(decimal));
             sum.Columns.Add("bil_discount", typeof(decimal));
@@ -965,15 +965,9 @@ namespace DAL
         /// <summary>The offers of the condition (parm.offer_status: 0 not executed, 1 executed, 2 both, as frm_Cond_Offer sets it), as Bill_Inventory.</summary>
         public static DataSet Offer_Inventory(Parm p, int security)
         {
-            DataSet ds = Bills(p, security, "offer", ",b.bil_id as offer_id,cast(b.bil_date as date) as offer_date,exists(select 1 from bill where bill.offer_id=b.bil_id) as bill_status");
-            if (p.offer_status == 0 || p.offer_status == 1)
-            {
-                DataTable head = ds.Tables[0];
-                // An order is executed once a bill is made from it (the bill carries it as offer_id).
-                for (int i = head.Rows.Count - 1; i >= 0; i--)
-                    if ((head.Rows[i]["bill_status"] == DBNull.Value ? 0 : Convert.ToInt32(head.Rows[i]["bill_status"])) != p.offer_status) head.Rows.RemoveAt(i);
-            }
-            return ds;
+            // An order is executed once a bill is made from it (the bill carries it as offer_id).
+            return Bills(p, security, "offer", ",b.bil_id as offer_id,cast(b.bil_date as date) as offer_date,exists(select 1 from bill where bill.offer_id=b.bil_id) as bill_status",
+                p.offer_status == 0 || p.offer_status == 1 ? " and exists(select 1 from bill where bill.offer_id=b.bil_id)=@parm5" : "", p.offer_status);
         }
 
         /// <summary>The contracts of kind parm.bill_kind in the period with their payments (by cor_id) and the totals.</summary>
@@ -1149,7 +1143,7 @@ namespace DAL
         }
         public static DataSet Print_Transport(int trs_id)
         {
-            DataTable head = Select("select t.*,sf.str_name as str_name_from,st.str_name as str_name_to from transport t left join dt_store sf on t.str_id_from=sf.str_id left join dt_store st on t.str_id_to=st.str_id where t.trs_id=@parm1", trs_id);
+            DataTable head = Select("select t.*,sf.str_name as str_name_from,st.str_name as str_name_to from transport t left join transport_details d on d.det_id=(select min(det_id) from transport_details where trs_id=t.trs_id) left join dt_store sf on d.str_id_from=sf.str_id left join dt_store st on d.str_id_to=st.str_id where t.trs_id=@parm1", trs_id);
             DataTable det = Select("select d.*,m.mat_number,m.mat_name,case when d.det_num=1 then m.mat_unit else m.mat_unit2 end as det_unit from transport_details d inner join material m on d.mat_id=m.mat_id where d.trs_id=@parm1", trs_id);
             return Set(Named(head, "transport"), Named(det, "details"), Company());
         }

@@ -140,11 +140,12 @@ namespace DAL
                         if (lay.Columns.Contains("changed") && (r["changed"] == DBNull.Value || Convert.ToInt32(r["changed"]) != 1)) continue;
                         bool is_new = r["id_pk"] == DBNull.Value || Convert.ToInt32(r["id_pk"]) == -1;
                         MySqlCommand cmd = new MySqlCommand(is_new
-                            ? "insert into setting_layout(usr_id,form_name,layout,selection_mode) values(@usr_id,@form_name,@layout,@selection_mode)"
-                            : "update setting_layout set layout=@layout,selection_mode=@selection_mode where id_pk=@id_pk", con, tr);
+                            ? "insert into setting_layout(usr_id,form_name,layout,print_fields,selection_mode) values(@usr_id,@form_name,@layout,@print_fields,@selection_mode)"
+                            : "update setting_layout set layout=@layout,print_fields=@print_fields,selection_mode=@selection_mode where id_pk=@id_pk", con, tr);
                         cmd.Parameters.AddWithValue("@usr_id", usr_id);
                         cmd.Parameters.AddWithValue("@form_name", r["form_name"]);
                         cmd.Parameters.AddWithValue("@layout", r["layout"]);
+                        cmd.Parameters.AddWithValue("@print_fields", r["print_fields"]);
                         cmd.Parameters.AddWithValue("@selection_mode", lay.Columns.Contains("selection_mode") && r["selection_mode"] != DBNull.Value ? r["selection_mode"] : 0);
                         cmd.Parameters.AddWithValue("@id_pk", is_new ? (object)DBNull.Value : r["id_pk"]);
                         cmd.ExecuteNonQuery();

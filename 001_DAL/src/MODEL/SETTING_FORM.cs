@@ -59,7 +59,7 @@ namespace MODEL
         public int print_after_save { get; set; }
         public int print_policy { get; set; }
         public int print_desgin { get; set; }
-        public int print_copy_count { get; set; }
+        public int print_copy_count { get; set; } = 1;
         public int print_prochore { get; set; }
         public int backcolor1 { get; set; }
         public int backcolor2 { get; set; }
