@@ -16,8 +16,6 @@ namespace PELRIMEX
         private void InitializeComponent()
         {
             this.panel1 = new DevExpress.XtraEditors.PanelControl();
-            this.cbo_kind = new System.Windows.Forms.ComboBox();
-            this.label1 = new System.Windows.Forms.Label();
             this.dtp_start = new System.Windows.Forms.DateTimePicker();
             this.label2 = new System.Windows.Forms.Label();
             this.dtp_end = new System.Windows.Forms.DateTimePicker();
@@ -36,8 +34,6 @@ namespace PELRIMEX
             // 
             this.panel1.Appearance.BackColor = System.Drawing.Color.WhiteSmoke;
             this.panel1.Appearance.Options.UseBackColor = true;
-            this.panel1.Controls.Add(this.cbo_kind);
-            this.panel1.Controls.Add(this.label1);
             this.panel1.Controls.Add(this.dtp_start);
             this.panel1.Controls.Add(this.label2);
             this.panel1.Controls.Add(this.dtp_end);
@@ -51,38 +47,19 @@ namespace PELRIMEX
             this.panel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel1.Location = new System.Drawing.Point(0, 0);
             this.panel1.Name = "panel1";
-            this.panel1.Size = new System.Drawing.Size(470, 240);
+            this.panel1.Size = new System.Drawing.Size(470, 206);
             this.panel1.TabIndex = 0;
-            // 
-            // label1
-            // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(340, 17);
-            this.label1.Name = "label1";
-            this.label1.Text = "نوع العقد:";
-            // 
-            // cbo_kind
-            // 
-            this.cbo_kind.Location = new System.Drawing.Point(20, 14);
-            this.cbo_kind.Name = "cbo_kind";
-            this.cbo_kind.Size = new System.Drawing.Size(310, 24);
-            this.cbo_kind.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cbo_kind.Items.AddRange(new object[] {
-            "بيع",
-            "ايجار",
-            "استثمار"});
-            this.cbo_kind.KeyDown += new System.Windows.Forms.KeyEventHandler(this._KeyDown);
             // 
             // label2
             // 
             this.label2.AutoSize = true;
-            this.label2.Location = new System.Drawing.Point(340, 51);
+            this.label2.Location = new System.Drawing.Point(340, 17);
             this.label2.Name = "label2";
             this.label2.Text = "من التاريخ:";
             // 
             // dtp_start
             // 
-            this.dtp_start.Location = new System.Drawing.Point(20, 48);
+            this.dtp_start.Location = new System.Drawing.Point(20, 14);
             this.dtp_start.Name = "dtp_start";
             this.dtp_start.Size = new System.Drawing.Size(310, 24);
             this.dtp_start.Format = System.Windows.Forms.DateTimePickerFormat.Short;
@@ -92,13 +69,13 @@ namespace PELRIMEX
             // label3
             // 
             this.label3.AutoSize = true;
-            this.label3.Location = new System.Drawing.Point(340, 85);
+            this.label3.Location = new System.Drawing.Point(340, 51);
             this.label3.Name = "label3";
             this.label3.Text = "الى التاريخ:";
             // 
             // dtp_end
             // 
-            this.dtp_end.Location = new System.Drawing.Point(20, 82);
+            this.dtp_end.Location = new System.Drawing.Point(20, 48);
             this.dtp_end.Name = "dtp_end";
             this.dtp_end.Size = new System.Drawing.Size(310, 24);
             this.dtp_end.Format = System.Windows.Forms.DateTimePickerFormat.Short;
@@ -108,13 +85,13 @@ namespace PELRIMEX
             // label4
             // 
             this.label4.AutoSize = true;
-            this.label4.Location = new System.Drawing.Point(340, 119);
+            this.label4.Location = new System.Drawing.Point(340, 85);
             this.label4.Name = "label4";
             this.label4.Text = "العملة:";
             // 
             // cbo_currency
             // 
-            this.cbo_currency.Location = new System.Drawing.Point(20, 116);
+            this.cbo_currency.Location = new System.Drawing.Point(20, 82);
             this.cbo_currency.Name = "cbo_currency";
             this.cbo_currency.Size = new System.Drawing.Size(310, 24);
             this.cbo_currency.EditValueChanged += new System.EventHandler(this.cbo_currency_EditValueChanged);
@@ -123,20 +100,20 @@ namespace PELRIMEX
             // label5
             // 
             this.label5.AutoSize = true;
-            this.label5.Location = new System.Drawing.Point(340, 153);
+            this.label5.Location = new System.Drawing.Point(340, 119);
             this.label5.Name = "label5";
             this.label5.Text = "المعادل:";
             // 
             // txt_cur_price
             // 
-            this.txt_cur_price.Location = new System.Drawing.Point(20, 150);
+            this.txt_cur_price.Location = new System.Drawing.Point(20, 116);
             this.txt_cur_price.Name = "txt_cur_price";
             this.txt_cur_price.Size = new System.Drawing.Size(310, 24);
             this.txt_cur_price.KeyDown += new System.Windows.Forms.KeyEventHandler(this._KeyDown);
             // 
             // btn_close
             // 
-            this.btn_close.Location = new System.Drawing.Point(20, 190);
+            this.btn_close.Location = new System.Drawing.Point(20, 156);
             this.btn_close.Name = "btn_close";
             this.btn_close.Size = new System.Drawing.Size(97, 36);
             this.btn_close.Text = "اغلاق";
@@ -144,7 +121,7 @@ namespace PELRIMEX
             // 
             // btn_ok
             // 
-            this.btn_ok.Location = new System.Drawing.Point(127, 190);
+            this.btn_ok.Location = new System.Drawing.Point(127, 156);
             this.btn_ok.Name = "btn_ok";
             this.btn_ok.Size = new System.Drawing.Size(97, 36);
             this.btn_ok.Text = "عرض";
@@ -155,7 +132,7 @@ namespace PELRIMEX
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 16F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.btn_close;
-            this.ClientSize = new System.Drawing.Size(470, 240);
+            this.ClientSize = new System.Drawing.Size(470, 206);
             this.Controls.Add(this.panel1);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
@@ -177,8 +154,6 @@ namespace PELRIMEX
         private DevExpress.XtraEditors.PanelControl panel1;
         private DevExpress.XtraEditors.SimpleButton btn_close;
         private DevExpress.XtraEditors.SimpleButton btn_ok;
-        private System.Windows.Forms.ComboBox cbo_kind;
-        private System.Windows.Forms.Label label1;
         private System.Windows.Forms.DateTimePicker dtp_start;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.DateTimePicker dtp_end;

@@ -11,7 +11,8 @@ namespace PELRIMEX
         private MODEL.Parm p;
 
         /// <summary>
-        /// The conditions of the contracts report: the contract kind, the period and the currency.
+        /// The conditions of the contracts report: the period and the currency. The kind is chosen by
+        /// the list's own options.
         /// </summary>
         public frm_Cond_contract(ref MODEL.Parm par)
         {
@@ -25,16 +26,12 @@ namespace PELRIMEX
             dtp_start.MaxDate = DAL_GENERAL.current_settings.end_date;
             dtp_end.MinDate = DAL_GENERAL.current_settings.start_date;
             dtp_end.MaxDate = DAL_GENERAL.current_settings.end_date;
-            cbo_kind.SelectedIndex = 0;
             // Saved values are applied in order; one that does not fit stops the rest, which keep
             // their defaults.
             try
             {
                 dtp_start.Value = Program.Date_Value(p.start_date);
                 dtp_end.Value = Program.Date_Value(p.end_date);
-                // The kinds are numbered 1 sale, 2 rent, 3 investment.
-                int kind;
-                if (int.TryParse(p.bill_kind, out kind) && kind >= 1 && kind <= 3) cbo_kind.SelectedIndex = kind - 1;
                 cbo_currency.EditValue = p.cur_id;
                 if (p.cur_id != 0 && p.cur_price != 0)
                     txt_cur_price.Text = DAL_GENERAL.Equal_Value_Get(p.cur_price);
@@ -46,9 +43,9 @@ namespace PELRIMEX
 
         private void frm_FormClosed(object sender, FormClosedEventArgs e)
         {
-            // Fixed '#' order: account, start, currency, currencies, kind, kind name; the contracts menu
-            // reads them back by position.
-            string s = p.ACC_ID + "#" + dtp_start.Value.Date + "#" + Convert.ToString(cbo_currency.EditValue) + "#" + p.cur_ids + "#" + (cbo_kind.SelectedIndex + 1) + "#" + cbo_kind.Text;
+            // Fixed '#' order: account, start, currency, currencies, kind, kind name (the kind as the
+            // list's options set it); the contracts menu reads them back by position.
+            string s = p.ACC_ID + "#" + dtp_start.Value.Date + "#" + Convert.ToString(cbo_currency.EditValue) + "#" + p.cur_ids + "#" + p.bill_kind + "#" + p.bill_kind_name;
             Program.cond_Setting_Save(Name, s);
             // An owner still hidden (Opacity 0) was opened only for this dialog, so it closes with
             // it; otherwise it is enabled again.
@@ -90,8 +87,6 @@ namespace PELRIMEX
             }
             p.start_date = dtp_start.Value.Date;
             p.end_date = dtp_end.Value.Date;
-            p.bill_kind = (cbo_kind.SelectedIndex + 1).ToString();
-            p.bill_kind_name = cbo_kind.Text;
             p.cur_id = Convert.ToInt32(cbo_currency.EditValue);
             // The base currency 0 always has the rate 1.
             p.cur_price = p.cur_id == 0 ? 1 : cur_price;

@@ -218,9 +218,10 @@ namespace PELRIMEX
             fnDisplayPosition();
         }
         /// <summary>
-        /// The contract's entry in its currency. A purchase charges the project (its cost) and
-        /// credits the seller, whom the box pays the down payment; every other kind charges the
-        /// client and credits the project (its sale), and the box takes the down payment.
+        /// The contract's entry in its currency. A sale charges the client and credits the project
+        /// (its sale), and the box takes the down payment; every other kind (purchase, rent,
+        /// external) charges the project (its cost) and credits the other party, whom the box pays
+        /// the down payment, as frm_Contract_Reminder and Fill_Paid count what is paid.
         /// </summary>
         void Post(int k, decimal amount, decimal payment, int cur, decimal price)
         {
@@ -231,7 +232,7 @@ namespace PELRIMEX
             foreach (string c in new string[] { "det_maduin", "det_loaner", "cur_price" }) dets.Columns.Add(c, typeof(decimal));
             dets.Columns.Add("det_note", typeof(string));
             string note = KINDS[k] + " رقم " + txt_number.Text;
-            if (k == 1)
+            if (k != 0)
             {
                 dets.Rows.Add(project, client, center, cur, amount, 0m, price, note);
                 dets.Rows.Add(client, project, DBNull.Value, cur, 0m, amount, price, note);
@@ -256,7 +257,7 @@ namespace PELRIMEX
             deb.deb_number = DAL_Debit.Debit_New_NO();
             deb.deb_date = dtp_date.Value.Date;
             deb.deb_note = note;
-            deb.ty = k == 1 ? "buy_contract" : "sell_contract";
+            deb.ty = k != 0 ? "buy_contract" : "sell_contract";
             deb.cur_id = cur;
             deb.cur_price = price;
             deb.cnt_id = center == DBNull.Value ? (int?)null : Convert.ToInt32(center);

@@ -3,6 +3,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using MODEL;
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
@@ -92,14 +93,15 @@ namespace PELRIMEX.Tests
             Assert.Equal(cnt, Convert.ToInt32(DAL_GENERAL.select("select cnt_id from debit where ty='project_cost' and deb_id in(select deb_id from debit_details where acc_id=@parm1)", expense).Rows[0][0]));
         }
 
-        // The contracts report (frm_Contract_Inventory, sales and purchases): a project's sale and
-        // purchase contracts, saved from the contract card, are listed with their kinds and amounts.
+        // The contracts report (frm_Contract_Inventory): a project's sale and purchase contracts, saved
+        // from the contract card, are listed with their kinds and amounts under the sales option, and its
+        // rent contract alone under the rent option, filled again from the conditions dialog.
         [Fact]
         public void The_contracts_report_lists_a_sale_and_a_purchase_with_their_kinds()
         {
             int cnt = Project("مشروع العقود");
             int client = Ledger.Account("زبون العقد", 2), project = Ledger.Account("حساب مشروع العقود");
-            foreach (var c in new[] { Tuple.Create(0, 10000m), Tuple.Create(1, 4000m) })
+            foreach (var c in new[] { Tuple.Create(0, 10000m), Tuple.Create(1, 4000m), Tuple.Create(2, 1200m) })
                 using (var frm = new frm_contract(-1, cnt, c.Item1))
                 {
                     frm.Show();
@@ -113,10 +115,14 @@ namespace PELRIMEX.Tests
             using (var frm = new frm_Contract_Inventory())
             {
                 frm.Show();
-                var rows = ((DataTable)Stock.Field<DevExpress.XtraGrid.GridControl>(frm, "grd").DataSource).Rows.Cast<DataRow>()
+                Func<List<DataRow>> rows = () => ((DataTable)Stock.Field<DevExpress.XtraGrid.GridControl>(frm, "grd").DataSource).Rows.Cast<DataRow>()
                     .Where(r => r["cnt_id"] != DBNull.Value && Convert.ToInt32(r["cnt_id"]) == cnt).OrderBy(r => Convert.ToInt32(r["cor_kind"])).ToList();
-                Assert.Equal(new[] { "بيع", "شراء" }, rows.Select(r => r["cor_kind_name"].ToString()));
-                Assert.Equal(new[] { 10000m, 4000m }, rows.Select(r => Convert.ToDecimal(r["cor_amount"])));
+                Assert.Equal(new[] { "بيع", "شراء" }, rows().Select(r => r["cor_kind_name"].ToString()));
+                Assert.Equal(new[] { 10000m, 4000m }, rows().Select(r => Convert.ToDecimal(r["cor_amount"])));
+                Stock.Field<RadioButton>(frm, "rdo_rent").Checked = true;
+                Stock.Call(frm, "New_Click");
+                Stock.Call(frm.OwnedForms.OfType<frm_Cond_contract>().Single(), "btn_ok_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { 1200m }, rows().Select(r => Convert.ToDecimal(r["cor_amount"])));
             }
         }
     }

@@ -138,9 +138,10 @@ namespace DAL
 
         /// <summary>
         /// The bill's journal entry, made for sales, purchases and their returns unless the form's
-        /// debit_type is 2 (no entry). For a sale the client owes the net, the form's bill account takes
-        /// the rest (the total), the discount and extra accounts take theirs, each charge goes to its account, and
-        /// the payments move from the client to the cash account; purchases and returns are the mirror.
+        /// debit_type is 2 (no entry); a receipt of a point of sale has none until frm_Bill_Merg posts it.
+        /// For a sale the client owes the net, the form's bill account takes the rest (the total), the
+        /// discount and extra accounts take theirs, each charge goes to its account, and the payments move
+        /// from the client to the cash account; purchases and returns are the mirror.
         /// </summary>
         static void Insert_Debit(MySqlConnection con, MySqlTransaction tr, BILL b, int? deb_id, int? deb_number)
         {
@@ -149,8 +150,8 @@ namespace DAL
             int s;
             switch (b.BIL_KIND)
             {
-                case "sell": case "undo_buy": case "bill_point": s = 1; break;
-                case "buy": case "undo_sell": case "undo_bill_point": s = -1; break;
+                case "sell": case "undo_buy": s = 1; break;
+                case "buy": case "undo_sell": s = -1; break;
                 default: return;
             }
             if (deb_number == null) deb_number = Convert.ToInt32(Cmd(con, tr, "select ifnull(max(deb_number),0)+1 from debit").ExecuteScalar());
