@@ -33,6 +33,7 @@ namespace PELRIMEX
             // A refresh re-runs Search, so the data is reloaded and all column formatting below is
             // applied again.
             usc_rib1.Refersh_UC += new MyDel_Controls(Search);
+            usc_rib1.New_UC += new MyDel_Controls(New_Click);
 
             Fill();
         }

@@ -38,6 +38,7 @@ namespace PELRIMEX
             usc_rib1.chk_SelectBox.Visibility = DevExpress.XtraBars.BarItemVisibility.Always;
             // Refreshing from the ribbon control re-runs the same query.
             usc_rib1.Refersh_UC += Search;
+            usc_rib1.New_UC += New_Click;
             Fill();
         }
         public void Search()

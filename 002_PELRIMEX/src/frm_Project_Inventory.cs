@@ -44,6 +44,7 @@ namespace PELRIMEX
 			usc_rib1.panelControl2.Visible = false;
 			
 			usc_rib1.Refersh_UC += new MyDel_Controls(Search);
+			usc_rib1.New_UC += () => men_new_Click(null, null);
             Search();
         }
 

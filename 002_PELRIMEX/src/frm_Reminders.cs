@@ -28,6 +28,7 @@ namespace PELRIMEX
             // Subscribed on every Load; the ribbon control calls Search when it asks for a
             // refresh.
             usc_rib1.Refersh_UC += Search;
+            usc_rib1.New_UC += () => men_new_Click(null, null);
             usc_rib1.initlize(dgv, this);
             Search();
             usc_rib1.btn_new.Visibility = DevExpress.XtraBars.BarItemVisibility.Always;
