@@ -104,7 +104,7 @@ namespace DAL
             //النوع 
             if (parm.type != 0) _billFilter += " and iss.bil_status = " + parm.type;
 
-            salesQry += _billFilter + @"
+            salesQry += _billFilter + " and cast(iss.bil_date as date) between @parm1 and @parm2 " + @"
                 ORDER BY iss.bil_date ASC, iss.bil_id ASC";
 
             // --- تنفيذ الاستعلامات ---
