@@ -59,8 +59,8 @@ namespace PELRIMEX
                 case InsertType.Before:
                     // When the drop point lies below the dragged block, removing the block first
                     // shifts the target up by one. With handles {2,3} dropped before row 6, the
-                    // insert index becomes 5. Each row is inserted at the same index in reverse
-                    // order, so the block keeps its original order.
+                    // insert index becomes 5. Rows are inserted in reverse order, each just before
+                    // the previously inserted one, so the block keeps its original order.
                     newIndex = targetRowIndex > handles[handles.Length - 1] ? targetRowIndex - 1 : targetRowIndex;
                     for (int i = rowsToMove.Count - 1; i >= 0; i--)
                     {
@@ -73,6 +73,8 @@ namespace PELRIMEX
 
                         dt.Rows.Remove(row);
                         dt.Rows.InsertAt(clone, newIndex);
+                        if (targetRowIndex > handles[handles.Length - 1] && i > 0)
+                            newIndex--;
                     }
                     break;
 
@@ -167,12 +169,12 @@ namespace PELRIMEX
         public void Fill_Dgv_Account()
         {
             // Only accounts of kind 1 or 2 are offered, and only up to the user's account security
-            // level. If that filter matches nothing, the full account table is used instead,
-            // because CopyToDataTable throws on an empty array.
+            // level. If that filter matches nothing, an empty table with the same columns is used
+            // instead, because CopyToDataTable throws on an empty array.
             string str_filter_security = "ACC_kind in(1,2) and acc_security<=" + Program.Security_Prmission_Value("security_account").ToString();
             DataRow[] dr = DAL_GENERAL.dt_accounts.Copy().Select(str_filter_security);
             if (dr.Length == 0)
-                dt_accounts = DAL_GENERAL.dt_accounts.Copy();
+                dt_accounts = DAL_GENERAL.dt_accounts.Clone();
             else
                 dt_accounts = dr.CopyToDataTable();
             grd_accounts.DataSource = dt_accounts;
