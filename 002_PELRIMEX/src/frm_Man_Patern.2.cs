@@ -130,11 +130,11 @@ namespace PELRIMEX
                 {
                     if (get_dgv_value(i, "mat_id") != System.DBNull.Value)
                     {
-                        // Any kind that is not zero counts as manufactured, so both kind 1 and
-                        // kind 2 satisfy the m_cont check.
+                        // Only kind 2 counts as manufactured, so kind 1 rows do not satisfy the
+                        // m_cont check.
                         if (get_dgv_value_decimal(i, "det_kind") == 0)
                             r_cont++;
-                        else
+                        else if (get_dgv_value_decimal(i, "det_kind") == 2)
                             m_cont++;
                         if (get_dgv_value(i, "det_quntity") == System.DBNull.Value)
                         {
@@ -255,11 +255,11 @@ namespace PELRIMEX
                             ro[c5] = "";
                         else
                             ro[c5] = get_dgv_value(i, "det_note").ToString();
-                        // A row with no store takes cbo_store_from in the saved record whatever
-                        // its kind. The grid, by contrast, shows cbo_store_to for non-raw rows.
+                        // A row with no store takes cbo_store_from in the saved record for raw
+                        // rows and cbo_store_to for non-raw rows, matching what the grid shows.
                         if (get_dgv_value(i, "str_id") == System.DBNull.Value)
                         {
-                            ro[c8] = (int)cbo_store_from.SelectedValue;
+                            ro[c8] = get_dgv_value_decimal(i, "det_kind") == 0 ? (int)cbo_store_from.SelectedValue : (int)cbo_store_to.SelectedValue;
                         }
                         else
                         {
@@ -540,9 +540,9 @@ namespace PELRIMEX
                         // Each kind-2 row gets the same cost, the sum of raw materials, kind-1
                         // items and outside amounts, spread over its own quantity. For example, a
                         // raw total of 100, a kind-1 total of 20 and outside costs of 30 give 150;
-                        // a quantity of 3 gives a unit price of 50.00. A quantity of zero throws
-                        // DivideByZeroException, because decimal division by zero always throws.
-                        dgv_SetValue(i, "det_single_price", Math.Round((total1 + total3 + total_out) / get_dgv_value_decimal(i, "det_quntity"), 2));
+                        // a quantity of 3 gives a unit price of 50.00. A quantity of zero gives a
+                        // unit price of 0.
+                        dgv_SetValue(i, "det_single_price", get_dgv_value_decimal(i, "det_quntity") == 0 ? 0 : Math.Round((total1 + total3 + total_out) / get_dgv_value_decimal(i, "det_quntity"), 2));
                         dgv_SetValue(i, "det_price", total1 + total3 + total_out);
                         total2 += get_dgv_value_decimal(i, "det_quntity");
                     }
