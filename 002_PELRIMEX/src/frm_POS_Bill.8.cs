@@ -450,9 +450,6 @@ namespace PELRIMEX
                         dgv_SetValue(x1, "det_single_price", price);
 
 
-                    // This writes the unrounded price again, so every rounded value written to
-                    // det_single_price above is replaced before the net price is calculated.
-                    dgv_SetValue(x1, "det_single_price", price);
                     decimal det_single_price = get_dgv_value_decimal(x1, "det_single_price");
                     decimal det_discount = get_dgv_value_decimal(x1, "det_discount");
                     decimal det_extra = get_dgv_value_decimal(x1, "det_extra");
