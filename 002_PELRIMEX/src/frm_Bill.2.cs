@@ -613,8 +613,8 @@ namespace PELRIMEX
                     // before row 5 inserts at 4, which after the removal is where the old row 5
                     // sits.
                     index2insert = dropRowRS > indexes[indexes.Length - 1] ? dropRowRS - 1 : dropRowRS;
-                    // Rows go in last to first at the same index, so the dragged block keeps its
-                    // original order.
+                    // Rows go in last to first, each just before the one put in before it, so the
+                    // dragged block keeps its original order.
                     for (int i = rows.Count - 1; i >= 0; i--)
                     {
                         DataRow dr = rows[i];
@@ -624,6 +624,8 @@ namespace PELRIMEX
                         newDr.ItemArray = dr.ItemArray;
                         dataTable.Rows.Remove(dr);
                         dataTable.Rows.InsertAt(newDr, index2insert);
+                        if (dropRowRS > indexes[indexes.Length - 1] && i > 0)
+                            index2insert--;
                     }
                     break;
                 case DevExpress.Utils.DragDrop.InsertType.After:

@@ -119,6 +119,8 @@ namespace PELRIMEX
                         // Remove the original row from the source table and Insert the copied row at the new position
                         sourceTable.Rows.Remove(row);
                         sourceTable.Rows.InsertAt(targetRow, newIndex);
+                        if (targetDataSourceIndex > selectedRowHandles[selectedRowHandles.Length - 1] && i > 0)
+                            newIndex--;
                     }
 
                     break;

@@ -253,9 +253,9 @@ namespace PELRIMEX
                     // unchanged.
                     insertDataSourceIndex = (targetDataSourceIndex > sourceRowHandles[sourceRowHandles.Length - 1]) ? targetDataSourceIndex - 1 : targetDataSourceIndex;
 
-                    // Walking the dragged rows backwards and inserting each one at the same index
-                    // keeps their original relative order. The last row goes in first and every
-                    // earlier row is pushed in ahead of it.
+                    // Walking the dragged rows backwards and inserting each one just before the
+                    // row put in before it keeps their original relative order. The last row goes
+                    // in first and every earlier row is put in ahead of it.
                     for (int i = rowsToMove.Count - 1; i >= 0; i--)
                     {
                         // Obtain the row to move.
@@ -269,6 +269,8 @@ namespace PELRIMEX
                         sourceTable.Rows.Remove(sourceRow);
                         // Insert a clone of the row.
                         sourceTable.Rows.InsertAt(newRow, insertDataSourceIndex);
+                        if (targetDataSourceIndex > sourceRowHandles[sourceRowHandles.Length - 1] && i > 0)
+                            insertDataSourceIndex--;
                     }
 
                     break;

@@ -566,9 +566,9 @@ namespace PELRIMEX
                     // target lies below the last dragged row every later index has shifted up by
                     // one; the insert index is reduced by one to compensate.
                     if (insertIndexDataSource > indices[indices.Length - 1]) sortedIndex = insertIndexDataSource - 1;
-                    // Rows are inserted from last to first at the same index, so each insert
-                    // pushes the earlier ones down and the block keeps its original order. With
-                    // rows A,B dropped before index 5, B lands at 5, then A at 5, giving A,B.
+                    // Rows are inserted from last to first, each just before the one inserted
+                    // before it, so the block keeps its original order. With rows A,B dropped
+                    // before index 5, B lands at 5, then A at 4 once B has shifted up, giving A,B.
                     for (int i = (rows.Count - 1); i >= 0; i--)
                     {
                         DataRow rowToMove = rows[i];
@@ -580,6 +580,8 @@ namespace PELRIMEX
                         // insert a copy of the old datarow
                         table.Rows.Remove(rowToMove);
                         table.Rows.InsertAt(newRow, sortedIndex);
+                        if (insertIndexDataSource > indices[indices.Length - 1] && i > 0)
+                            sortedIndex--;
 
                     }
                     break;
