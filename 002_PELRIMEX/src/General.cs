@@ -411,11 +411,11 @@ namespace PELRIMEX
             DataTable dt;
             if (condtions.Length > 0)
             {
-                // CopyToDataTable throws on an empty row set. When the filter matches nothing, the
-                // whole account list is shown instead of an empty one.
+                // CopyToDataTable throws on an empty row set. When the filter matches nothing, an
+                // empty table with the same columns is shown.
                 System.Data.DataRow[] dr = DAL.DAL_GENERAL.dt_accounts.Copy().Select(condtions);
                 if (dr.Length==0)
-                    dt = DAL_GENERAL.dt_accounts.Copy();
+                    dt = DAL_GENERAL.dt_accounts.Clone();
                 else
                     dt = dr.CopyToDataTable();
 

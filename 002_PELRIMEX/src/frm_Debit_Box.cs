@@ -462,10 +462,11 @@ namespace PELRIMEX
                 // security level.
                 ch = "ACC_kind in(1,2) and acc_security<=" + Program.Security_Prmission_Value("security_account").ToString();
             // Select runs on a copy, so the shared account table is not touched. CopyToDataTable
-            // throws on an empty array, which is why the zero-match case takes the other branch.
+            // throws on an empty array, which is why the zero-match case takes an empty table with
+            // the same columns.
             DataRow[] dr = DAL_GENERAL.dt_accounts.Copy().Select(ch);
             if (dr.Length == 0)
-                dt_accounts = DAL_GENERAL.dt_accounts.Copy();
+                dt_accounts = DAL_GENERAL.dt_accounts.Clone();
             else
                 dt_accounts = dr.CopyToDataTable();
             grd_accounts.DataSource = dt_accounts;

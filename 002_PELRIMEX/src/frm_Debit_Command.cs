@@ -333,10 +333,10 @@ namespace PELRIMEX
         public void Fill_Dgv_Account()
         {
             // The account list is limited to kinds 1 and 2 at or below the user's account security
-            // level. If nothing matches, the full list is shown instead.
+            // level. If nothing matches, the list is empty.
             string ss = "ACC_kind in(1,2) and acc_security<=" + Program.Security_Prmission_Value("security_account");
             DataRow[] dr = DAL.DAL_GENERAL.dt_accounts.Copy().Select(ss);
-            if (dr.Length == 0) dt_accounts = DAL.DAL_GENERAL.dt_accounts.Copy();
+            if (dr.Length == 0) dt_accounts = DAL.DAL_GENERAL.dt_accounts.Clone();
             else dt_accounts = dr.CopyToDataTable();
             grd_accounts.DataSource = dt_accounts;
             balance_loaner.AppearanceCell.ForeColor = Program.COLOR_LOANER;

@@ -414,9 +414,9 @@ namespace PELRIMEX
             string filter = "ACC_kind in(1,2) and acc_id<>2 and acc_security<=" + Program.Security_Prmission_Value("security_account").ToString();
             DataRow[] r = DAL.DAL_GENERAL.dt_accounts.Copy().Select(filter);
           
-            // CopyToDataTable throws on an empty array, so with no match the whole account list is
-            // shown, without the kind, id or security limits.
-            if (r.Length == 0) dt_accounts = DAL.DAL_GENERAL.dt_accounts.Copy(); else dt_accounts = r.CopyToDataTable();
+            // CopyToDataTable throws on an empty array, so with no match an empty table with the
+            // same columns is shown.
+            if (r.Length == 0) dt_accounts = DAL.DAL_GENERAL.dt_accounts.Clone(); else dt_accounts = r.CopyToDataTable();
             grd_accounts.DataSource = dt_accounts;
             balance_loaner.AppearanceCell.ForeColor = Program.COLOR_LOANER;
             balance_maduin.AppearanceCell.ForeColor = Program.COLOR_MADUIN;

@@ -42,7 +42,7 @@ namespace PELRIMEX
 
         /// <summary>
         /// Rebinds the grid to the shared account table, filtered by the stored condition. If the
-        /// condition matches no rows, the full list is shown rather than an empty one.
+        /// condition matches no rows, the list is empty.
         /// </summary>
         public void Fill_DATASOURCE()
         {
@@ -50,7 +50,7 @@ namespace PELRIMEX
             {
                 // Copy() keeps the shared DAL table out of the grid's binding and filtering.
                 DataRow[] dd = DAL.DAL_GENERAL.dt_accounts.Copy().Select(condtions);
-                if (dd.Length == 0) dt = DAL.DAL_GENERAL.dt_accounts.Copy();
+                if (dd.Length == 0) dt = DAL.DAL_GENERAL.dt_accounts.Clone();
 				else dt = dd.CopyToDataTable();
 			}
 			else dt = DAL.DAL_GENERAL.dt_accounts.Copy();
