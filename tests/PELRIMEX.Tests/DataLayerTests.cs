@@ -205,7 +205,7 @@ namespace PELRIMEX.Tests
         }
 
         // Sales bill profits (frm_Bills_Winer with its conditions): ten bought at 5, four sold at 8
-        // today, a profit of 12 by the moving average.
+        // today, a profit of 12 by the moving average; yesterday's sale is outside today's period.
         [Fact]
         public void The_bill_profits_report_shows_a_sale_profit()
         {
@@ -214,6 +214,7 @@ namespace PELRIMEX.Tests
             SETTING_FORM buy = DAL_SETTING.Setting_Form_Get("buy"), sell = DAL_SETTING.Setting_Form_Get("sell");
             DAL_BILL.BILL_ADD(Stock.Bill(buy, DAL_BILL.Bill_New_NO(buy.form_id), DateTime.Now.AddMinutes(-1), m.mat_id, 10, 5));
             int bill = DAL_BILL.BILL_ADD(Stock.Bill(sell, DAL_BILL.Bill_New_NO(sell.form_id), DateTime.Now, m.mat_id, -4, 8)).Value;
+            int earlier = DAL_BILL.BILL_ADD(Stock.Bill(sell, DAL_BILL.Bill_New_NO(sell.form_id), DateTime.Now.AddDays(-1), m.mat_id, -1, 8)).Value;
 
             using (var frm = new frm_Bills_Winer(new Parm()))
             {
@@ -231,6 +232,7 @@ namespace PELRIMEX.Tests
                 DataRow row = ((DataTable)grid.DataSource).Rows.Cast<DataRow>().Single(r => Convert.ToInt32(r["bil_id"]) == bill);
                 Assert.Equal(20m, Convert.ToDecimal(row["TotalCost"]));
                 Assert.Equal(12m, Convert.ToDecimal(row["NetProfit"]));
+                Assert.DoesNotContain(((DataTable)grid.DataSource).Rows.Cast<DataRow>(), r => Convert.ToInt32(r["bil_id"]) == earlier);
             }
         }
 

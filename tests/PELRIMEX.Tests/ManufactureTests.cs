@@ -97,6 +97,39 @@ namespace PELRIMEX.Tests
             Assert.Equal(3m, DAL_MATERIAL.Material_Balance_NOW(sugar.mat_id, -1));
         }
 
+        // A pattern (frm_Man_Patern) needs a made product: raw and half-made rows alone are refused, and
+        // a made product of quantity 0 saves, at a unit price of 0.
+        [Fact]
+        public void A_pattern_needs_a_made_product_of_any_quantity()
+        {
+            int cat = Stock.Category("pz");
+            Stock.Material("طحين", "pz-1", cat);
+            Stock.Material("عجين", "pz-2", cat);
+            var cake = Stock.Material("كيك", "pz-3", cat);
+            Stock.Lists();
+            string made = "select count(*) from man_patern where bil_name='كيك pz'";
+            using (var frm = new frm_Man_Patern(-1))
+            {
+                frm.Show();
+                var lines = Stock.Field<GridView>(frm, "dgv_details");
+                Stock.Type(lines, 0, "mat_number", "pz-1");
+                Stock.Type(lines, 0, "det_quntity", 2m);
+                Stock.Type(lines, 1, "mat_number", "pz-2");
+                Stock.Type(lines, 1, "det_kind_name", "مادة نصف مصنعة");
+                Stock.Type(lines, 1, "det_quntity", 1m);
+                Stock.Field<Control>(frm, "txt_name").Text = "كيك pz";
+                Stock.Call(frm, "btn_save_Click");
+                Assert.Equal(0, Convert.ToInt32(DAL_GENERAL.select(made).Rows[0][0]));
+
+                Stock.Type(lines, 2, "mat_number", "pz-3");
+                Stock.Type(lines, 2, "det_kind_name", "مادة مصنعة");
+                Stock.Type(lines, 2, "det_quntity", 0m);
+                Stock.Call(frm, "btn_save_Click");
+            }
+            Assert.Equal(1, Convert.ToInt32(DAL_GENERAL.select(made).Rows[0][0]));
+            Assert.Equal(0m, Convert.ToDecimal(DAL_GENERAL.select("select d.det_single_price from man_patern_details d inner join man_patern p on d.bil_id=p.bil_id where p.bil_name='كيك pz' and d.mat_id=@parm1", cake.mat_id).Rows[0][0]));
+        }
+
         /// <summary>
         /// Flour 10 bought at 2000 and sugar 5 at 4000, and a pattern (saved by frm_Man_Patern) that makes
         /// one cake of 2 flour and 1 sugar at the last purchase price; the manufacturing bill forms get a
