@@ -276,7 +276,6 @@ namespace PELRIMEX
             dgv_currency.RowCount = DAL.DAL_GENERAL.dt_cur.Rows.Count;
 
             int i = 0;
-            int clc = dgv_currency.ColumnCount;
 
             foreach (System.Data.DataRow rw in DAL.DAL_GENERAL.dt_cur.Rows)
             {

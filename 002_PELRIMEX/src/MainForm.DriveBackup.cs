@@ -79,8 +79,6 @@ namespace PELRIMEX
         /// <param name="e"></param>
         private async void bw_backup_email_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            string message = "";
-            string destFile = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
             
 
 
@@ -89,7 +87,6 @@ namespace PELRIMEX
                 // e.Error is set when the background worker threw, and then nothing is uploaded.
                 if (e.Error != null)
                 {
-                    message = "فشل اشاء نسخة احتياطية ";
                 }
                 else
                 {
@@ -121,17 +118,15 @@ namespace PELRIMEX
                                 }
                                 catch(Exception ex)
                                 {
-                                    message = "فشل اشاء نسخة احتياطية ";
                                 }
                             }
                         }
-                        // Uploads destFile1, not the local destFile computed above.
+                        // Uploads destFile1, the file that bw_backup_email_DoWork wrote.
                         await UploadFileAsync(service,this.destFile1 , folderId);
-                        message = "تم ارسال نسخة احتياطية الى Google Drive ";
                         // The backup date is saved only after UploadFileAsync returns.
                         // UploadFileAsync returns even when every retry failed, so the date is
                         // saved in that case too.
-                        bool ok = DAL_GENERAL.one_op("update settings set idrive_date= CURRENT_DATE()");
+                        DAL_GENERAL.one_op("update settings set idrive_date= CURRENT_DATE()");
                         // Trims the folder to idrive_max_file files from the settings, after the
                         // new file is already in it.
                         await General.CleanupFolderAsync(service, folderId, DAL_GENERAL.current_settings.idrive_max_file);
@@ -143,7 +138,6 @@ namespace PELRIMEX
             }
             catch (Exception ex)
             {
-                message = "فشل اشاء نسخة احتياطية ";
             }
            
         }
@@ -245,7 +239,7 @@ namespace PELRIMEX
                     // ProgressChanged can be raised off the UI thread, so the handler is
                     // marshalled onto the form's thread with Invoke, which blocks until it
                     // finishes.
-                    object invokeResult = this.Invoke(mi);
+                    this.Invoke(mi);
                 };
 
                 // استخدام حلقة إعادة المحاولة مع Backoff
@@ -280,7 +274,7 @@ namespace PELRIMEX
                     {
                         string errorMessage = uploadProgress?.Exception?.Message ?? "Unknown error.";
                     };
-                    object u = this.Invoke(mi2);
+                    this.Invoke(mi2);
                 }
             }
         }

@@ -143,9 +143,9 @@ namespace PELRIMEX
             // Rows are given a GUID before any delete or transfer runs, so each row can be matched
             // across databases.
             MySqlSync.one_op_local(@"UPDATE `bill` SET `guid` = UUID() WHERE `guid` IS NULL; ");
-            bool x = MySqlSync.one_op_local(@"UPDATE `bill_details` SET `guid` = UUID() WHERE `guid` IS NULL; ");
-            bool y = MySqlSync.one_op_local(@"UPDATE `debit` SET `guid` = UUID() WHERE `guid` IS NULL; ");
-            bool ok = MySqlSync.one_op_local(@"UPDATE `debit_details` SET `guid` = UUID() WHERE `guid` IS NULL; ");
+            MySqlSync.one_op_local(@"UPDATE `bill_details` SET `guid` = UUID() WHERE `guid` IS NULL; ");
+            MySqlSync.one_op_local(@"UPDATE `debit` SET `guid` = UUID() WHERE `guid` IS NULL; ");
+            MySqlSync.one_op_local(@"UPDATE `debit_details` SET `guid` = UUID() WHERE `guid` IS NULL; ");
             // Details are handled before their parent bills, matching the child-before-parent
             // order.
             MySqlSync.sync_delete_Lanlanex("bill_details");
@@ -223,7 +223,7 @@ namespace PELRIMEX
                 // and written to local currency 1.
                 if (currencies != null && currencies.Count > 1)
                 {
-                    bool ok_price = DAL.DAL_GENERAL.one_op($"update dt_currency set cur_price={currencies[1].cur_price} where cur_id=1");
+                    DAL.DAL_GENERAL.one_op($"update dt_currency set cur_price={currencies[1].cur_price} where cur_id=1");
                 }
                 int itemsToMigrate = 0;
                 DataTable localProducts = await DAL.API.GetUnsyncedProducts(DAL.DAL_GENERAL.Mycenter_id);
@@ -266,7 +266,7 @@ namespace PELRIMEX
                                  else if (DAL.DAL_MATERIAL.Material_Update(material).Value) localId = 1;
                                 if (localId != null && localId != -1)
                                 {
-                                    var syncResponse = await DAL.API.UpdateProductSyncAsync(cloud_id, DAL.DAL_GENERAL.Mycenter_id);
+                                    await DAL.API.UpdateProductSyncAsync(cloud_id, DAL.DAL_GENERAL.Mycenter_id);
                                 }
                             }
                         }
@@ -286,7 +286,7 @@ namespace PELRIMEX
             {
                 // Errors from the currency, product or balance steps are shown in a box and not
                 // added to sync_result, so the status bar can still read as success.
-                DialogResult result = MessageBox.Show("حدث خطأ غير متوقع أثناء المزامنة: " + ex.Message);
+                MessageBox.Show("حدث خطأ غير متوقع أثناء المزامنة: " + ex.Message);
             }
         }
         // --- HELPER METHODS FOR YOUR BACKGROUND SYNC LOGIC ---
@@ -324,7 +324,7 @@ namespace PELRIMEX
                     string idList = string.Join(",", syncedIds);
                     // Rows sent successfully get sync=0 written back to the material table. The
                     // ids come from integer mat_id values, so the IN list holds only numbers.
-                    bool ok = DAL.DAL_GENERAL.one_op("update material set sync=0 where mat_id in(" + idList + ")");
+                    DAL.DAL_GENERAL.one_op("update material set sync=0 where mat_id in(" + idList + ")");
                 }
             }
 

@@ -126,12 +126,12 @@ namespace PELRIMEX
             if (lbl.Tag.ToString().Contains("apk"))
             {
                 var q = new frm_qr(lbl.Tag.ToString(), "امسح الرمز لتحميل التطبيق");
-                var r = q.ShowDialog(this);
+                q.ShowDialog(this);
             }
             else if (lbl.Tag.ToString().Contains("version"))
             {
                 var frm = new frm_Update_Version();
-                var r = frm.ShowDialog(this);
+                frm.ShowDialog(this);
             }
             else if (lbl.Tag.ToString().Contains("whatsapp"))
             {
@@ -164,14 +164,14 @@ namespace PELRIMEX
                     if (!Uri.TryCreate(lbl.Tag.ToString(), UriKind.Absolute, out uri) ||
                         (uri.Scheme != Uri.UriSchemeHttp && uri.Scheme != Uri.UriSchemeHttps))
                     {
-                        var rx = XtraMessageBox.Show("عذراً، لم نتمكن من فتح الرابط");
+                        XtraMessageBox.Show("عذراً، لم نتمكن من فتح الرابط");
                         return;
                     }
                     Process.Start(new ProcessStartInfo { FileName = uri.AbsoluteUri, UseShellExecute = true });
                 }
                 catch (Exception ex)
                 {
-                    var rr = XtraMessageBox.Show($"عذراً، لم نتمكن من فتح الرابط: {ex.Message}");
+                    XtraMessageBox.Show($"عذراً، لم نتمكن من فتح الرابط: {ex.Message}");
                 }
             }
         }
@@ -407,7 +407,7 @@ namespace PELRIMEX
                         // appears once backup_date plus that many days is before today.
                         if (DAL_GENERAL.current_settings.backup_timer == 0 || DAL_GENERAL.current_settings.backup_date.AddDays(DAL_GENERAL.current_settings.backup_timer) < DateTime.Now.Date)
                         {
-                            var raa = new frm_backup_auto().ShowDialog(this);
+                            new frm_backup_auto().ShowDialog(this);
                             int len = OwnedForms.Length;
                             // Index 1 is disposed each time because disposing an owned form
                             // removes it from OwnedForms, which shifts the next one into that
@@ -495,7 +495,6 @@ namespace PELRIMEX
                 owner = Move_MenuItem.OwnerItem.OwnerItem.Name;
             // Every owner name containing "debit" is stored and mapped as the one page "debit".
             if (owner.Contains("debit")) owner = "debit";
-            string location = e.X.ToString() + "," + e.Y.ToString();
             // Deleting before inserting keeps at most one saved row per user and control name, so
             // dropping the same item again replaces the row instead of duplicating it.
             if (DAL_GENERAL.Multi_op("delete from SETTING_CONTROLS where usr_id=" + DAL_GENERAL.Entered_user.usr_id.ToString() + " and con_name=N'" + ItemName.Replace("'", "''") + "'",
@@ -625,7 +624,7 @@ namespace PELRIMEX
             Move_Currency_Row = null;
             // The sender must be a ToolStripMenuItem; any other sender makes this cast throw.
             Move_MenuItem = ((ToolStripMenuItem)sender);
-            DragDropEffects dd = Move_MenuItem.DoDragDrop(Move_MenuItem.Text, DragDropEffects.Copy);
+            Move_MenuItem.DoDragDrop(Move_MenuItem.Text, DragDropEffects.Copy);
             DraggingMenu = false;
         }
         private void pnl_Recycle_DragEnter(object sender, DragEventArgs e)

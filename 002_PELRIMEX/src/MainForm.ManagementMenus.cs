@@ -485,7 +485,7 @@ namespace PELRIMEX
         #endregion
 
         #region hb
-        // hb() (MainForm.9) names these; nothing calls hb(), and nothing in the source says more
+        // hb() (MainForm.DriveBackup) names these; nothing calls hb(), and nothing in the source says more
         // of what its monitoring jobs do than their names.
         WorkflowService workflowService = new WorkflowService();
 

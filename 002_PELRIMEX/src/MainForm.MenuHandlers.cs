@@ -165,7 +165,7 @@ namespace PELRIMEX
             for (int i = 0; i < old_count; i++)
                 OwnedForms[0].Dispose();
             var frm = new frm_Files(true);
-            var a = frm.ShowDialog(this);
+            frm.ShowDialog(this);
 
         }
 
@@ -199,7 +199,7 @@ namespace PELRIMEX
                 {
                     file = openFileDialog1.FileName;
                     frm_File_Restore frmres = new frm_File_Restore(null, file);
-                    System.Windows.Forms.DialogResult dr = frmres.ShowDialog(this);
+                    frmres.ShowDialog(this);
                 }
                 else
                 {
@@ -231,7 +231,7 @@ namespace PELRIMEX
         private void men_file_changepassword_Click(object sender, EventArgs e)
         {
             frm_ChangePassword frm = new frm_ChangePassword(DAL.DAL_GENERAL.Entered_user.usr_id);
-            DialogResult dr = frm.ShowDialog();
+            frm.ShowDialog();
         }
 
         /// <summary>
@@ -282,7 +282,7 @@ namespace PELRIMEX
             last_new_id = -1;
             Adorner_notification.Elements.Clear();
             var frm = new frm_Files(false);
-            var a = frm.ShowDialog(this);
+            frm.ShowDialog(this);
 
         }
         /// <summary>
@@ -343,7 +343,7 @@ namespace PELRIMEX
                     OwnedForms[1].Dispose();
                 if (DAL.DAL_GENERAL.Entered_user.usr_id != -1)
                 {
-                    bool up = DAL.DAL_USER.Update_setting_layout_and_condtion();
+                    DAL.DAL_USER.Update_setting_layout_and_condtion();
                 }
                 DAL.DAL_GENERAL.Entered_user.usr_id = -1;
                 header_attention.Height = 25;
@@ -360,7 +360,7 @@ namespace PELRIMEX
                 last_new_id = -1;
                 Adorner_notification.Elements.Clear();
                 var frm = new frm_Files(false);
-                var a = frm.ShowDialog(this);
+                frm.ShowDialog(this);
             }
             else
             {
@@ -459,7 +459,7 @@ namespace PELRIMEX
             if (Program.Has_Prmission("account_transction", true) == false)
                 return;
             frm_Account_Merg myfrm = new frm_Account_Merg();
-             var a = myfrm.ShowDialog(this);
+             myfrm.ShowDialog(this);
         }
         #endregion
 
@@ -713,7 +713,7 @@ namespace PELRIMEX
                 return;
             frm_Bill_Merg myfrm = new frm_Bill_Merg();
             myfrm.Owner = this;
-            var a = myfrm.ShowDialog(this);
+            myfrm.ShowDialog(this);
         }
 
         #endregion
@@ -745,7 +745,7 @@ namespace PELRIMEX
             if (Program.Has_Prmission("resturant_settings", true) == false)
                 return;
             frm_Rest_Settings myfrm = new frm_Rest_Settings(false);
-            var a = myfrm.ShowDialog(this);
+            myfrm.ShowDialog(this);
         }
 
         private void men_resturant_report_Click(object sender, EventArgs e)

@@ -53,11 +53,11 @@ namespace PELRIMEX
             if (DAL_GENERAL.current_settings.com_serial == string.Empty) { return; }
 
             // تحديث قواعد البيانات المحلية
-            bool o = MySqlSync.one_op_local("UPDATE `account` SET `guid` = UUID() WHERE `guid` IS NULL; ");
+            MySqlSync.one_op_local("UPDATE `account` SET `guid` = UUID() WHERE `guid` IS NULL; ");
             // Every row needs a guid before upload so the remote side can match records. The guids
             // are filled first, before any Upload or Sync_Delete call reads them.
-            bool p = MySqlSync.one_op_local("UPDATE `material` SET `guid` = UUID() WHERE `guid` IS NULL; ");
-            bool p2 = MySqlSync.one_op_local("UPDATE `bill` SET `guid` = UUID() WHERE `guid` IS NULL; ");
+            MySqlSync.one_op_local("UPDATE `material` SET `guid` = UUID() WHERE `guid` IS NULL; ");
+            MySqlSync.one_op_local("UPDATE `bill` SET `guid` = UUID() WHERE `guid` IS NULL; ");
             MySqlSync.one_op_local("UPDATE `bill_details` SET `guid` = UUID() WHERE `guid` IS NULL; ");
             MySqlSync.one_op_local("UPDATE `debit` SET `guid` = UUID() WHERE `guid` IS NULL; ");
             MySqlSync.one_op_local("UPDATE `debit_details` SET `guid` = UUID() WHERE `guid` IS NULL; ");
@@ -70,7 +70,7 @@ namespace PELRIMEX
             {
                 if (MySqlSync.one_op_remote(r["q"].ToString(), null))
                 {
-                    bool l1 = MySqlSync.one_op_local("delete from update_query where id=" + r["id"]);
+                    MySqlSync.one_op_local("delete from update_query where id=" + r["id"]);
                 }
             }
 
@@ -83,8 +83,8 @@ namespace PELRIMEX
                 MySqlSync.Download_Data("pos_notification", "id");
                 // Group guids are filled here, just before the group upload, because this branch
                 // uploads pos_group right away.
-                bool p3 = MySqlSync.one_op_local("UPDATE `pos_group` SET `guid` = UUID() WHERE `guid` IS NULL; ");
-                bool p4 = MySqlSync.one_op_local("UPDATE `pos_group_material` SET `guid` = UUID() WHERE `guid` IS NULL; ");
+                MySqlSync.one_op_local("UPDATE `pos_group` SET `guid` = UUID() WHERE `guid` IS NULL; ");
+                MySqlSync.one_op_local("UPDATE `pos_group_material` SET `guid` = UUID() WHERE `guid` IS NULL; ");
                 MySqlSync.Upload_Data("pos_group", "grp_id");
                 bw_mobile.ReportProgress(1, "مطاعم-المجموعات");
                 MySqlSync.SyncLocalRowToRemote();
@@ -153,7 +153,7 @@ namespace PELRIMEX
                 if (DAL_GENERAL.current_settings.com_serial == string.Empty) { return; }
                 // This is the remote copy of the backfill. It adds the cur_price fills, which the
                 // local batch above does not include.
-                bool b = MySqlSync.one_op_remote(q, null);
+                MySqlSync.one_op_remote(q, null);
                 // Deletions are pushed before any upload or download, so a record deleted on one
                 // side is not brought back by the download later in the pass.
                 MySqlSync.Sync_Delete("bill");
@@ -452,7 +452,7 @@ namespace PELRIMEX
         {
             if (btn_mobile_result.Tag == null)
             {
-                DialogResult d = MessageBox.Show("لا توجد اخطاء مزامنة", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show("لا توجد اخطاء مزامنة", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             else
                 MessageBox.Show(btn_mobile_result.Tag.ToString(), "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -543,7 +543,7 @@ namespace PELRIMEX
                 frm.Show(this);
                 // Stamps the moment the user viewed the account report. The change count built in
                 // RunWorkerCompleted compares against this time, so the badge resets.
-                bool useless = DAL_GENERAL.one_op("update users set update_date=now() where usr_id=" + DAL_GENERAL.Entered_user.usr_id);
+                DAL_GENERAL.one_op("update users set update_date=now() where usr_id=" + DAL_GENERAL.Entered_user.usr_id);
             adorner_monitor.Elements.Clear();
         }
 
@@ -611,7 +611,7 @@ namespace PELRIMEX
             frm.Show(this);
             // The bills form is expected to open an owned condition form on show. OwnedForms[0]
             // throws if it does not.
-            bool a = frm.OwnedForms[0].Focus();
+            frm.OwnedForms[0].Focus();
         }
 
         /// <summary>

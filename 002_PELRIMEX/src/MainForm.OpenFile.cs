@@ -41,43 +41,43 @@ namespace PELRIMEX
             // The copy-item table is rebuilt empty on every load, so anything copied earlier is
             // lost. Column names and types must match the code that fills and reads this table.
             DAL_GENERAL.copy_items = new DataTable();
-            DataColumn mat_id = DAL_GENERAL.copy_items.Columns.Add("mat_id", typeof(int));
-            DataColumn mat_number = DAL_GENERAL.copy_items.Columns.Add("mat_number", typeof(string));
-            DataColumn parent_name = DAL_GENERAL.copy_items.Columns.Add("parent_name", typeof(string));
+            DAL_GENERAL.copy_items.Columns.Add("mat_id", typeof(int));
+            DAL_GENERAL.copy_items.Columns.Add("mat_number", typeof(string));
+            DAL_GENERAL.copy_items.Columns.Add("parent_name", typeof(string));
             DAL_GENERAL.copy_items.Columns.Add("det_quntity", typeof(decimal));
-            DataColumn det_bouns = DAL_GENERAL.copy_items.Columns.Add("det_bouns", typeof(decimal));
-            DataColumn det_single_price = DAL_GENERAL.copy_items.Columns.Add("det_single_price", typeof(decimal));
+            DAL_GENERAL.copy_items.Columns.Add("det_bouns", typeof(decimal));
+            DAL_GENERAL.copy_items.Columns.Add("det_single_price", typeof(decimal));
             DAL_GENERAL.copy_items.Columns.Add("det_discount", typeof(decimal));
             DAL_GENERAL.copy_items.Columns.Add("det_extra", typeof(decimal));
             DAL_GENERAL.copy_items.Columns.Add("det_net", typeof(decimal));
-            DataColumn det_price = DAL_GENERAL.copy_items.Columns.Add("det_price", typeof(decimal));
-            DataColumn dat_endate = DAL_GENERAL.copy_items.Columns.Add("DET_ENDDATE", typeof(string));
+            DAL_GENERAL.copy_items.Columns.Add("det_price", typeof(decimal));
+            DAL_GENERAL.copy_items.Columns.Add("DET_ENDDATE", typeof(string));
             DAL_GENERAL.copy_items.Columns.Add("det_product", typeof(string));
-            DataColumn mat_name = DAL_GENERAL.copy_items.Columns.Add("mat_name", typeof(string));
-            DataColumn det_unit = DAL_GENERAL.copy_items.Columns.Add("det_unit", typeof(string));
-            DataColumn det_cost = DAL_GENERAL.copy_items.Columns.Add("det_cost", typeof(decimal));
-            DataColumn det_note = DAL_GENERAL.copy_items.Columns.Add("DET_NOTE", typeof(string));
-            DataColumn det_width = DAL_GENERAL.copy_items.Columns.Add("det_width", typeof(decimal));
+            DAL_GENERAL.copy_items.Columns.Add("mat_name", typeof(string));
+            DAL_GENERAL.copy_items.Columns.Add("det_unit", typeof(string));
+            DAL_GENERAL.copy_items.Columns.Add("det_cost", typeof(decimal));
+            DAL_GENERAL.copy_items.Columns.Add("DET_NOTE", typeof(string));
+            DAL_GENERAL.copy_items.Columns.Add("det_width", typeof(decimal));
             DAL_GENERAL.copy_items.Columns.Add("det_length", typeof(decimal));
-            DataColumn det_height = DAL_GENERAL.copy_items.Columns.Add("det_height", typeof(decimal));
-            DataColumn det_serial = DAL_GENERAL.copy_items.Columns.Add("det_serial", typeof(string));
-            DataColumn det_num = DAL_GENERAL.copy_items.Columns.Add("det_num", typeof(decimal));
-            DataColumn mat_time_option = DAL_GENERAL.copy_items.Columns.Add("mat_time_option", typeof(int));
+            DAL_GENERAL.copy_items.Columns.Add("det_height", typeof(decimal));
+            DAL_GENERAL.copy_items.Columns.Add("det_serial", typeof(string));
+            DAL_GENERAL.copy_items.Columns.Add("det_num", typeof(decimal));
+            DAL_GENERAL.copy_items.Columns.Add("mat_time_option", typeof(int));
             DAL_GENERAL.copy_items.Columns.Add("mat_serial_option", typeof(int));
-            DataColumn mat_min = DAL_GENERAL.copy_items.Columns.Add("mat_min", typeof(int));
+            DAL_GENERAL.copy_items.Columns.Add("mat_min", typeof(int));
             DAL_GENERAL.copy_items.Columns.Add("str_id", typeof(int));
-            DataColumn str_name = DAL_GENERAL.copy_items.Columns.Add("str_name", typeof(string));
-            DataColumn mat_kind = DAL_GENERAL.copy_items.Columns.Add("mat_kind", typeof(int));
-            DataColumn poi_id = DAL_GENERAL.copy_items.Columns.Add("poi_id", typeof(int));
-            DataColumn poi_prev = DAL_GENERAL.copy_items.Columns.Add("poi_prev", typeof(int));
+            DAL_GENERAL.copy_items.Columns.Add("str_name", typeof(string));
+            DAL_GENERAL.copy_items.Columns.Add("mat_kind", typeof(int));
+            DAL_GENERAL.copy_items.Columns.Add("poi_id", typeof(int));
+            DAL_GENERAL.copy_items.Columns.Add("poi_prev", typeof(int));
             DAL_GENERAL.copy_items.Columns.Add("poi_now", typeof(int));
-            DataColumn det_tabkha = DAL_GENERAL.copy_items.Columns.Add("det_tabkha", typeof(string));
+            DAL_GENERAL.copy_items.Columns.Add("det_tabkha", typeof(string));
             DAL_GENERAL.copy_items.Columns.Add("mat_balance", typeof(decimal));
-            DataColumn tax_per = DAL_GENERAL.copy_items.Columns.Add("tax_per", typeof(decimal));
-            DataColumn tax_amount = DAL_GENERAL.copy_items.Columns.Add("tax_amount", typeof(decimal));
-            DataColumn cnt_id = DAL_GENERAL.copy_items.Columns.Add("cnt_id", typeof(int));
-            DataColumn det_motor = DAL_GENERAL.copy_items.Columns.Add("det_motor", typeof(string));
-            DataColumn det_color = DAL_GENERAL.copy_items.Columns.Add("det_color", typeof(string));
+            DAL_GENERAL.copy_items.Columns.Add("tax_per", typeof(decimal));
+            DAL_GENERAL.copy_items.Columns.Add("tax_amount", typeof(decimal));
+            DAL_GENERAL.copy_items.Columns.Add("cnt_id", typeof(int));
+            DAL_GENERAL.copy_items.Columns.Add("det_motor", typeof(string));
+            DAL_GENERAL.copy_items.Columns.Add("det_color", typeof(string));
             // In the lanlanex edition the center is the lowest cnt_id. If dt_center is empty,
             // Rows[0] throws here.
             if (DAL_GENERAL.version_type.Contains("lanlanex"))
@@ -292,13 +292,13 @@ namespace PELRIMEX
                 }
             }
             DAL_GENERAL.dt_currency_syria_price = new DataTable();
-            DataColumn cur_image = DAL_GENERAL.dt_currency_syria_price.Columns.Add("cur_image", typeof(Image));
-            DataColumn cur_name = DAL_GENERAL.dt_currency_syria_price.Columns.Add("cur_name");
+            DAL_GENERAL.dt_currency_syria_price.Columns.Add("cur_image", typeof(Image));
+            DAL_GENERAL.dt_currency_syria_price.Columns.Add("cur_name");
             DAL_GENERAL.dt_currency_syria_price.Columns.Add("cur_price");
-            DataColumn cur_price1 = DAL_GENERAL.dt_currency_syria_price.Columns.Add("cur_price1");
-            DataColumn cur_change = DAL_GENERAL.dt_currency_syria_price.Columns.Add("cur_change");
-            DataColumn up_image = DAL_GENERAL.dt_currency_syria_price.Columns.Add("up_image", typeof(Image));
-            DataColumn up = DAL_GENERAL.dt_currency_syria_price.Columns.Add("up");
+            DAL_GENERAL.dt_currency_syria_price.Columns.Add("cur_price1");
+            DAL_GENERAL.dt_currency_syria_price.Columns.Add("cur_change");
+            DAL_GENERAL.dt_currency_syria_price.Columns.Add("up_image", typeof(Image));
+            DAL_GENERAL.dt_currency_syria_price.Columns.Add("up");
             grd_changes.DataSource = DAL_GENERAL.dt_currency_syria_price;
             // Going to about:blank first forces a fresh navigation even when the source already
             // points at the rates page. This makes NavigationCompleted fire again.
@@ -356,7 +356,7 @@ namespace PELRIMEX
                 Program.server = new WebServer();            // start Server
                 // The server is started on a pool thread and the task is not awaited, so the load
                 // finishes without waiting for the port to open.
-                var serverTask = Task.Run(() => Program.server.StartAsync());
+                Task.Run(() => Program.server.StartAsync());
             }
             // end of web services --------------------------------------
 

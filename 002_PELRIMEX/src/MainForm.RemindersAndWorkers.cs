@@ -213,7 +213,7 @@ namespace PELRIMEX
                     cmd.CommandText = "update support_price_post set sup_date=@sup_date, last_update_no=@last_update_no";
                     cmd.Parameters.AddWithValue("@sup_date", dt.Rows[0]["sup_date"]);
                     cmd.Parameters.AddWithValue("@last_update_no", dt.Rows[0]["last_update_no"]);
-                    int result = cmd.ExecuteNonQuery();
+                    cmd.ExecuteNonQuery();
                     olc.Close();
                 }
                 catch (MySql.Data.MySqlClient.MySqlException)
@@ -286,7 +286,7 @@ namespace PELRIMEX
                             // Lines move to status 2 only after Print returns, so a failure before
                             // this point leaves them at 1 and they are tried again on the next
                             // tick.
-                            bool result = DAL.DAL_GENERAL.one_op("update pos_bill_details set  print_status=2   where det_id in(" + det_IDs + ")");
+                            DAL.DAL_GENERAL.one_op("update pos_bill_details set  print_status=2   where det_id in(" + det_IDs + ")");
                             // Runs after every printed kitchen ticket. error_printer keeps only
                             // the last message found in this run.
                             GetPrinterErrors(kit["KIT_PRINTER"].ToString());

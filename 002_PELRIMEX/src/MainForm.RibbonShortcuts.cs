@@ -300,7 +300,7 @@ namespace PELRIMEX
                 {
                   // For store and lanlanex versions, btn_lanlanex is linked first, so page_point
                   // always has at least one link in those versions.
-                  BarItemLink bil_lanlanex =  page_point.ItemLinks.Add(btn_lanlanex);
+                  page_point.ItemLinks.Add(btn_lanlanex);
                     // The group is removed and reinserted at index 0 so it becomes the first group
                     // on its ribbon page. BeginInit/EndInit wraps the change in a single layout
                     // update.
@@ -601,8 +601,8 @@ namespace PELRIMEX
                         + header_Currency.Height.ToString() + "," + header_daily.Height.ToString() + "," + header_syria_price.Height.ToString() + "," + grp_islam.Height.ToString();
                 // This remote update and Update_setting_layout_and_condtion run before, and
                 // outside, the local transaction. A later local failure does not undo them.
-                bool r0 = DAL.DAL_GENERAL.one_op($"update users set panels='{panels}', ofr_id={DAL.DAL_GENERAL.Entered_user.ofr_id} where usr_id={DAL.DAL_GENERAL.Entered_user.usr_id}");
-                bool x = DAL.DAL_USER.Update_setting_layout_and_condtion();
+                DAL.DAL_GENERAL.one_op($"update users set panels='{panels}', ofr_id={DAL.DAL_GENERAL.Entered_user.ofr_id} where usr_id={DAL.DAL_GENERAL.Entered_user.usr_id}");
+                DAL.DAL_USER.Update_setting_layout_and_condtion();
 
                 // بيانات اعتماد قاعدة البيانات المحلية
                 string connectionString = DAL.DAL_GENERAL.Access_str_connection_string;

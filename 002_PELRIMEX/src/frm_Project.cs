@@ -243,7 +243,7 @@ namespace PELRIMEX
             // The next project number is proposed from the generator with the arguments 15 and 1;
             // the user can still edit it before saving.
             txt_no.Text = ACCOUNT_ID_GENERATE(15, 1).ToString();
-            bool tmp = txt_no.Focus();
+            txt_no.Focus();
         }
         private void btn_save_Click()
         {
@@ -391,7 +391,6 @@ namespace PELRIMEX
                 dt_items.AcceptChanges();
                 // After removal the form switches to the new-record state instead of showing a
                 // neighbouring row.
-                int i = bs.Position;
                 bs.DataSource = dt_items.DefaultView;
                 usc_toolbar1.lbl_count.Text = dt_items.Rows.Count.ToString();
 
@@ -517,7 +516,7 @@ namespace PELRIMEX
                 // The last argument picks the contract kind: this button passes 1 and the sell
                 // button passes 0.
                 frm_contract frm = new frm_contract(-1, browsed_dt.FIELD_ID_VALUE, 1);
-                var dialog = frm.ShowDialog(this);
+                frm.ShowDialog(this);
                 // ShowDialog blocks until the contract form closes, so the grids and profit reload
                 // with the new contract included.
                 Fill_Fields();
@@ -533,7 +532,7 @@ namespace PELRIMEX
             else
             {
                 frm_contract frm = new frm_contract(-1, browsed_dt.FIELD_ID_VALUE, 0);
-                var dialog = frm.ShowDialog(this);
+                frm.ShowDialog(this);
                 Fill_Fields();
             }
         }
@@ -554,7 +553,7 @@ namespace PELRIMEX
                 form.usc_center1.Enabled = false;
                 // Unlike the contract buttons, the grids are not reloaded after this dialog, so a
                 // new cost voucher shows up only when the record is displayed again.
-                var x = form.ShowDialog();
+                form.ShowDialog();
 
             }
         }

@@ -65,7 +65,6 @@ namespace PELRIMEX
         {
             if (e.Column.FieldName == "Action")
             {
-                int selectedRowHandle = this.gridView1.FocusedRowHandle;
                 this.panelControl1.Visible = true;
             }
         }

@@ -76,11 +76,11 @@ namespace PELRIMEX
                 {
                     MySqlCommand CMD = new MySqlCommand(strsql, con, myTrans);
                     CMD.CommandType = System.Data.CommandType.Text;
-                    MySqlParameter parm1 = CMD.Parameters.AddWithValue("@parm1", dtp_start.Value.Date);
-                    MySqlParameter parm2 = CMD.Parameters.AddWithValue("@parm2", dtp_end.Value.Date);
+                    CMD.Parameters.AddWithValue("@parm1", dtp_start.Value.Date);
+                    CMD.Parameters.AddWithValue("@parm2", dtp_end.Value.Date);
 
-                    MySqlParameter parm10 = CMD.Parameters.AddWithValue("@parm10", txt_CompanyName.Text);
-                    MySqlParameter parm11 = CMD.Parameters.AddWithValue("@parm11", txt_tax.Text);
+                    CMD.Parameters.AddWithValue("@parm10", txt_CompanyName.Text);
+                    CMD.Parameters.AddWithValue("@parm11", txt_tax.Text);
                     // An unchecked lock date is stored as NULL, meaning no lock.
                     if (dtp_lock.Checked)
                     {
@@ -90,16 +90,16 @@ namespace PELRIMEX
                     {
                         MySqlParameter parm3 = CMD.Parameters.AddWithValue("@parm3", DBNull.Value);
                     }
-                    MySqlParameter parm4 = CMD.Parameters.AddWithValue("@parm4", txt_name.Text);
+                    CMD.Parameters.AddWithValue("@parm4", txt_name.Text);
                     // The logo is always re-encoded as PNG before storing, whatever format the
                     // file was in.
                     using (MemoryStream ms = new System.IO.MemoryStream())
                     {
                         this.pic_image.Image.Save(ms, ImageFormat.Png);
-                        MySqlParameter parm5 = CMD.Parameters.AddWithValue("@parm5", ms.ToArray());
+                        CMD.Parameters.AddWithValue("@parm5", ms.ToArray());
                     }
 
-                    MySqlParameter parm7 = CMD.Parameters.AddWithValue("@parm7", txt_notes.Text);
+                    CMD.Parameters.AddWithValue("@parm7", txt_notes.Text);
                     // With no linked file selected, db_link is stored as NULL.
                     if (cbo_file.SelectedValue == null)
                     {
@@ -111,7 +111,7 @@ namespace PELRIMEX
                     }
                     // EditValue is unboxed directly, so the check editor must hold a bool here.
                     CMD.Parameters.AddWithValue("@file_lock", (bool)this.chk_file_lock.EditValue);
-                    int result = CMD.ExecuteNonQuery();
+                    CMD.ExecuteNonQuery();
                     
 
                     MySqlCommand CMD1 = new MySqlCommand(strsqlbill0, con, myTrans);
@@ -119,13 +119,13 @@ namespace PELRIMEX
                     // The opening-balance bill is dated one day before the period start, so it
                     // sorts ahead of every bill in the period. The check above skips bill0 for
                     // this reason, since this update moves it.
-                    MySqlParameter parm100 = CMD1.Parameters.AddWithValue("@parm1", dtp_start.Value.Date.AddDays(-1));
+                    CMD1.Parameters.AddWithValue("@parm1", dtp_start.Value.Date.AddDays(-1));
                 
-                    int result1 = CMD1.ExecuteNonQuery();
+                    CMD1.ExecuteNonQuery();
                     MySqlCommand CMD2 = new MySqlCommand(strsqldebit, con, myTrans);
                     CMD2.CommandType = System.Data.CommandType.Text;
-                    MySqlParameter parm120 = CMD2.Parameters.AddWithValue("@parm1", dtp_start.Value.Date);
-                    int result2 = CMD2.ExecuteNonQuery();
+                    CMD2.Parameters.AddWithValue("@parm1", dtp_start.Value.Date);
+                    CMD2.ExecuteNonQuery();
 
                     // write_done becomes true only after the commit succeeds. A MySqlException
                     // rolls all three statements back.
@@ -340,10 +340,10 @@ namespace PELRIMEX
                        
                             // Attaches this file's db_serial to the company record that owns the
                             // entered serial on the remote server.
-                            bool r = MySqlSync.update_company("update company set db_serial ='" + DAL_GENERAL.current_settings.db_serial + "' where COM_SERIAL='" + MySqlHelper.EscapeString(txt_serial_number.Text) + "'");
+                            MySqlSync.update_company("update company set db_serial ='" + DAL_GENERAL.current_settings.db_serial + "' where COM_SERIAL='" + MySqlHelper.EscapeString(txt_serial_number.Text) + "'");
                         // Every sync flag is reset to 0, so all rows are sent again to the newly
                         // linked company.
-                        bool sync_update = DAL_GENERAL.one_op("update bill_details set sync=0;" +
+                        DAL_GENERAL.one_op("update bill_details set sync=0;" +
                                                             "update bill  set sync=0;" +
                                                             "update debit set sync=0;" +
                                                             "update material set sync=0;" +
@@ -544,7 +544,7 @@ or    mod(mod(mat_price4,1)*" + chk_val.ToString() + @",1) >0
         private void btn_length_format_Click(object sender, EventArgs e)
         {
             frm_calculate_Unit CLU = new frm_calculate_Unit(this.txt_bill_length_format.Text);
-            DialogResult result = CLU.ShowDialog(this);
+            CLU.ShowDialog(this);
             // A null amount means the dialog was cancelled, so the existing format is kept.
             if (CLU.ammount != null)
                 txt_bill_length_format.Text = CLU.ammount;
@@ -553,7 +553,7 @@ or    mod(mod(mat_price4,1)*" + chk_val.ToString() + @",1) >0
         private void btn_width_format_Click(object sender, EventArgs e)
         {
             frm_calculate_Unit CLU = new frm_calculate_Unit(this.txt_bill_width_format.Text);
-            DialogResult result = CLU.ShowDialog(this);
+            CLU.ShowDialog(this);
             if (CLU.ammount != null)
                 txt_bill_width_format.Text = CLU.ammount;
         }
@@ -561,7 +561,7 @@ or    mod(mod(mat_price4,1)*" + chk_val.ToString() + @",1) >0
         private void btn_heigh_formt_Click(object sender, EventArgs e)
         {
             frm_calculate_Unit CLU = new frm_calculate_Unit(this.txt_bill_height_format.Text);
-            DialogResult result = CLU.ShowDialog(this);
+            CLU.ShowDialog(this);
             if (CLU.ammount != null)
                 txt_bill_height_format.Text = CLU.ammount;
         }
@@ -569,7 +569,7 @@ or    mod(mod(mat_price4,1)*" + chk_val.ToString() + @",1) >0
         private void btn_space_format_Click(object sender, EventArgs e)
         {
             frm_calculate_Unit CLU = new frm_calculate_Unit(this.txt_bill_space_format.Text);
-            DialogResult result = CLU.ShowDialog(this);
+            CLU.ShowDialog(this);
             if (CLU.ammount != null)
                 txt_bill_space_format.Text = CLU.ammount;
 
@@ -578,7 +578,7 @@ or    mod(mod(mat_price4,1)*" + chk_val.ToString() + @",1) >0
         private void btn_size_format_Click(object sender, EventArgs e)
         {
             frm_calculate_Unit CLU = new frm_calculate_Unit(this.txt_bill_size_format.Text);
-            DialogResult result = CLU.ShowDialog(this);
+            CLU.ShowDialog(this);
             if (CLU.ammount != null)
                 txt_bill_size_format.Text = CLU.ammount;        }
 
@@ -615,14 +615,14 @@ or    mod(mod(mat_price4,1)*" + chk_val.ToString() + @",1) >0
         private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             frm_idrive_browse frm = new frm_idrive_browse();
-            DialogResult dlg = frm.ShowDialog((Form)this);
+            frm.ShowDialog(this);
         }
 
         private void simpleButton1_Click(object sender, EventArgs e)
         {
 
             frm_calculate_Price CLU = new frm_calculate_Price(this.txt_price_private.Text);
-            DialogResult result = CLU.ShowDialog(this);
+            CLU.ShowDialog(this);
             if (CLU.ammount != null)
                 txt_price_private.Text = CLU.ammount;
         }
@@ -678,7 +678,7 @@ or    mod(mod(mat_price4,1)*" + chk_val.ToString() + @",1) >0
                     // Each visit creates a new repository item with its own ButtonClick
                     // subscription.
                     repositoryItemButtonEdit.ButtonClick += new ButtonPressedEventHandler(this.BtnEdit_ButtonClick);
-                    int index = gridControl1.RepositoryItems.Add(repositoryItemButtonEdit);
+                    gridControl1.RepositoryItems.Add(repositoryItemButtonEdit);
                     unboundColumn.ColumnEdit = repositoryItemButtonEdit;
 
                 }
@@ -694,11 +694,10 @@ or    mod(mod(mat_price4,1)*" + chk_val.ToString() + @",1) >0
             }
         }
         /// <summary>
-        /// The button only shows panelControl1. The focused row handle is read but not passed on.
+        /// The button only shows panelControl1.
         /// </summary>
         private void BtnEdit_ButtonClick(object sender, ButtonPressedEventArgs e)
         {
-            int FocusedRowHandle = gridView1.FocusedRowHandle;
             panelControl1.Visible = true;
 
         }

@@ -319,7 +319,7 @@ namespace PELRIMEX
             // The table has two columns: db_name holds the database name and name holds the
             // company name shown for it.
             DataTable dt = new DataTable();
-            DataColumn dc_index = dt.Columns.Add("db_name", typeof(string));
+            dt.Columns.Add("db_name", typeof(string));
             dt.Columns.Add("name", typeof(string));
 
             try

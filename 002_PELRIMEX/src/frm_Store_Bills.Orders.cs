@@ -394,7 +394,7 @@ namespace PELRIMEX
                 }
                 catch (Exception ex)
                 {
-                    DialogResult message = DevExpress.XtraEditors.XtraMessageBox.Show("Could not open browser: " + ex.Message);
+                    DevExpress.XtraEditors.XtraMessageBox.Show("Could not open browser: " + ex.Message);
                 }
             }
         }
@@ -421,7 +421,6 @@ namespace PELRIMEX
             int bill_kind = Convert.ToInt32(drw["BILL_KIND"]);
             // These row values are read but not used below; Convert.ToInt32 still throws if any of
             // these columns holds a non-numeric value.
-            int indexCount = dgv_order.FocusedRowHandle;
 
             // The permission check comes after the row reads, so a bad row can throw before the
             // user is asked.
@@ -498,7 +497,7 @@ namespace PELRIMEX
             {
                 BILL b = DAL.DAL_BILL.BILL_GET_BY_ID((int)dt_bill.Rows[0][0]);
                 frm_Bill frm = new frm_Bill(b.setting_form, (int)dt_bill.Rows[0][0]);
-                DialogResult r = frm.ShowDialog();
+                frm.ShowDialog();
             }
             else
             {
@@ -842,7 +841,7 @@ namespace PELRIMEX
             if (Program.Has_Prmission("pos_mange", true))
             {
                 frm_DT_Bill frm = new frm_DT_Bill(setting_form.form_id);
-                DialogResult r = frm.ShowDialog(this);
+                frm.ShowDialog(this);
                 #region مضاف جديد لتحديث اعداد البرنت من الاعدادات 
                 // Settings are read again after the dialog so that row colours and print options
                 // take effect without reopening the form.

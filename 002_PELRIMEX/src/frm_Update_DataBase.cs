@@ -34,7 +34,7 @@ namespace PELRIMEX
             try
             {
                 sqlConnection.Open();
-                int num = sqlCommand.ExecuteNonQuery();
+                sqlCommand.ExecuteNonQuery();
                 flag = true;
             }
             catch (MySqlException)
@@ -87,7 +87,6 @@ namespace PELRIMEX
             // Every row of the table is loaded only to read its column list. Backticks are doubled
             // so the name stays one quoted identifier, and a null name becomes empty.
             DataTable dataTable = DAL_GENERAL.select("Select  *  from `" + (tbl_name ?? string.Empty).Replace("`", "``") + "`");
-            bool flag = false;
             for (int i = 0; i < dataTable.Columns.Count; i++)
             {
                 // Names are compared without regard to case. A null col_name throws here.
