@@ -261,7 +261,6 @@ namespace PELRIMEX
                 }
             }
             MODEL.ACCOUNT acc = new MODEL.ACCOUNT();
-            DAL.DAL_ACCOUNT dal = new DAL.DAL_ACCOUNT();
             acc.ACC_ID = acc_id;
             acc.PARENT_ID = -1;
             frm_Account frm1 = new frm_Account(acc);
@@ -285,7 +284,6 @@ namespace PELRIMEX
                 }
             }
             MODEL.ACCOUNT acc = new MODEL.ACCOUNT();
-            DAL.DAL_ACCOUNT dal = new DAL.DAL_ACCOUNT();
             acc.ACC_ID = -1;
             acc.PARENT_ID = -1;
             frm_Account frm1 = new frm_Account(acc);
@@ -440,7 +438,7 @@ namespace PELRIMEX
 
             // A copy is taken so that later edits to the live grid table do not change the stored
             // state.
-            var currentTable = ((DataTable)((DevExpress.XtraGrid.Views.Grid.GridView)dgv_details).GridControl.DataSource).Copy();
+            var currentTable = ((DataTable)dgv_details.GridControl.DataSource).Copy();
             string currentColumn = dgv_details.FocusedColumn != null ? dgv_details.FocusedColumn.FieldName : "mat_name";
             undoStack.Push((currentTable, dgv_details.FocusedRowHandle, currentColumn));
 
@@ -457,12 +455,12 @@ namespace PELRIMEX
                 // meanwhile is ignored.
                 isUndoRedoOperation = true;
 
-                var currentTable = ((DataTable)((DevExpress.XtraGrid.Views.Grid.GridView)dgv_details).GridControl.DataSource).Copy();
+                var currentTable = ((DataTable)dgv_details.GridControl.DataSource).Copy();
                 string currentColumn = dgv_details.FocusedColumn != null ? dgv_details.FocusedColumn.FieldName : "mat_name";
                 redoStack.Push((currentTable, dgv_details.FocusedRowHandle, currentColumn));
 
                 var previousState = undoStack.Pop();
-                ((DevExpress.XtraGrid.Views.Grid.GridView)dgv_details).GridControl.DataSource = previousState.Item1;
+                dgv_details.GridControl.DataSource = previousState.Item1;
                 dgv_details.FocusedRowHandle = previousState.Item2;
                 // The stored column name falls back to mat_name, so a column always exists to
                 // refocus.
@@ -478,12 +476,12 @@ namespace PELRIMEX
             {
                 isUndoRedoOperation = true;
 
-                var currentTable = ((DataTable)((DevExpress.XtraGrid.Views.Grid.GridView)dgv_details).GridControl.DataSource).Copy();
+                var currentTable = ((DataTable)dgv_details.GridControl.DataSource).Copy();
                 string currentColumn = dgv_details.FocusedColumn != null ? dgv_details.FocusedColumn.FieldName : "mat_name";
                 undoStack.Push((currentTable, dgv_details.FocusedRowHandle, currentColumn));
 
                 var nextState = redoStack.Pop();
-                ((DevExpress.XtraGrid.Views.Grid.GridView)dgv_details).GridControl.DataSource = nextState.Item1;
+                dgv_details.GridControl.DataSource = nextState.Item1;
                 dgv_details.FocusedRowHandle = nextState.Item2;
                 dgv_details.FocusedColumn = dgv_details.Columns[nextState.Item3];
 

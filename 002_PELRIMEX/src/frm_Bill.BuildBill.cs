@@ -110,54 +110,54 @@ namespace PELRIMEX
             int i = 0;
             DataTable dt_details = new DataTable();
             dt_details.Columns.Add("mat_id", typeof(int));
-            var DET_NOTE_COLUMN = dt_details.Columns.Add("mat_number", typeof(string));
+            dt_details.Columns.Add("mat_number", typeof(string));
             dt_details.Columns.Add("det_quntity", typeof(decimal));
-            var det_bouns = dt_details.Columns.Add("det_bouns", typeof(decimal));
-            var det_single_price = dt_details.Columns.Add("det_single_price", typeof(decimal));
+            dt_details.Columns.Add("det_bouns", typeof(decimal));
+            dt_details.Columns.Add("det_single_price", typeof(decimal));
             dt_details.Columns.Add("det_discount", typeof(decimal));
             dt_details.Columns.Add("det_extra", typeof(decimal));
             dt_details.Columns.Add("det_net", typeof(decimal));
-            var det_price = dt_details.Columns.Add("det_price", typeof(decimal));
-            var DET_ENDDATE = dt_details.Columns.Add("DET_ENDDATE", typeof(DateTime));
-            var det_product = dt_details.Columns.Add("det_product", typeof(DateTime));
-            var mat_name = dt_details.Columns.Add("mat_name", typeof(string));
-            var parent_name = dt_details.Columns.Add("parent_name", typeof(string));
-            var det_unit = dt_details.Columns.Add("det_unit", typeof(string));
-            var det_cost = dt_details.Columns.Add("det_cost", typeof(decimal));
-            var det_note = dt_details.Columns.Add("DET_NOTE", typeof(string));
-            var det_width = dt_details.Columns.Add("det_width", typeof(decimal));
-            var det_length = dt_details.Columns.Add("det_length", typeof(decimal));
-            var det_height = dt_details.Columns.Add("det_height", typeof(decimal));
-            var det_area = dt_details.Columns.Add("det_area", typeof(decimal));
-            var det_size = dt_details.Columns.Add("det_size", typeof(decimal));
-            var det_count = dt_details.Columns.Add("det_count", typeof(decimal));
-            var det_serial = dt_details.Columns.Add("det_serial", typeof(string));
-            var det_color = dt_details.Columns.Add("det_color", typeof(string));
-            var det_motor = dt_details.Columns.Add("det_motor", typeof(string));
-            var det_num = dt_details.Columns.Add("det_num", typeof(decimal));
+            dt_details.Columns.Add("det_price", typeof(decimal));
+            dt_details.Columns.Add("DET_ENDDATE", typeof(DateTime));
+            dt_details.Columns.Add("det_product", typeof(DateTime));
+            dt_details.Columns.Add("mat_name", typeof(string));
+            dt_details.Columns.Add("parent_name", typeof(string));
+            dt_details.Columns.Add("det_unit", typeof(string));
+            dt_details.Columns.Add("det_cost", typeof(decimal));
+            dt_details.Columns.Add("DET_NOTE", typeof(string));
+            dt_details.Columns.Add("det_width", typeof(decimal));
+            dt_details.Columns.Add("det_length", typeof(decimal));
+            dt_details.Columns.Add("det_height", typeof(decimal));
+            dt_details.Columns.Add("det_area", typeof(decimal));
+            dt_details.Columns.Add("det_size", typeof(decimal));
+            dt_details.Columns.Add("det_count", typeof(decimal));
+            dt_details.Columns.Add("det_serial", typeof(string));
+            dt_details.Columns.Add("det_color", typeof(string));
+            dt_details.Columns.Add("det_motor", typeof(string));
+            dt_details.Columns.Add("det_num", typeof(decimal));
 
-            var mat_time_option = dt_details.Columns.Add("mat_time_option", typeof(int));
-            var mat_serial_option = dt_details.Columns.Add("mat_serial_option", typeof(int));
-            var mat_min = dt_details.Columns.Add("mat_min", typeof(int));
-            var str_id = dt_details.Columns.Add("str_id", typeof(int));
-            var mat_kind = dt_details.Columns.Add("mat_kind", typeof(int));
-            var poi_id = dt_details.Columns.Add("poi_id", typeof(int));
-            var poi_prev = dt_details.Columns.Add("poi_prev", typeof(int));
-            var poi_now = dt_details.Columns.Add("poi_now", typeof(int));
-            var det_tabkha = dt_details.Columns.Add("det_tabkha", typeof(string));
-            var mat_balance = dt_details.Columns.Add("mat_balance", typeof(decimal));
-            var mat_balance_unit1 = dt_details.Columns.Add("mat_balance_unit1", typeof(decimal));
-            var mat_balance_unit2 = dt_details.Columns.Add("mat_balance_unit2", typeof(decimal));
-            var cnt_id = dt_details.Columns.Add("cnt_id", typeof(int));
-            var mat_print = dt_details.Columns.Add("mat_print", typeof(string));
-            var mat_price1 = dt_details.Columns.Add("mat_price1", typeof(decimal));
-            var mat_price2 = dt_details.Columns.Add("mat_price2", typeof(decimal));
-            var mat_price3 = dt_details.Columns.Add("mat_price3", typeof(decimal));
-            var mat_price4 = dt_details.Columns.Add("mat_price4", typeof(decimal));
-            var img = dt_details.Columns.Add("img", typeof(System.Drawing.Image));
+            dt_details.Columns.Add("mat_time_option", typeof(int));
+            dt_details.Columns.Add("mat_serial_option", typeof(int));
+            dt_details.Columns.Add("mat_min", typeof(int));
+            dt_details.Columns.Add("str_id", typeof(int));
+            dt_details.Columns.Add("mat_kind", typeof(int));
+            dt_details.Columns.Add("poi_id", typeof(int));
+            dt_details.Columns.Add("poi_prev", typeof(int));
+            dt_details.Columns.Add("poi_now", typeof(int));
+            dt_details.Columns.Add("det_tabkha", typeof(string));
+            dt_details.Columns.Add("mat_balance", typeof(decimal));
+            dt_details.Columns.Add("mat_balance_unit1", typeof(decimal));
+            dt_details.Columns.Add("mat_balance_unit2", typeof(decimal));
+            dt_details.Columns.Add("cnt_id", typeof(int));
+            dt_details.Columns.Add("mat_print", typeof(string));
+            dt_details.Columns.Add("mat_price1", typeof(decimal));
+            dt_details.Columns.Add("mat_price2", typeof(decimal));
+            dt_details.Columns.Add("mat_price3", typeof(decimal));
+            dt_details.Columns.Add("mat_price4", typeof(decimal));
+            dt_details.Columns.Add("img", typeof(System.Drawing.Image));
 
-            var notification = dt_details.Columns.Add("notification", typeof(string));
-            var det_unit2 = dt_details.Columns.Add("det_unit2", typeof(int));
+            dt_details.Columns.Add("notification", typeof(string));
+            dt_details.Columns.Add("det_unit2", typeof(int));
             #region exbense chat
             decimal bill_chatges = 0;
             decimal active_cat_total = 0;
@@ -398,11 +398,11 @@ namespace PELRIMEX
             i = 0;
             DataTable dt_out = new DataTable();
 
-            var acc_id = dt_out.Columns.Add("acc_id", typeof(int));
-            var acc_id2 = dt_out.Columns.Add("acc_id2", typeof(int));
-            var det_amount = dt_out.Columns.Add("det_amount", typeof(decimal));
-            var pay_note = dt_out.Columns.Add("det_note", typeof(string));
-            var det_active = dt_out.Columns.Add("det_active", typeof(bool));
+            dt_out.Columns.Add("acc_id", typeof(int));
+            dt_out.Columns.Add("acc_id2", typeof(int));
+            dt_out.Columns.Add("det_amount", typeof(decimal));
+            dt_out.Columns.Add("det_note", typeof(string));
+            dt_out.Columns.Add("det_active", typeof(bool));
             // Second pass over the expense grid, keeping only rows with an amount. Missing
             // accounts stay null.
             while (i < dgv_agents.RowCount)
@@ -427,8 +427,8 @@ namespace PELRIMEX
             DataTable dt_payment = new DataTable();
 
             dt_payment.Columns.Add("pay_date", typeof(DateTime));
-            var pay_amount = dt_payment.Columns.Add("pay_amount", typeof(decimal));
-            var payment_note = dt_payment.Columns.Add("pay_note", typeof(string));
+            dt_payment.Columns.Add("pay_amount", typeof(decimal));
+            dt_payment.Columns.Add("pay_note", typeof(string));
             dt_payment.Columns.Add("pay_collection", typeof(bool));
             // Payment rows without an amount are skipped. A counted row needs a parseable date.
             while (i < dgv_payment.RowCount)

@@ -218,7 +218,6 @@ namespace PELRIMEX
 
             }
 
-            string discount_text = get_dgv_value(e.RowHandle, "det_discount").ToString();
             if (e.Column.Name.ToLower().Equals("det_quntity"))
             {
                 if (get_dgv_value(e.RowHandle, "poi_prev") != DBNull.Value && get_dgv_value(e.RowHandle, "det_quntity") != DBNull.Value)
@@ -465,26 +464,26 @@ namespace PELRIMEX
                 if (get_dgv_value(e.RowHandle, "det_quntity") != DBNull.Value)
                     if (decimal.Parse(get_dgv_value(e.RowHandle, "det_quntity").ToString()) > 0)
                     {
-                        bool new_v = Item_Notificaion(e.RowHandle, "quntity");
+                        Item_Notificaion(e.RowHandle, "quntity");
                     }
             if (e.Column.Name.Equals("det_bouns"))
                 if (get_dgv_value(e.RowHandle, "det_bouns") != DBNull.Value)
                     if (decimal.Parse(get_dgv_value(e.RowHandle, "det_bouns").ToString()) > 0)
                     {
-                        bool new_v = Item_Notificaion(e.RowHandle, "quntity");
+                        Item_Notificaion(e.RowHandle, "quntity");
                     }
             if (e.Column.Name.Equals("det_single_price"))
                 if (get_dgv_value(e.RowHandle, "det_single_price") != DBNull.Value)
                     if (decimal.Parse(get_dgv_value(e.RowHandle, "det_single_price").ToString()) > 0)
                     {
-                        bool new_v = Item_Notificaion(e.RowHandle, "cost");
+                        Item_Notificaion(e.RowHandle, "cost");
                     }
 
             if (e.Column.Name.Equals("det_discount"))
                 if (get_dgv_value(e.RowHandle, "det_discount") != DBNull.Value)
                     if (decimal.Parse(get_dgv_value(e.RowHandle, "det_discount").ToString()) > 0)
                     {
-                        bool new_v = Item_Notificaion(e.RowHandle, "cost");
+                        Item_Notificaion(e.RowHandle, "cost");
                     }
 
             if (e.Column.Name.Equals("det_extra"))
@@ -515,14 +514,14 @@ namespace PELRIMEX
                 || e.Column.FieldName.Equals("mat_price3") || e.Column.FieldName.Equals("mat_price4"))
             {
                 string sql = "";
-                if (((object)e.Value)?.ToString().Length > 0)
+                if (e.Value?.ToString().Length > 0)
                 {
-                    decimal value = decimal.Parse(((object)e.Value)?.ToString());
+                    decimal value = decimal.Parse(e.Value?.ToString());
 
                     sql = "UPDATE MATERIAL SET " + e.Column.FieldName + "=" + value.ToString() + ",sync=-1 where mat_id=" + get_dgv_value(e.RowHandle, "mat_id")?.ToString();
                     if (DAL_GENERAL.one_op(sql))
                     {
-                        string updated = ((object)dgv_details.GetRowCellValue(dgv_details.FocusedRowHandle, "updated")).ToString();
+                        string updated = dgv_details.GetRowCellValue(dgv_details.FocusedRowHandle, "updated").ToString();
                         updated = updated + "," + e.Column.FieldName;
                         dgv_details.SetRowCellValue(e.RowHandle, "updated", updated);
                     }
@@ -531,13 +530,13 @@ namespace PELRIMEX
             if (e.Column.FieldName.Equals("mat_print"))
             {
                 string sql = "";
-                if (((object)e.Value)?.ToString().Length > 0)
+                if (e.Value?.ToString().Length > 0)
                 {
-                    string value = ((object)e.Value)?.ToString();
+                    string value = e.Value?.ToString();
                     sql = "UPDATE MATERIAL SET " + e.Column.FieldName + "='" + value.Replace("\\", "\\\\").Replace("'", "''") + "' where mat_id=" + get_dgv_value(e.RowHandle, "mat_id")?.ToString();
                     if (DAL_GENERAL.one_op(sql))
                     {
-                        string updated = ((object)dgv_details.GetRowCellValue(dgv_details.FocusedRowHandle, "updated")).ToString();
+                        string updated = dgv_details.GetRowCellValue(dgv_details.FocusedRowHandle, "updated").ToString();
                         updated = updated + "," + e.Column.FieldName;
                         dgv_details.SetRowCellValue(e.RowHandle, "updated", updated);
                     }

@@ -540,7 +540,7 @@ namespace PELRIMEX
                     // A payment in another currency is scaled by cur_pay/cur_main. A payment of 10
                     // at a rate of 1500 against an invoice rate of 1 counts as 15000. With
                     // cur_div, a rate of 4 becomes 0.25, so 100 counts as 25.
-                    x1 = x1 * (decimal)(cur_pay / cur_main);
+                    x1 = x1 * (cur_pay / cur_main);
                 }
                 decimal x2 = decimal.Parse(txt_payment2.Text);
                 if ((int)cbo_currency.EditValue != (int)cbo_currency_payment2.EditValue)
@@ -548,7 +548,7 @@ namespace PELRIMEX
                     decimal cur_pay = decimal.Parse(txt_cur_price_payment2.Text);
                     if ((bool)DAL.DAL_GENERAL.dt_cur.Select("cur_id=" + cbo_currency_payment2.EditValue?.ToString())[0]["cur_div"])
                         cur_pay = 1 / cur_pay;
-                    x2 = x2 * (decimal)(cur_pay / cur_main);
+                    x2 = x2 * (cur_pay / cur_main);
                 }
                 // The remainder is the bill net minus both converted payments. It is negative when
                 // the payments exceed the net.
@@ -628,7 +628,7 @@ namespace PELRIMEX
             pnl_material.Location = new Point(this.txt_search.Location.X - pnl_material.Width + txt_search.Width, this.txt_search.Location.Y + this.txt_search.Height);
 
             // The new width is stored per form_id in setting_forms.
-            bool k1 = DAL.DAL_GENERAL.one_op("update setting_forms set pnl_material_width=" + pnl_material.Width.ToString() + " where form_id=" + setting_form.form_id.ToString());
+            DAL.DAL_GENERAL.one_op("update setting_forms set pnl_material_width=" + pnl_material.Width.ToString() + " where form_id=" + setting_form.form_id.ToString());
         }
 
         private void barButtonItem2_ItemClick(object sender, ItemClickEventArgs e)
@@ -636,7 +636,7 @@ namespace PELRIMEX
             pnl_material.Width = pnl_material.Width - 100;
             // Same placement and storage as widening, with a step of -100.
             pnl_material.Location = new Point(this.txt_search.Location.X - pnl_material.Width + txt_search.Width, this.txt_search.Location.Y + this.txt_search.Height);
-            bool k1 = DAL.DAL_GENERAL.one_op("update setting_forms set pnl_material_width=" + pnl_material.Width.ToString() + " where form_id=" + setting_form.form_id.ToString());
+            DAL.DAL_GENERAL.one_op("update setting_forms set pnl_material_width=" + pnl_material.Width.ToString() + " where form_id=" + setting_form.form_id.ToString());
         }
 
         private void barButtonItem3_ItemClick(object sender, ItemClickEventArgs e)

@@ -679,7 +679,7 @@ namespace PELRIMEX
             // displayed.
             DataTable dt_unit = new DataTable();
             dt_unit.Columns.Add("unit_id", typeof(int));
-            DataColumn unit_name = dt_unit.Columns.Add("unit_name", typeof(string));
+            dt_unit.Columns.Add("unit_name", typeof(string));
 
             DataRow dr_unit_0 = dt_unit.NewRow();
             dr_unit_0[0] = 0;
@@ -714,7 +714,7 @@ namespace PELRIMEX
             foreach (DataRow dr in dt_points.Rows)
             {
 
-                int index = Repository_Poi.Items.Add(dr["poi_name"]);
+                Repository_Poi.Items.Add(dr["poi_name"]);
             }
         }
         private void Fill_ids()

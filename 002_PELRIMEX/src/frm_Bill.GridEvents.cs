@@ -489,7 +489,6 @@ namespace PELRIMEX
                 // net are then cleared, so the new line needs its own quantity.
                 if (dgv_details.FocusedColumn == mat_name)
                 {
-                    int i = dgv_details.FocusedRowHandle;
                     DataTable dt = (grd_details.DataSource as DataTable);
                     DataRow dr = dt.NewRow();
                     for (int y = 0; y < dgv_details.Columns.Count; y++)
@@ -524,7 +523,7 @@ namespace PELRIMEX
             // An empty currency rate is treated as 1, so the later recalculation can parse it.
             if (txt_cur_price.Text.Length == 0)
                 txt_cur_price.Text = "1";
-            decimal price = this.Calculate_Bill_Total();
+            this.Calculate_Bill_Total();
             calaculate_single_price();
         }
 

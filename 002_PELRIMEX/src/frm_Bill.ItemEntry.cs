@@ -352,12 +352,12 @@ namespace PELRIMEX
                 if (get_dgv_value(row_index, "det_single_price") != DBNull.Value)
                     if (decimal.Parse(get_dgv_value(row_index, "det_single_price").ToString()) > 0)
                     {
-                        bool ret = Item_Notificaion(row_index, "cost");
+                        Item_Notificaion(row_index, "cost");
                     }
                 if (get_dgv_value(row_index, "det_quntity") != DBNull.Value)
                     if (decimal.Parse(get_dgv_value(row_index, "det_quntity").ToString()) > 0)
                     {
-                        bool ret = Item_Notificaion(row_index, "quntity");
+                        Item_Notificaion(row_index, "quntity");
                     }
             }
             dgv_details.ClearSelection();

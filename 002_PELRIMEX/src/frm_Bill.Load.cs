@@ -558,8 +558,6 @@ namespace PELRIMEX
 
         public void SetUpGrid(DevExpress.XtraGrid.GridControl grid, DataTable table)
         {
-            var view = grid.MainView as DevExpress.XtraGrid.Views.Grid.GridView;
-
             grid.DataSource = table;
         }
 

@@ -174,10 +174,10 @@ namespace PELRIMEX
         private void men_print_serial_Click(object sender, EventArgs e)
         {
             DataTable dt = new DataTable();
-            DataColumn dc1 = dt.Columns.Add("code", typeof(string));
-            DataColumn dc2 = dt.Columns.Add("name", typeof(string));
-            DataColumn dc3 = dt.Columns.Add("price", typeof(string));
-            DataColumn dc4 = dt.Columns.Add("quntity", typeof(int));
+            dt.Columns.Add("code", typeof(string));
+            dt.Columns.Add("name", typeof(string));
+            dt.Columns.Add("price", typeof(string));
+            dt.Columns.Add("quntity", typeof(int));
             try
             {
                 int[] Ids = dgv_details.GetSelectedRows();
@@ -225,16 +225,16 @@ namespace PELRIMEX
             }
             
             reportview_barcod_customize f = new reportview_barcod_customize(dt, "serial");
-            DialogResult re = f.ShowDialog(this);
+            f.ShowDialog(this);
         }
 
         private void men_print_barcode_Click(object sender, EventArgs e)
         {
             DataTable dt = new DataTable();
-            DataColumn dc1 = dt.Columns.Add("code", typeof(string));
-            DataColumn dc2 = dt.Columns.Add("name", typeof(string));
-            DataColumn dc3 = dt.Columns.Add("price", typeof(string));
-            DataColumn dc4 = dt.Columns.Add("quntity", typeof(int));
+            dt.Columns.Add("code", typeof(string));
+            dt.Columns.Add("name", typeof(string));
+            dt.Columns.Add("price", typeof(string));
+            dt.Columns.Add("quntity", typeof(int));
 
             for (int i = 0; i < dgv_details.RowCount; i++)
             {
@@ -268,7 +268,7 @@ namespace PELRIMEX
             }
             reportview_barcod_customize f = new reportview_barcod_customize(dt ,"barcode");
             f.Owner = this;
-            DialogResult re = f.ShowDialog();
+            f.ShowDialog();
         }
 
         /// <summary>
@@ -445,7 +445,6 @@ namespace PELRIMEX
         #endregion
         private void grd_details_DoubleClick(object sender, EventArgs e)
         {
-            string t = get_dgv_value(0, "det_single_price").ToString();
             if (dgv_details.FocusedRowHandle < 0)
             {
                 return;

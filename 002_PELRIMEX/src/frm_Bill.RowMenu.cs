@@ -155,7 +155,7 @@ namespace PELRIMEX
             par.start_date = (DateTime)DAL.DAL_GENERAL.select("select (case when min(bil_date) is null  then NOW() else MIN(BIL_DATE) end) from bill where form_id=" + setting_form.form_id.ToString() + " ").Rows[0][0];
             par.end_date = (DateTime)DAL.DAL_GENERAL.select("select (case  when max(bil_date) is null  then now() else max(bil_date) end) from bill where form_id=" + setting_form.form_id.ToString() + " ").Rows[0][0];
             frm_POS_Inventory frm = new frm_POS_Inventory(par);
-            DialogResult res = frm.ShowDialog(this);
+            frm.ShowDialog(this);
 
             // A bil_id of -1 means the dialog was closed without choosing a bill.
             if (frm.bil_id == -1)
@@ -304,7 +304,7 @@ namespace PELRIMEX
 
                 // A line without a material opens the card with -1.
                 frm_Medicin frm = new frm_Medicin(dt.Copy(), -1, null);
-                DialogResult res = frm.ShowDialog(this);
+                frm.ShowDialog(this);
             }
             else
             {
@@ -316,7 +316,7 @@ namespace PELRIMEX
                 {
                     int mat_id = int.Parse(get_dgv_value(dgv_details.FocusedRowHandle, "mat_id").ToString());
                     frm_Medicin frm = new frm_Medicin(dt.Copy(), mat_id, null);
-                    DialogResult res = frm.ShowDialog(this);
+                    frm.ShowDialog(this);
                     int mat_num;
                     MODEL.MATERIAL mat = DAL.DAL_MATERIAL.Material_Get(null, null, mat_id, out mat_num);
                     dgv_SetValue(dgv_details.FocusedRowHandle, "mat_name", mat.mat_full_name);
@@ -463,7 +463,6 @@ namespace PELRIMEX
         private void men_row_delete_Click(object sender, System.EventArgs e)
         {
 
-            System.Windows.Forms.Control family = contextMenuStrip1.SourceControl;
             if (dgv_details.FocusedRowHandle < 0)
                 return;
             dgv_details.DeleteRow(dgv_details.FocusedRowHandle);

@@ -88,7 +88,7 @@ namespace PELRIMEX
                                 {
                                     // Every entry of med_ids must be an integer id, because
                                     // int.Parse throws on an empty or non-numeric entry.
-                                    mat = DAL.DAL_MATERIAL.Material_Get(null, null, int.Parse(medids[i]), out int unitno);
+                                    mat = DAL.DAL_MATERIAL.Material_Get(null, null, int.Parse(medids[i]), out int rowCount);
 
                                     if (mat.mat_code.Contains(txt_search.Text))
                                         Item_Add(rowindex, mat, 0); // ADD MATERIAL UNIT TO THE DETAILS GRID
@@ -121,7 +121,7 @@ namespace PELRIMEX
                         }
                         else
                         {
-                            mat = DAL.DAL_MATERIAL.Material_Get(null, null, (int)dt.Rows[0][0], out int unitno);
+                            mat = DAL.DAL_MATERIAL.Material_Get(null, null, (int)dt.Rows[0][0], out int rowCount);
 
                             if (mat.mat_code.Contains(txt_search.Text))
                                 Item_Add(rowindex, mat, 0); // ADD MATERIAL UNIT TO THE DETAILS GRID
@@ -145,7 +145,7 @@ namespace PELRIMEX
                     }
                     else
                     {
-                        mat = DAL.DAL_MATERIAL.Material_Get(null, txt_search.Text, null, out int unitno);
+                        mat = DAL.DAL_MATERIAL.Material_Get(null, txt_search.Text, null, out int rowCount);
                         if (mat.mat_id != -1)
                         {
                             Item_Add(rowindex, mat, mat.mat_unit_default); // ADD MATERIAL UNIT TO THE DETAILS GRID

@@ -738,7 +738,7 @@ namespace PELRIMEX
             else
             {
                 frm_Message_Print frm_Message_Print = new frm_Message_Print(printOptions);
-                var r = frm_Message_Print.ShowDialog(this);
+                frm_Message_Print.ShowDialog(this);
             }
         }
 
@@ -849,7 +849,7 @@ namespace PELRIMEX
                 int id = (int)bill_debit.Rows[0][0];
 
                 frm_Debit show_frm = new frm_Debit(id, set_form);
-                var r = show_frm.ShowDialog(this);
+                show_frm.ShowDialog(this);
             }
             else
                 Program.Message_Error(this, "لا يوجد سند قيد للفاتورة");
@@ -861,7 +861,7 @@ namespace PELRIMEX
 
             frm_Attachment show_frm = new frm_Attachment(browse_bill.BIL_ID, "bill");
 
-            var r = show_frm.ShowDialog(this);
+            show_frm.ShowDialog(this);
         }
 
         void tsb_setting_general_ItemClick()
@@ -881,7 +881,7 @@ namespace PELRIMEX
             // form. ofr_id is used directly as the combo index.
             setting_form = DAL.DAL_SETTING.Setting_Form_Get(setting_form.form_id);
 
-            cbo_show.SelectedIndex = (int)setting_form.ofr_id;
+            cbo_show.SelectedIndex = setting_form.ofr_id;
             pnl_saleman.Visible = setting_form.show_saleman;
 
         }

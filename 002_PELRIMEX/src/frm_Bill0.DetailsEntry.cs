@@ -49,7 +49,7 @@ namespace PELRIMEX
                     else
                     {
 
-                        int insert_note;
+                        int rowCount;
 
                         MODEL.MATERIAL mm = new MATERIAL();
 
@@ -60,13 +60,13 @@ namespace PELRIMEX
                             {
                                 frm_Medicin_Samemedcode frm = new frm_Medicin_Samemedcode("," + txt_search.Text + ",",false);
                                 System.Media.SystemSounds.Exclamation.Play();
-                                var dr = frm.ShowDialog();
+                                frm.ShowDialog();
                                 if (frm.med_ids.Length > 0)
                                 {
                                     string[] medids = frm.med_ids.Split(',');
                                     for (int i = 0; i < medids.Length; i++)
                                     {
-                                        mm = DAL_MATERIAL.Material_Get(null, null, int.Parse(medids[i]), out insert_note);
+                                        mm = DAL_MATERIAL.Material_Get(null, null, int.Parse(medids[i]), out rowCount);
                                         if (mm.mat_code.Contains(txt_search.Text))
                                             Item_Add(h, mm, 0);
                                         else
@@ -96,7 +96,7 @@ namespace PELRIMEX
                             }
                             else
                             {
-                                mm = DAL_MATERIAL.Material_Get(null, null, (int)dtt.Rows[0][0], out insert_note);
+                                mm = DAL_MATERIAL.Material_Get(null, null, (int)dtt.Rows[0][0], out rowCount);
                                 if (mm.mat_code.Contains(txt_search.Text))
                                     Item_Add(h, mm, 0);
                                 else
@@ -123,7 +123,7 @@ namespace PELRIMEX
                         }
                         else
                         {
-                            mm = DAL_MATERIAL.Material_Get(null, txt_search.Text, null, out insert_note);
+                            mm = DAL_MATERIAL.Material_Get(null, txt_search.Text, null, out rowCount);
                             if (mm.mat_id != -1)
                             {
                                 Item_Add(h, mm, mm.mat_unit_default);
@@ -311,10 +311,10 @@ namespace PELRIMEX
             if (e.Column.Name.ToLower().Equals("mat_number"))
             {
                 if (get_dgv_value(e.RowHandle, "mat_number") == DBNull.Value) return;
-                int insert_note;
-                MATERIAL mat = DAL_MATERIAL.Material_Get(null, get_dgv_value(e.RowHandle, "mat_number").ToString(), null, out insert_note);
+                int rowCount;
+                MATERIAL mat = DAL_MATERIAL.Material_Get(null, get_dgv_value(e.RowHandle, "mat_number").ToString(), null, out rowCount);
 
-                if (insert_note != 0)
+                if (rowCount != 0)
                 {  
                     Item_Add(dgv_details.FocusedRowHandle, mat, mat.mat_unit_default);
                     if (!go_back)
@@ -336,9 +336,9 @@ namespace PELRIMEX
                 DataTable tt = DAL_GENERAL.select("select mat_id from bill_details_serial where lower(sn) = N'" + get_dgv_value(e.RowHandle, "det_serial").ToString().ToLower().Replace("'", "''") + "'");
                 if (tt.Rows.Count > 0)
                 {
-                    int insert_note;
-                    MATERIAL mm = DAL_MATERIAL.Material_Get(null, null, (int)tt.Rows[0][0], out insert_note);
-                    if (insert_note != 0)
+                    int rowCount;
+                    MATERIAL mm = DAL_MATERIAL.Material_Get(null, null, (int)tt.Rows[0][0], out rowCount);
+                    if (rowCount != 0)
                     {
                        Item_Add(dgv_details.FocusedRowHandle, mm, mm.mat_unit_default);
                         if(go_back)
@@ -512,9 +512,9 @@ namespace PELRIMEX
             if (e.Column.FieldName.Equals("mat_price1") || e.Column.FieldName.Equals("mat_price2") || e.Column.FieldName.Equals("mat_price3") || e.Column.FieldName.Equals("mat_price4"))
             {
                 string query = "";
-                if (((object)e.Value).ToString().Length > 0)
+                if (e.Value.ToString().Length > 0)
                 {
-                    decimal val = decimal.Parse(((object)e.Value).ToString());
+                    decimal val = decimal.Parse(e.Value.ToString());
                     query = "UPDATE MATERIAL SET " + e.Column.FieldName + "=" + val.ToString() + ",cur_id=" + cbo_currency.EditValue?.ToString() + " where mat_id=" + get_dgv_value(e.RowHandle, "mat_id")?.ToString();
                     if (DAL_GENERAL.one_op(query))
                     {

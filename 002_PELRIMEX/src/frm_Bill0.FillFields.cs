@@ -89,18 +89,18 @@ namespace PELRIMEX
             }
             // The search box opens only on an item cell that has no item yet; a row that already
             // has an item goes to the other branches.
-            if (((DevExpress.XtraGrid.Views.Grid.GridView)dgv_details).FocusedColumn.Name.ToLower().Equals("mat_name")
-                && get_dgv_value(((DevExpress.XtraGrid.Views.Grid.GridView)dgv_details).FocusedRowHandle, "mat_id")==DBNull.Value)
+            if (dgv_details.FocusedColumn.Name.ToLower().Equals("mat_name")
+                && get_dgv_value(dgv_details.FocusedRowHandle, "mat_id")==DBNull.Value)
             {
                 DevExpress.XtraGrid.Views.Grid.ViewInfo.GridViewInfo viewInfo =
-                    (DevExpress.XtraGrid.Views.Grid.ViewInfo.GridViewInfo) ((DevExpress.XtraGrid.Views.Grid.GridView)dgv_details).GetViewInfo();
-                DevExpress.XtraGrid.Views.Grid.ViewInfo.GridCellInfo cellInfo = viewInfo.GetGridCellInfo(((DevExpress.XtraGrid.Views.Grid.GridView)dgv_details).FocusedRowHandle, mat_name);
+                    (DevExpress.XtraGrid.Views.Grid.ViewInfo.GridViewInfo) dgv_details.GetViewInfo();
+                DevExpress.XtraGrid.Views.Grid.ViewInfo.GridCellInfo cellInfo = viewInfo.GetGridCellInfo(dgv_details.FocusedRowHandle, mat_name);
                 // cellInfo is null when the cell is out of view; the serial branches below do no
                 // such check.
                 if (cellInfo!=null)
                 {
                     Rectangle new_rec = cellInfo.CellValueRect;
-                    txt_search.Width = ((DevExpress.XtraGrid.Views.Grid.GridView)dgv_details).Columns["mat_name"].VisibleWidth;
+                    txt_search.Width = dgv_details.Columns["mat_name"].VisibleWidth;
                     txt_search.Location = new Point(grd_details.Location.X + new_rec.Left, grd_details.Location.Y + new_rec.Top);
                     // The list panel is right-aligned with the search box and placed just under
                     // it, then stretched almost to the bottom of the form.
@@ -112,11 +112,11 @@ namespace PELRIMEX
                     txt_search.Select(0, txt_search.Text.Length);
                 }
             }
-            else if (((DevExpress.XtraGrid.Views.Grid.GridView)dgv_details).FocusedColumn.Name.Equals("det_serial"))
+            else if (dgv_details.FocusedColumn.Name.Equals("det_serial"))
             {
                 DevExpress.XtraGrid.Views.Grid.ViewInfo.GridViewInfo viewInfo =
-                    (DevExpress.XtraGrid.Views.Grid.ViewInfo.GridViewInfo)((DevExpress.XtraGrid.Views.Grid.GridView)dgv_details).GetViewInfo();
-                DevExpress.XtraGrid.Views.Grid.ViewInfo.GridCellInfo cellInfo = viewInfo.GetGridCellInfo(((DevExpress.XtraGrid.Views.Grid.GridView)dgv_details).FocusedRowHandle, ((DevExpress.XtraGrid.Views.Grid.GridView)dgv_details).FocusedColumn);
+                    (DevExpress.XtraGrid.Views.Grid.ViewInfo.GridViewInfo)dgv_details.GetViewInfo();
+                DevExpress.XtraGrid.Views.Grid.ViewInfo.GridCellInfo cellInfo = viewInfo.GetGridCellInfo(dgv_details.FocusedRowHandle, dgv_details.FocusedColumn);
                 Rectangle new_rec = cellInfo.CellValueRect;
                 lbl_serial.Location = new Point(grd_details.Location.X + new_rec.Left, grd_details.Location.Y + new_rec.Top+5);
                 lbl_serial.Visible = true;
@@ -125,7 +125,7 @@ namespace PELRIMEX
             }
             else
             {
-                ((DevExpress.XtraGrid.Views.Grid.GridView)dgv_details).Focus();
+                dgv_details.Focus();
                 txt_search.Visible = false;
                 lbl_serial.Visible= false;
                 pnl_material.Visible = false;
@@ -136,16 +136,16 @@ namespace PELRIMEX
         {
             if (Add_Items)return;
 
-            if (((DevExpress.XtraGrid.Views.Grid.GridView)dgv_details).FocusedColumn.Name.ToLower().Equals("mat_name") 
-                && get_dgv_value(((DevExpress.XtraGrid.Views.Grid.GridView)dgv_details).FocusedRowHandle, "mat_id") == DBNull.Value)
+            if (dgv_details.FocusedColumn.Name.ToLower().Equals("mat_name") 
+                && get_dgv_value(dgv_details.FocusedRowHandle, "mat_id") == DBNull.Value)
             {
                 DevExpress.XtraGrid.Views.Grid.ViewInfo.GridViewInfo viewInfo =
-                   (DevExpress.XtraGrid.Views.Grid.ViewInfo.GridViewInfo)((DevExpress.XtraGrid.Views.Grid.GridView)dgv_details).GetViewInfo();
-                DevExpress.XtraGrid.Views.Grid.ViewInfo.GridCellInfo cellInfo = viewInfo.GetGridCellInfo(((DevExpress.XtraGrid.Views.Grid.GridView)dgv_details).FocusedRowHandle, mat_name);
+                   (DevExpress.XtraGrid.Views.Grid.ViewInfo.GridViewInfo)dgv_details.GetViewInfo();
+                DevExpress.XtraGrid.Views.Grid.ViewInfo.GridCellInfo cellInfo = viewInfo.GetGridCellInfo(dgv_details.FocusedRowHandle, mat_name);
                 if (cellInfo != null)
                 {
                     Rectangle new_rec = cellInfo.CellValueRect;
-                    txt_search.Width = ((DevExpress.XtraGrid.Views.Grid.GridView)dgv_details).Columns["mat_name"].VisibleWidth;
+                    txt_search.Width = dgv_details.Columns["mat_name"].VisibleWidth;
                     txt_search.Location = new Point(grd_details.Location.X + new_rec.Left, grd_details.Location.Y + new_rec.Top);
                     pnl_material.Location = new Point(txt_search.Location.X - pnl_material.Width + txt_search.Width, txt_search.Location.Y + txt_search.Height);
                     pnl_material.Height = this.Height - pnl_material.Location.Y-37;
@@ -154,18 +154,18 @@ namespace PELRIMEX
                     txt_search.Select(0, txt_search.Text.Length);
                 }
             }
-            else if (((DevExpress.XtraGrid.Views.Grid.GridView)dgv_details).FocusedColumn.Name.Equals("det_serial"))
+            else if (dgv_details.FocusedColumn.Name.Equals("det_serial"))
             {
                 DevExpress.XtraGrid.Views.Grid.ViewInfo.GridViewInfo viewInfo =
-                    (DevExpress.XtraGrid.Views.Grid.ViewInfo.GridViewInfo)((DevExpress.XtraGrid.Views.Grid.GridView)dgv_details).GetViewInfo();
-                DevExpress.XtraGrid.Views.Grid.ViewInfo.GridCellInfo cellInfo = viewInfo.GetGridCellInfo(((DevExpress.XtraGrid.Views.Grid.GridView)dgv_details).FocusedRowHandle, ((DevExpress.XtraGrid.Views.Grid.GridView)dgv_details).FocusedColumn);
+                    (DevExpress.XtraGrid.Views.Grid.ViewInfo.GridViewInfo)dgv_details.GetViewInfo();
+                DevExpress.XtraGrid.Views.Grid.ViewInfo.GridCellInfo cellInfo = viewInfo.GetGridCellInfo(dgv_details.FocusedRowHandle, dgv_details.FocusedColumn);
                 Rectangle new_rec = cellInfo.CellValueRect;
                 lbl_serial.Location = new Point(grd_details.Location.X + new_rec.Left, grd_details.Location.Y + new_rec.Top + 5);
                 lbl_serial.Visible = true;
             }
             else
             {
-                ((DevExpress.XtraGrid.Views.Grid.GridView)dgv_details).Focus();
+                dgv_details.Focus();
                 txt_search.Visible = false;
                 lbl_serial.Visible = false;
                 pnl_material.Visible = false;
@@ -226,13 +226,13 @@ namespace PELRIMEX
         public void Find_Material(int mat_id)
         {
             
-                for (int row = 0; row < ((DevExpress.XtraGrid.Views.Grid.GridView)dgv_details).RowCount; row++)
+                for (int row = 0; row < dgv_details.RowCount; row++)
                 {
                     if (get_dgv_value(row, "mat_id") != DBNull.Value)
                         if (int.Parse(get_dgv_value(row, "mat_id").ToString()) == mat_id)
                         {
-                            ((DevExpress.XtraGrid.Views.Grid.GridView)dgv_details).FocusedColumn = mat_name;
-                            ((DevExpress.XtraGrid.Views.Grid.GridView)dgv_details).FocusedRowHandle = row;
+                            dgv_details.FocusedColumn = mat_name;
+                            dgv_details.FocusedRowHandle = row;
                             return;
                         }
                 }
@@ -294,7 +294,7 @@ namespace PELRIMEX
                 // A new bill has nothing to compare against, so any line with an item counts as a
                 // change worth asking about.
                 int indeed = 0;
-                for (int row = 0; row < ((DevExpress.XtraGrid.Views.Grid.GridView)dgv_details).RowCount; row++)
+                for (int row = 0; row < dgv_details.RowCount; row++)
                 {
                     if (get_dgv_value(row, "mat_id") != DBNull.Value)
                     {
@@ -445,7 +445,7 @@ namespace PELRIMEX
             decimal count = 0;
             decimal qunt = 0;
             decimal bouns = 0;
-            for (int i = 0; i < ((DevExpress.XtraGrid.Views.Grid.GridView)dgv_details).RowCount; i++)
+            for (int i = 0; i < dgv_details.RowCount; i++)
             {
                 if (get_dgv_value(i, "mat_id") != DBNull.Value)
                 {
@@ -461,7 +461,7 @@ namespace PELRIMEX
             // The flag is cleared last, after every field and grid cell has been filled, so writes
             // made during loading do not count as user changes.
             HAS_CHANGES = false;
-            ((DevExpress.XtraGrid.Views.Grid.GridView)dgv_details).Focus();
+            dgv_details.Focus();
 
         }
         /// <summary>
@@ -502,7 +502,7 @@ namespace PELRIMEX
                 return false;
             } 
             int indeed = 0;
-            for (int row=0;   row < ((DevExpress.XtraGrid.Views.Grid.GridView)dgv_details).RowCount ; row++ )
+            for (int row=0;   row < dgv_details.RowCount ; row++ )
             {
                 // Rows without mat_id are blank filler rows and are skipped; only rows with an
                 // item are checked and counted.
@@ -511,22 +511,22 @@ namespace PELRIMEX
                     indeed = indeed + 1;
                     if (get_dgv_value(row,"det_quntity")==DBNull.Value)
                     {
-                        ((DevExpress.XtraGrid.Views.Grid.GridView)dgv_details).FocusedRowHandle = row;
-                        ((DevExpress.XtraGrid.Views.Grid.GridView)dgv_details).SetColumnError(det_quntity, "حقل مطلوب"
+                        dgv_details.FocusedRowHandle = row;
+                        dgv_details.SetColumnError(det_quntity, "حقل مطلوب"
                             , DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical);
                         return false;
                     }
                     if (get_dgv_value(row, "det_price") == DBNull.Value)
                     {
-                        ((DevExpress.XtraGrid.Views.Grid.GridView)dgv_details).FocusedRowHandle = row;
-                        ((DevExpress.XtraGrid.Views.Grid.GridView)dgv_details).SetColumnError(det_price, "حقل مطلوب"
+                        dgv_details.FocusedRowHandle = row;
+                        dgv_details.SetColumnError(det_price, "حقل مطلوب"
                             , DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical);
                         return false;
                     }
                     if (get_dgv_value(row, "det_single_price") == DBNull.Value)
                     {
-                        ((DevExpress.XtraGrid.Views.Grid.GridView)dgv_details).FocusedRowHandle = row;
-                        ((DevExpress.XtraGrid.Views.Grid.GridView)dgv_details).SetColumnError(det_single_price, "حقل مطلوب"
+                        dgv_details.FocusedRowHandle = row;
+                        dgv_details.SetColumnError(det_single_price, "حقل مطلوب"
                             , DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical);
                         return false;
                     }
@@ -534,8 +534,8 @@ namespace PELRIMEX
                     // required-field message.
                     if (decimal.Parse(get_dgv_value(row, "det_single_price").ToString()) <0)
                     {
-                        ((DevExpress.XtraGrid.Views.Grid.GridView)dgv_details).FocusedRowHandle = row;
-                        ((DevExpress.XtraGrid.Views.Grid.GridView)dgv_details).SetColumnError(det_single_price, "حقل مطلوب"
+                        dgv_details.FocusedRowHandle = row;
+                        dgv_details.SetColumnError(det_single_price, "حقل مطلوب"
                             , DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical);
                         return false;
                     }
@@ -549,16 +549,16 @@ namespace PELRIMEX
                         if (mat_time_option == 1)
                         {
                             det_enddate.Visible = true;
-                            ((DevExpress.XtraGrid.Views.Grid.GridView)dgv_details).FocusedRowHandle = row;
-                            ((DevExpress.XtraGrid.Views.Grid.GridView)dgv_details).SetColumnError(det_enddate, "حقل مطلوب"
+                            dgv_details.FocusedRowHandle = row;
+                            dgv_details.SetColumnError(det_enddate, "حقل مطلوب"
                                 , DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical);
                             return false;
                         }
                         else if (mat_time_option == 2)
                         {
                             det_enddate.Visible= true;
-                            ((DevExpress.XtraGrid.Views.Grid.GridView) dgv_details).FocusedRowHandle= row;
-                            ((DevExpress.XtraGrid.Views.Grid.GridView) dgv_details).SetColumnError(det_enddate, "حقل مطلوب"
+                            dgv_details.FocusedRowHandle= row;
+                            dgv_details.SetColumnError(det_enddate, "حقل مطلوب"
                                 , DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical);
                             return false;
                         }
@@ -575,8 +575,8 @@ namespace PELRIMEX
                                 // The end date column is made visible first so the error marker
                                 // shows on a column the user can see.
                                 det_enddate.Visible = true;
-                                ((DevExpress.XtraGrid.Views.Grid.GridView)dgv_details).FocusedRowHandle = row;
-                                ((DevExpress.XtraGrid.Views.Grid.GridView)dgv_details).SetColumnError(det_enddate, "حقل مطلوب"
+                                dgv_details.FocusedRowHandle = row;
+                                dgv_details.SetColumnError(det_enddate, "حقل مطلوب"
                                     , DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical);
                                 return false;
                             }
@@ -584,8 +584,8 @@ namespace PELRIMEX
                         catch (Exception )
                         {
                             det_enddate.Visible= true;
-                            ((DevExpress.XtraGrid.Views.Grid.GridView)dgv_details).FocusedRowHandle = row;
-                            ((DevExpress.XtraGrid.Views.Grid.GridView)dgv_details).SetColumnError(det_enddate, "حقل مطلوب"
+                            dgv_details.FocusedRowHandle = row;
+                            dgv_details.SetColumnError(det_enddate, "حقل مطلوب"
                                 , DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical);
                             return false;
                         }
@@ -606,8 +606,8 @@ namespace PELRIMEX
                         else if (mat_serial_option == 2)
                         {
                             det_serial.Visible = true;
-                            ((DevExpress.XtraGrid.Views.Grid.GridView)dgv_details).FocusedRowHandle = row;
-                            ((DevExpress.XtraGrid.Views.Grid.GridView)dgv_details).SetColumnError(det_serial, "حقل مطلوب"
+                            dgv_details.FocusedRowHandle = row;
+                            dgv_details.SetColumnError(det_serial, "حقل مطلوب"
                                 , DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical);
                             return false;
                         }

@@ -45,7 +45,6 @@ namespace PELRIMEX
             DAL.DAL_GENERAL.copy_items.AcceptChanges();
 
             int[] rows = dgv_details.GetSelectedRows();
-            int focused_row = dgv_details.FocusedRowHandle;
 
             for (int i = 0; i < rows.Length; i++)
             {
@@ -631,7 +630,7 @@ namespace PELRIMEX
             // same alignment and save.
             pnl_material.Width += 100;
             pnl_material.Location = new Point(txt_search.Location.X - pnl_material.Width + txt_search.Width, txt_search.Location.Y + txt_search.Height);
-            bool se = DAL.DAL_GENERAL.one_op("update setting_forms set pnl_material_width=" + pnl_material.Width.ToString() + " where form_id=" + setting_form.form_id.ToString());
+            DAL.DAL_GENERAL.one_op("update setting_forms set pnl_material_width=" + pnl_material.Width.ToString() + " where form_id=" + setting_form.form_id.ToString());
 
         }
 

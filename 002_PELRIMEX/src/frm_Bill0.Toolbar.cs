@@ -312,7 +312,7 @@ namespace PELRIMEX
         {
             if (!Program.Has_Prmission("manage_setting", true)) return;
             frm_DT_Bill f = new frm_DT_Bill(setting_form.form_id);
-            DialogResult dr = f.ShowDialog(this);
+            f.ShowDialog(this);
 
             // Settings are reloaded after the dialog whatever its result. The find-filter columns
             // are then rebuilt from the columns that are visible now.
@@ -373,7 +373,7 @@ namespace PELRIMEX
         {
             if (!Program.Has_Prmission("manage_setting", true)) return;
             frm_DT_Bill f = new frm_DT_Bill(setting_form.form_id);
-            DialogResult dr = f.ShowDialog(this);
+            f.ShowDialog(this);
             setting_form = DAL_SETTING.Setting_Form_Get(setting_form.form_id);
         }
         #region NAVIGATION BUOTNS
@@ -511,7 +511,7 @@ namespace PELRIMEX
             if (get_dgv_value(dgv_details.FocusedRowHandle, "mat_id") == DBNull.Value)
             {
                 frm_Medicin f = new frm_Medicin(dt.Copy(), -1, null);
-                DialogResult dr = f.ShowDialog(this);
+                f.ShowDialog(this);
             }
             else
             {
@@ -599,10 +599,10 @@ namespace PELRIMEX
         {
             DataTable d = new DataTable();
 
-            DataColumn dc = d.Columns.Add("code", typeof(string));
-            DataColumn dc1 = d.Columns.Add("name", typeof(string));
-            DataColumn dc2 = d.Columns.Add("price", typeof(string));
-            DataColumn dc3 = d.Columns.Add("quntity", typeof(int));
+            d.Columns.Add("code", typeof(string));
+            d.Columns.Add("name", typeof(string));
+            d.Columns.Add("price", typeof(string));
+            d.Columns.Add("quntity", typeof(int));
 
             try
             {
@@ -612,8 +612,8 @@ namespace PELRIMEX
                     if (get_dgv_value(i[k], "det_serial") == DBNull.Value) continue;
                     if (get_dgv_value(i[k], "mat_id") == DBNull.Value) continue;
                     int na = int.Parse(get_dgv_value(i[k], "mat_id").ToString());
-                    int rurn;
-                    MATERIAL d1 = DAL_MATERIAL.Material_Get(null, null, na, out rurn);
+                    int rowCount;
+                    MATERIAL d1 = DAL_MATERIAL.Material_Get(null, null, na, out rowCount);
                     DataTable dd = new DataTable();
                     // det_serial holds comma-separated serials. Each serial gets its own label
                     // with quantity 1, so a line with three serials prints three labels.
@@ -647,11 +647,11 @@ namespace PELRIMEX
         private void men_print_barcode_Click(object sender, EventArgs e)
         {
             DataTable d = new DataTable();
-            DataColumn dc = d.Columns.Add("code", typeof(string));
-            DataColumn dc1 = d.Columns.Add("name", typeof(string));
+            d.Columns.Add("code", typeof(string));
+            d.Columns.Add("name", typeof(string));
 
-            DataColumn dc2 = d.Columns.Add("price", typeof(string));
-            DataColumn dc3 = d.Columns.Add("quntity", typeof(int));
+            d.Columns.Add("price", typeof(string));
+            d.Columns.Add("quntity", typeof(int));
 
             for (int k = 0; k < dgv_details.RowCount; k++)
             {
@@ -660,9 +660,9 @@ namespace PELRIMEX
 
                     DataRow r = d.NewRow();
 
-                    int rurn;
+                    int rowCount;
                     int ms = int.Parse(get_dgv_value(k, "mat_id").ToString());
-                    MATERIAL m = DAL_MATERIAL.Material_Get(null, null, ms, out rurn);
+                    MATERIAL m = DAL_MATERIAL.Material_Get(null, null, ms, out rowCount);
                     // Commas are removed from the code because mat_code can hold several codes
                     // separated by commas. The label prints them joined.
                     r["code"] = m.mat_code.Replace(",", "");

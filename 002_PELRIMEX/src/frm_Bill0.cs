@@ -51,7 +51,6 @@ namespace PELRIMEX
         #region databinding functions
         public void SetUpGrid(DevExpress.XtraGrid.GridControl grid, DataTable table)
         {
-            GridView gridView = grid.MainView as GridView;
             grid.DataSource = table;
         }
         #endregion
