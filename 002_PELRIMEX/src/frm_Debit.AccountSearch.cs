@@ -124,10 +124,10 @@ namespace PELRIMEX
             // The currency row's cur_image value is used as an index into the main form's image
             // collection. Select(...)[0] throws if no row matches the currency id, and this call
             // sits outside the try below.
-            int cur_id = int.Parse(DAL_GENERAL.dt_cur.Select("cur_id=" + cbo_currency.EditValue?.ToString())[0]["cur_image"].ToString());
+            int imageIndex = int.Parse(DAL_GENERAL.dt_cur.Select("cur_id=" + cbo_currency.EditValue?.ToString())[0]["cur_image"].ToString());
 
 
-            ((RepositoryItemTextEdit)cbo_currency.Properties).ContextImageOptions.Image = Program.main_form_refernce.imageCollection1.Images[cur_id];
+            ((RepositoryItemTextEdit)cbo_currency.Properties).ContextImageOptions.Image = Program.main_form_refernce.imageCollection1.Images[imageIndex];
 
             has_changes = true;
             try
@@ -135,21 +135,21 @@ namespace PELRIMEX
                 txt_cur_price.Enabled = false;
                 // The hard cast throws when EditValue is null or not boxed as int. The empty catch
                 // then skips the rate and colour setup, but Calculate_Sum still runs.
-                int ss = (int)cbo_currency.EditValue;
+                int cur_id = (int)cbo_currency.EditValue;
                 // Currency id 0 is treated as the base currency: its rate is fixed at 1 and cannot
                 // be edited.
-                if (ss == 0)
+                if (cur_id == 0)
                 {
                     txt_cur_price.Text = "1";
                 }
                 else
                 {
-                    txt_cur_price.Text = DAL_GENERAL.Equal_Value_Get(decimal.Parse(DAL_GENERAL.dt_cur.Select("cur_id=" + ss.ToString())[0]["cur_price"].ToString()));
+                    txt_cur_price.Text = DAL_GENERAL.Equal_Value_Get(decimal.Parse(DAL_GENERAL.dt_cur.Select("cur_id=" + cur_id.ToString())[0]["cur_price"].ToString()));
                     txt_cur_price.Enabled = true;
                 }
                 // The cur_div flag only changes the text colour of the rate box: dark blue when
                 // set, black otherwise.
-                if (!(bool)DAL_GENERAL.dt_cur.Select("cur_id=" + ss.ToString())[0]["cur_div"])
+                if (!(bool)DAL_GENERAL.dt_cur.Select("cur_id=" + cur_id.ToString())[0]["cur_div"])
                 {
                     txt_cur_price.ForeColor = Color.Black;
 
@@ -568,7 +568,6 @@ namespace PELRIMEX
         }
         private void Fill_ids()
         {
-            int ss = Program.Security_Prmission_Value("security_debit");
             string str_quaery = "select deb_id,deb_number from debit ";
 
 
@@ -630,7 +629,7 @@ namespace PELRIMEX
                 txt_cur_price.Text = "1";
             try
             {
-                int custnumber = int.Parse(txt_number.Text);
+                int.Parse(txt_number.Text);
             }
             catch (Exception)
             {

@@ -83,27 +83,27 @@ namespace PELRIMEX
 
             DataTable dt_dets = new DataTable();
             dt_dets.Columns.Add("det_maduin", typeof(decimal));
-            DataColumn clmn = dt_dets.Columns.Add("det_loaner", typeof(decimal));
-            DataColumn clmn2 = dt_dets.Columns.Add("ACC_ID", typeof(int));
-            DataColumn clmn_nte = dt_dets.Columns.Add("det_note", typeof(string));
+            dt_dets.Columns.Add("det_loaner", typeof(decimal));
+            dt_dets.Columns.Add("ACC_ID", typeof(int));
+            dt_dets.Columns.Add("det_note", typeof(string));
 
-            DataColumn clmn3 = dt_dets.Columns.Add("cur_id", typeof(int));
-            DataColumn clmn4 = dt_dets.Columns.Add("cur_price", typeof(decimal));
-            DataColumn clmn5 = dt_dets.Columns.Add("ACC_ID2", typeof(int));
-            DataColumn clmn6 = dt_dets.Columns.Add("det_kind", typeof(string));
+            dt_dets.Columns.Add("cur_id", typeof(int));
+            dt_dets.Columns.Add("cur_price", typeof(decimal));
+            dt_dets.Columns.Add("ACC_ID2", typeof(int));
+            dt_dets.Columns.Add("det_kind", typeof(string));
             dt_dets.Columns.Add("det_document_number", typeof(string));
             dt_dets.Columns.Add("det_document_date", typeof(DateTime));
-            DataColumn clmn7 = dt_dets.Columns.Add("sal_id", typeof(int));
+            dt_dets.Columns.Add("sal_id", typeof(int));
             dt_dets.Columns.Add("sal_id2", typeof(int));
-            DataColumn clmn8 = dt_dets.Columns.Add("cnt_id", typeof(int));
-            DataColumn clmn9 = dt_dets.Columns.Add("det_sat", typeof(decimal));
-            DataColumn clmn10 = dt_dets.Columns.Add("det_sun", typeof(decimal));
-            DataColumn clmn11 = dt_dets.Columns.Add("det_mon", typeof(decimal));
-            DataColumn clmn12 = dt_dets.Columns.Add("det_tus", typeof(decimal));
+            dt_dets.Columns.Add("cnt_id", typeof(int));
+            dt_dets.Columns.Add("det_sat", typeof(decimal));
+            dt_dets.Columns.Add("det_sun", typeof(decimal));
+            dt_dets.Columns.Add("det_mon", typeof(decimal));
+            dt_dets.Columns.Add("det_tus", typeof(decimal));
             dt_dets.Columns.Add("det_win", typeof(decimal));
-            DataColumn clmn13 = dt_dets.Columns.Add("det_thr", typeof(decimal));
+            dt_dets.Columns.Add("det_thr", typeof(decimal));
             dt_dets.Columns.Add("det_fri", typeof(decimal));
-            DataColumn clmn14 = dt_dets.Columns.Add("det_single_price", typeof(decimal));
+            dt_dets.Columns.Add("det_single_price", typeof(decimal));
 
 
             for (int i = 0; i < dgv_details.RowCount; i++)

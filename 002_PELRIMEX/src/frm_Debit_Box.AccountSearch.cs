@@ -351,18 +351,18 @@ namespace PELRIMEX
                     // Carried-forward balance is the balance as of the day before the chosen date.
                     // A zero or negative balance goes to the debit column as a positive amount,
                     // and a positive one goes to the credit column.
-                    decimal KLHLY2 = DAL_Debit.Factory_balance_Date_get((int)cbo_account.EditValue, int.Parse(cbo_currency.EditValue.ToString()), dtp_date.Value.Date.AddDays(-1));
-                    if (KLHLY2 <= 0)
+                    decimal carried_balance = DAL_Debit.Factory_balance_Date_get((int)cbo_account.EditValue, int.Parse(cbo_currency.EditValue.ToString()), dtp_date.Value.Date.AddDays(-1));
+                    if (carried_balance <= 0)
                     {
                         // Only the debit side is rounded to the currency's decimal places. The
                         // credit side is stored as returned.
-                        dr["det_maduin"] = Math.Round(Math.Abs(KLHLY2), (int)DAL_GENERAL.dt_cur.Select("cur_id=" + cbo_currency.EditValue)[0]["cur_accourt"]);
+                        dr["det_maduin"] = Math.Round(Math.Abs(carried_balance), (int)DAL_GENERAL.dt_cur.Select("cur_id=" + cbo_currency.EditValue)[0]["cur_accourt"]);
                         dr["det_loaner"] = 0;
                     }
                     else
                     {
                         dr["det_maduin"] = 0;
-                        dr["det_loaner"] = KLHLY2;
+                        dr["det_loaner"] = carried_balance;
                     }
                     dr["det_note"] = "الرصيد المدور";
                     dr["BIL_ID"] = -1;

@@ -193,7 +193,7 @@ namespace PELRIMEX
                 if (get_dgv_value("det_acc", dgv_details.FocusedRowHandle) == DBNull.Value) return;
 
                 GridViewInfo info = (GridViewInfo)dgv_details.GetViewInfo();
-                DevExpress.XtraGrid.Views.Grid.ViewInfo.GridCellInfo cellInfo = ((GridViewInfo)info).GetGridCellInfo
+                DevExpress.XtraGrid.Views.Grid.ViewInfo.GridCellInfo cellInfo = info.GetGridCellInfo
                      (dgv_details.FocusedRowHandle, det_acc);
                 if (cellInfo == null) return;
                 Rectangle rc = cellInfo.CellValueRect;
@@ -234,7 +234,6 @@ namespace PELRIMEX
             // that table makes [0] throw.
             int imageIndex = int.Parse(DAL.DAL_GENERAL.dt_cur.Select("cur_id=" + cbo_currency.EditValue)[0]["cur_image"].ToString());
             cbo_currency.Properties.ContextImageOptions.Image = Program.main_form_refernce.imageCollection1.Images[imageIndex];
-            int cur_id = (int)cbo_currency.EditValue;
             // The currency is applied to both amount columns before Search reloads the rows.
             General.Set_Currency_Accourt(ref det_loaner, (int)cbo_currency.EditValue);
             General.Set_Currency_Accourt(ref det_maduin, (int)cbo_currency.EditValue);
@@ -290,7 +289,7 @@ namespace PELRIMEX
         {
             if (!Program.Has_Prmission("manage_setting", true)) return;
             var frm = new frm_DT_Debit(set.form_id);
-            DialogResult result = frm.ShowDialog(this);
+            frm.ShowDialog(this);
             // After the settings dialog the form always reloads its account, currency and title
             // from set, whatever the dialog returned.
             cbo_account.EditValue = set.acc_id_bill.Value;
@@ -342,7 +341,6 @@ namespace PELRIMEX
                 }
             }
             MODEL.ACCOUNT set_data = new MODEL.ACCOUNT();
-            DAL.DAL_ACCOUNT dal = new DAL.DAL_ACCOUNT();
             set_data.ACC_ID = acc_id;
             // An ACC_ID of -1 opens an empty card for a new account; PARENT_ID -1 leaves the
             // parent unset.
@@ -364,7 +362,6 @@ namespace PELRIMEX
                 }
             }
             MODEL.ACCOUNT set_data = new MODEL.ACCOUNT();
-            DAL.DAL_ACCOUNT dal = new DAL.DAL_ACCOUNT();
             set_data.ACC_ID = -1;
             set_data.PARENT_ID = -1;
             frm_Account frm = new frm_Account(set_data);

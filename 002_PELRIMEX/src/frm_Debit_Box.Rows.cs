@@ -51,27 +51,27 @@ namespace PELRIMEX
             d.form_id = set.form_id;
 
             DataTable dt_details = new DataTable();
-            DataColumn det_maduin = dt_details.Columns.Add("det_maduin", typeof(decimal));
-            DataColumn det_loaner = dt_details.Columns.Add("det_loaner", typeof(decimal));
-            DataColumn dt_acc = dt_details.Columns.Add("ACC_ID", typeof(int));
-            DataColumn dt_note = dt_details.Columns.Add("det_note", typeof(string));
-            DataColumn dt_cur_id = dt_details.Columns.Add("cur_id", typeof(int));
-            DataColumn dt_cnt = dt_details.Columns.Add("cnt_id", typeof(int));
-            DataColumn dt_cur_price = dt_details.Columns.Add("cur_price", typeof(Decimal));
-            DataColumn acc_id2 = dt_details.Columns.Add("ACC_ID2", typeof(int));
-            DataColumn dt_kind = dt_details.Columns.Add("det_kind", typeof(string));
-            DataColumn det_document_number = dt_details.Columns.Add("det_document_number", typeof(string));
-            DataColumn det_document_date = dt_details.Columns.Add("det_document_date", typeof(DateTime));
+            dt_details.Columns.Add("det_maduin", typeof(decimal));
+            dt_details.Columns.Add("det_loaner", typeof(decimal));
+            dt_details.Columns.Add("ACC_ID", typeof(int));
+            dt_details.Columns.Add("det_note", typeof(string));
+            dt_details.Columns.Add("cur_id", typeof(int));
+            dt_details.Columns.Add("cnt_id", typeof(int));
+            dt_details.Columns.Add("cur_price", typeof(Decimal));
+            dt_details.Columns.Add("ACC_ID2", typeof(int));
+            dt_details.Columns.Add("det_kind", typeof(string));
+            dt_details.Columns.Add("det_document_number", typeof(string));
+            dt_details.Columns.Add("det_document_date", typeof(DateTime));
             dt_details.Columns.Add("sal_id", typeof(int));
-            DataColumn det_sal_id = dt_details.Columns.Add("sal_id2", typeof(int));
-            DataColumn det_sat = dt_details.Columns.Add("det_sat", typeof(Decimal));
-            DataColumn det_sun = dt_details.Columns.Add("det_sun", typeof(Decimal));
-            DataColumn det_mon = dt_details.Columns.Add("det_mon", typeof(Decimal));
-            DataColumn det_tus = dt_details.Columns.Add("det_tus", typeof(Decimal));
-            DataColumn det_win = dt_details.Columns.Add("det_win", typeof(Decimal));
-            DataColumn det_thrs = dt_details.Columns.Add("det_thr", typeof(Decimal));
-            DataColumn det_fri = dt_details.Columns.Add("det_fri", typeof(Decimal));
-            DataColumn det_rate = dt_details.Columns.Add("det_single_price", typeof(Decimal));
+            dt_details.Columns.Add("sal_id2", typeof(int));
+            dt_details.Columns.Add("det_sat", typeof(Decimal));
+            dt_details.Columns.Add("det_sun", typeof(Decimal));
+            dt_details.Columns.Add("det_mon", typeof(Decimal));
+            dt_details.Columns.Add("det_tus", typeof(Decimal));
+            dt_details.Columns.Add("det_win", typeof(Decimal));
+            dt_details.Columns.Add("det_thr", typeof(Decimal));
+            dt_details.Columns.Add("det_fri", typeof(Decimal));
+            dt_details.Columns.Add("det_single_price", typeof(Decimal));
             // Only unsaved rows take the logged-in user's cnt_id. An edit keeps the cnt_id stored
             // on the row.
             if (get_dgv_value("deb_id", index) == DBNull.Value && DAL.DAL_GENERAL.Entered_user.cnt_id != null)
@@ -589,7 +589,7 @@ namespace PELRIMEX
             {
                 MODEL.SETTING_FORM set = DAL.DAL_SETTING.Setting_Form_Get("debit");
                 frm_Debit frm1 = new frm_Debit(id, set);
-                DialogResult r = frm1.ShowDialog(this);
+                frm1.ShowDialog(this);
             }
             else
             {

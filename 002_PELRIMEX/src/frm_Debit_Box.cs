@@ -320,24 +320,24 @@ namespace PELRIMEX
             dt = new DataTable();
 
             // ÅÖÇÝÉ ÇáÃÚãÏÉ ãÑÉ æÇÍÏÉ Ýí ÇáÈÏÇíÉ
-            DataColumn col_maduin = dt.Columns.Add("det_maduin", typeof(decimal));
-            DataColumn col_loaner = dt.Columns.Add("det_loaner", typeof(decimal));
-            DataColumn det_acc = dt.Columns.Add("det_acc", typeof(string));
-            DataColumn cur_price = dt.Columns.Add("cur_price", typeof(decimal));
-            DataColumn det_note = dt.Columns.Add("det_note", typeof(string));
-            DataColumn det_number = dt.Columns.Add("deb_number", typeof(int));
-            DataColumn bil_id = dt.Columns.Add("bil_id", typeof(int));
-            DataColumn deb_id = dt.Columns.Add("deb_id", typeof(int));
-            DataColumn ty = dt.Columns.Add("ty", typeof(string));
-            DataColumn det_acc_id = dt.Columns.Add("det_acc_id", typeof(int));
-            DataColumn cur_id = dt.Columns.Add("cur_id", typeof(int));
-            DataColumn cnt_id = dt.Columns.Add("cnt_id", typeof(int));
-            DataColumn voucher_number = dt.Columns.Add("voucher_number", typeof(int));
-            DataColumn det_document_number = dt.Columns.Add("det_document_number", typeof(string));
-            DataColumn det_document_date = dt.Columns.Add("det_document_date", typeof(DateTime));
-            DataColumn deb_time = dt.Columns.Add("deb_time", typeof(string));
-            DataColumn sal_id = dt.Columns.Add("sal_id", typeof(int));
-            DataColumn deb_sufix = dt.Columns.Add("deb_sufix", typeof(string));
+            dt.Columns.Add("det_maduin", typeof(decimal));
+            dt.Columns.Add("det_loaner", typeof(decimal));
+            dt.Columns.Add("det_acc", typeof(string));
+            dt.Columns.Add("cur_price", typeof(decimal));
+            dt.Columns.Add("det_note", typeof(string));
+            dt.Columns.Add("deb_number", typeof(int));
+            dt.Columns.Add("bil_id", typeof(int));
+            dt.Columns.Add("deb_id", typeof(int));
+            dt.Columns.Add("ty", typeof(string));
+            dt.Columns.Add("det_acc_id", typeof(int));
+            dt.Columns.Add("cur_id", typeof(int));
+            dt.Columns.Add("cnt_id", typeof(int));
+            dt.Columns.Add("voucher_number", typeof(int));
+            dt.Columns.Add("det_document_number", typeof(string));
+            dt.Columns.Add("det_document_date", typeof(DateTime));
+            dt.Columns.Add("deb_time", typeof(string));
+            dt.Columns.Add("sal_id", typeof(int));
+            dt.Columns.Add("deb_sufix", typeof(string));
             
 
 
@@ -350,7 +350,6 @@ namespace PELRIMEX
 
             // ÊÍÏíÏ ÕáÇÍíÉ ÚÑÖ ÇáÑÕíÏ ÈÇááíÑÉ æÇáÏæáÇÑ
             bool sp = Program.Has_Prmission("account_balance_syr", false);
-            bool du = Program.Has_Prmission("account_balance_dolar", false);
 
             // ÅÎÝÇÁ ÚãæÏí ÇáÑÕíÏ ÅÐÇ áã íßä áÏíå ÕáÇÍíÉ ÇáÚÑÖ
             balance_loaner.Visible = balance_maduin.Visible = sp;

@@ -420,7 +420,6 @@ namespace PELRIMEX
 
         private void Fill_ids()
         {
-            int security = Program.Security_Prmission_Value("security_debit");
             string str = "select deb_id,deb_number from debit";
             if (settting_forms.form_kind != "debit")
             {
@@ -480,7 +479,7 @@ namespace PELRIMEX
             {
                 // The number is parsed only to check that it is valid; the parsed value itself is
                 // not used.
-                int drate = int.Parse(txt_number.Text.ToString());                
+                int.Parse(txt_number.Text.ToString());                
 
             }
             catch (System.Exception)
@@ -552,25 +551,25 @@ namespace PELRIMEX
             deb.form_id = settting_forms.form_id;
 
             DataTable dt=new DataTable();
-            DataColumn id = dt.Columns.Add("det_maduin", typeof(decimal));
-            DataColumn id_loaner = dt.Columns.Add("det_loaner", typeof(decimal));
-            DataColumn id_acc3 = dt.Columns.Add("ACC_ID", typeof(int));
-            DataColumn id_acc_note = dt.Columns.Add("det_note", typeof(string));
-            DataColumn id_cur_id1 = dt.Columns.Add("cur_id", typeof(int));
-            DataColumn id_cur_price = dt.Columns.Add("cur_price", typeof(decimal));
-            DataColumn id_acc_2 = dt.Columns.Add("ACC_ID2", typeof(int));
-            DataColumn id_kind = dt.Columns.Add("det_kind", typeof(string));
-            DataColumn id_com_op1 = dt.Columns.Add("det_document_number", typeof(string));
-            DataColumn id_com_op_date1 = dt.Columns.Add("det_document_date", typeof(DateTime));
+            dt.Columns.Add("det_maduin", typeof(decimal));
+            dt.Columns.Add("det_loaner", typeof(decimal));
+            dt.Columns.Add("ACC_ID", typeof(int));
+            dt.Columns.Add("det_note", typeof(string));
+            dt.Columns.Add("cur_id", typeof(int));
+            dt.Columns.Add("cur_price", typeof(decimal));
+            dt.Columns.Add("ACC_ID2", typeof(int));
+            dt.Columns.Add("det_kind", typeof(string));
+            dt.Columns.Add("det_document_number", typeof(string));
+            dt.Columns.Add("det_document_date", typeof(DateTime));
             dt.Columns.Add("sal_id", typeof(int));
             dt.Columns.Add("sal_id2", typeof(int));
             dt.Columns.Add("cnt_id", typeof(int));
             dt.Columns.Add("det_sat", typeof(decimal));
-            DataColumn sun = dt.Columns.Add("det_sun", typeof(decimal));
-            DataColumn mon = dt.Columns.Add("det_mon", typeof(decimal));
-            DataColumn tus = dt.Columns.Add("det_tus", typeof(decimal));
-            DataColumn win = dt.Columns.Add("det_win", typeof(decimal));
-            DataColumn thr = dt.Columns.Add("det_thr", typeof(decimal));
+            dt.Columns.Add("det_sun", typeof(decimal));
+            dt.Columns.Add("det_mon", typeof(decimal));
+            dt.Columns.Add("det_tus", typeof(decimal));
+            dt.Columns.Add("det_win", typeof(decimal));
+            dt.Columns.Add("det_thr", typeof(decimal));
             dt.Columns.Add("det_fri", typeof(decimal));
             dt.Columns.Add("det_single_price", typeof(decimal));
             decimal total_debit=0;

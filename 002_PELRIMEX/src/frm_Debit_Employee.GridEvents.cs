@@ -321,7 +321,7 @@ namespace PELRIMEX
                     pnl_material.Location = new Point(txt_search.Location.X - pnl_material.Width + txt_search.Width, txt_search.Location.Y + txt_search.Height);
                     pnl_material.Height = this.Height - pnl_material.Location.Y - 37;
                     txt_search.Text = get_dgv_value("det_acc", dgv_details.FocusedRowHandle).ToString();
-                    var x = txt_search.Focus();
+                    txt_search.Focus();
                     txt_search.Select(0, txt_search.Text.Length);
                     txt_search.Visible = true;
                     txt_search.Focus();
@@ -482,7 +482,7 @@ namespace PELRIMEX
                 if (browse_bill.BIL_SECURITY > Program.Security_Prmission_Value("security_bill"))//điều kiện để xem bảng kê xem có được phép hay không 
                 {
                     frm_Message frm_mes = new frm_Message("لا تملك صلاحية الوصول الى الفاتورة", 3);
-                    DialogResult dr = frm_mes.ShowDialog();
+                    frm_mes.ShowDialog();
                     return;
                 }
                 // Purchase and purchase-return bills need the "buy_open" permission. All other

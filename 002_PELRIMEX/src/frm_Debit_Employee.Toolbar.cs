@@ -453,21 +453,21 @@ namespace PELRIMEX
 			DataTable dt_dets = new DataTable();
 			dt_dets.Columns.Add("det_maduin", typeof(decimal));
 			dt_dets.Columns.Add("det_loaner", typeof(decimal));
-			DataColumn dc2 = dt_dets.Columns.Add("ACC_ID", typeof(int));
-			DataColumn acc_column = dt_dets.Columns.Add("det_note", typeof(string));
-			DataColumn cur_id = dt_dets.Columns.Add("cur_id", typeof(int));
-			DataColumn cur_price = dt_dets.Columns.Add("cur_price", typeof(decimal));
-			DataColumn acc_id2 = dt_dets.Columns.Add("acc_id2", typeof(int));
-			DataColumn acc_number2 = dt_dets.Columns.Add("acc_number", typeof(int));
-			DataColumn acc_name2 = dt_dets.Columns.Add("acc_name2", typeof(string));
-			DataColumn acc_name = dt_dets.Columns.Add("acc_name", typeof(string));
-			DataColumn dc1 = dt_dets.Columns.Add("cur_name", typeof(string));
-			DataColumn dc = dt_dets.Columns.Add("det_kind", typeof(string));
-			DataColumn dc_inst_id = dt_dets.Columns.Add("sal_id", typeof(int));
-			DataColumn det_document_number = dt_dets.Columns.Add("det_document_number", typeof(string));
-			DataColumn det_document_date = dt_dets.Columns.Add("det_document_date", typeof(DateTime));
-			DataColumn str = dt_dets.Columns.Add("sal_name", typeof(string));
-			DataColumn dc_cnt_id = dt_dets.Columns.Add("cnt_id", typeof(int));
+			dt_dets.Columns.Add("ACC_ID", typeof(int));
+			dt_dets.Columns.Add("det_note", typeof(string));
+			dt_dets.Columns.Add("cur_id", typeof(int));
+			dt_dets.Columns.Add("cur_price", typeof(decimal));
+			dt_dets.Columns.Add("acc_id2", typeof(int));
+			dt_dets.Columns.Add("acc_number", typeof(int));
+			dt_dets.Columns.Add("acc_name2", typeof(string));
+			dt_dets.Columns.Add("acc_name", typeof(string));
+			dt_dets.Columns.Add("cur_name", typeof(string));
+			dt_dets.Columns.Add("det_kind", typeof(string));
+			dt_dets.Columns.Add("sal_id", typeof(int));
+			dt_dets.Columns.Add("det_document_number", typeof(string));
+			dt_dets.Columns.Add("det_document_date", typeof(DateTime));
+			dt_dets.Columns.Add("sal_name", typeof(string));
+			dt_dets.Columns.Add("cnt_id", typeof(int));
 
 			// Only lines with a det_maduin value are copied. det_acc_id must then parse as an
 			// integer, or int.Parse throws.
@@ -541,7 +541,7 @@ namespace PELRIMEX
 		private void tsb_attachment_ItemClick()
 		{
 			frm_Attachment frm = new frm_Attachment(this.browse_debit.deb_id, "debit");
-			System.Windows.Forms.DialogResult res = frm.ShowDialog(this);
+			frm.ShowDialog(this);
 		}
 		private void btn_setting_fields_Click()
 		{
@@ -674,7 +674,7 @@ namespace PELRIMEX
 			// Each row change is pushed onto parallel lists (operation with row index, row
 			// snapshot, extra value) and ar_cuurent_index points at the latest entry. The three
 			// lists must stay in step.
-			int index = ar_op.Add("delete_row," + dgv_details.FocusedRowHandle.ToString());
+			ar_op.Add("delete_row," + dgv_details.FocusedRowHandle.ToString());
 			int focused_row_index = dgv_details.FocusedRowHandle;
 			// The snapshot row is made from a copy of the table so it has the same columns without
 			// being added to the grid's source.
@@ -682,8 +682,8 @@ namespace PELRIMEX
 			DataRow dr = dt.NewRow();
 			for (int i = 0; i < dgv_details.Columns.Count; i++)
 				dr[dgv_details.Columns[i].FieldName] = get_dgv_value(dgv_details.Columns[i].FieldName, focused_row_index);
-			int v = this.ar_value.Add(dr);
-			int v_ = this.ar_value2.Add("");
+			this.ar_value.Add(dr);
+			this.ar_value2.Add("");
 			ar_cuurent_index = ar_value.Count - 1;
 			dgv_details.DeleteRow(dgv_details.FocusedRowHandle);
 			this.txt_search.Visible = false;
@@ -716,16 +716,16 @@ namespace PELRIMEX
 			for (int i = 0; i < dt.Columns.Count; i++)
 				dr[dgv_details.Columns[i].FieldName] = get_dgv_value(dgv_details.Columns[i].FieldName, focused_row_index);
 
-			int index = ar_op.Add("add_material," + (focused_row_index + 1).ToString());
-			int v = this.ar_value.Add(dr);
-			int v_ = this.ar_value2.Add("");
+			ar_op.Add("add_material," + (focused_row_index + 1).ToString());
+			this.ar_value.Add(dr);
+			this.ar_value2.Add("");
 			ar_cuurent_index = ar_value.Count - 1;
 			has_changes = true;
 		}
 		private void men_account_teacher_Click(object sender, EventArgs e)
 		{
 			if (get_dgv_value("det_acc_id", dgv_details.FocusedRowHandle) == DBNull.Value) return;
-			ACCOUNT acc = DAL.DAL_ACCOUNT.GET(int.Parse(get_dgv_value("det_acc_id", dgv_details.FocusedRowHandle).ToString()));
+			DAL.DAL_ACCOUNT.GET(int.Parse(get_dgv_value("det_acc_id", dgv_details.FocusedRowHandle).ToString()));
 			General.Open_Account_Techer(this.Owner, int.Parse(get_dgv_value("det_acc_id", dgv_details.FocusedRowHandle).ToString()));
 		}
 	}

@@ -249,24 +249,24 @@ namespace PELRIMEX
             usc_toolbar1.initlize("debit_employee");
 
             dt = new DataTable();
-            DataColumn dgv_det_id = dt.Columns.Add("det_id", typeof(int));
-            DataColumn acc = dt.Columns.Add("det_acc", typeof(string));
-            DataColumn note = dt.Columns.Add("det_note", typeof(string));
-            DataColumn acc_id = dt.Columns.Add("det_acc_id", typeof(int));
-            DataColumn acc_id2 = dt.Columns.Add("det_acc_id2", typeof(int));
-            DataColumn acc2 = dt.Columns.Add("det_acc2", typeof(string));
+            dt.Columns.Add("det_id", typeof(int));
+            dt.Columns.Add("det_acc", typeof(string));
+            dt.Columns.Add("det_note", typeof(string));
+            dt.Columns.Add("det_acc_id", typeof(int));
+            dt.Columns.Add("det_acc_id2", typeof(int));
+            dt.Columns.Add("det_acc2", typeof(string));
 
-            DataColumn syr_maduin = dt.Columns.Add("det_sat", typeof(decimal));
-            DataColumn syr_loaner = dt.Columns.Add("det_sun", typeof(decimal));
-            DataColumn dolar_maduin = dt.Columns.Add("det_mon", typeof(decimal));
-            DataColumn dolar_loaner = dt.Columns.Add("det_tus", typeof(decimal));
+            dt.Columns.Add("det_sat", typeof(decimal));
+            dt.Columns.Add("det_sun", typeof(decimal));
+            dt.Columns.Add("det_mon", typeof(decimal));
+            dt.Columns.Add("det_tus", typeof(decimal));
 
-            DataColumn s_M = dt.Columns.Add("det_win", typeof(decimal));
-            DataColumn s_L = dt.Columns.Add("det_thr", typeof(decimal));
-            DataColumn QANTITY_M = dt.Columns.Add("det_fri", typeof(decimal));
-            DataColumn QANTITY_L = dt.Columns.Add("det_single_price", typeof(decimal));
+            dt.Columns.Add("det_win", typeof(decimal));
+            dt.Columns.Add("det_thr", typeof(decimal));
+            dt.Columns.Add("det_fri", typeof(decimal));
+            dt.Columns.Add("det_single_price", typeof(decimal));
 
-            DataColumn acc_balance = dt.Columns.Add("acc_balance", typeof(decimal));
+            dt.Columns.Add("acc_balance", typeof(decimal));
 
 
 
@@ -333,8 +333,6 @@ namespace PELRIMEX
             dgv_details.OptionsSelection.MultiSelect = true;
             dgv_details.OptionsSelection.MultiSelectMode = GridMultiSelectMode.CellSelect;
 
-            bool has_syria = Program.Has_Prmission("account_balance_syr", false);
-            bool has_dolar = Program.Has_Prmission("account_balance_dolar", false);
 
 
 
@@ -501,7 +499,6 @@ namespace PELRIMEX
         #region Description
         public void SetUpGrid(DevExpress.XtraGrid.GridControl grid, DataTable table)
         {
-            GridView view = grid.MainView as GridView;
             grid.DataSource = table;
 
 

@@ -332,7 +332,6 @@ namespace PELRIMEX
         private void Fill_ids()
         {
             // The permission value is read into filter, but the query below does not use it.
-            int filter = Program.Security_Prmission_Value("security_debit");
             string sql = "select bil_id,bil_number  from man_bill where ty=1";
           
             sql += "  order by bil_number";
@@ -373,7 +372,7 @@ namespace PELRIMEX
                 txt_cur_price.Text = "1";
             try
             {
-                int num = int.Parse(txt_number.Text);
+                int.Parse(txt_number.Text);
             }
             catch (Exception ex)
             {
@@ -461,20 +460,20 @@ namespace PELRIMEX
 
         private Debit Build_Debit()
         {
-            Debit obc = new Debit();                      
-            obc.ty = settting_forms.form_kind;
-            obc.cur_id =  (int)cbo_currency.EditValue;
-            obc.cur_price = decimal.Parse(txt_cur_price.Text);
-            obc.cnt_id = null;
-            obc.deb_amount = 0;
-            obc.deb_date = dtp_date.Value.Date;
-            obc.deb_note = txt_note.Text;
+            Debit debit = new Debit();                      
+            debit.ty = settting_forms.form_kind;
+            debit.cur_id =  (int)cbo_currency.EditValue;
+            debit.cur_price = decimal.Parse(txt_cur_price.Text);
+            debit.cnt_id = null;
+            debit.deb_amount = 0;
+            debit.deb_date = dtp_date.Value.Date;
+            debit.deb_note = txt_note.Text;
             // A new voucher number is taken on every build, so building twice uses up two numbers.
-            obc.deb_number = DAL_Debit.Debit_New_NO();
-            obc.voucher_number = null;
-            obc.deb_note = txt_note.Text;
-            obc.DEB_SECURITY = usc_toolbar1.get_security();
-            obc.form_id = settting_forms.form_id;            
+            debit.deb_number = DAL_Debit.Debit_New_NO();
+            debit.voucher_number = null;
+            debit.deb_note = txt_note.Text;
+            debit.DEB_SECURITY = usc_toolbar1.get_security();
+            debit.form_id = settting_forms.form_id;            
             DataTable dt_dets = new DataTable();
             dt_dets.Columns.Add("det_maduin", typeof(decimal));
             dt_dets.Columns.Add("det_loaner", typeof(decimal));
@@ -579,8 +578,8 @@ namespace PELRIMEX
             row2["ACC_ID2"] = -1;
             dt_dets.Rows.Add(row2);
 
-            obc.dt_dets = dt_dets;
-            return obc;
+            debit.dt_dets = dt_dets;
+            return debit;
         }
 
         #endregion

@@ -65,39 +65,39 @@ namespace PELRIMEX
                 decimal bil_total = 0;
 
                 dt.Columns.Add("mat_id", typeof(int));
-                DataColumn dc_temp = dt.Columns.Add("mat_number", typeof(string));
+                dt.Columns.Add("mat_number", typeof(string));
                 dt.Columns.Add("det_quntity", typeof(decimal));
-                dc_temp = dt.Columns.Add("det_bouns", typeof(decimal));
-                dc_temp = dt.Columns.Add("det_single_price", typeof(decimal));
-                dc_temp = dt.Columns.Add("det_discount", typeof(decimal));
-                dc_temp = dt.Columns.Add("det_extra", typeof(decimal));
-                dc_temp = dt.Columns.Add("det_net", typeof(decimal));
-                dc_temp = dt.Columns.Add("det_price", typeof(decimal));
-                dc_temp = dt.Columns.Add("DET_ENDDATE", typeof(DateTime));
-                dc_temp = dt.Columns.Add("mat_name", typeof(string));
-                dc_temp = dt.Columns.Add("parent_name", typeof(string));
+                dt.Columns.Add("det_bouns", typeof(decimal));
+                dt.Columns.Add("det_single_price", typeof(decimal));
+                dt.Columns.Add("det_discount", typeof(decimal));
+                dt.Columns.Add("det_extra", typeof(decimal));
+                dt.Columns.Add("det_net", typeof(decimal));
+                dt.Columns.Add("det_price", typeof(decimal));
+                dt.Columns.Add("DET_ENDDATE", typeof(DateTime));
+                dt.Columns.Add("mat_name", typeof(string));
+                dt.Columns.Add("parent_name", typeof(string));
 
 
                 dt.Columns.Add("det_unit", typeof(string));
-                dc_temp = dt.Columns.Add("det_cost", typeof(decimal));
-                dc_temp = dt.Columns.Add("DET_NOTE", typeof(string));
-                dc_temp = dt.Columns.Add("det_width", typeof(decimal));
+                dt.Columns.Add("det_cost", typeof(decimal));
+                dt.Columns.Add("DET_NOTE", typeof(string));
+                dt.Columns.Add("det_width", typeof(decimal));
                 dt.Columns.Add("det_length", typeof(decimal));
-                dc_temp = dt.Columns.Add("det_height", typeof(decimal));
-                dc_temp = dt.Columns.Add("det_area", typeof(decimal));
-                dc_temp = dt.Columns.Add("det_size", typeof(decimal));
-                dc_temp = dt.Columns.Add("det_serial", typeof(string));
-                dc_temp = dt.Columns.Add("det_num", typeof(decimal));
-                dc_temp = dt.Columns.Add("mat_time_option", typeof(int));
-                dc_temp = dt.Columns.Add("mat_serial_option", typeof(int));
+                dt.Columns.Add("det_height", typeof(decimal));
+                dt.Columns.Add("det_area", typeof(decimal));
+                dt.Columns.Add("det_size", typeof(decimal));
+                dt.Columns.Add("det_serial", typeof(string));
+                dt.Columns.Add("det_num", typeof(decimal));
+                dt.Columns.Add("mat_time_option", typeof(int));
+                dt.Columns.Add("mat_serial_option", typeof(int));
                 dt.Columns.Add("mat_min", typeof(int));
-                dc_temp = dt.Columns.Add("str_id", typeof(int));
-                dc_temp = dt.Columns.Add("str_name", typeof(string));
-                dc_temp = dt.Columns.Add("mat_kind", typeof(int));
-                dc_temp = dt.Columns.Add("poi_id", typeof(int));
-                dc_temp = dt.Columns.Add("poi_prev", typeof(int));
-                dc_temp = dt.Columns.Add("poi_now", typeof(int));
-                dc_temp = dt.Columns.Add("mat_balance", typeof(decimal));
+                dt.Columns.Add("str_id", typeof(int));
+                dt.Columns.Add("str_name", typeof(string));
+                dt.Columns.Add("mat_kind", typeof(int));
+                dt.Columns.Add("poi_id", typeof(int));
+                dt.Columns.Add("poi_prev", typeof(int));
+                dt.Columns.Add("poi_now", typeof(int));
+                dt.Columns.Add("mat_balance", typeof(decimal));
 
                 i = 0;
                 while (i < dgv_details.RowCount)
@@ -201,41 +201,41 @@ namespace PELRIMEX
                 decimal bil_total = 0;
 
                 dt.Columns.Add("mat_id", typeof(int));
-                DataColumn dc_temp = dt.Columns.Add("mat_number", typeof(string));
+                dt.Columns.Add("mat_number", typeof(string));
                 dt.Columns.Add("det_quntity", typeof(decimal));
-                dc_temp = dt.Columns.Add("det_bouns", typeof(decimal));
-                dc_temp = dt.Columns.Add("det_single_price", typeof(decimal));
-                dc_temp = dt.Columns.Add("det_discount", typeof(decimal));
-                dc_temp = dt.Columns.Add("det_extra", typeof(decimal));
-                dc_temp = dt.Columns.Add("det_net", typeof(decimal));
-                dc_temp = dt.Columns.Add("det_price", typeof(decimal));
-                dc_temp = dt.Columns.Add("DET_ENDDATE", typeof(DateTime));
-                dc_temp = dt.Columns.Add("mat_name", typeof(string));
-                dc_temp = dt.Columns.Add("parent_name", typeof(string));
-                dc_temp = dt.Columns.Add("det_unit", typeof(string));
-                dc_temp = dt.Columns.Add("det_cost", typeof(decimal));
-                dc_temp = dt.Columns.Add("DET_NOTE", typeof(string));
+                dt.Columns.Add("det_bouns", typeof(decimal));
+                dt.Columns.Add("det_single_price", typeof(decimal));
+                dt.Columns.Add("det_discount", typeof(decimal));
+                dt.Columns.Add("det_extra", typeof(decimal));
+                dt.Columns.Add("det_net", typeof(decimal));
+                dt.Columns.Add("det_price", typeof(decimal));
+                dt.Columns.Add("DET_ENDDATE", typeof(DateTime));
+                dt.Columns.Add("mat_name", typeof(string));
+                dt.Columns.Add("parent_name", typeof(string));
+                dt.Columns.Add("det_unit", typeof(string));
+                dt.Columns.Add("det_cost", typeof(decimal));
+                dt.Columns.Add("DET_NOTE", typeof(string));
 
                 dt.Columns.Add("det_width", typeof(decimal));
-                dc_temp = dt.Columns.Add("det_length", typeof(decimal));
-                dc_temp = dt.Columns.Add("det_height", typeof(decimal));
-                dc_temp = dt.Columns.Add("det_area", typeof(decimal));
-                dc_temp = dt.Columns.Add("det_size", typeof(decimal));
+                dt.Columns.Add("det_length", typeof(decimal));
+                dt.Columns.Add("det_height", typeof(decimal));
+                dt.Columns.Add("det_area", typeof(decimal));
+                dt.Columns.Add("det_size", typeof(decimal));
                 dt.Columns.Add("det_serial", typeof(string));
-                dc_temp = dt.Columns.Add("det_num", typeof(decimal));
-                dc_temp = dt.Columns.Add("mat_time_option", typeof(int));
-                dc_temp = dt.Columns.Add("mat_serial_option", typeof(int));
-                dc_temp = dt.Columns.Add("mat_min", typeof(int));
+                dt.Columns.Add("det_num", typeof(decimal));
+                dt.Columns.Add("mat_time_option", typeof(int));
+                dt.Columns.Add("mat_serial_option", typeof(int));
+                dt.Columns.Add("mat_min", typeof(int));
                 dt.Columns.Add("str_id", typeof(int));
 
-                dc_temp = dt.Columns.Add("str_name", typeof(string));
+                dt.Columns.Add("str_name", typeof(string));
                 dt.Columns.Add("mat_kind", typeof(int));
-                dc_temp = dt.Columns.Add("poi_id", typeof(int));
+                dt.Columns.Add("poi_id", typeof(int));
                 dt.Columns.Add("poi_prev", typeof(int));
                 dt.Columns.Add("poi_now", typeof(int));
 
 
-                dc_temp = dt.Columns.Add("mat_balance", typeof(decimal));
+                dt.Columns.Add("mat_balance", typeof(decimal));
 
                 i = 0;
                 while (i < dgv_details.RowCount)

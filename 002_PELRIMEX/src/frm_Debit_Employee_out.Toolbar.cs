@@ -89,25 +89,25 @@ namespace PELRIMEX
             // later clones dt, so the export layout follows the columns of the last copy.
             dt = new DataTable();
 
-            DataColumn det_money = dt.Columns.Add("det_maduin", typeof(decimal));
+            dt.Columns.Add("det_maduin", typeof(decimal));
             dt.Columns.Add("det_loaner", typeof(decimal));
-            DataColumn det_acc_id = dt.Columns.Add("ACC_ID", typeof(int));
-            DataColumn det_note = dt.Columns.Add("det_note", typeof(string));
-            DataColumn cur = dt.Columns.Add("cur_id", typeof(int));
-            DataColumn cur_price = dt.Columns.Add("cur_price", typeof(decimal));
-            DataColumn det_acc_id2 = dt.Columns.Add("acc_id2", typeof(int));
+            dt.Columns.Add("ACC_ID", typeof(int));
+            dt.Columns.Add("det_note", typeof(string));
+            dt.Columns.Add("cur_id", typeof(int));
+            dt.Columns.Add("cur_price", typeof(decimal));
+            dt.Columns.Add("acc_id2", typeof(int));
 
-            DataColumn acc_number = dt.Columns.Add("acc_number", typeof(int));
-            DataColumn det_acc_name = dt.Columns.Add("acc_name2", typeof(string));
-            DataColumn acc_name = dt.Columns.Add("acc_name", typeof(string));
-            DataColumn cur_name = dt.Columns.Add("cur_name", typeof(string));
+            dt.Columns.Add("acc_number", typeof(int));
+            dt.Columns.Add("acc_name2", typeof(string));
+            dt.Columns.Add("acc_name", typeof(string));
+            dt.Columns.Add("cur_name", typeof(string));
 
-            DataColumn det_kind = dt.Columns.Add("det_kind", typeof(string));
-            DataColumn sal_id = dt.Columns.Add("sal_id", typeof(int));
+            dt.Columns.Add("det_kind", typeof(string));
+            dt.Columns.Add("sal_id", typeof(int));
             dt.Columns.Add("det_document_number", typeof(string));
-            DataColumn det_document_date = dt.Columns.Add("det_document_date", typeof(DateTime));
-            DataColumn sal_name = dt.Columns.Add("sal_name", typeof(string));
-            DataColumn cnt_id = dt.Columns.Add("cnt_id", typeof(int));
+            dt.Columns.Add("det_document_date", typeof(DateTime));
+            dt.Columns.Add("sal_name", typeof(string));
+            dt.Columns.Add("cnt_id", typeof(int));
 
 
 
@@ -356,7 +356,7 @@ namespace PELRIMEX
             {
                 int deb_id = (int)no_dept.Rows[0][0];
                 frm_Debit frm_manefact_out = new frm_Debit(deb_id, s_f);
-                DialogResult r = frm_manefact_out.ShowDialog(this);
+                frm_manefact_out.ShowDialog(this);
             }
             else
                 Program.Message_Error(this, "لا يوجد سند قيد مرتبط");
@@ -380,7 +380,7 @@ namespace PELRIMEX
             // "operation,row[,column]", ar_value holds the value to restore on undo, and ar_value2
             // holds the value to reapply on redo. All three must grow together so that one index
             // addresses a single entry.
-            int xx = ar_op.Add("delete_row," + dgv_details.FocusedRowHandle.ToString());
+            ar_op.Add("delete_row," + dgv_details.FocusedRowHandle.ToString());
             int i = dgv_details.FocusedRowHandle;
 
 
@@ -390,7 +390,7 @@ namespace PELRIMEX
             DataRow dr = dt.NewRow();
             for (int xy = 0; xy < dgv_details.Columns.Count; xy++)
                 dr[dgv_details.Columns[xy].FieldName] = get_dgv_value(dgv_details.Columns[xy].FieldName, i);
-            int acc = ar_value.Add(dr);
+            ar_value.Add(dr);
             ar_value2.Add("");
             // The cursor moves to the newest entry. Entries past the old cursor stay in the lists
             // and are not cleared.
@@ -426,9 +426,9 @@ namespace PELRIMEX
             for (int i = 0; i < dt2.Columns.Count; i++)
                 dr2[dgv_details.Columns[i].FieldName] = get_dgv_value(dgv_details.Columns[i].FieldName, selected_index);
 
-            int xx = ar_op.Add("add_material," + (selected_index + 1).ToString());
+            ar_op.Add("add_material," + (selected_index + 1).ToString());
             ar_value.Add(dr2);
-            int acc = ar_value2.Add("");
+            ar_value2.Add("");
             ar_cuurent_index = ar_value.Count - 1;
             has_changes = true;
         }
@@ -770,9 +770,9 @@ namespace PELRIMEX
                     // Clearing an account records the old id for undo and DBNull for redo. In
                     // men_redo_Click, DBNull.Value.ToString() is empty, so redo clears the cell
                     // again.
-                    int xx = ar_op.Add("update_account," + dgv_details.FocusedRowHandle.ToString() + "," + "det_acc");
-                    int acc = ar_value.Add(get_dgv_value("det_acc_id", dgv_details.FocusedRowHandle));
-                    int acc2 = ar_value2.Add(DBNull.Value);
+                    ar_op.Add("update_account," + dgv_details.FocusedRowHandle.ToString() + "," + "det_acc");
+                    ar_value.Add(get_dgv_value("det_acc_id", dgv_details.FocusedRowHandle));
+                    ar_value2.Add(DBNull.Value);
                     ar_cuurent_index = ar_value.Count - 1;
 
                     dgv_SetValue(dgv_details.FocusedRowHandle, "det_acc", DBNull.Value);
@@ -785,9 +785,9 @@ namespace PELRIMEX
                     // the value that undo restores.
                     if (dgv_details.FocusedColumn.OptionsColumn.AllowEdit && dgv_details.ActiveEditor != null)
                     {
-                        int xx = ar_op.Add("updat_value," + dgv_details.FocusedRowHandle.ToString() + "," + dgv_details.FocusedColumn.Name);
-                        int acc = ar_value.Add(dgv_details.ActiveEditor.OldEditValue.ToString());
-                        int acc2 = ar_value2.Add(dgv_details.FocusedValue.ToString());
+                        ar_op.Add("updat_value," + dgv_details.FocusedRowHandle.ToString() + "," + dgv_details.FocusedColumn.Name);
+                        ar_value.Add(dgv_details.ActiveEditor.OldEditValue.ToString());
+                        ar_value2.Add(dgv_details.FocusedValue.ToString());
                         ar_cuurent_index = ar_value.Count - 1;
                         dgv_SetValue(dgv_details.FocusedRowHandle, dgv_details.FocusedColumn.Name, DBNull.Value);
                     }

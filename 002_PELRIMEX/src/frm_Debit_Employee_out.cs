@@ -252,15 +252,15 @@ namespace PELRIMEX
 
             dt = new DataTable();
             dt.Columns.Add("det_id", typeof(int));
-            var det_acc = dt.Columns.Add("det_acc", typeof(string));
-            var col2 = dt.Columns.Add("det_note", typeof(string));
-            var col4 = dt.Columns.Add("det_acc_id", typeof(int));
-            var mat_id = dt.Columns.Add("mat_id", typeof(int));
-            var det_single_price = dt.Columns.Add("det_single_price", typeof(decimal));
-            var det_quntity = dt.Columns.Add("det_quntity", typeof(decimal));
-            var mat_id_out = dt.Columns.Add("mat_id_out", typeof(int));
-            var det_quntity_out = dt.Columns.Add("det_quntity_out", typeof(decimal));
-            var det_single_price_out = dt.Columns.Add("det_single_price_out", typeof(decimal));
+            dt.Columns.Add("det_acc", typeof(string));
+            dt.Columns.Add("det_note", typeof(string));
+            dt.Columns.Add("det_acc_id", typeof(int));
+            dt.Columns.Add("mat_id", typeof(int));
+            dt.Columns.Add("det_single_price", typeof(decimal));
+            dt.Columns.Add("det_quntity", typeof(decimal));
+            dt.Columns.Add("mat_id_out", typeof(int));
+            dt.Columns.Add("det_quntity_out", typeof(decimal));
+            dt.Columns.Add("det_single_price_out", typeof(decimal));
             // The line table is filled with 1000 empty rows up front, so the grid shows a fixed
             // block of blank lines ready for input.
             for (int i = 0; i < 1000; i++)
@@ -296,8 +296,6 @@ namespace PELRIMEX
             // document has been shown.
             dgv_details.OptionsSelection.MultiSelect = true;
             dgv_details.OptionsSelection.MultiSelectMode = GridMultiSelectMode.CellSelect;
-            bool show_balance_sy = Program.Has_Prmission("account_balance_syr", false);
-            bool show_balance_dolar = Program.Has_Prmission("account_balance_dolar", false);
             dgv_details.Columns["det_quntity"].AppearanceCell.Font = Program.font_number;
             dgv_details.Columns["det_single_price"].AppearanceCell.Font = Program.font_number;
             dgv_details.Columns["det_quntity_out"].AppearanceCell.Font = Program.font_number;
@@ -416,8 +414,6 @@ namespace PELRIMEX
 
         public void SetUpGrid(GridControl grid, DataTable table)
         {
-            var gridView = grid.MainView as GridView;
-
             grid.DataSource = table;
         }
 

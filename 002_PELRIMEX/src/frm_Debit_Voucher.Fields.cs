@@ -356,27 +356,27 @@ namespace PELRIMEX
                 deb.cnt_id = usc_center1.GetValue();
             deb.form_id = sett.form_id;
             DataTable dt_dets = new DataTable();
-            DataColumn dr_maduin = dt_dets.Columns.Add("det_maduin", typeof(Decimal));
+            dt_dets.Columns.Add("det_maduin", typeof(Decimal));
             dt_dets.Columns.Add("det_loaner", typeof(Decimal));
-            DataColumn dr_acc_id = dt_dets.Columns.Add("ACC_ID", typeof(int));
+            dt_dets.Columns.Add("ACC_ID", typeof(int));
             dt_dets.Columns.Add("det_note", typeof(string));
-            DataColumn dr_cur_id = dt_dets.Columns.Add("cur_id", typeof(int));
-            DataColumn dr_cur_price = dt_dets.Columns.Add("cur_price", typeof(Decimal));
+            dt_dets.Columns.Add("cur_id", typeof(int));
+            dt_dets.Columns.Add("cur_price", typeof(Decimal));
             dt_dets.Columns.Add("ACC_ID2", typeof(int));
-            DataColumn dr_det_kind = dt_dets.Columns.Add("det_kind", typeof(string));
-            DataColumn dr_det_document_number = dt_dets.Columns.Add("det_document_number", typeof(string));
-            DataColumn dr_det_document_date = dt_dets.Columns.Add("det_document_date", typeof(DateTime));
-            DataColumn dr_sal_id = dt_dets.Columns.Add("sal_id", typeof(int));
-            DataColumn dr_sal_id2 = dt_dets.Columns.Add("sal_id2", typeof(int));
-            DataColumn dr_cnt_id = dt_dets.Columns.Add("cnt_id", typeof(int));
+            dt_dets.Columns.Add("det_kind", typeof(string));
+            dt_dets.Columns.Add("det_document_number", typeof(string));
+            dt_dets.Columns.Add("det_document_date", typeof(DateTime));
+            dt_dets.Columns.Add("sal_id", typeof(int));
+            dt_dets.Columns.Add("sal_id2", typeof(int));
+            dt_dets.Columns.Add("cnt_id", typeof(int));
 
-            DataColumn dr_det_sat = dt_dets.Columns.Add("det_sat", typeof(decimal));
-            DataColumn dr_det_sun = dt_dets.Columns.Add("det_sun", typeof(decimal));
-            DataColumn dr_det_mon = dt_dets.Columns.Add("det_mon", typeof(decimal));
-            DataColumn dr_det_tus = dt_dets.Columns.Add("det_tus", typeof(decimal));
-            DataColumn dr_det_win = dt_dets.Columns.Add("det_win", typeof(decimal));
-            DataColumn dr_det_thr = dt_dets.Columns.Add("det_thr", typeof(decimal));
-            DataColumn dr_det_fri = dt_dets.Columns.Add("det_fri", typeof(decimal));
+            dt_dets.Columns.Add("det_sat", typeof(decimal));
+            dt_dets.Columns.Add("det_sun", typeof(decimal));
+            dt_dets.Columns.Add("det_mon", typeof(decimal));
+            dt_dets.Columns.Add("det_tus", typeof(decimal));
+            dt_dets.Columns.Add("det_win", typeof(decimal));
+            dt_dets.Columns.Add("det_thr", typeof(decimal));
+            dt_dets.Columns.Add("det_fri", typeof(decimal));
             dt_dets.Columns.Add("det_single_price", typeof(decimal));
 
             for (int i = 0; i < dgv_details.RowCount; i++)

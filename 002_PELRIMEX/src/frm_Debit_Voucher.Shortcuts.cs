@@ -154,12 +154,12 @@ namespace PELRIMEX
 
                     txt_search.Text = get_dgv_value("det_acc", dgv_details.FocusedRowHandle).ToString();
 
-                    bool add = txt_search.Focus();
+                    txt_search.Focus();
                     txt_search.Select(0, txt_search.Text.Length);
                     txt_search.Visible = true;
                     // Focus is tried again after the box becomes visible, because a hidden control
                     // cannot take focus.
-                    bool alr = txt_search.Focus();
+                    txt_search.Focus();
                 }
 
             }
@@ -204,7 +204,7 @@ namespace PELRIMEX
             {
                 txt_search.Visible = false;
                 pnl_material.Visible = false;
-                bool focas = dgv_details.Focus();
+                dgv_details.Focus();
             }
             if (grd_details.IsFocused)
             {

@@ -292,7 +292,7 @@ namespace PELRIMEX
             _PrintOptions.doc_id = browse_debit.deb_id;
             _PrintOptions.setting_form = DAL.DAL_SETTING.Setting_Form_Get("voucher");
             frm_Message_Print frm = new frm_Message_Print(_PrintOptions);
-            DialogResult result = frm.ShowDialog(this);
+            frm.ShowDialog(this);
         }
         /// <summary>
         /// Takes a snapshot of the header and detail rows into a Debit with deb_id -1 and stores it
@@ -312,15 +312,15 @@ namespace PELRIMEX
             debit.form_id = sett.form_id;
             DataTable dt_data = new DataTable();
 
-            DataColumn Column2 = dt_data.Columns.Add("det_loaner", typeof(decimal));
-            DataColumn Column4 = dt_data.Columns.Add("ACC_ID", typeof(int));
-            DataColumn Column5 = dt_data.Columns.Add("det_note", typeof(string));
-            DataColumn Column6 = dt_data.Columns.Add("acc_number", typeof(int));
-            DataColumn Column7 = dt_data.Columns.Add("acc_name", typeof(string));
-            DataColumn Column8 = dt_data.Columns.Add("det_document_number", typeof(string));
-            DataColumn Column9 = dt_data.Columns.Add("det_document_date", typeof(DateTime));
-            DataColumn Column10 = dt_data.Columns.Add("sal_id", typeof(int));
-            DataColumn Column11 = dt_data.Columns.Add("sal_name", typeof(string));
+            dt_data.Columns.Add("det_loaner", typeof(decimal));
+            dt_data.Columns.Add("ACC_ID", typeof(int));
+            dt_data.Columns.Add("det_note", typeof(string));
+            dt_data.Columns.Add("acc_number", typeof(int));
+            dt_data.Columns.Add("acc_name", typeof(string));
+            dt_data.Columns.Add("det_document_number", typeof(string));
+            dt_data.Columns.Add("det_document_date", typeof(DateTime));
+            dt_data.Columns.Add("sal_id", typeof(int));
+            dt_data.Columns.Add("sal_name", typeof(string));
             for (int i = 0; i < dgv_details.RowCount; i++)
             {
                 // Rows without an amount are skipped, so blank grid rows are not copied.
@@ -429,7 +429,7 @@ namespace PELRIMEX
         {
             MODEL.SETTING_FORM setting_form = DAL_SETTING.Setting_Form_Get("debit");
             frm_Debit frm = new frm_Debit(browse_debit.deb_id, setting_form);
-            DialogResult reult = frm.ShowDialog(this);
+            frm.ShowDialog(this);
         }
        
         private void txt_cur_price_KeyPress(object sender, KeyPressEventArgs e)

@@ -313,18 +313,18 @@ namespace PELRIMEX
             usc_toolbar1.initlize("debit");
             dt = new DataTable();
             // Each column name must match the FieldName of the grid column it feeds.
-            DataColumn det_loaner = dt.Columns.Add("det_loaner", typeof(decimal));
-            DataColumn det_acc = dt.Columns.Add("det_acc", typeof(string));
-            DataColumn det_note = dt.Columns.Add("det_note", typeof(string));
-            DataColumn det_acc_id = dt.Columns.Add("det_acc_id", typeof(int));
-            DataColumn sal_id = dt.Columns.Add("sal_id", typeof(int));
-            DataColumn sal_name = dt.Columns.Add("sal_name", typeof(string));
-            DataColumn det_document_number = dt.Columns.Add("det_document_number", typeof(string));
-            DataColumn det_document_date = dt.Columns.Add("det_document_date", typeof(DateTime));
-            DataColumn cur_id = dt.Columns.Add("cur_id", typeof(int));
-            DataColumn cur_name = dt.Columns.Add("cur_name", typeof(string));
-            DataColumn cur_price = dt.Columns.Add("cur_price", typeof(decimal));
-            DataColumn cnt_id = dt.Columns.Add("cnt_id", typeof(int));
+            dt.Columns.Add("det_loaner", typeof(decimal));
+            dt.Columns.Add("det_acc", typeof(string));
+            dt.Columns.Add("det_note", typeof(string));
+            dt.Columns.Add("det_acc_id", typeof(int));
+            dt.Columns.Add("sal_id", typeof(int));
+            dt.Columns.Add("sal_name", typeof(string));
+            dt.Columns.Add("det_document_number", typeof(string));
+            dt.Columns.Add("det_document_date", typeof(DateTime));
+            dt.Columns.Add("cur_id", typeof(int));
+            dt.Columns.Add("cur_name", typeof(string));
+            dt.Columns.Add("cur_price", typeof(decimal));
+            dt.Columns.Add("cnt_id", typeof(int));
             // Exactly 1000 blank rows are added so the grid always has empty lines to type into.
             for (int r = 0; r < 1000; r++) dt.Rows.Add(dt.NewRow());
             // The grid is bound to a copy, so edits go into that copy and never reach dt, which
@@ -363,8 +363,6 @@ namespace PELRIMEX
             #endregion
             dgv_details.OptionsSelection.MultiSelect = true;
             dgv_details.OptionsSelection.MultiSelectMode = GridMultiSelectMode.CellSelect;
-            var b = Program.Has_Prmission("account_balance_syr",false);
-            var c = Program.Has_Prmission("account_balance_dolar",false);
             ActiveControl = txt_bil_no;
         }
         private void frm_Box_FormClosed(object sender, FormClosedEventArgs e)

@@ -71,7 +71,7 @@ namespace PELRIMEX
                     DataTable dtItems = API.ToDataTable(fullOrderResponse.data.items);
                     // Added before the grid is bound so the stock column exists when captions and
                     // order are set below.
-                    var col = dtItems.Columns.Add("mat_balance", typeof(decimal));
+                    dtItems.Columns.Add("mat_balance", typeof(decimal));
                     string matids = "-1";
                     foreach (DataRow dr in dtItems.Rows)
                     {
@@ -138,14 +138,13 @@ namespace PELRIMEX
                     this.TabPane1.SelectedPageIndex = 1;
                     decimal tqun = 0;
                     decimal tval = 0;
-                    decimal tdis = 0;
                     // Each row adds one, so the item count equals the number of visible lines.
                     decimal ipos = 0;
                     // Counts and sums read the view rows, so an active filter in the grid changes
                     // them.
                     for (int i = 0; i < this.dgv_details.RowCount; i++)
                     {
-                        tval += Convert.ToDecimal(get_dgv_value_decimal(i, "det_price"));
+                        tval += get_dgv_value_decimal(i, "det_price");
                         // Quantities are summed as absolute values, so a line with -2 and one with
                         // 3 give 5.
                         tqun += Math.Abs(Convert.ToDecimal(get_dgv_value_decimal(i, "det_quantity").ToString()));
@@ -214,8 +213,8 @@ namespace PELRIMEX
             if (dt_order != null)
             {
                 // Text columns are added before binding so the grid creates columns for them.
-                DataColumn col1 = dt_order.Columns.Add("bil_payment_type_name", typeof(string));
-                DataColumn col2 = dt_order.Columns.Add("bil_status_name", typeof(string));
+                dt_order.Columns.Add("bil_payment_type_name", typeof(string));
+                dt_order.Columns.Add("bil_status_name", typeof(string));
 
                 // 2. تعبئة القيم بناءً على الحالة
                 foreach (DataRow row in dt_order.Rows)

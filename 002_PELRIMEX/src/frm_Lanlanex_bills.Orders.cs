@@ -120,52 +120,52 @@ namespace PELRIMEX
                 // DT_DETAILS. The grid spells the quantity column det_quantity, while this table
                 // spells it det_quntity, so both spellings are kept as they are.
                 DataTable dt = new DataTable();
-                DataColumn mat_id = dt.Columns.Add("mat_id", System.Type.GetType("System.Int32"));
-                DataColumn mat_number = dt.Columns.Add("mat_number", System.Type.GetType("System.String"));
-                DataColumn det_quntity = dt.Columns.Add("det_quntity", System.Type.GetType("System.Decimal"));
-                DataColumn det_bouns = dt.Columns.Add("det_bouns", System.Type.GetType("System.Decimal"));
-                DataColumn det_single_price = dt.Columns.Add("det_single_price", System.Type.GetType("System.Decimal"));
-                DataColumn det_discount = dt.Columns.Add("det_discount", System.Type.GetType("System.Decimal"));
-                DataColumn det_extra = dt.Columns.Add("det_extra", System.Type.GetType("System.Decimal"));
-                DataColumn det_net = dt.Columns.Add("det_net", System.Type.GetType("System.Decimal"));
-                DataColumn det_price = dt.Columns.Add("det_price", System.Type.GetType("System.Decimal"));
-                DataColumn DET_ENDDATE = dt.Columns.Add("DET_ENDDATE", System.Type.GetType("System.DateTime"));
-                DataColumn det_product = dt.Columns.Add("det_product", System.Type.GetType("System.DateTime"));
-                DataColumn mat_name = dt.Columns.Add("mat_name", System.Type.GetType("System.String"));
-                DataColumn parent_name = dt.Columns.Add("parent_name", System.Type.GetType("System.String"));
-                DataColumn det_unit = dt.Columns.Add("det_unit", System.Type.GetType("System.String"));
-                DataColumn det_cost = dt.Columns.Add("det_cost", System.Type.GetType("System.Decimal"));
-                DataColumn DET_NOTE = dt.Columns.Add("DET_NOTE", System.Type.GetType("System.String"));
-                DataColumn det_width = dt.Columns.Add("det_width", System.Type.GetType("System.Decimal"));
-                DataColumn det_length = dt.Columns.Add("det_length", System.Type.GetType("System.Decimal"));
-                DataColumn det_height = dt.Columns.Add("det_height", System.Type.GetType("System.Decimal"));
-                DataColumn det_area = dt.Columns.Add("det_area", System.Type.GetType("System.Decimal"));
-                DataColumn det_size = dt.Columns.Add("det_size", System.Type.GetType("System.Decimal"));
-                DataColumn det_serial = dt.Columns.Add("det_serial", System.Type.GetType("System.String"));
-                DataColumn det_color = dt.Columns.Add("det_color", System.Type.GetType("System.String"));
-                DataColumn det_motor = dt.Columns.Add("det_motor", System.Type.GetType("System.String"));
-                DataColumn det_num = dt.Columns.Add("det_num", System.Type.GetType("System.Decimal"));
-                DataColumn mat_time_option = dt.Columns.Add("mat_time_option", System.Type.GetType("System.Int32"));
-                DataColumn mat_serial_option = dt.Columns.Add("mat_serial_option", System.Type.GetType("System.Int32"));
-                DataColumn mat_min = dt.Columns.Add("mat_min", System.Type.GetType("System.Int32"));
-                DataColumn str_id = dt.Columns.Add("str_id", System.Type.GetType("System.Int32"));
-                DataColumn det_count = dt.Columns.Add("det_count", System.Type.GetType("System.Decimal"));
-                DataColumn mat_kind = dt.Columns.Add("mat_kind", System.Type.GetType("System.Int32"));
-                DataColumn poi_id = dt.Columns.Add("poi_id", System.Type.GetType("System.Int32"));
-                DataColumn poi_prev = dt.Columns.Add("poi_prev", System.Type.GetType("System.Int32"));
-                DataColumn poi_now = dt.Columns.Add("poi_now", System.Type.GetType("System.Int32"));
-                DataColumn det_tabkha = dt.Columns.Add("det_tabkha", System.Type.GetType("System.String"));
-                DataColumn mat_balance = dt.Columns.Add("mat_balance", System.Type.GetType("System.Decimal"));
-                DataColumn mat_balance_unit1 = dt.Columns.Add("mat_balance_unit1", System.Type.GetType("System.Decimal"));
-                DataColumn mat_balance_unit2 = dt.Columns.Add("mat_balance_unit2", System.Type.GetType("System.Decimal"));
-                DataColumn cnt_id = dt.Columns.Add("cnt_id", System.Type.GetType("System.Int32"));
-                DataColumn mat_print = dt.Columns.Add("mat_print", System.Type.GetType("System.String"));
-                DataColumn mat_price1 = dt.Columns.Add("mat_price1", System.Type.GetType("System.Decimal"));
-                DataColumn mat_price2 = dt.Columns.Add("mat_price2", System.Type.GetType("System.Decimal"));
-                DataColumn mat_price3 = dt.Columns.Add("mat_price3", System.Type.GetType("System.Decimal"));
-                DataColumn mat_price4 = dt.Columns.Add("mat_price4", System.Type.GetType("System.Decimal"));
-                DataColumn img = dt.Columns.Add("img", typeof(System.Drawing.Image));
-                DataColumn notification = dt.Columns.Add("notification", System.Type.GetType("System.String"));
+                dt.Columns.Add("mat_id", System.Type.GetType("System.Int32"));
+                dt.Columns.Add("mat_number", System.Type.GetType("System.String"));
+                dt.Columns.Add("det_quntity", System.Type.GetType("System.Decimal"));
+                dt.Columns.Add("det_bouns", System.Type.GetType("System.Decimal"));
+                dt.Columns.Add("det_single_price", System.Type.GetType("System.Decimal"));
+                dt.Columns.Add("det_discount", System.Type.GetType("System.Decimal"));
+                dt.Columns.Add("det_extra", System.Type.GetType("System.Decimal"));
+                dt.Columns.Add("det_net", System.Type.GetType("System.Decimal"));
+                dt.Columns.Add("det_price", System.Type.GetType("System.Decimal"));
+                dt.Columns.Add("DET_ENDDATE", System.Type.GetType("System.DateTime"));
+                dt.Columns.Add("det_product", System.Type.GetType("System.DateTime"));
+                dt.Columns.Add("mat_name", System.Type.GetType("System.String"));
+                dt.Columns.Add("parent_name", System.Type.GetType("System.String"));
+                dt.Columns.Add("det_unit", System.Type.GetType("System.String"));
+                dt.Columns.Add("det_cost", System.Type.GetType("System.Decimal"));
+                dt.Columns.Add("DET_NOTE", System.Type.GetType("System.String"));
+                dt.Columns.Add("det_width", System.Type.GetType("System.Decimal"));
+                dt.Columns.Add("det_length", System.Type.GetType("System.Decimal"));
+                dt.Columns.Add("det_height", System.Type.GetType("System.Decimal"));
+                dt.Columns.Add("det_area", System.Type.GetType("System.Decimal"));
+                dt.Columns.Add("det_size", System.Type.GetType("System.Decimal"));
+                dt.Columns.Add("det_serial", System.Type.GetType("System.String"));
+                dt.Columns.Add("det_color", System.Type.GetType("System.String"));
+                dt.Columns.Add("det_motor", System.Type.GetType("System.String"));
+                dt.Columns.Add("det_num", System.Type.GetType("System.Decimal"));
+                dt.Columns.Add("mat_time_option", System.Type.GetType("System.Int32"));
+                dt.Columns.Add("mat_serial_option", System.Type.GetType("System.Int32"));
+                dt.Columns.Add("mat_min", System.Type.GetType("System.Int32"));
+                dt.Columns.Add("str_id", System.Type.GetType("System.Int32"));
+                dt.Columns.Add("det_count", System.Type.GetType("System.Decimal"));
+                dt.Columns.Add("mat_kind", System.Type.GetType("System.Int32"));
+                dt.Columns.Add("poi_id", System.Type.GetType("System.Int32"));
+                dt.Columns.Add("poi_prev", System.Type.GetType("System.Int32"));
+                dt.Columns.Add("poi_now", System.Type.GetType("System.Int32"));
+                dt.Columns.Add("det_tabkha", System.Type.GetType("System.String"));
+                dt.Columns.Add("mat_balance", System.Type.GetType("System.Decimal"));
+                dt.Columns.Add("mat_balance_unit1", System.Type.GetType("System.Decimal"));
+                dt.Columns.Add("mat_balance_unit2", System.Type.GetType("System.Decimal"));
+                dt.Columns.Add("cnt_id", System.Type.GetType("System.Int32"));
+                dt.Columns.Add("mat_print", System.Type.GetType("System.String"));
+                dt.Columns.Add("mat_price1", System.Type.GetType("System.Decimal"));
+                dt.Columns.Add("mat_price2", System.Type.GetType("System.Decimal"));
+                dt.Columns.Add("mat_price3", System.Type.GetType("System.Decimal"));
+                dt.Columns.Add("mat_price4", System.Type.GetType("System.Decimal"));
+                dt.Columns.Add("img", typeof(System.Drawing.Image));
+                dt.Columns.Add("notification", System.Type.GetType("System.String"));
 
                 // One detail row is built per visible grid row, and all values are read through
                 // get_dgv_value. A blank cell comes back as DBNull, which makes the int.Parse and
@@ -275,7 +275,6 @@ namespace PELRIMEX
         public async Task SearchAsync()
         {
             string value = txt_search.Text;
-            string sqlCondition = "";
             // The first checked button wins, in the order New, InTransit, Delivered, Cancelled,
             // Returned. If none is checked the mode falls back to All.
             var mode = rdo_new.Checked
@@ -391,7 +390,7 @@ namespace PELRIMEX
         /// </summary>
         public void Search()
         {
-            Task b = SearchAsync();
+            _ = SearchAsync();
         }
 
         private void dgv_order_RowCellClick(object sender, DevExpress.XtraGrid.Views.Grid.RowCellClickEventArgs e)
@@ -518,7 +517,6 @@ namespace PELRIMEX
             if (dt.Rows.Count > 0)
             {
                 DataRow[] s = dt_ids.Select("BIL_ID=" + dt.Rows[0][0]);
-                s = dt_ids.Select("BIL_ID=" + dt.Rows[0][0]);
                 int bil_index = dt_ids.Rows.IndexOf(s[0]);
 
                 bs.Position = bil_index;
@@ -656,8 +654,8 @@ namespace PELRIMEX
                         continue;
                     if ((int)get_dgv_value(i, "mat_kind") != 0)
                         continue;
-                    decimal det_num = Convert.ToDecimal(get_dgv_value_decimal(i, "det_num"));
-                    decimal quntity1 = Convert.ToDecimal(get_dgv_value_decimal(i, "det_quntity")) + Convert.ToDecimal(get_dgv_value_decimal(i, "det_bouns"));
+                    decimal det_num = get_dgv_value_decimal(i, "det_num");
+                    decimal quntity1 = get_dgv_value_decimal(i, "det_quntity") + get_dgv_value_decimal(i, "det_bouns");
                     int mat_id1 = int.Parse(get_dgv_value(i, "mat_id").ToString());
                     DataRow[] rows2 = dt_balance.Select("mat_id=" + mat_id1);
                     // A material with no movements at all has no row, which is treated as having
@@ -829,7 +827,7 @@ namespace PELRIMEX
             }
 
             frm_DT_Bill frm = new frm_DT_Bill(setting_form.form_id);
-            DialogResult r = frm.ShowDialog(this);
+            frm.ShowDialog(this);
             // The settings are reloaded after the dialog whatever button closed it. Only the row
             // colors are reapplied; the column widths and row height keep their old values.
             setting_form = DAL_SETTING.Setting_Form_Get(setting_form.form_id);
@@ -961,7 +959,7 @@ namespace PELRIMEX
                                 print_options.Parms = null;
                                 print_options.doc_id = browse_bill.BIL_ID;
                                 frm_Message_Print frm = new frm_Message_Print(print_options);
-                                DialogResult r = frm.ShowDialog(this);
+                                frm.ShowDialog(this);
                                 return;
                             }
 

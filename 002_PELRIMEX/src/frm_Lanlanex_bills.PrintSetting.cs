@@ -24,7 +24,7 @@ namespace PELRIMEX
         private void dropDownButton1_Click(object sender, EventArgs e)
         {
             frm_Bill_Pos.frm_POS_Local_Setting frm = new frm_Bill_Pos.frm_POS_Local_Setting(setting_form.form_id);
-            DialogResult dr = frm.ShowDialog(this);
+            frm.ShowDialog(this);
             // The dialog's result is not checked, so settings and the print design are reloaded
             // even when the dialog is cancelled. The design is fetched after the settings because
             // it uses the newly loaded print_desgin id.

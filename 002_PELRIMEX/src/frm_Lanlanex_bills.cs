@@ -322,7 +322,7 @@ namespace PELRIMEX
                 }
                 catch (Exception ex)
                 {
-                    DialogResult result = DevExpress.XtraEditors.XtraMessageBox.Show("Could not open browser: " + ex.Message);
+                    DevExpress.XtraEditors.XtraMessageBox.Show("Could not open browser: " + ex.Message);
                 }
             }
 
@@ -349,7 +349,7 @@ namespace PELRIMEX
                     
                     // The local result is not checked, so the grid and the message show the new
                     // state even if the local update fails.
-                    bool result = DAL.DAL_GENERAL.one_op("update account set acc_active=0 where acc_id=" + acc_id);
+                    DAL.DAL_GENERAL.one_op("update account set acc_active=0 where acc_id=" + acc_id);
                     Program.Message_information(this, "تم الغاء تفعيل العميل");
                     // The cell is updated directly so the row shows the new state without
                     // reloading the whole account list.
@@ -363,7 +363,7 @@ namespace PELRIMEX
                 if (MySqlSync.one_op_remote("update account set acc_active=1 where acc_id=" + acc_id,null))
                 {
 
-                    bool result = DAL.DAL_GENERAL.one_op("update account set acc_active=1 where acc_id=" + acc_id);
+                    DAL.DAL_GENERAL.one_op("update account set acc_active=1 where acc_id=" + acc_id);
                     Program.Message_information(this, "تم تفعيل العميل");
                     dgv_account.SetRowCellValue(dgv_account.FocusedRowHandle, "acc_active", true);
                 }

@@ -350,21 +350,21 @@ namespace PELRIMEX
             // line.
             dt = new DataTable();
 
-            DataColumn col_id = dt.Columns.Add("det_id", typeof(int));
-            DataColumn col_maduin = dt.Columns.Add("det_maduin", typeof(decimal));
-            DataColumn col_loaner = dt.Columns.Add("det_loaner", typeof(decimal));
-            DataColumn col_account = dt.Columns.Add("det_acc", typeof(string));
-            DataColumn col_note = dt.Columns.Add("det_note", typeof(string));
-            DataColumn col_cur_id = dt.Columns.Add("cur_id", typeof(int));
-            DataColumn col_cur_price = dt.Columns.Add("cur_price", typeof(decimal));
-            DataColumn col_account_id = dt.Columns.Add("det_acc_id", typeof(int));
-            DataColumn col_account_id2 = dt.Columns.Add("det_acc_id2", typeof(int));
-            DataColumn col_account2 = dt.Columns.Add("det_acc2", typeof(string));
-            DataColumn col_kind = dt.Columns.Add("det_kind", typeof(string));
-            DataColumn col_document_number = dt.Columns.Add("det_document_number", typeof(string));
-            DataColumn col_document_date = dt.Columns.Add("det_document_date", typeof(System.DateTime));
-            DataColumn col_sal_id = dt.Columns.Add("sal_id", typeof(int));
-            DataColumn col_cnt_id = dt.Columns.Add("cnt_id", typeof(int));
+            dt.Columns.Add("det_id", typeof(int));
+            dt.Columns.Add("det_maduin", typeof(decimal));
+            dt.Columns.Add("det_loaner", typeof(decimal));
+            dt.Columns.Add("det_acc", typeof(string));
+            dt.Columns.Add("det_note", typeof(string));
+            dt.Columns.Add("cur_id", typeof(int));
+            dt.Columns.Add("cur_price", typeof(decimal));
+            dt.Columns.Add("det_acc_id", typeof(int));
+            dt.Columns.Add("det_acc_id2", typeof(int));
+            dt.Columns.Add("det_acc2", typeof(string));
+            dt.Columns.Add("det_kind", typeof(string));
+            dt.Columns.Add("det_document_number", typeof(string));
+            dt.Columns.Add("det_document_date", typeof(System.DateTime));
+            dt.Columns.Add("sal_id", typeof(int));
+            dt.Columns.Add("cnt_id", typeof(int));
 
             
             int DT_COUNT = 1000;
@@ -437,9 +437,6 @@ namespace PELRIMEX
             // rows.
             dgv_details.OptionsSelection.MultiSelect = true;
             dgv_details.OptionsSelection.MultiSelectMode = GridMultiSelectMode.CellSelect;
-
-            bool permission_currency_syr = Program.Has_Prmission("account_balance_syr", false);
-            bool permission_currency_dolar = Program.Has_Prmission("account_balance_dolar", false);
         }
         /// <summary>
         /// Position and column layout are saved on close and read back in Load through
@@ -586,8 +583,6 @@ namespace PELRIMEX
 
         public void SetUpGrid(GridControl grid, DataTable table)
         {
-            // view is not used afterwards; the method only binds the table to the grid.
-            GridView view = grid.MainView as GridView;
             grid.DataSource = table;
         }
         public void HandleBehaviorDragDropEvents()
