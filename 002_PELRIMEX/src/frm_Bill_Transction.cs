@@ -371,9 +371,6 @@ namespace PELRIMEX
             #region Code
             if (DAL.DAL_GENERAL.dt_material == null)
                 return;
-            string fields;
-            DataRow[] material_rows;
-            fields = "";
             DataTable dt_material_show = DAL.DAL_GENERAL.dt_material.Copy();
             grd_material.DataSource = dt_material_show.Copy();
 

@@ -443,7 +443,6 @@ namespace PELRIMEX
 
             decimal total_cost = 0;
             decimal balance_sum = 0;
-            decimal sum_total_qu = default(decimal);
             DataTable dt_mat_name = DAL.DAL_GENERAL.select($"select mat_id,mat_name,mat_full_name,parent_name from vw_material where mat_id in({qq})");
             foreach (System.Data.DataRow dr in parm.bill.DT_DETAILS.Rows)
             {

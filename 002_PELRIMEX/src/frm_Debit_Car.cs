@@ -365,7 +365,6 @@ namespace PELRIMEX
                     Program.Message_Error(this, "لا يمكن تعديل سند الايراد لانه مرحل ");
                     return;
                 }
-                string msg = "";
                 // null means stop without a message, and false means the number is already used.
                 bool? re = DAL.DAL_Debit.Trip_Update(m);
                 if (!re.HasValue) return;

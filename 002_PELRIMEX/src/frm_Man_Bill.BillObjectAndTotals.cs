@@ -370,8 +370,8 @@ namespace PELRIMEX
         {
             if (DAL_GENERAL.dt_material == null)
                 return;
-            DataTable x = DAL_GENERAL.dt_material.Copy();
-            grd_material.DataSource = x.Copy();
+            DataTable dt_material_show = DAL_GENERAL.dt_material.Copy();
+            grd_material.DataSource = dt_material_show.Copy();
 
 
         }
@@ -385,7 +385,7 @@ namespace PELRIMEX
             int i = 0;
             // Writes the voucher date into the shared query_date row before prices are looked up.
             // The price queries that follow read their date from it, so this must come first.
-            bool up = DAL_GENERAL.one_op("update query_date set parm1=@parm1,parm2=@parm2,parm4=@parm4", dtp_date.Value, dtp_date.Value, dtp_date.Value);
+            DAL_GENERAL.one_op("update query_date set parm1=@parm1,parm2=@parm2,parm4=@parm4", dtp_date.Value, dtp_date.Value, dtp_date.Value);
             MANFACT b = new MANFACT();
             if (cbo_patern.EditValue != null)
                 b = DAL_MANFACT.PATERN_GET_BY_ID(int.Parse(cbo_patern.EditValue.ToString()));
@@ -515,17 +515,17 @@ namespace PELRIMEX
                     // totals.
                     if (int.Parse(get_dgv_value(i, "det_kind").ToString()) == 0) //Raw-Material
                     {
-                        var x1 = get_dgv_value_decimal(i, "det_single_price");
-                        var x2 = get_dgv_value_decimal(i, "det_quntity");
-                        dgv_SetValue(i, "det_price", x1 * x2);
-                        TOT_RAW_MATERIAL += Convert.ToDecimal(get_dgv_value_decimal(i, "det_price"));
+                        var single_price = get_dgv_value_decimal(i, "det_single_price");
+                        var quntity = get_dgv_value_decimal(i, "det_quntity");
+                        dgv_SetValue(i, "det_price", single_price * quntity);
+                        TOT_RAW_MATERIAL += get_dgv_value_decimal(i, "det_price");
                     }
                     else if (int.Parse(get_dgv_value(i, "det_kind").ToString()) == 1) // Manfacted_Material
                     {
-                        var x1 = get_dgv_value_decimal(i, "det_single_price");
-                        var x2 = get_dgv_value_decimal(i, "det_quntity");
-                        dgv_SetValue(i, "det_price", x1 * x2);
-                        TOT_MANFACT += Convert.ToDecimal(get_dgv_value_decimal(i, "det_price"));
+                        var single_price = get_dgv_value_decimal(i, "det_single_price");
+                        var quntity = get_dgv_value_decimal(i, "det_quntity");
+                        dgv_SetValue(i, "det_price", single_price * quntity);
+                        TOT_MANFACT += get_dgv_value_decimal(i, "det_price");
                     }
                 }
             }

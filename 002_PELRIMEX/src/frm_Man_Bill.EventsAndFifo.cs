@@ -327,10 +327,9 @@ namespace PELRIMEX
             // det_num.
             case_curprice = ",(DET_QUNTITY+det_bouns)*det_num AS quntity ";
 
-            bool ok;
             // The query below reads parm1 from query_date, so this must run before the select.
             // query_date is a shared table, so the value lasts beyond this call.
-            ok = DAL_GENERAL.one_op("update query_date set parm1=@parm1,parm2=@parm2,parm4=@parm4", bil_date, bil_date, bil_date);
+            DAL_GENERAL.one_op("update query_date set parm1=@parm1,parm2=@parm2,parm4=@parm4", bil_date, bil_date, bil_date);
 
             DataTable dt = new DataTable();
             dt.Columns.Add("mat_id", System.Type.GetType("System.Int32"));
@@ -346,7 +345,7 @@ namespace PELRIMEX
             DataColumn det_price = dt.Columns.Add("det_price", System.Type.GetType("System.Decimal"));
             DataColumn det_enddate = dt.Columns.Add("det_enddate", System.Type.GetType("System.DateTime"));
             DataColumn acc_name = dt.Columns.Add("acc_name", System.Type.GetType("System.String"));
-            DataColumn bil_date_column = dt.Columns.Add("bil_date", System.Type.GetType("System.DateTime"));
+            dt.Columns.Add("bil_date", System.Type.GetType("System.DateTime"));
             DataColumn bil_id = dt.Columns.Add("bil_id", System.Type.GetType("System.Int32"));
             DataColumn id1 = dt.Columns.Add("id1", System.Type.GetType("System.Int32"));
             DataColumn id2 = dt.Columns.Add("id2", System.Type.GetType("System.Int32"));

@@ -226,16 +226,16 @@ namespace PELRIMEX
             Repository_Store = new RepositoryItemComboBox();
             foreach (DataRow row in dt_store.Rows)
             {
-                int i = Repository_Store.Items.Add(row["str_name"]);
+                Repository_Store.Items.Add(row["str_name"]);
             }
             str_name.ColumnEdit = Repository_Store;
 
             // The order here sets the det_kind index: 0 raw, 1 semi-finished, 2 finished, which is
             // what check_input counts on.
             Repository_det_kind = new RepositoryItemComboBox();
-            int i2 = Repository_det_kind.Items.Add("مادة اولية");
-            int i3 = Repository_det_kind.Items.Add("مادة نصف مصنعة");
-            int i4 = Repository_det_kind.Items.Add("مادة مصنعة");
+            Repository_det_kind.Items.Add("مادة اولية");
+            Repository_det_kind.Items.Add("مادة نصف مصنعة");
+            Repository_det_kind.Items.Add("مادة مصنعة");
 
             det_kind_name.ColumnEdit = Repository_det_kind;
 
@@ -458,8 +458,8 @@ namespace PELRIMEX
 
             // Kinds 0 and 1 (raw and semi-finished) are consumed and need stock; any other kind
             // counts as a finished output. A bill must have at least one of each.
-            int x1 = 0;//عدا المواد المصنعة
-            int x2 = 0; //المواد المصنعة
+            int r_cont = 0;//عدا المواد المصنعة
+            int m_cont = 0; //المواد المصنعة
             for (int i = 0; i < dgv_details.RowCount; i++)
             {
                 if (get_dgv_value(i, "mat_id") != DBNull.Value)
@@ -467,9 +467,9 @@ namespace PELRIMEX
                     // The balance check that follows covers only these same two kinds; finished
                     // materials are produced, not drawn from stock.
                     if (get_dgv_value_decimal(i, "det_kind") == 0 || get_dgv_value_decimal(i, "det_kind") == 1)
-                        x1++;
+                        r_cont++;
                     else
-                        x2++;
+                        m_cont++;
 
                     if (get_dgv_value(i, "det_quntity") == DBNull.Value)
                     {
@@ -481,12 +481,12 @@ namespace PELRIMEX
 
                 }
             }
-            if (x1 == 0)
+            if (r_cont == 0)
             {
                 Program.Set_Error("يرجى إدخال المواد الاولية  ", grd_details);
                 return false;
             }
-            if (x2 == 0)
+            if (m_cont == 0)
             {
                 Program.Set_Error("يرجى إدخال المواد المصنعة  ", grd_details);
                 return false;
@@ -504,7 +504,6 @@ namespace PELRIMEX
                 // bool.Parse calls below get a value they can read.
                 if (get_dgv_out_value(i, "out_external") == DBNull.Value)
                     dgv_agents.SetRowCellValue(i, "out_external", false);
-               string b= get_dgv_out_value(i, "out_external").ToString();
                 // External expense rows need both accounts; internal rows need only an amount.
                 if (Convert.ToBoolean(get_dgv_out_value(i, "out_external")) && get_dgv_out_value(i, "acc_id2") == DBNull.Value)
                 {
@@ -561,7 +560,7 @@ namespace PELRIMEX
                 {
                     if (get_dgv_value_decimal(i, "det_kind") == 0 || get_dgv_value_decimal(i, "det_kind") == 1)
                     {
-                        decimal num = decimal.Parse(get_dgv_value(i, "det_num").ToString());
+                        decimal.Parse(get_dgv_value(i, "det_num").ToString());
                         decimal quntity = decimal.Parse(get_dgv_value(i, "det_quntity").ToString());
                         int mt = int.Parse(get_dgv_value(i, "mat_id").ToString());
                         int str = (int)cbo_store_from.SelectedValue;

@@ -254,7 +254,7 @@ namespace PELRIMEX
                 return;
             }
             frm_Message_Print frm_print = new frm_Message_Print(options);
-            DialogResult result = frm_print.ShowDialog(this);
+            frm_print.ShowDialog(this);
         }
         private void tsb_close_Click()
         {
@@ -271,7 +271,7 @@ namespace PELRIMEX
         private void tsb_attachment_ItemClick()
         {
             frm_Attachment frm_Attachment = new frm_Attachment(browse_bill.BIL_ID, "bill");
-            DialogResult result = frm_Attachment.ShowDialog(this);
+            frm_Attachment.ShowDialog(this);
         }
         private void tsb_excel_export_Click()
         {
@@ -386,13 +386,13 @@ namespace PELRIMEX
             if (get_dgv_value(dgv_details.FocusedRowHandle, "mat_id") == DBNull.Value)
             {
                 frm_Medicin frm = new frm_Medicin(dt_material_check.Copy(), -1, null);
-                DialogResult result = frm.ShowDialog(this);
+                frm.ShowDialog(this);
             }
             else
             {
                 int mat_id_selected = int.Parse(get_dgv_value(dgv_details.FocusedRowHandle, "mat_id").ToString());
                 frm_Medicin frm = new frm_Medicin(dt_material_check.Copy(), mat_id_selected, null);
-                DialogResult result = frm.ShowDialog(this);
+                frm.ShowDialog(this);
                 int n;
                 // The material is read again after the card closes, so edits made in the card show
                 // in the row's name and number.
@@ -418,7 +418,6 @@ namespace PELRIMEX
         }
         private void men_row_delete_Click(object sender, EventArgs e)
         {
-            Control sc = contextMenuStrip1.SourceControl;
             if (dgv_details.FocusedRowHandle < 0) { return; }
             dgv_details.DeleteRow(dgv_details.FocusedRowHandle);
             // Called after a delete to refresh the search box and panel state for whichever cell

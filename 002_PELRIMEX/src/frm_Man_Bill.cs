@@ -236,21 +236,21 @@ namespace PELRIMEX
             cbo_patern.EditValueChanged += new System.EventHandler(this.cbo_patern_SelectedIndexChanged);
 
             dt = new DataTable();
-            DataColumn mat_number = dt.Columns.Add("mat_number", typeof(string));
+            dt.Columns.Add("mat_number", typeof(string));
             dt.Columns.Add("mat_name", typeof(string));
             DataColumn det_quntity = dt.Columns.Add("det_quntity", typeof(decimal));
-            DataColumn temp_quntity = dt.Columns.Add("temp_quntity", typeof(decimal));
-            DataColumn det_single_price = dt.Columns.Add("det_single_price", typeof(decimal));
-            DataColumn det_unit = dt.Columns.Add("det_unit", typeof(string));
-            DataColumn det_price = dt.Columns.Add("det_price", typeof(decimal));
-            DataColumn det_num = dt.Columns.Add("det_num", typeof(decimal));
+            dt.Columns.Add("temp_quntity", typeof(decimal));
+            dt.Columns.Add("det_single_price", typeof(decimal));
+            dt.Columns.Add("det_unit", typeof(string));
+            dt.Columns.Add("det_price", typeof(decimal));
+            dt.Columns.Add("det_num", typeof(decimal));
             dt.Columns.Add("str_name", typeof(string));
-            DataColumn mat_id = dt.Columns.Add("mat_id", typeof(int));
-            DataColumn str_id = dt.Columns.Add("str_id", typeof(int));
-            DataColumn det_note = dt.Columns.Add("det_note", typeof(string));
-            DataColumn det_kind = dt.Columns.Add("det_kind", typeof(int));
-            DataColumn det_kind_name = dt.Columns.Add("det_kind_name", typeof(string));
-            DataColumn mat_balance = dt.Columns.Add("mat_balance", typeof(decimal));
+            dt.Columns.Add("mat_id", typeof(int));
+            dt.Columns.Add("str_id", typeof(int));
+            dt.Columns.Add("det_note", typeof(string));
+            dt.Columns.Add("det_kind", typeof(int));
+            dt.Columns.Add("det_kind_name", typeof(string));
+            dt.Columns.Add("mat_balance", typeof(decimal));
             // The detail grid starts with 100 blank rows for entry. It is bound to a copy, so
             // edits in the grid never reach dt, which stays an empty template.
             for (int i = 0; i < 100; i++)
@@ -259,12 +259,12 @@ namespace PELRIMEX
 
 
             dt_out = new DataTable();
-            DataColumn acc_id2 = dt_out.Columns.Add("acc_id2", typeof(int));
-            DataColumn acc_id = dt_out.Columns.Add("acc_id", typeof(int));
+            dt_out.Columns.Add("acc_id2", typeof(int));
+            dt_out.Columns.Add("acc_id", typeof(int));
             dt_out.Columns.Add("out_amount", typeof(decimal));
-            DataColumn temp_amount = dt_out.Columns.Add("temp_amount", typeof(decimal));
+            dt_out.Columns.Add("temp_amount", typeof(decimal));
             dt_out.Columns.Add("out_note", typeof(string));
-            DataColumn out_external = dt_out.Columns.Add("out_external", typeof(bool));
+            dt_out.Columns.Add("out_external", typeof(bool));
             // Unlike the details, the agents grid is bound to dt_out itself, so grid edits land
             // directly in dt_out.
             grd_agents.DataSource = dt_out;
@@ -308,7 +308,7 @@ namespace PELRIMEX
             txt_search.Width = dgv_details.Columns["mat_name"].Width - 15;
             if ((txt_search.Focused))
             {
-                bool hasFocusedRow = dgv_details.Focus();
+                dgv_details.Focus();
             }
             else
                 txt_search.Visible = false;

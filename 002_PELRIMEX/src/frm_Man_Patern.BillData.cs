@@ -220,18 +220,18 @@ namespace PELRIMEX
                 int i = 0;
                 DataTable dt1 = new DataTable();
                 DataColumn c0 = dt1.Columns.Add("mat_id", typeof(System.Int32));
-                DataColumn c2 = dt1.Columns.Add("mat_number", typeof(String));
+                dt1.Columns.Add("mat_number", typeof(String));
                 DataColumn c3 = dt1.Columns.Add("det_quntity", typeof(System.Decimal));
                 dt1.Columns.Add("det_single_price", typeof(System.Decimal));
                 dt1.Columns.Add("det_price", typeof(System.Decimal));
                 DataColumn c5 = dt1.Columns.Add("DET_NOTE", typeof(string));
-                DataColumn c7 = dt1.Columns.Add("det_num", typeof(System.Decimal));
+                dt1.Columns.Add("det_num", typeof(System.Decimal));
                 DataColumn c8 = dt1.Columns.Add("str_id", typeof(System.Int32));
-                DataColumn c9 = dt1.Columns.Add("det_kind", typeof(System.Int32));
-                DataColumn c10 = dt1.Columns.Add("det_kind_name", typeof(string));
+                dt1.Columns.Add("det_kind", typeof(System.Int32));
+                dt1.Columns.Add("det_kind_name", typeof(string));
                 DataColumn c11 = dt1.Columns.Add("mat_name", typeof(string));
                 dt1.Columns.Add("str_name", typeof(string));
-                DataColumn c13 = dt1.Columns.Add("det_unit", typeof(string));
+                dt1.Columns.Add("det_unit", typeof(string));
                 while (i < dgv_details.RowCount)
                 {
                     if (get_dgv_value(i, "mat_id") != DBNull.Value)
@@ -507,14 +507,14 @@ namespace PELRIMEX
                         dtl_price = get_dgv_value_decimal(i, "det_single_price");
                         dtl_quan = get_dgv_value_decimal(i, "det_quntity");
                         dgv_SetValue(i, "det_price", dtl_price * dtl_quan);
-                        total1 += Convert.ToDecimal(get_dgv_value_decimal(i, "det_price"));
+                        total1 += get_dgv_value_decimal(i, "det_price");
                     }
                     else if (int.Parse(get_dgv_value(i, "det_kind").ToString()) == 1)
                     {
                         dtl_price = get_dgv_value_decimal(i, "det_single_price");
                         dtl_quan = get_dgv_value_decimal(i, "det_quntity");
                         dgv_SetValue(i, "det_price", dtl_price * dtl_quan);
-                        total3 += Convert.ToDecimal(get_dgv_value_decimal(i, "det_price"));
+                        total3 += get_dgv_value_decimal(i, "det_price");
                     }
                 }
             for (int i = 0; i < dgv_agents.RowCount; i++)

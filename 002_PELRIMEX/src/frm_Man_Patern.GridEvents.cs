@@ -25,7 +25,6 @@ namespace PELRIMEX
                 return;
             HAS_CHANGES = true;
 
-            string columnName = e.Column.Name;
             if (e.Column.Name.ToLower().Equals("mat_number"))
             {
                 // mat_number column
@@ -225,7 +224,7 @@ namespace PELRIMEX
             }
             else
             {
-                bool s = dgv_details.Focus();
+                dgv_details.Focus();
                 txt_search.Visible = false;
                 pnl_material.Visible = false;
             }
@@ -351,7 +350,7 @@ namespace PELRIMEX
             }
             else
             {
-                bool s = dgv_details.Focus();
+                dgv_details.Focus();
                 txt_search.Visible = false;
                 pnl_material.Visible = false;
             }
@@ -468,7 +467,7 @@ namespace PELRIMEX
         {
             if (this.get_dgv_out_value(this.dgv_agents.FocusedRowHandle, "acc_id") == DBNull.Value)
                 return;
-            ACCOUNT acc = DAL.DAL_ACCOUNT.GET(int.Parse(this.get_dgv_out_value(this.dgv_agents.FocusedRowHandle, "acc_id").ToString()));
+            DAL.DAL_ACCOUNT.GET(int.Parse(this.get_dgv_out_value(this.dgv_agents.FocusedRowHandle, "acc_id").ToString()));
             General.Open_Account_Techer(base.Owner, int.Parse(this.get_dgv_out_value(this.dgv_agents.FocusedRowHandle, "acc_id").ToString()));
         }
 
@@ -480,7 +479,7 @@ namespace PELRIMEX
         {
             // open search form
             frm_Man_Patern_search fmPatens = new frm_Man_Patern_search();
-            DialogResult dr = fmPatens.ShowDialog(this);
+            fmPatens.ShowDialog(this);
             if (fmPatens.pat_id.HasValue)
             {
                 // one pattern selected

@@ -47,7 +47,7 @@ namespace PELRIMEX
                             // ids.
                             frm_Medicin_Samemedcode frm = new frm_Medicin_Samemedcode("," + txt_search.Text + ",", false);
                             System.Media.SystemSounds.Exclamation.Play();
-                            DialogResult ff = frm.ShowDialog();
+                            frm.ShowDialog();
 
                             // An empty med_ids means nothing was chosen. The method returns, and
                             // the search text and grid stay as they were.
@@ -359,7 +359,6 @@ namespace PELRIMEX
             {
                 // edit
                 // Check for number
-                string edit_message = "";
                 bool? res_edit = DAL.DAL_MANFACT.PATERN_UPDATE(bil);
                 if (res_edit == null) return;
                 if (res_edit == true)
@@ -605,7 +604,7 @@ namespace PELRIMEX
             if (get_dgv_value(dgv_details.FocusedRowHandle, "mat_id") == DBNull.Value)
             {
                 frm_Medicin frmf = new frm_Medicin(dt_materials_all.Copy());
-                DialogResult result = frmf.ShowDialog(this);
+                frmf.ShowDialog(this);
             }
             else
             {
@@ -634,7 +633,6 @@ namespace PELRIMEX
         }
         private void men_row_delete_Click(object sender, EventArgs e)
         {
-            Control cntrl = contextMenuStrip1.SourceControl;
             if (dgv_details.FocusedRowHandle < 0) return;
             dgv_details.DeleteRow(dgv_details.FocusedRowHandle);
             this.dgv_details_FocusedColumnChanged(null, null);

@@ -201,9 +201,9 @@ namespace PELRIMEX
             
 
             cbo_price_type.SelectedIndex = 0;
-            DataColumn dc_name = dt_cal.Columns.Add("det_name", typeof(string));
-            DataColumn dc_amount = dt_cal.Columns.Add("det_amount", typeof(decimal));
-            DataColumn dc_percent = dt_cal.Columns.Add("det_percent", typeof(decimal));
+            dt_cal.Columns.Add("det_name", typeof(string));
+            dt_cal.Columns.Add("det_amount", typeof(decimal));
+            dt_cal.Columns.Add("det_percent", typeof(decimal));
 
         }
          private void frm_Man_Patern_Load(object sender, EventArgs e)
@@ -261,19 +261,19 @@ namespace PELRIMEX
             Fill_All_cbo();
             // create columns for tabel to save fields enterd in it untill user adds it to database
             dt = new System.Data.DataTable();
-            DataColumn dc_col_id_mat = dt.Columns.Add("mat_number", typeof(String));
-            DataColumn dc_col_name = dt.Columns.Add("mat_name", typeof(String));
-            DataColumn dc_qty = dt.Columns.Add("det_quntity", typeof(decimal));
-            DataColumn dc_price = dt.Columns.Add("det_single_price", typeof(decimal));
-            DataColumn dc_total = dt.Columns.Add("det_price", typeof(decimal));
-            DataColumn dc_det_num = dt.Columns.Add("det_num", typeof(decimal));
-            DataColumn dc_det_unit = dt.Columns.Add("det_unit", typeof(String));
-            DataColumn dc_str_name = dt.Columns.Add("str_name", typeof(String));
-            DataColumn dc_mat_id = dt.Columns.Add("mat_id", typeof(int));
-            DataColumn dc_str_id = dt.Columns.Add("str_id", typeof(int));
-            DataColumn dc_note = dt.Columns.Add("det_note", typeof(String));
-            DataColumn dc_det_kind = dt.Columns.Add("det_kind", typeof(int));
-            DataColumn dc_det_kind_name = dt.Columns.Add("det_kind_name", typeof(String));
+            dt.Columns.Add("mat_number", typeof(String));
+            dt.Columns.Add("mat_name", typeof(String));
+            dt.Columns.Add("det_quntity", typeof(decimal));
+            dt.Columns.Add("det_single_price", typeof(decimal));
+            dt.Columns.Add("det_price", typeof(decimal));
+            dt.Columns.Add("det_num", typeof(decimal));
+            dt.Columns.Add("det_unit", typeof(String));
+            dt.Columns.Add("str_name", typeof(String));
+            dt.Columns.Add("mat_id", typeof(int));
+            dt.Columns.Add("str_id", typeof(int));
+            dt.Columns.Add("det_note", typeof(String));
+            dt.Columns.Add("det_kind", typeof(int));
+            dt.Columns.Add("det_kind_name", typeof(String));
 
             // Seeds 100 empty rows so the user can type straight into the grid without adding rows
             // first; empty rows keep a DBNull mat_id, which is how Changes_Check and Find_Material
@@ -288,11 +288,11 @@ namespace PELRIMEX
             // The column names are crossed over with their variable names: the grid column acc_id2
             // holds the first account and acc_id the second, matching the grid columns of the same
             // names.
-            DataColumn out_acc_id = dt_out.Columns.Add("acc_id2", typeof(int));
-            DataColumn acc_id2 = dt_out.Columns.Add("acc_id", typeof(int));
-            DataColumn out_amount = dt_out.Columns.Add("out_amount", typeof(decimal));
-            DataColumn out_note = dt_out.Columns.Add("out_note", typeof(string));
-            DataColumn out_external = dt_out.Columns.Add("out_external", typeof(bool));
+            dt_out.Columns.Add("acc_id2", typeof(int));
+            dt_out.Columns.Add("acc_id", typeof(int));
+            dt_out.Columns.Add("out_amount", typeof(decimal));
+            dt_out.Columns.Add("out_note", typeof(string));
+            dt_out.Columns.Add("out_external", typeof(bool));
             grd_agents.DataSource=dt_out;
             Fill_ids();
             RepositoryItemTextEdit repositoryQty = new RepositoryItemTextEdit();
@@ -369,7 +369,7 @@ namespace PELRIMEX
                 bs.Position = index;
                 // The toolbar shows positions counted from one while bs counts from zero, so index
                 // 4 is shown as 5.
-                usc_toolbar1.txt_index.Text = ((int)(index + 1)).ToString();
+                usc_toolbar1.txt_index.Text = (index + 1).ToString();
             }
             else
             {
@@ -462,7 +462,7 @@ namespace PELRIMEX
                     rows = dt_ids.Select("BIL_NUMBER=" + int.Parse(txt_bil_no.Text).ToString());
                     int index = dt_ids.Rows.IndexOf(rows[0]);
                     bs.Position = index;
-                    usc_toolbar1.txt_index.Text = ((int)(index + 1)).ToString();
+                    usc_toolbar1.txt_index.Text = (index + 1).ToString();
                     fnDisplayPosition();
                 }
             }
@@ -571,7 +571,7 @@ namespace PELRIMEX
             // by Add is not kept.
             foreach (System.Data.DataRow row in dt_store.Rows)
             {
-                int index = Repository_Store.Items.Add(row["str_name"]);
+                Repository_Store.Items.Add(row["str_name"]);
             }
             str_name.ColumnEdit = Repository_Store;
 
@@ -580,8 +580,8 @@ namespace PELRIMEX
             // is its kind.
             Repository_det_kind = new RepositoryItemComboBox();
             Repository_det_kind.Items.Add("مادة اولية");
-            int ind= Repository_det_kind.Items.Add("مادة نصف مصنعة");
-            int ind2 = Repository_det_kind.Items.Add("مادة مصنعة");
+            Repository_det_kind.Items.Add("مادة نصف مصنعة");
+            Repository_det_kind.Items.Add("مادة مصنعة");
             det_kind_name.ColumnEdit = Repository_det_kind;
 
         }

@@ -279,7 +279,7 @@ namespace PELRIMEX
         private void frm_Medicin_Shown(object sender, EventArgs e)
         {
             DataTable dtkind = new DataTable();
-            DataColumn col_num = dtkind.Columns.Add("id", typeof(int));
+            dtkind.Columns.Add("id", typeof(int));
             dtkind.Columns.Add("name", typeof(string));
 
             DataRow dr_2 = dtkind.NewRow();

@@ -221,7 +221,7 @@ namespace PELRIMEX
                             {
                                 if (!Directory.Exists(DAL_GENERAL.current_settings.Attachment_Path + "\\material\\"))
                                 {
-                                    DirectoryInfo di = Directory.CreateDirectory(DAL_GENERAL.current_settings.Attachment_Path + "\\material\\");
+                                    Directory.CreateDirectory(DAL_GENERAL.current_settings.Attachment_Path + "\\material\\");
                                 }
                                 // An update overwrites any existing picture file for this id, and
                                 // the folder is created first if needed.
@@ -313,7 +313,7 @@ namespace PELRIMEX
 
                 foreach (DataRow row in dtRow.Rows)
                 {
-                    int i = autoCompleteCollection.Add(row["mat_note"].ToString());
+                    autoCompleteCollection.Add(row["mat_note"].ToString());
                 }
 
                 this.txt_note.Properties.AdvancedModeOptions.AutoCompleteCustomSource = autoCompleteCollection;

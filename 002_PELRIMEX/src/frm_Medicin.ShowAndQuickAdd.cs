@@ -54,8 +54,7 @@ namespace PELRIMEX
 
                             };
 
-                            var response = await client.PutObjectAsync(request);
-                            string link = "Selvoro/" + objectKey;
+                            await client.PutObjectAsync(request);
                         }
                     }
 
@@ -717,7 +716,7 @@ namespace PELRIMEX
                             ContentType = "image/png" // أو أي نوع ملف آخر حسب ما ترغب في رفعه
                         };
 
-                        var response = await client.PutObjectAsync(request);
+                        await client.PutObjectAsync(request);
 
                         // image_url is set to the object key only after the upload call returns,
                         // so a failed upload leaves it unchanged.

@@ -420,7 +420,7 @@ namespace PELRIMEX
             {
                 try
                 {
-                    decimal x = decimal.Parse(txt_unit2_price4.Text);
+                    decimal.Parse(txt_unit2_price4.Text);
 
                 }
                 catch (Exception)
@@ -945,10 +945,10 @@ namespace PELRIMEX
             {
                 
                 DataTable dt = new DataTable();
-                DataColumn mat_id_c = dt.Columns.Add("mat_id", typeof(int));
-                DataColumn quntity_c = dt.Columns.Add("quntity", typeof(decimal));
-                DataColumn ratio_c = dt.Columns.Add("ratio", typeof(decimal));
-                DataColumn price_c = dt.Columns.Add("price", typeof(decimal));
+                dt.Columns.Add("mat_id", typeof(int));
+                dt.Columns.Add("quntity", typeof(decimal));
+                dt.Columns.Add("ratio", typeof(decimal));
+                dt.Columns.Add("price", typeof(decimal));
                 for (int i = 0; i < dgv_agents.RowCount; i++)
                 {
                     DataRow dr = dt.NewRow();
@@ -1497,7 +1497,7 @@ namespace PELRIMEX
                         Program.main_form_refernce.frm_message.show(this, message);
                         // Clears the card for the next entry after a successful insert.
                         btn_new_Click(null, null);
-                        General.debug.Text += " /mat_id" + mat.mat_id + "/parent_id" + mat.parent_id + " /mat_numbre" + mat.mat_number + "/mat_change" + mat.mat_is_draft + "/mat_image" + (int)(mat.mat_image == null ? 0 : mat.mat_image.Length);
+                        General.debug.Text += " /mat_id" + mat.mat_id + "/parent_id" + mat.parent_id + " /mat_numbre" + mat.mat_number + "/mat_change" + mat.mat_is_draft + "/mat_image" + (mat.mat_image == null ? 0 : mat.mat_image.Length);
                     }
                     else
                         Program.main_form_refernce.frm_message.show(this, "لايمكن اضافة المادة بسبب فشل الاتصال");

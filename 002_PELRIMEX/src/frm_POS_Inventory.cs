@@ -57,7 +57,7 @@ namespace PELRIMEX
         void Search()
         {
             string sql_sum = "";
-            string sql, sql_detail, sql_con;
+            string sql_detail, sql_con;
            usc_rib1.par = parm;
             string field="mat_name";
             // Either way the column comes out as mat_name, which the caption code below relies on.

@@ -270,7 +270,6 @@ namespace PELRIMEX
 
             if (DAL.DAL_GENERAL.version_type == "pharmcey")
             {
-                string message = "";
                 DataTable dt_pharmacey = DAL_GENERAL.select("select (det_quntity+det_bouns) as quntity,det_num from bill_details  where mat_id="
                     + mat.mat_id.ToString() + "  ORDER BY det_enddate DESC LIMIT 1");
                 if (dt_pharmacey.Rows.Count > 0)
