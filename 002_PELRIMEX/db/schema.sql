@@ -1144,7 +1144,7 @@ VALUES (1, 1, '2026-01-01', 'القيد الافتتاحي', 0, 0, 1, 1, 11);
 -- The form kinds the menus are built from, and the print options of the reports that name a kind
 -- (account_teacher, material_tree, voucher, command, man_bill, man_patern, contracts). debit_type: 0 one
 -- journal entry per bill, 2 none, 4 a voucher form (frm_DT_Bill, frm_DT_Debit). Ids 9, 110, 111, 114
--- and 115 are named by the code (frm_Project.2: output bill 9, a partner's receipt 110 and payment 111,
+-- and 115 are named by the code (frm_Project.Vouchers: output bill 9, a partner's receipt 110 and payment 111,
 -- frm_Bills_Winer: journal 114, frm_Project: project costs 115).
 -- The upgrade renames the order form 'طلبيات' and copies it into the sales-order form.
 INSERT INTO setting_forms (form_id, form_name, form_kind, form_icon, ACC_ID, ACC_ID_CLIENT, acc_id_cach, acc_id_bill, acc_id_discount, acc_id_extra, acc_id_cost, debit_type, pay_type, price_type, str_id) VALUES

@@ -1,6 +1,6 @@
 // Stand-in for FastReport .NET (a commercial report designer and renderer, not served), written
 // from the program's calls (Program.cs, the print and preview code of the bill, POS, store and
-// kitchen screens, frm_Report_Desginer.cs, frm_Update_DataBase.2.cs, reportview_*.cs, USC_RIB.cs).
+// kitchen screens, frm_Report_Desginer.cs, frm_Update_DataBase.SchemaUpdates.cs, reportview_*.cs, USC_RIB.cs).
 // A renderer is not rebuilt: this is a plain stand-in that lets that code run. A Report loads a
 // design (.frx XML, plain or gzip-compressed) into its pages, bands and objects, keeps what the
 // code registers and sets (data sets, data sources, pages, bands, objects and their properties,

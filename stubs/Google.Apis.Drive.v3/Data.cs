@@ -1,6 +1,6 @@
 // Stand-in for Google.Apis.Drive.v3.Data (not served): the metadata records that the backup,
-// restore and browse code reads (General.cs, MainForm.9.cs, frm_idrive_browse.cs,
-// frm_idreive_Restor.cs, frm_Setting.4.cs).
+// restore and browse code reads (General.cs, MainForm.DriveBackup.cs, frm_idrive_browse.cs,
+// frm_idreive_Restor.cs, frm_Setting.GoogleAccount.cs).
 using System;
 using System.Collections.Generic;
 

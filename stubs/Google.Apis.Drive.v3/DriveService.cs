@@ -1,6 +1,6 @@
 // Stand-in for Google.Apis.Drive.v3 (the Google Drive client, not served), written from the
-// backup, restore and browse code (General.cs, MainForm.9.cs, frm_idrive_browse.cs,
-// frm_idreive_Restor.cs, frm_Setting.4.cs). The Drive is a local folder: the environment
+// backup, restore and browse code (General.cs, MainForm.DriveBackup.cs, frm_idrive_browse.cs,
+// frm_idreive_Restor.cs, frm_Setting.GoogleAccount.cs). The Drive is a local folder: the environment
 // setting PELRIMEX_DRIVE_FOLDER names it, else <local application data>/PELRIMEX/Drive. A Drive
 // folder is a directory and a Drive file a file in it; an id is the path below that folder
 // ("root" for the folder itself). Files.List answers the query forms the code writes (name =,

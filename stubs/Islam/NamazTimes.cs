@@ -1,4 +1,4 @@
-// Stand-in for the Islam prayer-times library (not served), written from MainForm.6.cs: set
+// Stand-in for the Islam prayer-times library (not served), written from MainForm.MenuHandlers.cs: set
 // Lattitude, Longitude, Date, Zone (whole hours from UTC), JuristicMethod and CalcMethod, then
 // GetPrayerTimes() answers seven times of that day in this order: Fajr, Sunrise, Dhuhr, Asr,
 // Sunset, Maghrib, Isha. The times are computed from the sun's position (declination and

@@ -1,5 +1,5 @@
 // Stand-in for System.Printing (the WPF print-queue API of .NET Framework, which Mono does not
-// have), written from MainForm.7.cs GetPrinterErrors: a LocalPrintServer answers the queue of
+// have), written from MainForm.RemindersAndWorkers.cs GetPrinterErrors: a LocalPrintServer answers the queue of
 // a printer by name, and the queue reports its status after Refresh(). The print server is a
 // device, so this is a plain stand-in: it knows the printers installed on this machine through
 // System.Drawing.Printing and reports each of them as ready (no status flag set).

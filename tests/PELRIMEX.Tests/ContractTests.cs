@@ -45,7 +45,7 @@ namespace PELRIMEX.Tests
             Assert.Equal(next.ToString(), DAL_GENERAL.select("select cnt_number from dt_center where cnt_name=@parm1", "مشروع الرقم").Rows[0][0].ToString());
         }
 
-        // A partner's receipt and payment buttons (frm_Project.2) open the receipt and payment patterns
+        // A partner's receipt and payment buttons (frm_Project.Vouchers) open the receipt and payment patterns
         // 110 and 111, pinned to the project.
         [Fact]
         public void A_partners_receipt_and_payment_open_as_those_vouchers_of_the_project()

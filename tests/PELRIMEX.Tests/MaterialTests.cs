@@ -126,7 +126,7 @@ namespace PELRIMEX.Tests
 
         /// <summary>
         /// The main window the forms report to (its notifications and images), made but not loaded, and the
-        /// shared lists that it loads when a company opens (MainForm.10) and after a change (bw_fill_medicin), as the forms read them.
+        /// shared lists that it loads when a company opens (MainForm.OpenFile) and after a change (bw_fill_medicin), as the forms read them.
         /// </summary>
         public static void Lists()
         {

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 
-// In namespace PELRIMEX, which every form that calls it is in: three of them (MainForm.11,
+// In namespace PELRIMEX, which every form that calls it is in: three of them (MainForm.LanlanexSync,
 // frm_Store_Bills, frm_online_archive) do not import DAL.
 namespace PELRIMEX
 {

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 namespace PELRIMEX.Main
 {
     /// <summary>
-    /// The start-up splash that Program.Main shows until MainForm has loaded (MainForm.3.cs closes it).
+    /// The start-up splash that Program.Main shows until MainForm has loaded (MainForm.LoadAndClose.cs closes it).
     /// </summary>
     public partial class SplashScreen1 : Form
     {
