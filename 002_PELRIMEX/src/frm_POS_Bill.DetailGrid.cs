@@ -245,7 +245,6 @@ namespace PELRIMEX
                 decimal d_price = get_dgv_value_decimal(e.RowHandle, "det_price");
                 decimal d_quntity = get_dgv_value_decimal(e.RowHandle, "det_quntity") + get_dgv_value_decimal(e.RowHandle, "det_bouns");
                 decimal tax = 0;
-                decimal tax_per = 0;
                 decimal bill_total = decimal.Parse(lbl_bill_ammount.Text);
                 decimal bill_discount = 0;
                 if (txt_discount.Tag.ToString() == "discount")
@@ -301,7 +300,7 @@ namespace PELRIMEX
         {
             if (e.KeyCode == System.Windows.Forms.Keys.Return)
             {
-                bool rr = dgv_details.Focus();
+                dgv_details.Focus();
                 if (dgv_details.FocusedRowHandle < 0)
                     if (dgv_details.FocusedColumn.Name.Equals("mat_barcode"))
                     {
@@ -325,7 +324,7 @@ namespace PELRIMEX
                         if (dgv_details.IsEditing)
                         {
                             dgv_details.CloseEditor();
-                            bool rr=dgv_details.UpdateCurrentRow();
+                            dgv_details.UpdateCurrentRow();
                         }
                         dgv_details.ShowEditor();
                         dgv_details.FocusedColumn = mat_name;
@@ -354,7 +353,7 @@ namespace PELRIMEX
                     pnl_material.Location = new Point(txt_search.Location.X - pnl_material.Width + txt_search.Width, txt_search.Location.Y + txt_search.Height);
                     pnl_material.Height = this.Height - pnl_material.Location.Y-37;
                     txt_search.Visible = true;
-                    bool r = txt_search.Focus();
+                    txt_search.Focus();
                     txt_search.Select(0, txt_search.Text.Length);
                     
                 }
@@ -370,7 +369,7 @@ namespace PELRIMEX
             }
             else
             {
-                bool r = dgv_details.Focus();
+                dgv_details.Focus();
                 txt_search.Visible = false;
                 lbl_serial.Visible = false;
                 pnl_material.Visible = false;
@@ -406,7 +405,6 @@ namespace PELRIMEX
         {
             if (get_dgv_value(e.RowHandle, "notification") != DBNull.Value && e.RowHandle > -1)
             {
-                string s = dgv_details.GetRowCellValue(e.RowHandle, "notification").ToString();
                 if (dgv_details.GetRowCellValue(e.RowHandle, "notification").ToString() == "مادة منهية صلاحية")
                     e.Appearance.ForeColor = Color.Red;
                 else if (dgv_details.GetRowCellValue(e.RowHandle, "notification").ToString() == "بلغت المادة حد التنبيه عن الصلاحية")

@@ -217,7 +217,7 @@ namespace PELRIMEX
                     if (row_material.Length != 0)
                     {
                         int mat_balance_unit1 = int.Parse(row_material[0]["mat_balance_unit1"].ToString());
-                        int mat_balance_unit2 = int.Parse(row_material[0]["mat_balance_unit2"].ToString());
+                        int.Parse(row_material[0]["mat_balance_unit2"].ToString());
                         decimal quntity1 = decimal.Parse(dt.Rows[0]["quntity"].ToString());
                         decimal unit_num = decimal.Parse(dt.Rows[0]["det_num"].ToString());
                         if (unit_num==1 && mat_balance_unit1> quntity1)

@@ -78,7 +78,7 @@ namespace PELRIMEX
             if (lbl_focus.Tag.ToString() == "grd" && !this.grd_details.IsFocused)
             {
 
-                var bb = this.grd_details.Focus();
+                this.grd_details.Focus();
             }
             var key = b.Text;
             // SendKeys delivers the key to whichever control has focus, which is why focus has to
@@ -458,7 +458,6 @@ namespace PELRIMEX
             DAL_GENERAL.copy_items.Rows.Clear();
             DAL_GENERAL.copy_items.AcceptChanges();
             int[] ss = dgv_details.GetSelectedRows();
-            int k = dgv_details.FocusedRowHandle;
             for (int i = 0; i < ss.Length; i++)
             {
                 if (get_dgv_value(ss[i], "mat_id") != DBNull.Value)
@@ -675,7 +674,6 @@ namespace PELRIMEX
                 }
             }
             ACCOUNT acc = new ACCOUNT();
-            DAL_ACCOUNT da = new DAL_ACCOUNT();
             acc.ACC_ID = acc_id;
             acc.PARENT_ID = -1;
 
@@ -702,7 +700,6 @@ namespace PELRIMEX
             }
 
             ACCOUNT acc = new ACCOUNT();
-            DAL_ACCOUNT da = new DAL_ACCOUNT();
             acc.ACC_ID = -1;
             acc.PARENT_ID = -1;
 

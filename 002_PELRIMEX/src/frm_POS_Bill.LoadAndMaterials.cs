@@ -84,44 +84,44 @@ namespace PELRIMEX
         private void frm_Bill_Load(object sender, EventArgs e)
         {
             dt_ITEMS = new DataTable();
-            DataColumn parent_name = dt_ITEMS.Columns.Add("parent_name", typeof(string));
-            DataColumn mat_number = dt_ITEMS.Columns.Add("mat_number", typeof(string));
-            DataColumn mat_name = dt_ITEMS.Columns.Add("mat_name", typeof(string));
+            dt_ITEMS.Columns.Add("parent_name", typeof(string));
+            dt_ITEMS.Columns.Add("mat_number", typeof(string));
+            dt_ITEMS.Columns.Add("mat_name", typeof(string));
             // Column names and types here must match what the item-adding and pricing code reads
             // back by name; renaming one breaks lookups such as "mat_id" and "det_quntity" at run
             // time.
-            DataColumn det_quntity = dt_ITEMS.Columns.Add("det_quntity", typeof(decimal));
-            DataColumn det_bouns = dt_ITEMS.Columns.Add("det_bouns", typeof(decimal));
+            dt_ITEMS.Columns.Add("det_quntity", typeof(decimal));
+            dt_ITEMS.Columns.Add("det_bouns", typeof(decimal));
             dt_ITEMS.Columns.Add("det_single_price", typeof(decimal));
-            DataColumn det_cost = dt_ITEMS.Columns.Add("det_cost", typeof(decimal));
+            dt_ITEMS.Columns.Add("det_cost", typeof(decimal));
 
-            DataColumn det_net = dt_ITEMS.Columns.Add("det_net", typeof(decimal));
+            dt_ITEMS.Columns.Add("det_net", typeof(decimal));
             dt_ITEMS.Columns.Add("det_price", typeof(decimal));
             dt_ITEMS.Columns.Add("det_discount", typeof(decimal));
-            dt_ITEMS.Columns.Add("det_extra", typeof(decimal)); DataColumn det_unit = dt_ITEMS.Columns.Add("det_unit", typeof(string));
-            DataColumn det_length = dt_ITEMS.Columns.Add("det_length", typeof(decimal));
-            DataColumn det_width = dt_ITEMS.Columns.Add("det_width", typeof(decimal));
-            DataColumn det_height = dt_ITEMS.Columns.Add("det_height", typeof(decimal));
-            DataColumn det_area = dt_ITEMS.Columns.Add("det_area", typeof(decimal));
-            DataColumn det_size = dt_ITEMS.Columns.Add("det_size", typeof(decimal));
-            DataColumn det_serial = dt_ITEMS.Columns.Add("det_serial", typeof(string));
-            DataColumn det_note = dt_ITEMS.Columns.Add("det_note", typeof(string));
-            DataColumn det_enddate = dt_ITEMS.Columns.Add("det_enddate", typeof(DateTime));
-            DataColumn det_product = dt_ITEMS.Columns.Add("det_product", typeof(DateTime));
-            DataColumn det_num = dt_ITEMS.Columns.Add("det_num", typeof(decimal));
-            DataColumn mat_balance = dt_ITEMS.Columns.Add("mat_balance", typeof(decimal));
-            DataColumn mat_balance_unit1 = dt_ITEMS.Columns.Add("mat_balance_unit1", typeof(decimal));
-            DataColumn mat_balance_unit2 = dt_ITEMS.Columns.Add("mat_balance_unit2", typeof(decimal));
-            DataColumn mat_id = dt_ITEMS.Columns.Add("mat_id", typeof(int));
-            DataColumn mat_time_option = dt_ITEMS.Columns.Add("mat_time_option", typeof(int));
-            DataColumn mat_serial_option = dt_ITEMS.Columns.Add("mat_serial_option", typeof(int));
-            DataColumn mat_min = dt_ITEMS.Columns.Add("mat_min", typeof(int));
-            DataColumn mat_kind = dt_ITEMS.Columns.Add("mat_kind", typeof(int));
-            DataColumn det_tabkha = dt_ITEMS.Columns.Add("det_tabkha", typeof(string));
-            DataColumn img = dt_ITEMS.Columns.Add("img", typeof(System.Drawing.Image));
-            DataColumn notification = dt_ITEMS.Columns.Add("notification", typeof(string));
-            DataColumn mat_price1 = dt_ITEMS.Columns.Add("mat_price1", typeof(decimal));
-            DataColumn mat_print = dt_ITEMS.Columns.Add("mat_print", typeof(string));
+            dt_ITEMS.Columns.Add("det_extra", typeof(decimal)); dt_ITEMS.Columns.Add("det_unit", typeof(string));
+            dt_ITEMS.Columns.Add("det_length", typeof(decimal));
+            dt_ITEMS.Columns.Add("det_width", typeof(decimal));
+            dt_ITEMS.Columns.Add("det_height", typeof(decimal));
+            dt_ITEMS.Columns.Add("det_area", typeof(decimal));
+            dt_ITEMS.Columns.Add("det_size", typeof(decimal));
+            dt_ITEMS.Columns.Add("det_serial", typeof(string));
+            dt_ITEMS.Columns.Add("det_note", typeof(string));
+            dt_ITEMS.Columns.Add("det_enddate", typeof(DateTime));
+            dt_ITEMS.Columns.Add("det_product", typeof(DateTime));
+            dt_ITEMS.Columns.Add("det_num", typeof(decimal));
+            dt_ITEMS.Columns.Add("mat_balance", typeof(decimal));
+            dt_ITEMS.Columns.Add("mat_balance_unit1", typeof(decimal));
+            dt_ITEMS.Columns.Add("mat_balance_unit2", typeof(decimal));
+            dt_ITEMS.Columns.Add("mat_id", typeof(int));
+            dt_ITEMS.Columns.Add("mat_time_option", typeof(int));
+            dt_ITEMS.Columns.Add("mat_serial_option", typeof(int));
+            dt_ITEMS.Columns.Add("mat_min", typeof(int));
+            dt_ITEMS.Columns.Add("mat_kind", typeof(int));
+            dt_ITEMS.Columns.Add("det_tabkha", typeof(string));
+            dt_ITEMS.Columns.Add("img", typeof(System.Drawing.Image));
+            dt_ITEMS.Columns.Add("notification", typeof(string));
+            dt_ITEMS.Columns.Add("mat_price1", typeof(decimal));
+            dt_ITEMS.Columns.Add("mat_print", typeof(string));
 
             // The grid is bound only after every column exists, so the saved layout applied next
             // can find each column by field name.
@@ -421,7 +421,6 @@ order by pos_group_material.mat_number;");
 
 
                 grd_service.DataSource = dt_group_material;
-                DataTable dt1 = DAL.DAL_GENERAL.select("select grp_id,grp_name from pos_group order by grp_number");
                 DevExpress.XtraBars.Navigation.NavigationBarItemEventArgs xx = new DevExpress.XtraBars.Navigation.NavigationBarItemEventArgs
                     (officeNavigationBar1.SelectedItem);
                 officeNavigationBar1_ItemClick(null, xx);

@@ -17,10 +17,10 @@ namespace PELRIMEX
         private void men_print_barcode_Click(object sender, EventArgs e)
         {
             DataTable dt_report = new DataTable();
-            DataColumn chk = dt_report.Columns.Add("chk", typeof(bool));
-            DataColumn code = dt_report.Columns.Add("code", typeof(string));
-            DataColumn mat_name = dt_report.Columns.Add("name", typeof(string));
-            DataColumn mat_price = dt_report.Columns.Add("price", typeof(string));
+            dt_report.Columns.Add("chk", typeof(bool));
+            dt_report.Columns.Add("code", typeof(string));
+            dt_report.Columns.Add("name", typeof(string));
+            dt_report.Columns.Add("price", typeof(string));
             int[] rows = dgv_details.GetSelectedRows();
             for (int j = 0; j < rows.Length; j++)
             {
@@ -56,7 +56,7 @@ namespace PELRIMEX
             }
             reportview_barcod_customize view = new reportview_barcod_customize(dt_report, "barcode");
 
-            DialogResult D = view.ShowDialog(this);
+            view.ShowDialog(this);
 
 
         }
@@ -253,7 +253,7 @@ namespace PELRIMEX
             parm.doc_id = browse_bill.BIL_ID;
             frm_Message_Print FM = new frm_Message_Print(parm);
 
-            DialogResult r = FM.ShowDialog(this);
+            FM.ShowDialog(this);
 
         }
 
@@ -292,7 +292,7 @@ namespace PELRIMEX
             }
             catch (Exception q)
             {
-                DialogResult r = MessageBox.Show(this, "لا يمكن فتح الدرج-  تفاصيل الخطأ:" + q.Message, "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                MessageBox.Show(this, "لا يمكن فتح الدرج-  تفاصيل الخطأ:" + q.Message, "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
             }
 
         }
@@ -308,7 +308,7 @@ namespace PELRIMEX
             // An empty rate is reset to 1 so later decimal.Parse calls on this field do not fail.
             if (txt_cur_price.Text.Length == 0)
                 txt_cur_price.Text = "1";
-            decimal ww = Calculate_Bill_Total();
+            Calculate_Bill_Total();
         }
 
         private void txt_cur_price_KeyPress(object sender, KeyPressEventArgs e)
@@ -334,7 +334,7 @@ namespace PELRIMEX
             cbo_currency.Properties.ContextImageOptions.Image = Program.main_form_refernce.imageCollection1.Images[flag_currency];
             // decimal.Parse here is outside the try, so empty or non-numeric rate text throws
             // before the currency settings are applied.
-            decimal expire2 = decimal.Parse(txt_cur_price.Text);
+            decimal.Parse(txt_cur_price.Text);
             repositoryItemCalcEdit2.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
             repositoryItemCalcEdit2.Mask.EditMask = "f" + DAL_GENERAL.dt_cur.Select("cur_id=" + cbo_currency.EditValue?.ToString())[0]["cur_accourt"];
             // Failures while setting the rate, the masks or the colour are swallowed, so
@@ -435,7 +435,6 @@ namespace PELRIMEX
                             else
                             {
                                 long r = (long)5;
-                                decimal factor = (price.Value + (r - 1)) / r;
                                 decimal aa = Math.Floor((price.Value + (r - 1)) / r) * r;
                                 dgv_SetValue(x1, "det_single_price", aa);
                             }
@@ -466,7 +465,7 @@ namespace PELRIMEX
                 }
             }
             calaculate_single_price();
-            BILL BIL = BuildBillObject();
+            BuildBillObject();
             lbl_bill_ammount.Text = DAL.DAL_GENERAL.Currency_Value_Get(Calculate_Bill_Total(), (int)cbo_currency.EditValue);
 
         }
@@ -500,7 +499,7 @@ namespace PELRIMEX
         private void pop_setting_print_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             frm_Bill_Pos.frm_POS_Local_Setting L = new frm_Bill_Pos.frm_POS_Local_Setting(setting_form.form_id);
-            DialogResult R = L.ShowDialog(this);
+            L.ShowDialog(this);
             // Settings are reloaded after the dialog closes, so edits made there take effect at
             // once.
             setting_form = DAL.DAL_SETTING.Setting_Form_Get(setting_form.form_id);
@@ -637,7 +636,7 @@ namespace PELRIMEX
             parm.start_date = (DateTime)DAL_GENERAL.select("select (case when min(bil_date) is null  then NOW() else MIN(BIL_DATE) end) from bill  ").Rows[0][0];
             parm.end_date = (DateTime)DAL_GENERAL.select("select (case  when max(bil_date) is null  then now() else max(bil_date) end) from bill ").Rows[0][0];
             frm_POS_Inventory frm_Inventory = new frm_POS_Inventory(parm);
-            DialogResult R = frm_Inventory.ShowDialog(this);
+            frm_Inventory.ShowDialog(this);
 
         }
 

@@ -80,7 +80,7 @@ namespace PELRIMEX
                 else if (setting_form.print_policy == 1)
                 {
                     frm_POS_Print f = new frm_POS_Print(browse_bill.BIL_ID);
-                    DialogResult r = f.ShowDialog(this);
+                    f.ShowDialog(this);
                     // A "close" result cancels the save. Current_save_type is still empty, so the
                     // next attempt asks again.
                     if (f.result == "close") return;
@@ -293,7 +293,7 @@ namespace PELRIMEX
             par.end_date = (DateTime)DAL.DAL_GENERAL.select("select (case  when max(bil_date) is null  then now() else max(bil_date) end) from bill where form_id=" + setting_form.form_id.ToString() + " ").Rows[0][0];
 
             frm_POS_Inventory frm_cond = new frm_POS_Inventory(par);
-            DialogResult res = frm_cond.ShowDialog(this);
+            frm_cond.ShowDialog(this);
             if (frm_cond.bil_id != -1)
             {
                 BILL search_bill = DAL.DAL_BILL.BILL_GET_BY_ID(frm_cond.bil_id);
@@ -473,7 +473,7 @@ namespace PELRIMEX
             if (get_dgv_value(dgv_details.FocusedRowHandle, "mat_id") == DBNull.Value)
             {
                 frm_Medicin medicin = new frm_Medicin(dataTable.Copy(), -1);
-                DialogResult dialog = medicin.ShowDialog(this);
+                medicin.ShowDialog(this);
 
             }
 
@@ -481,7 +481,7 @@ namespace PELRIMEX
             {
                 int mat_id = int.Parse(get_dgv_value(dgv_details.FocusedRowHandle, "mat_id").ToString());
                 frm_Medicin medicin = new frm_Medicin(dataTable.Copy(), mat_id);
-                DialogResult dialog = medicin.ShowDialog(this);
+                medicin.ShowDialog(this);
 
                 int go;
                 MATERIAL mat = DAL_MATERIAL.Material_Get(null, null, mat_id, out go);
@@ -510,7 +510,6 @@ namespace PELRIMEX
                         else
                         {
                             int div = 5;
-                            decimal x = (price.Value + (div - 1)) / div;
                             decimal y = (Math.Floor((price.Value + (div - 1)) / div) * div);
                             dgv_SetValue(dgv_details.FocusedRowHandle, "det_single_price", y);
 
@@ -561,15 +560,15 @@ namespace PELRIMEX
         {
             DataTable dt = new DataTable();
 
-            DataColumn mat_id = dt.Columns.Add("mat_id", typeof(int));
+            dt.Columns.Add("mat_id", typeof(int));
             dt.Columns.Add("mat_name", typeof(string));
-            DataColumn col_quntity = dt.Columns.Add("det_quntity", typeof(decimal));
-            DataColumn col_cost = dt.Columns.Add("det_cost", typeof(decimal));
+            dt.Columns.Add("det_quntity", typeof(decimal));
+            dt.Columns.Add("det_cost", typeof(decimal));
             dt.Columns.Add("det_single_price", typeof(decimal));
             dt.Columns.Add("det_num", typeof(decimal));
 
 
-            decimal total = Calculate_Bill_Total();
+            Calculate_Bill_Total();
 
             for (int i = 0; i < dgv_details.RowCount; i++)
             {
@@ -742,7 +741,7 @@ namespace PELRIMEX
             }
 
             reportview_barcod_customize frm_print = new reportview_barcod_customize(dtser, "serial");
-            DialogResult res = frm_print.ShowDialog(this);
+            frm_print.ShowDialog(this);
 
         }
 

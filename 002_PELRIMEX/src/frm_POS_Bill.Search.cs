@@ -356,7 +356,7 @@ namespace PELRIMEX
                         dgv_SetValue(i, "det_price", Math.Round(quantity * new_net, (int)DAL.DAL_GENERAL.dt_cur.Select("cur_id=" + cbo_currency.EditValue.ToString())[0]["cur_accourt"]));
                     }
                 }
-                decimal bill_total = Calculate_Bill_Total();
+                Calculate_Bill_Total();
             }
         }
         private void grd_details_DoubleClick(object sender, System.EventArgs e)

@@ -526,7 +526,7 @@ order by pos_group_material.mat_number;");
             }
             fill_accounts();
             // When print_policy is 1, the preview button is hidden.
-            if (((MODEL.SETTING_FORM)set).print_policy == 1)
+            if (set.print_policy == 1)
                 tsb_preview.Visible = false;
           
         }

@@ -392,7 +392,6 @@ namespace PELRIMEX
         }
         private void men_row_delete_Click(object sender, EventArgs e)
         {
-            System.Windows.Forms.Control c = contextMenuStrip1.SourceControl;
 
             if (dgv_details.FocusedRowHandle < 0)
                 return;
@@ -430,7 +429,6 @@ namespace PELRIMEX
             DAL_GENERAL.copy_items.AcceptChanges();
             int[] sel_rows = dgv_details.GetSelectedRows();
 
-            int focus = dgv_details.FocusedRowHandle;
             for (int i = 0; i < sel_rows.Length; i++)
             {
                 // Rows without an item are left out of the buffer, so the paste count can be lower

@@ -36,7 +36,6 @@ namespace PELRIMEX
             string b = e.Column.Name;
             #region NUMBER
             int ACCOUNT;
-            string DISC;
             if (e.Column.Name.ToLower().Equals("mat_number"))
             {
                 if (get_dgv_value(e.RowHandle, "mat_number") == DBNull.Value) return;
@@ -199,7 +198,7 @@ namespace PELRIMEX
                     if (row.Length != 0)
                     {
                         decimal disc;
-                         bool result = decimal.TryParse(row[0]["mat_discount"].ToString(), out disc);//get discount
+                         decimal.TryParse(row[0]["mat_discount"].ToString(), out disc);//get discount
                         string[] sp = new string[0];
                         //40+4/20+10
                         sp = row[0]["mat_bouns"].ToString().Split('/');
@@ -264,7 +263,6 @@ namespace PELRIMEX
                 }
             }
             #endregion
-            DISC = get_dgv_value(e.RowHandle, "det_discount").ToString();
             #region det_quntity
             // For meter readings, the new reading equals the previous reading plus the quantity.
             // For example, prev 100 and quantity 50 give now 150.
@@ -582,7 +580,6 @@ namespace PELRIMEX
             // The bill total is recalculated after every handled edit and shown in the selected
             // currency.
             lbl_bill_ammount.Text = DAL_GENERAL.Currency_Value_Get(Calculate_Bill_Total(), (int)cbo_currency.EditValue);
-            DISC = get_dgv_value(e.RowHandle, "det_discount").ToString();
             #endregion
         }
         /// <summary>
@@ -593,7 +590,7 @@ namespace PELRIMEX
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool x = dgv_details.Focus();
+                dgv_details.Focus();
                 if (dgv_details.FocusedRowHandle < 0)
                     if (dgv_details.FocusedColumn.Name.Equals("mat_barcode"))
                     {
@@ -635,7 +632,7 @@ namespace PELRIMEX
                 if (dgv_details.IsEditing)
                 {
                     dgv_details.CloseEditor();
-                    bool x = dgv_details.UpdateCurrentRow();
+                    dgv_details.UpdateCurrentRow();
                 }
                 dgv_details.ShowEditor();
                 dgv_details.FocusedColumn = mat_name;

@@ -390,7 +390,7 @@ namespace PELRIMEX
                     if (promos.Length > 0)
                     {
                         decimal discount = 0;
-                        bool res = decimal.TryParse(promos[0]["mat_discount"].ToString(), out discount);
+                        decimal.TryParse(promos[0]["mat_discount"].ToString(), out discount);
                         string[] bounses = new string[0];
 
                         // The bonus rule is a list of "buy+free" pairs separated by '/'. For
@@ -604,7 +604,7 @@ namespace PELRIMEX
 
             foreach (DataRow item in points.Rows)
             {
-                int i = Repository_Poi.Items.Add(item["poi_name"]);
+                Repository_Poi.Items.Add(item["poi_name"]);
             }
 
         }

@@ -650,7 +650,7 @@ namespace PELRIMEX
                                     // The needed amount is quantity plus bonus. The line's det_num
                                     // is read but not applied to it, while the SQL balance does
                                     // apply det_num.
-                                    decimal det_num = decimal.Parse(get_dgv_value(i, "det_num").ToString());
+                                    decimal.Parse(get_dgv_value(i, "det_num").ToString());
                                     decimal quntity_and_bouns = decimal.Parse(get_dgv_value(i, "det_quntity").ToString()) + decimal.Parse(get_dgv_value(i, "det_bouns").ToString());
                                     int mat_id = int.Parse(get_dgv_value(i, "mat_id").ToString());
                                     DataRow[] mat = currant_mat_blance.Select("mat_id=" + mat_id);

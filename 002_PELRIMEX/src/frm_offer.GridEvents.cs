@@ -322,13 +322,9 @@ namespace PELRIMEX
                     return;
                 dgv_SetValue(dgv_details.FocusedRowHandle, dgv_details.FocusedColumn.Name, get_dgv_value(dgv_details.FocusedRowHandle - 1, dgv_details.FocusedColumn.Name));
                 // Copying the material name copies the whole row above. Quantity, cost and prices
-                // are then cleared so the new line needs its own quantity and price. The row built
-                // by dt.NewRow is never added to the table.
+                // are then cleared so the new line needs its own quantity and price.
                 if (dgv_details.FocusedColumn == mat_name)
                 {
-                    int r = dgv_details.FocusedRowHandle;
-                    DataTable dt = grd_details.DataSource as DataTable;
-                    DataRow dw = dt.NewRow();
                     for (int i = 0; i < dgv_details.Columns.Count; i++)
                         dgv_SetValue(dgv_details.FocusedRowHandle, dgv_details.Columns[i].FieldName, get_dgv_value(dgv_details.FocusedRowHandle - 1, dgv_details.Columns[i].FieldName));
                     dgv_SetValue(dgv_details.FocusedRowHandle, "det_quntity", DBNull.Value);
@@ -348,14 +344,14 @@ namespace PELRIMEX
         }
         private void dgv_details_ValidateRow(object sender, DevExpress.XtraGrid.Views.Base.ValidateRowEventArgs e)
         {
-            bool x = dgv_details.PostEditor();
+            dgv_details.PostEditor();
         }
         private void txt_cur_price_Leave(object sender, EventArgs e)
         {
             // An empty rate falls back to 1 before anything is recalculated.
             if (txt_cur_price.Text.Length == 0)
                 txt_cur_price.Text = "1";
-            Decimal t = Calculate_Bill_Total();
+            Calculate_Bill_Total();
             calaculate_single_price();
         }
         private void cbo_show_SelectedIndexChanged(object sender, EventArgs e)
@@ -392,7 +388,7 @@ namespace PELRIMEX
                     return;
                 // decimal.Parse throws if txt_cur_price holds non-numeric text. Its Leave handler
                 // only guards against the empty case.
-                decimal tax = decimal.Parse(txt_cur_price.Text);
+                decimal.Parse(txt_cur_price.Text);
                 for (int i = 0; i < dgv_details.RowCount; i++)
                 {
                     if (get_dgv_value(i, "mat_id") != DBNull.Value)
@@ -477,27 +473,27 @@ namespace PELRIMEX
                                                         {
                                                             if ((bool)rows[0]["mat_auto_discount"])
                                                             {
-                                                                decimal x1 = 0;
-                                                                bool y = decimal.TryParse(rows[0]["mat_discount"].ToString(), out x1);
-                                                                dgv_SetValue(i, "det_discount", x1);
+                                                                decimal discount = 0;
+                                                                decimal.TryParse(rows[0]["mat_discount"].ToString(), out discount);
+                                                                dgv_SetValue(i, "det_discount", discount);
                                                                 // This runs only while det_bouns is still 0. A bonus
                                                                 // set by an earlier pair in the list keeps the plain
                                                                 // tier discount here.
                                                                 if (get_dgv_value_decimal(i, "det_bouns") == 0)
                                                                 {
-                                                                    int x21 = (int)get_dgv_value_decimal(i, "det_quntity");
-                                                                    int c22 = int.Parse(myString[0]);
-                                                                    int x12 = int.Parse(myString[1]);
-                                                                    // x31 is the bonus the quantity would earn pro rata.
-                                                                    // x311 is the share of the goods that would be free.
-                                                                    // Quantity 15 with "10+1": x31=1.5 and x311 = 1 -
+                                                                    int qu = (int)get_dgv_value_decimal(i, "det_quntity");
+                                                                    int buy = int.Parse(myString[0]);
+                                                                    int get = int.Parse(myString[1]);
+                                                                    // bou is the bonus the quantity would earn pro rata.
+                                                                    // free_share is the share of the goods that would be free.
+                                                                    // Quantity 15 with "10+1": bou=1.5 and free_share = 1 -
                                                                     // 15/16.5 ≈ 0.0909, so the line gets 9 plus the tier
                                                                     // discount. The cast truncates the percentage and
                                                                     // does not round it.
-                                                                    float x31 = ((float)x21 * x12) / c22;
+                                                                    float bou = ((float)qu * get) / buy;
 
-                                                                    float x311 = 1 - ((float)x21 / ((float)x21 + x31));
-                                                                    dgv_SetValue(i, "det_discount", (int)(x311 * 100) + x1);
+                                                                    float free_share = 1 - ((float)qu / ((float)qu + bou));
+                                                                    dgv_SetValue(i, "det_discount", (int)(free_share * 100) + discount);
 
                                                                 }
                                                             }

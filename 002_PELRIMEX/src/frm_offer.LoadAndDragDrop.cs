@@ -447,7 +447,6 @@ namespace PELRIMEX
         {
 
 
-            GridView view = grid.MainView as GridView;
             grid.DataSource = table;
         }
 

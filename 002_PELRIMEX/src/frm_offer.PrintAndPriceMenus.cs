@@ -97,10 +97,10 @@ namespace PELRIMEX
         private void men_print_serial_Click(object sender, EventArgs e)
         {
             DataTable dt = new DataTable();
-            DataColumn code = dt.Columns.Add("code", typeof(string));
-            DataColumn name = dt.Columns.Add("name", typeof(string));
-            DataColumn price = dt.Columns.Add("price", typeof(string));
-            DataColumn quntity = dt.Columns.Add("quntity", typeof(int));
+            dt.Columns.Add("code", typeof(string));
+            dt.Columns.Add("name", typeof(string));
+            dt.Columns.Add("price", typeof(string));
+            dt.Columns.Add("quntity", typeof(int));
           
             try
             {
@@ -174,17 +174,17 @@ namespace PELRIMEX
             }
 
             reportview_barcod_customize fm = new reportview_barcod_customize(dt,"serial");
-            DialogResult result = fm.ShowDialog(this);
+            fm.ShowDialog(this);
 
         }
 
         private void men_print_barcode_Click(object sender, EventArgs e)
         {
             DataTable dt = new DataTable();
-            DataColumn code = dt.Columns.Add("code", typeof(string));
-            DataColumn name = dt.Columns.Add("name", typeof(string));
-            DataColumn price = dt.Columns.Add("price", typeof(string));
-            DataColumn quntity = dt.Columns.Add("quntity", typeof(int));
+            dt.Columns.Add("code", typeof(string));
+            dt.Columns.Add("name", typeof(string));
+            dt.Columns.Add("price", typeof(string));
+            dt.Columns.Add("quntity", typeof(int));
             for (int i = 0; i < dgv_details.RowCount; i++)
             {
                 if (get_dgv_value(i, "mat_id") != DBNull.Value)
@@ -234,7 +234,7 @@ namespace PELRIMEX
 
             reportview_barcod_customize fm = new reportview_barcod_customize(dt,"barcode");
             fm.Owner = this;
-            DialogResult result = fm.ShowDialog();
+            fm.ShowDialog();
         }
 
         private void men_price_DropDownOpening(object sender, EventArgs e)
@@ -403,7 +403,6 @@ namespace PELRIMEX
         }
         private void grd_details_DoubleClick(object sender, EventArgs e)
         {
-            string price = get_dgv_value(0, "det_single_price").ToString();
 
             if (dgv_details.FocusedRowHandle < 0) return;
             if (get_dgv_value(dgv_details.FocusedRowHandle, "mat_id") == DBNull.Value) return;

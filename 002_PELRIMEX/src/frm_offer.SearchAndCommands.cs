@@ -45,7 +45,7 @@ namespace PELRIMEX
                         {
                             frm_Medicin_Samemedcode frm_Same_Med = new frm_Medicin_Samemedcode($",{txt_search.Text},", false);
                             System.Media.SystemSounds.Exclamation.Play();
-                            DialogResult dr1 = frm_Same_Med.ShowDialog();
+                            frm_Same_Med.ShowDialog();
                             // An empty med_ids means no material was picked in the dialog, so
                             // nothing is added and the search text stays.
                             if (frm_Same_Med.med_ids.Length > 0)
@@ -577,7 +577,7 @@ namespace PELRIMEX
             else
             {
                 frm_Message_Print frm = new frm_Message_Print(options);
-                DialogResult dr = frm.ShowDialog(this);
+                frm.ShowDialog(this);
             }
         }
         #endregion
@@ -664,7 +664,7 @@ namespace PELRIMEX
             if (!Program.Has_Prmission("manage_setting", true))
                 return;
             frm_DT_Bill frm = new frm_DT_Bill(setting_form.form_id);
-            DialogResult dr = frm.ShowDialog(this);
+            frm.ShowDialog(this);
             // Settings are reloaded after the dialog whatever it returns, so any saved change
             // takes effect.
             setting_form = DAL_SETTING.Setting_Form_Get(setting_form.form_id);
