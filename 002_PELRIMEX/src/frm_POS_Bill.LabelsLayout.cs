@@ -31,9 +31,9 @@ namespace PELRIMEX
         private void InitializeComponentPart2()
         {
             tableLayoutPanel6.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
-            int num18 = tableLayoutPanel6.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
-            int num19 = tableLayoutPanel6.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100f));
-            int num20 = tableLayoutPanel6.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
+            tableLayoutPanel6.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
+            tableLayoutPanel6.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100f));
+            tableLayoutPanel6.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
    tableLayoutPanel6.Controls.Add(kryptonLabel7, 0, 0);
             tableLayoutPanel6.Controls.Add(lbl_bill_ammount, 1, 0);
             tableLayoutPanel6.Controls.Add(lbl_focus, 6, 0);
@@ -45,7 +45,7 @@ namespace PELRIMEX
             tableLayoutPanel6.Location = new System.Drawing.Point(2, 2);
             tableLayoutPanel6.Name = "tableLayoutPanel6";
             tableLayoutPanel6.RowCount = 1;
-            int num21 = tableLayoutPanel6.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100f));
+            tableLayoutPanel6.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100f));
             tableLayoutPanel6.Size = new System.Drawing.Size(1289, 25);
             tableLayoutPanel6.TabIndex = 89031;
             kryptonLabel7.AutoSize = true;
@@ -550,10 +550,10 @@ namespace PELRIMEX
             pnl_bottom.TabIndex = 89025;
             tableLayoutPanel10.ColumnCount = 5;
           tableLayoutPanel10.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
-            int num44 = tableLayoutPanel10.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 12f));
-            int num45 = tableLayoutPanel10.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100f));
+            tableLayoutPanel10.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 12f));
+            tableLayoutPanel10.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100f));
       tableLayoutPanel10.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
-            int num46 = tableLayoutPanel10.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
+            tableLayoutPanel10.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
             tableLayoutPanel10.Controls.Add(tbl_name, 3, 1);
       tableLayoutPanel10.Controls.Add(tableLayoutPanel9, 0, 1);
             tableLayoutPanel10.Controls.Add(tbl_keyboard, 4, 1);
@@ -565,13 +565,13 @@ namespace PELRIMEX
             tableLayoutPanel10.Name = "tableLayoutPanel10";
             tableLayoutPanel10.RowCount = 2;
             tableLayoutPanel10.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            int num47 = tableLayoutPanel10.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100f));
+            tableLayoutPanel10.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100f));
             tableLayoutPanel10.Size = new System.Drawing.Size(1295, 184);
             tableLayoutPanel10.TabIndex = 89026;
             tbl_name.BackColor = System.Drawing.Color.WhiteSmoke;
             tbl_name.ColumnCount = 2;
-            int num48 = tbl_name.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
-            int num49 = tbl_name.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100f));
+            tbl_name.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
+            tbl_name.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100f));
             tbl_name.Controls.Add(label6, 0, 1);
             tbl_name.Controls.Add(txt_note2, 1, 1);
             tbl_name.Controls.Add(label2, 0, 0);
@@ -582,7 +582,7 @@ namespace PELRIMEX
             tbl_name.Name = "tbl_name";
             tbl_name.RowCount = 2;
             tbl_name.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            int num50 = tbl_name.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100f));
+            tbl_name.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100f));
             tbl_name.Size = new System.Drawing.Size(342, 179);
             tbl_name.TabIndex = 250015;
             tbl_name.Visible = false;
@@ -669,9 +669,9 @@ namespace PELRIMEX
 
             tableLayoutPanel9.ColumnCount = 2;
 
-            int num59 = tableLayoutPanel9.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
+            tableLayoutPanel9.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
 
-            int num60 = tableLayoutPanel9.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100f));
+            tableLayoutPanel9.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100f));
 
             tableLayoutPanel9.Controls.Add(panel1, 0, 5);
 
@@ -695,11 +695,11 @@ namespace PELRIMEX
 
             tableLayoutPanel9.RowStyles.Add(new System.Windows.Forms.RowStyle());
 
-            int num61 = tableLayoutPanel9.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            tableLayoutPanel9.RowStyles.Add(new System.Windows.Forms.RowStyle());
 
-            int num62 = tableLayoutPanel9.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            tableLayoutPanel9.RowStyles.Add(new System.Windows.Forms.RowStyle());
 
-            int num63 = tableLayoutPanel9.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            tableLayoutPanel9.RowStyles.Add(new System.Windows.Forms.RowStyle());
 
             tableLayoutPanel9.RowStyles.Add(new System.Windows.Forms.RowStyle());
 
@@ -778,13 +778,13 @@ namespace PELRIMEX
             lbl_bill_net.TabIndex = 89025;
             lbl_bill_net.EditValueChanged += new System.EventHandler(lbl_bill_net_EditValueChanged);
             lbl_bill_net.KeyPress += new System.Windows.Forms.KeyPressEventHandler(lbl_item_count_KeyPress);
-            int num64 = barManager1.DockControls.Add(barDockControlTop);
+            barManager1.DockControls.Add(barDockControlTop);
 
-            int num65 = barManager1.DockControls.Add(barDockControlBottom);
+            barManager1.DockControls.Add(barDockControlBottom);
 
-            int num66 = barManager1.DockControls.Add(barDockControlLeft);
+            barManager1.DockControls.Add(barDockControlLeft);
 
-            int num67 = barManager1.DockControls.Add(barDockControlRight);
+            barManager1.DockControls.Add(barDockControlRight);
 
             barManager1.Form = this;
 
@@ -1008,13 +1008,13 @@ namespace PELRIMEX
 
             tbl_keyboard.ColumnCount = 4;
 
-            int num93 = tbl_keyboard.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 25f));
+            tbl_keyboard.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 25f));
 
-            num18 = tbl_keyboard.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 25f));
+            tbl_keyboard.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 25f));
 
-            int num94 = tbl_keyboard.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 25f));
+            tbl_keyboard.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 25f));
 
-            int num95 = tbl_keyboard.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 25f));
+            tbl_keyboard.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 25f));
 
             tbl_keyboard.Controls.Add(simpleButton16, 3, 3);
 
@@ -1062,9 +1062,9 @@ namespace PELRIMEX
 
             tbl_keyboard.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 25f));
 
-            int num96 = tbl_keyboard.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 25f));
+            tbl_keyboard.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 25f));
 
-            int num97 = tbl_keyboard.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 25f));
+            tbl_keyboard.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 25f));
 
             tbl_keyboard.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 20f));
 
