@@ -12,7 +12,7 @@
 set -e
 here=$(cd "$(dirname "$0")" && pwd)
 serial=$1
-bin=${2:-$here/../../002_PELRIMEX/bin/Debug/net48}
+bin=${2:-$here/../../PELRIMEX/bin/Debug/net48}
 case "$serial" in ''|*[!A-Za-z0-9_]*) echo "usage: $0 SERIAL (letters, digits, _) [bin folder]"; exit 1;; esac
 copy=pelrimex_sync_$serial
 if ! mysql -uroot -e "USE pelrimex_sync" 2>/dev/null; then
