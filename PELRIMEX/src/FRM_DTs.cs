@@ -245,7 +245,7 @@ namespace PELRIMEX
             }
             else if (gen.TABLE_NAME.ToUpper().Equals("DT_ROOM"))
             {
-                frm_DT_Room frm = new frm_DT_Room(dt, gen);DialogResult dr= frm.ShowDialog(this); Fill_dgv();
+                frm_DT_Room frm = new frm_DT_Room(dt, gen);frm.ShowDialog(this); Fill_dgv();
             }
             else if (gen.TABLE_NAME.ToUpper().Equals("SETTING_FORMS"))
             {
@@ -254,7 +254,7 @@ namespace PELRIMEX
             }
             else
             {
-                frm_DT frm = new frm_DT(dt, gen, xtraTabControl1.SelectedTabPage.Text,type);DialogResult dr= frm.ShowDialog(this);Fill_dgv();
+                frm_DT frm = new frm_DT(dt, gen, xtraTabControl1.SelectedTabPage.Text,type);frm.ShowDialog(this);Fill_dgv();
             }
         }
       
@@ -268,19 +268,19 @@ namespace PELRIMEX
             gen.FIELD_NUMBER_VALUE =dgv_details.GetRowCellValue(dgv_details.FocusedRowHandle,dgv_details.Columns[gen.FIELD_NUMBER_NAME.ToLower()].FieldName).ToString();
             if (gen.TABLE_NAME.ToUpper().Equals("DT_CURRENCY"))
             {
-                frm_DT_Currency frm = new frm_DT_Currency(dt, gen); DialogResult dr= frm.ShowDialog(this); Fill_dgv();
+                frm_DT_Currency frm = new frm_DT_Currency(dt, gen); frm.ShowDialog(this); Fill_dgv();
             }
             else if (gen.TABLE_NAME.ToUpper().Equals("DT_SALEMAN"))
             {
-                frm_DT_Saleman frm = new frm_DT_Saleman(dt, gen,type); DialogResult dr= frm.ShowDialog(this); Fill_dgv();
+                frm_DT_Saleman frm = new frm_DT_Saleman(dt, gen,type); frm.ShowDialog(this); Fill_dgv();
             }
             else if (gen.TABLE_NAME.ToUpper().Equals("DT_PATH"))
             {
-                frm_DT_Path frm = new frm_DT_Path(dt, gen);DialogResult dr= frm.ShowDialog(this); Fill_dgv();
+                frm_DT_Path frm = new frm_DT_Path(dt, gen);frm.ShowDialog(this); Fill_dgv();
             }
             else if (gen.TABLE_NAME.ToUpper().Equals("DT_ROOM"))
             {
-                frm_DT_Room frm = new frm_DT_Room(dt, gen);DialogResult dr= frm.ShowDialog(this); Fill_dgv();
+                frm_DT_Room frm = new frm_DT_Room(dt, gen);frm.ShowDialog(this); Fill_dgv();
             }
             else if (gen.TABLE_NAME.ToUpper().Equals("SETTING_FORMS"))
             {
@@ -338,7 +338,6 @@ namespace PELRIMEX
                 DataRow[] rr = DAL.DAL_GENERAL.dt_cur.Select("cur_name='" + e.CellValue.ToString().Replace("'", "''") + "'");
                 if (rr.Length > 0)
                 {
-                    DataRow curr_current = rr[0];
                     // cur_image is an index into the main form's image collection; the currency's
                     // image is drawn beside its name.
                     SetImage(e, Program.main_form_refernce.imageCollection1.Images[int.Parse(rr[0]["cur_image"].ToString())]);

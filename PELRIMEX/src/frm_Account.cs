@@ -87,8 +87,8 @@ namespace PELRIMEX
 
             DataTable tb = new DataTable();
 
-            DataColumn cl_id = tb.Columns.Add("id", typeof(int));
-            DataColumn cl_name = tb.Columns.Add("name", typeof(string));
+            tb.Columns.Add("id", typeof(int));
+            tb.Columns.Add("name", typeof(string));
             DataRow row;
 
             row = tb.NewRow();
@@ -148,10 +148,10 @@ namespace PELRIMEX
 
 
            dt_child_account = new DataTable();
-           DataColumn cl_acc = dt_child_account.Columns.Add("acc_id", typeof(int));
-            DataColumn cl_percent = dt_child_account.Columns.Add("percent", typeof(decimal));
-            DataColumn cl_group = dt_child_account.Columns.Add("grp_id", typeof(int));
-            DataColumn cl_note = dt_child_account.Columns.Add("det_note", typeof(string));
+           dt_child_account.Columns.Add("acc_id", typeof(int));
+            dt_child_account.Columns.Add("percent", typeof(decimal));
+            dt_child_account.Columns.Add("grp_id", typeof(int));
+            dt_child_account.Columns.Add("det_note", typeof(string));
 
             grd_accounts.DataSource = dt_child_account;
 
@@ -679,8 +679,6 @@ namespace PELRIMEX
 
 
 
-            string ACC_NAME_Ahmed = _Account_.ACC_NAME.Replace(" أ", " ا");
-            string ACC_NAME_Al = _Account_.ACC_NAME.Replace(" إ", " ا");
 
             _Account_.ACC_PHONE = txt_phone.Text ;
             _Account_.ACC_MOBILE = txt_mobile.Text;
@@ -748,7 +746,7 @@ namespace PELRIMEX
 
            
             _Account_.DT_GROUPS = new DataTable();
-            DataColumn cl_visit = _Account_.DT_GROUPS.Columns.Add("cat_id", typeof(int));
+            _Account_.DT_GROUPS.Columns.Add("cat_id", typeof(int));
 
 
 
@@ -791,8 +789,8 @@ namespace PELRIMEX
                 _Account_.DT_CHILD = new DataTable();
                 _Account_.DT_CHILD.Columns.Add("acc_ID", typeof(int));
                 _Account_.DT_CHILD.Columns.Add("percent", typeof(decimal));
-                DataColumn det_percent = _Account_.DT_CHILD.Columns.Add("grp_id", typeof(int));
-                    DataColumn det_note = _Account_.DT_CHILD.Columns.Add("det_note", typeof(string));
+                _Account_.DT_CHILD.Columns.Add("grp_id", typeof(int));
+                    _Account_.DT_CHILD.Columns.Add("det_note", typeof(string));
 
                     for (int i = 0; i < dgv_accounts.RowCount; i++)
                     {
@@ -1161,7 +1159,6 @@ namespace PELRIMEX
 
             if (Result == 0)
             {
-                FormCollection fc = Application.OpenForms;
 
 
                 if (Application.OpenForms["Frm_Accounts_Tree"] != null)
@@ -1439,7 +1436,7 @@ namespace PELRIMEX
         private void btn_attchment_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             frm_Attachment fa = new frm_Attachment(browsed_account.ACC_ID, "account");
-            var ress = fa.ShowDialog(this);
+            fa.ShowDialog(this);
 
         }
 

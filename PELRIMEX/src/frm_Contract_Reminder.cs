@@ -175,7 +175,7 @@ WHERE c.cor_kind <>3 and (COALESCE(scheduled.Total_Scheduled, 0) - COALESCE(paid
             MODEL.CONTRACT cor = DAL.DAL_BILL.CONTRACT_GET_BY_ID(cor_id);
             frm_contract frm = new frm_contract(cor_id, cor.cnt_id,cor.COR_KIND);
             frm.Owner = this;
-            DialogResult dd = frm.ShowDialog(this);
+            frm.ShowDialog(this);
             // The list is reloaded whatever the dialog result, so payments entered in the contract
             // form change or remove the row.
             Fill();

@@ -69,7 +69,7 @@ namespace PELRIMEX
 
             DataTable dt_users = new DataTable();
             dt_users.Columns.Add("name", typeof(string));
-            DataColumn dtcol = dt_users.Columns.Add("value", typeof(string));
+            dt_users.Columns.Add("value", typeof(string));
 
 
             usc_bill.initilize("  ACC_kind=1 ", true, 120, true); usc_bill.Fill_DATASOURCE();
@@ -239,7 +239,7 @@ namespace PELRIMEX
         private void fnDisplayPosition()
         {
             // The position is zero-based but shown one-based, so position 2 displays "3".
-            txt_index.Caption = ((int)(bs.Position + 1)).ToString();
+            txt_index.Caption = (bs.Position + 1).ToString();
 
 
             // An empty list switches to new-entry mode instead of indexing a missing row.

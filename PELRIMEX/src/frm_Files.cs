@@ -42,11 +42,11 @@ namespace PELRIMEX
             }
 
 
-            System.Data.DataColumn col = dt_files.Columns.Add("db_name",typeof( string));
+            dt_files.Columns.Add("db_name",typeof( string));
             dt_files.Columns.Add("name", typeof(string));
             dt_files.Columns.Add("ver", typeof(string));
-            DataColumn col2 = dt_files.Columns.Add("duration", typeof(string));
-            DataColumn col1 = dt_files.Columns.Add("create_date", typeof(DateTime));
+            dt_files.Columns.Add("duration", typeof(string));
+            dt_files.Columns.Add("create_date", typeof(DateTime));
             dt_files.Columns.Add("lock_date", typeof(DateTime));
             lbl_version1.Caption = lbl_version2.Caption = "الاصدار 2." + app_version.ToString(); ;
 
@@ -235,7 +235,7 @@ namespace PELRIMEX
         private void tsb_new_Click(object sender, ItemClickEventArgs e)
         {
             frm_File_New frmnew = new frm_File_New(dt_files);
-            DialogResult dr = frmnew.ShowDialog(this);
+            frmnew.ShowDialog(this);
             tsb_connect_ItemClick(null, null);
 
         }
@@ -253,7 +253,7 @@ namespace PELRIMEX
             {
                 path = open.FileName;
                 frm_File_Restore returns = new frm_File_Restore(null, path);
-                DialogResult dr = returns.ShowDialog(this);
+                returns.ShowDialog(this);
                 tsb_connect_ItemClick(null, null);
             }
 
@@ -288,7 +288,6 @@ namespace PELRIMEX
             
             if (gridView1.FocusedRowHandle < 0)
                 return;
-            DataTable dt = new System.Data.DataTable();
 
             try
             {
@@ -335,7 +334,7 @@ namespace PELRIMEX
                 int ver = int.Parse(gridView1.GetRowCellValue(gridView1.FocusedRowHandle, "ver").ToString().Replace("2.", ""));
                 if (ver > DAL.DAL_GENERAL.app_version)
                 {
-                    DialogResult rd = MessageBox.Show("لا يمكن فتح الملف ..يرجى تحديث البرنامج الى اصدار أعلى يتوافق مع قاعدة البيانات", "برنامج تداول للمحاسبة", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show("لا يمكن فتح الملف ..يرجى تحديث البرنامج الى اصدار أعلى يتوافق مع قاعدة البيانات", "برنامج تداول للمحاسبة", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return;
 
                 }
@@ -343,7 +342,7 @@ namespace PELRIMEX
                 if (ver < DAL.DAL_GENERAL.app_version)
                 {
                     frm_Update_DataBase frm_update = new frm_Update_DataBase();
-                    DialogResult rdf = frm_update.ShowDialog();
+                    frm_update.ShowDialog();
                     tsb_connect_ItemClick(null, null);
                     return;
 
@@ -442,7 +441,7 @@ namespace PELRIMEX
                 DataRow dr = dt.Rows[0];
 
                 usericon.usr_id = int.Parse(dr["usr_id"].ToString());
-                DAL.DAL_GENERAL.Entered_user = DAL.DAL_USER.Get((int)usericon.usr_id);
+                DAL.DAL_GENERAL.Entered_user = DAL.DAL_USER.Get(usericon.usr_id);
                 cbo_users.EditValue = usericon.usr_id;
                 Program.local_setting_Save("last_user_login", cbo_users.EditValue.ToString());
                 is_exit = false;
@@ -497,7 +496,7 @@ namespace PELRIMEX
         {
            
             frm_idrive_browse frm = new frm_idrive_browse();
-            DialogResult dr = frm.ShowDialog();
+            frm.ShowDialog();
 
             tsb_connect_ItemClick(null, null);
         }

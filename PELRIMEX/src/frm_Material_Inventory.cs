@@ -56,7 +56,7 @@ namespace PELRIMEX
             }
             //------------------
             usc_rib1.initlize(dgv, this);
-           ((DevExpress.XtraBars.BarItem)usc_rib1.chk_SelectBox).Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+           usc_rib1.chk_SelectBox.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
 
             // The ribbon events must be wired before New_Click opens the conditions dialog.
             usc_rib1.New_UC += New_Click;
@@ -76,7 +76,7 @@ namespace PELRIMEX
             DataTable source = DAL.DAL_GENERAL.select("SELECT mat_id, mat_name,mat_kind, PARENT_ID,mat_number FROM material where mat_kind=5 order by  CAST(Mat_NUMBER AS UNSIGNED)");
             string ID = "-1";
             string val = "الفهرس";
-            TreeNodeCollection cnodes = trv_catagory.Nodes.Add(ID, val, 1, 1).Nodes;
+            trv_catagory.Nodes.Add(ID, val, 1, 1);
             // Top categories go into trv_catagory.Nodes, not under the root node, so they sit at
             // Level 0 beside it.
             PopulateTreeView(trv_catagory.Nodes, 0, source);
@@ -228,7 +228,6 @@ namespace PELRIMEX
                     current_search_node = n;
                     trv_catagory.SelectedNode = n;
                     //---
-                    int level = n.Level;
                     TreeNode node1 = n;
                     // Walks up n.Level parents expanding each one, so the hit becomes visible in
                     // the tree.
@@ -325,7 +324,7 @@ namespace PELRIMEX
             // Colours the counted cell by book minus counted. A positive value, where less was
             // counted, is Cornsilk, and zero or a surplus is Pink. An empty book balance counts as
             // 0.
-            if (e.Column.Name.Equals("colnew_quntity") && (((DevExpress.XtraGrid.Views.Base.CustomRowCellEventArgs)e).CellValue != null && ((DevExpress.XtraGrid.Views.Base.CustomRowCellEventArgs)e).CellValue != DBNull.Value))
+            if (e.Column.Name.Equals("colnew_quntity") && (e.CellValue != null && e.CellValue != DBNull.Value))
             {
                 decimal dif = 0;
                 // Without unit names the total balance is compared. With unit names the first-unit
@@ -333,9 +332,9 @@ namespace PELRIMEX
                 if (parm.unit1_name.Length == 0 && parm.unit2_name.Length == 0)
                 {
                     if (dgv.GetRowCellValue(e.RowHandle, "mat_balance") == DBNull.Value)
-                        dif = Convert.ToDecimal(((DevExpress.XtraGrid.Views.Base.CustomRowCellEventArgs)e).CellValue.ToString());
+                        dif = Convert.ToDecimal(e.CellValue.ToString());
                     else
-                        dif = Convert.ToDecimal(dgv.GetRowCellValue(e.RowHandle, "mat_balance").ToString()) - Convert.ToDecimal(((DevExpress.XtraGrid.Views.Base.CustomRowCellEventArgs)e).CellValue.ToString());
+                        dif = Convert.ToDecimal(dgv.GetRowCellValue(e.RowHandle, "mat_balance").ToString()) - Convert.ToDecimal(e.CellValue.ToString());
                     if (dif > 0)
                         e.Appearance.BackColor = Color.Cornsilk;
                     else
@@ -344,9 +343,9 @@ namespace PELRIMEX
                 else
                 {
                     if (dgv.GetRowCellValue(e.RowHandle, "mat_balance_unit1") == DBNull.Value)
-                        dif = Convert.ToDecimal(((DevExpress.XtraGrid.Views.Base.CustomRowCellEventArgs)e).CellValue.ToString());
+                        dif = Convert.ToDecimal(e.CellValue.ToString());
                     else
-                        dif = Convert.ToDecimal(dgv.GetRowCellValue(e.RowHandle, "mat_balance_unit1").ToString()) - Convert.ToDecimal(((DevExpress.XtraGrid.Views.Base.CustomRowCellEventArgs)e).CellValue.ToString());
+                        dif = Convert.ToDecimal(dgv.GetRowCellValue(e.RowHandle, "mat_balance_unit1").ToString()) - Convert.ToDecimal(e.CellValue.ToString());
                     if (dif > 0)
                         e.Appearance.BackColor = Color.Cornsilk;
                     else
@@ -364,7 +363,7 @@ namespace PELRIMEX
             // cells keep the default look.
             if (e.Column.FieldName == "mat_balance_unit2")
             {
-                if ((((DevExpress.XtraGrid.Views.Base.CustomRowCellEventArgs)e).CellValue != DBNull.Value))
+                if ((e.CellValue != DBNull.Value))
                 {
                     var value1 = dgv.GetRowCellValue(e.RowHandle, e.Column);
                     if (value1 != null && Convert.ToDecimal(value1) > 0)
@@ -1012,12 +1011,12 @@ namespace PELRIMEX
             if (dgv.GetRowCellValue(dgv.FocusedRowHandle, "mat_id") == DBNull.Value)
             {
                 frm_Medicin frm1 = new frm_Medicin(dt_material.Copy(), -1, null);
-                DialogResult r = frm1.ShowDialog(this);
+                frm1.ShowDialog(this);
                 return;
             }
             int mat_id = int.Parse(dgv.GetRowCellValue(dgv.FocusedRowHandle, "mat_id")?.ToString());
             frm_Medicin frm = new frm_Medicin(dt_material.Copy(), mat_id, null);
-            DialogResult r1 = frm.ShowDialog(this);
+            frm.ShowDialog(this);
             return;
         }
 
@@ -1057,49 +1056,49 @@ namespace PELRIMEX
                 return;
             }
             DataTable gvSource = new DataTable();
-            DataColumn mat_id_new = gvSource.Columns.Add("mat_id", typeof(int));
-            DataColumn mat_number_new = gvSource.Columns.Add("mat_number", typeof(string));
-            DataColumn parent_name_new = gvSource.Columns.Add("parent_name", typeof(string));
-            DataColumn det_quntity_new = gvSource.Columns.Add("det_quntity", typeof(decimal));
-            DataColumn det_bouns_new = gvSource.Columns.Add("det_bouns", typeof(decimal));
-            DataColumn det_single_price_new = gvSource.Columns.Add("det_single_price", typeof(decimal));
-            DataColumn det_discount_new = gvSource.Columns.Add("det_discount", typeof(decimal));
-            DataColumn det_extra = gvSource.Columns.Add("det_extra", typeof(decimal));
-            DataColumn det_net = gvSource.Columns.Add("det_net", typeof(decimal));
-            DataColumn det_price_new = gvSource.Columns.Add("det_price", typeof(decimal));
-            DataColumn det_enddate = gvSource.Columns.Add("DET_ENDDATE", typeof(DateTime));
-            DataColumn mat_name_new = gvSource.Columns.Add("mat_name", typeof(string));
-            DataColumn det_unit = gvSource.Columns.Add("det_unit", typeof(string));
-            DataColumn det_cost = gvSource.Columns.Add("det_cost", typeof(decimal));
-            DataColumn det_note = gvSource.Columns.Add("DET_NOTE", typeof(string));
-            DataColumn det_width = gvSource.Columns.Add("det_width", typeof(decimal));
-            DataColumn det_length = gvSource.Columns.Add("det_length", typeof(decimal));
-            DataColumn det_height = gvSource.Columns.Add("det_height", typeof(decimal));
-            DataColumn det_area = gvSource.Columns.Add("det_area", typeof(decimal));
-            DataColumn det_size = gvSource.Columns.Add("det_size", typeof(decimal));
-            DataColumn det_serial = gvSource.Columns.Add("det_serial", typeof(string));
-            DataColumn det_num = gvSource.Columns.Add("det_num", typeof(decimal));
-            DataColumn mat_time_option_new = gvSource.Columns.Add("mat_time_option", typeof(int));
-            DataColumn mat_serial_option_new = gvSource.Columns.Add("mat_serial_option", typeof(int));
-            DataColumn mat_min = gvSource.Columns.Add("mat_min", typeof(int));
-            DataColumn str_id = gvSource.Columns.Add("str_id", typeof(int));
-            DataColumn mat_kind_new = gvSource.Columns.Add("mat_kind", typeof(int));
-            DataColumn poi_id_new = gvSource.Columns.Add("poi_id", typeof(int));
-            DataColumn poi_prev_new = gvSource.Columns.Add("poi_prev", typeof(int));
-            DataColumn poi_now = gvSource.Columns.Add("poi_now", typeof(int));
-            DataColumn mat_balance = gvSource.Columns.Add("mat_balance", typeof(decimal));
-            DataColumn str_name_new = gvSource.Columns.Add("str_name", typeof(string));
-            DataColumn det_product_new = gvSource.Columns.Add("det_product", typeof(DateTime));
-            DataColumn det_tabkha_new = gvSource.Columns.Add("det_tabkha", typeof(string));
-            DataColumn tax_percentage_new = gvSource.Columns.Add("tax_per", typeof(decimal));
-            DataColumn tax_amount_new = gvSource.Columns.Add("tax_amount", typeof(decimal));
-            DataColumn mat_price1_new = gvSource.Columns.Add("mat_price1", typeof(decimal));
-            DataColumn mat_price2_new = gvSource.Columns.Add("mat_price2", typeof(decimal));
-            DataColumn mat_price3_new = gvSource.Columns.Add("mat_price3", typeof(decimal));
-            DataColumn mat_price4_new = gvSource.Columns.Add("mat_price4", typeof(decimal));
-            DataColumn mat_balance_unit1_new = gvSource.Columns.Add("mat_balance_unit1", typeof(decimal));
-            DataColumn mat_balance_unit2_new = gvSource.Columns.Add("mat_balance_unit2", typeof(decimal));
-            DataColumn cnt_id = gvSource.Columns.Add("cnt_id", typeof(decimal));
+            gvSource.Columns.Add("mat_id", typeof(int));
+            gvSource.Columns.Add("mat_number", typeof(string));
+            gvSource.Columns.Add("parent_name", typeof(string));
+            gvSource.Columns.Add("det_quntity", typeof(decimal));
+            gvSource.Columns.Add("det_bouns", typeof(decimal));
+            gvSource.Columns.Add("det_single_price", typeof(decimal));
+            gvSource.Columns.Add("det_discount", typeof(decimal));
+            gvSource.Columns.Add("det_extra", typeof(decimal));
+            gvSource.Columns.Add("det_net", typeof(decimal));
+            gvSource.Columns.Add("det_price", typeof(decimal));
+            gvSource.Columns.Add("DET_ENDDATE", typeof(DateTime));
+            gvSource.Columns.Add("mat_name", typeof(string));
+            gvSource.Columns.Add("det_unit", typeof(string));
+            gvSource.Columns.Add("det_cost", typeof(decimal));
+            gvSource.Columns.Add("DET_NOTE", typeof(string));
+            gvSource.Columns.Add("det_width", typeof(decimal));
+            gvSource.Columns.Add("det_length", typeof(decimal));
+            gvSource.Columns.Add("det_height", typeof(decimal));
+            gvSource.Columns.Add("det_area", typeof(decimal));
+            gvSource.Columns.Add("det_size", typeof(decimal));
+            gvSource.Columns.Add("det_serial", typeof(string));
+            gvSource.Columns.Add("det_num", typeof(decimal));
+            gvSource.Columns.Add("mat_time_option", typeof(int));
+            gvSource.Columns.Add("mat_serial_option", typeof(int));
+            gvSource.Columns.Add("mat_min", typeof(int));
+            gvSource.Columns.Add("str_id", typeof(int));
+            gvSource.Columns.Add("mat_kind", typeof(int));
+            gvSource.Columns.Add("poi_id", typeof(int));
+            gvSource.Columns.Add("poi_prev", typeof(int));
+            gvSource.Columns.Add("poi_now", typeof(int));
+            gvSource.Columns.Add("mat_balance", typeof(decimal));
+            gvSource.Columns.Add("str_name", typeof(string));
+            gvSource.Columns.Add("det_product", typeof(DateTime));
+            gvSource.Columns.Add("det_tabkha", typeof(string));
+            gvSource.Columns.Add("tax_per", typeof(decimal));
+            gvSource.Columns.Add("tax_amount", typeof(decimal));
+            gvSource.Columns.Add("mat_price1", typeof(decimal));
+            gvSource.Columns.Add("mat_price2", typeof(decimal));
+            gvSource.Columns.Add("mat_price3", typeof(decimal));
+            gvSource.Columns.Add("mat_price4", typeof(decimal));
+            gvSource.Columns.Add("mat_balance_unit1", typeof(decimal));
+            gvSource.Columns.Add("mat_balance_unit2", typeof(decimal));
+            gvSource.Columns.Add("cnt_id", typeof(decimal));
             //-------
             DataTable source1 = DAL.DAL_MATERIAL.Material_All_Get("");
             int[] row_handles = dgv.GetSelectedRows();
@@ -1203,43 +1202,43 @@ namespace PELRIMEX
 
              //-------
              DataTable dt_input = new DataTable();
-             DataColumn det_mat_id = dt_input.Columns.Add("mat_id", typeof(int));
-             DataColumn det_mat_number = dt_input.Columns.Add("mat_number", typeof(string));
-             DataColumn det_parent_name = dt_input.Columns.Add("parent_name", typeof(string));
-             DataColumn det_quntity = dt_input.Columns.Add("det_quntity", typeof(decimal));
-             DataColumn det_bouns = dt_input.Columns.Add("det_bouns", typeof(decimal));
-             DataColumn det_single_price = dt_input.Columns.Add("det_single_price", typeof(decimal));
-             DataColumn det_discount = dt_input.Columns.Add("det_discount", typeof(decimal));
-             DataColumn det_extra = dt_input.Columns.Add("det_extra", typeof(decimal));
-             DataColumn det_net = dt_input.Columns.Add("det_net", typeof(decimal));
-             DataColumn det_price = dt_input.Columns.Add("det_price", typeof(decimal));
-             DataColumn det_enddate = dt_input.Columns.Add("DET_ENDDATE", typeof(DateTime));
-             DataColumn det_mat_name = dt_input.Columns.Add("mat_name", typeof(string));
-             DataColumn det_unit = dt_input.Columns.Add("det_unit", typeof(string));
-             DataColumn det_cost = dt_input.Columns.Add("det_cost", typeof(decimal));
-             DataColumn det_note = dt_input.Columns.Add("DET_NOTE", typeof(string));
-             DataColumn det_width = dt_input.Columns.Add("det_width", typeof(decimal));
-             DataColumn det_length = dt_input.Columns.Add("det_length", typeof(decimal));
-             DataColumn det_height = dt_input.Columns.Add("det_height", typeof(decimal));
-             DataColumn det_area = dt_input.Columns.Add("det_area", typeof(decimal));
-             DataColumn det_size = dt_input.Columns.Add("det_size", typeof(decimal));
-             DataColumn det_serial = dt_input.Columns.Add("det_serial", typeof(string));
-             DataColumn det_num = dt_input.Columns.Add("det_num", typeof(decimal));
-             DataColumn mat_time_option = dt_input.Columns.Add("mat_time_option", typeof(int));
-             DataColumn mat_serial_option = dt_input.Columns.Add("mat_serial_option", typeof(int)); ;
-             DataColumn mat_min = dt_input.Columns.Add("mat_min", typeof(int));
-             DataColumn str_id = dt_input.Columns.Add("str_id", typeof(int));
-             DataColumn mat_kind = dt_input.Columns.Add("mat_kind", typeof(int));
-             DataColumn poi_id = dt_input.Columns.Add("poi_id", typeof(int));
-             DataColumn poi_prev = dt_input.Columns.Add("poi_prev", typeof(int));
-             DataColumn poi_now = dt_input.Columns.Add("poi_now", typeof(int));
-             DataColumn mat_balance = dt_input.Columns.Add("mat_balance", typeof(decimal));
-             DataColumn str_name = dt_input.Columns.Add("str_name", typeof(string));
-             DataColumn det_product = dt_input.Columns.Add("det_product", typeof(DateTime));
-             DataColumn det_tabkha = dt_input.Columns.Add("det_tabkha", typeof(string));
-             DataColumn tax_per = dt_input.Columns.Add("tax_per", typeof(decimal));
-             DataColumn tax_amount = dt_input.Columns.Add("tax_amount", typeof(decimal));
-             DataColumn det_count = dt_input.Columns.Add("det_count", typeof(decimal));
+             dt_input.Columns.Add("mat_id", typeof(int));
+             dt_input.Columns.Add("mat_number", typeof(string));
+             dt_input.Columns.Add("parent_name", typeof(string));
+             dt_input.Columns.Add("det_quntity", typeof(decimal));
+             dt_input.Columns.Add("det_bouns", typeof(decimal));
+             dt_input.Columns.Add("det_single_price", typeof(decimal));
+             dt_input.Columns.Add("det_discount", typeof(decimal));
+             dt_input.Columns.Add("det_extra", typeof(decimal));
+             dt_input.Columns.Add("det_net", typeof(decimal));
+             dt_input.Columns.Add("det_price", typeof(decimal));
+             dt_input.Columns.Add("DET_ENDDATE", typeof(DateTime));
+             dt_input.Columns.Add("mat_name", typeof(string));
+             dt_input.Columns.Add("det_unit", typeof(string));
+             dt_input.Columns.Add("det_cost", typeof(decimal));
+             dt_input.Columns.Add("DET_NOTE", typeof(string));
+             dt_input.Columns.Add("det_width", typeof(decimal));
+             dt_input.Columns.Add("det_length", typeof(decimal));
+             dt_input.Columns.Add("det_height", typeof(decimal));
+             dt_input.Columns.Add("det_area", typeof(decimal));
+             dt_input.Columns.Add("det_size", typeof(decimal));
+             dt_input.Columns.Add("det_serial", typeof(string));
+             dt_input.Columns.Add("det_num", typeof(decimal));
+             dt_input.Columns.Add("mat_time_option", typeof(int));
+             dt_input.Columns.Add("mat_serial_option", typeof(int)); ;
+             dt_input.Columns.Add("mat_min", typeof(int));
+             dt_input.Columns.Add("str_id", typeof(int));
+             dt_input.Columns.Add("mat_kind", typeof(int));
+             dt_input.Columns.Add("poi_id", typeof(int));
+             dt_input.Columns.Add("poi_prev", typeof(int));
+             dt_input.Columns.Add("poi_now", typeof(int));
+             dt_input.Columns.Add("mat_balance", typeof(decimal));
+             dt_input.Columns.Add("str_name", typeof(string));
+             dt_input.Columns.Add("det_product", typeof(DateTime));
+             dt_input.Columns.Add("det_tabkha", typeof(string));
+             dt_input.Columns.Add("tax_per", typeof(decimal));
+             dt_input.Columns.Add("tax_amount", typeof(decimal));
+             dt_input.Columns.Add("det_count", typeof(decimal));
              decimal BIL_TOTAL_Input = 0;
              ///---
              foreach (DataRow dr in dt_source.Rows)
@@ -1385,42 +1384,42 @@ namespace PELRIMEX
              //========================================
              DataTable dt_output = new DataTable();
              dt_output.Columns.Add("mat_id", typeof(int));
-             DataColumn det_mat_number1 = dt_output.Columns.Add("mat_number", typeof(string));
-             DataColumn det_parent_name1 = dt_output.Columns.Add("parent_name", typeof(string));
-             DataColumn det_quntity1 = dt_output.Columns.Add("det_quntity", typeof(decimal));
-             DataColumn det_bouns1 = dt_output.Columns.Add("det_bouns", typeof(decimal));
-             DataColumn det_single_price1 = dt_output.Columns.Add("det_single_price", typeof(decimal));
-             DataColumn det_discount1 = dt_output.Columns.Add("det_discount", typeof(decimal));
-             DataColumn det_extra1 = dt_output.Columns.Add("det_extra", typeof(decimal));
+             dt_output.Columns.Add("mat_number", typeof(string));
+             dt_output.Columns.Add("parent_name", typeof(string));
+             dt_output.Columns.Add("det_quntity", typeof(decimal));
+             dt_output.Columns.Add("det_bouns", typeof(decimal));
+             dt_output.Columns.Add("det_single_price", typeof(decimal));
+             dt_output.Columns.Add("det_discount", typeof(decimal));
+             dt_output.Columns.Add("det_extra", typeof(decimal));
              dt_output.Columns.Add("det_net", typeof(decimal));
-             DataColumn det_price1 = dt_output.Columns.Add("det_price", typeof(decimal));
-             DataColumn det_enddate1 = dt_output.Columns.Add("DET_ENDDATE", typeof(DateTime));
+             dt_output.Columns.Add("det_price", typeof(decimal));
+             dt_output.Columns.Add("DET_ENDDATE", typeof(DateTime));
              dt_output.Columns.Add("mat_name", typeof(string));
-             DataColumn det_unit1 = dt_output.Columns.Add("det_unit", typeof(string));
+             dt_output.Columns.Add("det_unit", typeof(string));
              dt_output.Columns.Add("det_cost", typeof(decimal));
-             DataColumn det_note1 = dt_output.Columns.Add("DET_NOTE", typeof(string));
-             DataColumn det_width1 = dt_output.Columns.Add("det_width", typeof(decimal));
-             DataColumn det_length1 = dt_output.Columns.Add("det_length", typeof(decimal));
-             DataColumn det_height1 = dt_output.Columns.Add("det_height", typeof(decimal));
+             dt_output.Columns.Add("DET_NOTE", typeof(string));
+             dt_output.Columns.Add("det_width", typeof(decimal));
+             dt_output.Columns.Add("det_length", typeof(decimal));
+             dt_output.Columns.Add("det_height", typeof(decimal));
              dt_output.Columns.Add("det_area", typeof(decimal));
              dt_output.Columns.Add("det_size", typeof(decimal));
-             DataColumn det_serial1 = dt_output.Columns.Add("det_serial", typeof(string));
-             DataColumn det_num1 = dt_output.Columns.Add("det_num", typeof(decimal));
-             DataColumn mat_time_option1 = dt_output.Columns.Add("mat_time_option", typeof(int));
-             DataColumn mat_serial_option1 = dt_output.Columns.Add("mat_serial_option", typeof(int));
+             dt_output.Columns.Add("det_serial", typeof(string));
+             dt_output.Columns.Add("det_num", typeof(decimal));
+             dt_output.Columns.Add("mat_time_option", typeof(int));
+             dt_output.Columns.Add("mat_serial_option", typeof(int));
              dt_output.Columns.Add("mat_min", typeof(int));
              dt_output.Columns.Add("str_id", typeof(int));
-             DataColumn mat_kind1 = dt_output.Columns.Add("mat_kind", typeof(int));
-             DataColumn poi_id1 = dt_output.Columns.Add("poi_id", typeof(int));
-             DataColumn poi_prev1 = dt_output.Columns.Add("poi_prev", typeof(int));
-             DataColumn poi_now1 = dt_output.Columns.Add("poi_now", typeof(int));
+             dt_output.Columns.Add("mat_kind", typeof(int));
+             dt_output.Columns.Add("poi_id", typeof(int));
+             dt_output.Columns.Add("poi_prev", typeof(int));
+             dt_output.Columns.Add("poi_now", typeof(int));
              dt_output.Columns.Add("mat_balance", typeof(decimal));
-             DataColumn str_name1 = dt_output.Columns.Add("str_name", typeof(string));
+             dt_output.Columns.Add("str_name", typeof(string));
              dt_output.Columns.Add("det_product", typeof(DateTime));
-             DataColumn det_tabkha1 = dt_output.Columns.Add("det_tabkha", typeof(string));
-             DataColumn tax_per1 = dt_output.Columns.Add("tax_per", typeof(decimal));
-             DataColumn tax_amount1 = dt_output.Columns.Add("tax_amount", typeof(decimal));
-             DataColumn det_count1 = dt_output.Columns.Add("det_count", typeof(decimal));
+             dt_output.Columns.Add("det_tabkha", typeof(string));
+             dt_output.Columns.Add("tax_per", typeof(decimal));
+             dt_output.Columns.Add("tax_amount", typeof(decimal));
+             dt_output.Columns.Add("det_count", typeof(decimal));
 
              decimal BIL_TOTAL_Output = 0;
              ///---
@@ -1633,7 +1632,7 @@ namespace PELRIMEX
                      rr["new_quntity"] = DBNull.Value;
                      rr["new_quntity_unit2"] = DBNull.Value;
                  }
-                 bool one1 = DAL.DAL_GENERAL.one_op("update material set mat_jard=1 where mat_id in(" + mat_ids + ")");
+                 DAL.DAL_GENERAL.one_op("update material set mat_jard=1 where mat_id in(" + mat_ids + ")");
                  foreach (DataRow r in vw_material_balance1.Rows)
                  {
                      DataRow rr = dt_inventory.Select("mat_id=" + r["mat_id"]?.ToString())[0];
@@ -1657,7 +1656,7 @@ namespace PELRIMEX
                      rr["new_quntity"] = DBNull.Value;
                      rr["new_quntity_unit2"] = DBNull.Value;
                  }
-                 bool one1 = DAL.DAL_GENERAL.one_op("update material set mat_jard=1 where mat_id in(" + mat_ids + ")");
+                 DAL.DAL_GENERAL.one_op("update material set mat_jard=1 where mat_id in(" + mat_ids + ")");
                  foreach (DataRow r in vw_material_balance1.Rows)
                  {
                      DataRow rr = dt_inventory.Select("mat_id=" + r["mat_id"]?.ToString())[0];
@@ -1721,44 +1720,44 @@ namespace PELRIMEX
             }
             //-------
             DataTable dt_input = new DataTable();
-            DataColumn det_mat_id = dt_input.Columns.Add("mat_id", typeof(int));
-            DataColumn det_mat_number = dt_input.Columns.Add("mat_number", typeof(string));
-            DataColumn det_parent_name = dt_input.Columns.Add("parent_name", typeof(string));
-            DataColumn det_quntity = dt_input.Columns.Add("det_quntity", typeof(decimal));
-            DataColumn det_bouns = dt_input.Columns.Add("det_bouns", typeof(decimal));
-            DataColumn det_single_price = dt_input.Columns.Add("det_single_price", typeof(decimal));
-            DataColumn det_discount = dt_input.Columns.Add("det_discount", typeof(decimal));
-            DataColumn det_extra = dt_input.Columns.Add("det_extra", typeof(decimal));
-            DataColumn det_net = dt_input.Columns.Add("det_net", typeof(decimal));
-            DataColumn det_price = dt_input.Columns.Add("det_price", typeof(decimal));
-            DataColumn det_enddate = dt_input.Columns.Add("DET_ENDDATE", typeof(DateTime));
-            DataColumn det_mat_name = dt_input.Columns.Add("mat_name", typeof(string));
-            DataColumn det_unit = dt_input.Columns.Add("det_unit", typeof(string));
-            DataColumn det_cost = dt_input.Columns.Add("det_cost", typeof(decimal));
-            DataColumn det_note = dt_input.Columns.Add("DET_NOTE", typeof(string));
-            DataColumn det_width = dt_input.Columns.Add("det_width", typeof(decimal));
-            DataColumn det_length = dt_input.Columns.Add("det_length", typeof(decimal));
-            DataColumn det_height = dt_input.Columns.Add("det_height", typeof(decimal));
-            DataColumn det_area = dt_input.Columns.Add("det_area", typeof(decimal));
-            DataColumn det_size = dt_input.Columns.Add("det_size", typeof(decimal));
-            DataColumn det_serial = dt_input.Columns.Add("det_serial", typeof(string));
-            DataColumn det_num = dt_input.Columns.Add("det_num", typeof(decimal));
-            DataColumn mat_time_option = dt_input.Columns.Add("mat_time_option", typeof(int));
-            DataColumn mat_serial_option = dt_input.Columns.Add("mat_serial_option", typeof(int)); ;
-            DataColumn mat_min = dt_input.Columns.Add("mat_min", typeof(int));
-            DataColumn str_id = dt_input.Columns.Add("str_id", typeof(int));
-            DataColumn mat_kind = dt_input.Columns.Add("mat_kind", typeof(int));
-            DataColumn poi_id = dt_input.Columns.Add("poi_id", typeof(int));
-            DataColumn poi_prev = dt_input.Columns.Add("poi_prev", typeof(int));
-            DataColumn poi_now = dt_input.Columns.Add("poi_now", typeof(int));
-            DataColumn mat_balance = dt_input.Columns.Add("mat_balance", typeof(decimal));
-            DataColumn str_name = dt_input.Columns.Add("str_name", typeof(string));
-            DataColumn det_product = dt_input.Columns.Add("det_product", typeof(DateTime));
-            DataColumn det_tabkha = dt_input.Columns.Add("det_tabkha", typeof(string));
-            DataColumn tax_per = dt_input.Columns.Add("tax_per", typeof(decimal));
-            DataColumn tax_amount = dt_input.Columns.Add("tax_amount", typeof(decimal));
-            DataColumn det_count = dt_input.Columns.Add("det_count", typeof(decimal));
-            DataColumn det_unit2 = dt_input.Columns.Add("det_unit2", typeof(string));
+            dt_input.Columns.Add("mat_id", typeof(int));
+            dt_input.Columns.Add("mat_number", typeof(string));
+            dt_input.Columns.Add("parent_name", typeof(string));
+            dt_input.Columns.Add("det_quntity", typeof(decimal));
+            dt_input.Columns.Add("det_bouns", typeof(decimal));
+            dt_input.Columns.Add("det_single_price", typeof(decimal));
+            dt_input.Columns.Add("det_discount", typeof(decimal));
+            dt_input.Columns.Add("det_extra", typeof(decimal));
+            dt_input.Columns.Add("det_net", typeof(decimal));
+            dt_input.Columns.Add("det_price", typeof(decimal));
+            dt_input.Columns.Add("DET_ENDDATE", typeof(DateTime));
+            dt_input.Columns.Add("mat_name", typeof(string));
+            dt_input.Columns.Add("det_unit", typeof(string));
+            dt_input.Columns.Add("det_cost", typeof(decimal));
+            dt_input.Columns.Add("DET_NOTE", typeof(string));
+            dt_input.Columns.Add("det_width", typeof(decimal));
+            dt_input.Columns.Add("det_length", typeof(decimal));
+            dt_input.Columns.Add("det_height", typeof(decimal));
+            dt_input.Columns.Add("det_area", typeof(decimal));
+            dt_input.Columns.Add("det_size", typeof(decimal));
+            dt_input.Columns.Add("det_serial", typeof(string));
+            dt_input.Columns.Add("det_num", typeof(decimal));
+            dt_input.Columns.Add("mat_time_option", typeof(int));
+            dt_input.Columns.Add("mat_serial_option", typeof(int)); ;
+            dt_input.Columns.Add("mat_min", typeof(int));
+            dt_input.Columns.Add("str_id", typeof(int));
+            dt_input.Columns.Add("mat_kind", typeof(int));
+            dt_input.Columns.Add("poi_id", typeof(int));
+            dt_input.Columns.Add("poi_prev", typeof(int));
+            dt_input.Columns.Add("poi_now", typeof(int));
+            dt_input.Columns.Add("mat_balance", typeof(decimal));
+            dt_input.Columns.Add("str_name", typeof(string));
+            dt_input.Columns.Add("det_product", typeof(DateTime));
+            dt_input.Columns.Add("det_tabkha", typeof(string));
+            dt_input.Columns.Add("tax_per", typeof(decimal));
+            dt_input.Columns.Add("tax_amount", typeof(decimal));
+            dt_input.Columns.Add("det_count", typeof(decimal));
+            dt_input.Columns.Add("det_unit2", typeof(string));
             decimal BIL_TOTAL_Input = 0;
             ///---
             foreach (DataRow dr in dt_source.Rows)
@@ -1840,42 +1839,42 @@ namespace PELRIMEX
             //------------------------
             DataTable dt_output = new DataTable();
             dt_output.Columns.Add("mat_id", typeof(int));
-            DataColumn det_mat_number1 = dt_output.Columns.Add("mat_number", typeof(string));
-            DataColumn det_parent_name1 = dt_output.Columns.Add("parent_name", typeof(string));
-            DataColumn det_quntity1 = dt_output.Columns.Add("det_quntity", typeof(decimal));
-            DataColumn det_bouns1 = dt_output.Columns.Add("det_bouns", typeof(decimal));
-            DataColumn det_single_price1 = dt_output.Columns.Add("det_single_price", typeof(decimal));
-            DataColumn det_discount1 = dt_output.Columns.Add("det_discount", typeof(decimal));
-            DataColumn det_extra1 = dt_output.Columns.Add("det_extra", typeof(decimal));
+            dt_output.Columns.Add("mat_number", typeof(string));
+            dt_output.Columns.Add("parent_name", typeof(string));
+            dt_output.Columns.Add("det_quntity", typeof(decimal));
+            dt_output.Columns.Add("det_bouns", typeof(decimal));
+            dt_output.Columns.Add("det_single_price", typeof(decimal));
+            dt_output.Columns.Add("det_discount", typeof(decimal));
+            dt_output.Columns.Add("det_extra", typeof(decimal));
             dt_output.Columns.Add("det_net", typeof(decimal));
-            DataColumn det_price1 = dt_output.Columns.Add("det_price", typeof(decimal));
-            DataColumn det_enddate1 = dt_output.Columns.Add("DET_ENDDATE", typeof(DateTime));
+            dt_output.Columns.Add("det_price", typeof(decimal));
+            dt_output.Columns.Add("DET_ENDDATE", typeof(DateTime));
             dt_output.Columns.Add("mat_name", typeof(string));
-            DataColumn det_unit1 = dt_output.Columns.Add("det_unit", typeof(string));
+            dt_output.Columns.Add("det_unit", typeof(string));
             dt_output.Columns.Add("det_cost", typeof(decimal));
-            DataColumn det_note1 = dt_output.Columns.Add("DET_NOTE", typeof(string));
-            DataColumn det_width1 = dt_output.Columns.Add("det_width", typeof(decimal));
-            DataColumn det_length1 = dt_output.Columns.Add("det_length", typeof(decimal));
-            DataColumn det_height1 = dt_output.Columns.Add("det_height", typeof(decimal));
+            dt_output.Columns.Add("DET_NOTE", typeof(string));
+            dt_output.Columns.Add("det_width", typeof(decimal));
+            dt_output.Columns.Add("det_length", typeof(decimal));
+            dt_output.Columns.Add("det_height", typeof(decimal));
             dt_output.Columns.Add("det_area", typeof(decimal));
             dt_output.Columns.Add("det_size", typeof(decimal));
-            DataColumn det_serial1 = dt_output.Columns.Add("det_serial", typeof(string));
-            DataColumn det_num1 = dt_output.Columns.Add("det_num", typeof(decimal));
-            DataColumn mat_time_option1 = dt_output.Columns.Add("mat_time_option", typeof(int));
+            dt_output.Columns.Add("det_serial", typeof(string));
+            dt_output.Columns.Add("det_num", typeof(decimal));
+            dt_output.Columns.Add("mat_time_option", typeof(int));
             dt_output.Columns.Add("mat_serial_option", typeof(int));
             dt_output.Columns.Add("mat_min", typeof(int));
             dt_output.Columns.Add("str_id", typeof(int));
-            DataColumn mat_kind1 = dt_output.Columns.Add("mat_kind", typeof(int));
+            dt_output.Columns.Add("mat_kind", typeof(int));
             dt_output.Columns.Add("poi_id", typeof(int));
             dt_output.Columns.Add("poi_prev", typeof(int));
-            DataColumn poi_now1 = dt_output.Columns.Add("poi_now", typeof(int));
+            dt_output.Columns.Add("poi_now", typeof(int));
             dt_output.Columns.Add("mat_balance", typeof(decimal));
-            DataColumn str_name1 = dt_output.Columns.Add("str_name", typeof(string));
+            dt_output.Columns.Add("str_name", typeof(string));
             dt_output.Columns.Add("det_product", typeof(DateTime));
-            DataColumn det_tabkha1 = dt_output.Columns.Add("det_tabkha", typeof(string));
-            DataColumn tax_per1 = dt_output.Columns.Add("tax_per", typeof(decimal));
-            DataColumn tax_amount1 = dt_output.Columns.Add("tax_amount", typeof(decimal));
-            DataColumn det_count1 = dt_output.Columns.Add("det_count", typeof(decimal));
+            dt_output.Columns.Add("det_tabkha", typeof(string));
+            dt_output.Columns.Add("tax_per", typeof(decimal));
+            dt_output.Columns.Add("tax_amount", typeof(decimal));
+            dt_output.Columns.Add("det_count", typeof(decimal));
 
             decimal BIL_TOTAL_Output = 0;
             ///---
@@ -2038,7 +2037,7 @@ namespace PELRIMEX
                 }
                 // The counted flag is also stored on the material rows, so the highlight survives
                 // a reload.
-                bool one1 = DAL.DAL_GENERAL.one_op("update material set mat_jard=1 where mat_id in(" + mat_ids + ")");
+                DAL.DAL_GENERAL.one_op("update material set mat_jard=1 where mat_id in(" + mat_ids + ")");
                 foreach (DataRow r in vw_material_balance1.Rows)
                 {
                     // Each material returned by the balance report is looked up in dt_source by
@@ -2062,7 +2061,7 @@ namespace PELRIMEX
                     rr["mat_jard"] = 1;
                     rr["new_quntity"] = DBNull.Value;
                 }
-                bool one1 = DAL.DAL_GENERAL.one_op("update material set mat_jard=1 where mat_id in(" + mat_ids + ")");
+                DAL.DAL_GENERAL.one_op("update material set mat_jard=1 where mat_id in(" + mat_ids + ")");
                 foreach (DataRow r in vw_material_balance1.Rows)
                 {
                     DataRow rr = dt_source.Select("mat_id=" + r["mat_id"]?.ToString())[0];

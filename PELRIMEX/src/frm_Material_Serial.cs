@@ -73,8 +73,7 @@ namespace PELRIMEX
             usc_rib1.flow_header.Controls.Clear();
 
             Program.Header_ADD(usc_rib1.flow_header, "المادة: ", parm.mat_name);
-            // end_date must be set; casting a null value here throws.
-            Program.Header_ADD(usc_rib1.flow_header, "لغاية التاريخ: ", ((DateTime)parm.end_date).ToString($"yyyy/MM/dd"));
+            Program.Header_ADD(usc_rib1.flow_header, "لغاية التاريخ: ", parm.end_date.ToString($"yyyy/MM/dd"));
 
             dgv.OptionsSelection.MultiSelectMode = GridMultiSelectMode.RowSelect;
             // Grouping order fixes the levels: PARENT_NAME is level 0 and mat_name is level 1. The
@@ -85,7 +84,7 @@ namespace PELRIMEX
             dgv.Columns["det_cost"].SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
             // Decimal places come from the selected currency's cur_accourt, e.g. 2 gives "{0:n2}",
             // so 1234.5 shows as 1,234.50. This throws if cur_id matches no row in dt_cur.
-            dgv.Columns["det_cost"].SummaryItem.DisplayFormat = "{0:n" + DAL.DAL_GENERAL.dt_cur.Select("cur_id=" + ((int)parm.cur_id).ToString())[0]["cur_accourt"]?.ToString() + "}";
+            dgv.Columns["det_cost"].SummaryItem.DisplayFormat = "{0:n" + DAL.DAL_GENERAL.dt_cur.Select("cur_id=" + parm.cur_id.ToString())[0]["cur_accourt"]?.ToString() + "}";
 
 
 
@@ -124,7 +123,7 @@ namespace PELRIMEX
             if (bil.BIL_SECURITY > Program.Security_Prmission_Value("security_bill"))
             {
                 frm_Message frm1 = new frm_Message("لا تملك صلاحية الوصول الى الفاتورة", 3);
-                DialogResult di = frm1.ShowDialog();
+                frm1.ShowDialog();
             }
             else
                 General.Open_Bill(bil.BIL_ID, this);
@@ -158,7 +157,6 @@ namespace PELRIMEX
             }
             else
             {
-                string id = dgv.GetRowCellValue(dgv.FocusedRowHandle, "mat_id").ToString();
                 int ids = int.Parse(dgv.GetRowCellValue(dgv.FocusedRowHandle, "mat_id").ToString());
                 frm_Medicin frm = new frm_Medicin(dtt.Copy(), ids);
                 frm.ShowDialog(this);

@@ -64,21 +64,21 @@ namespace PELRIMEX
             }
             cur_name.ColumnEdit = Repository_cur;
             dt_items.Columns.Add("cur_name", typeof(string));
-            var dt2 = dt_items.Columns.Add("cur_id", typeof(int));
-            var dt3 = dt_items.Columns.Add("parent_name", typeof(string));
-            var dt4 = dt_items.Columns.Add("parent_id", typeof(int));
-            var dt5 = dt_items.Columns.Add("mat_number", typeof(int));
+            dt_items.Columns.Add("cur_id", typeof(int));
+            dt_items.Columns.Add("parent_name", typeof(string));
+            dt_items.Columns.Add("parent_id", typeof(int));
+            dt_items.Columns.Add("mat_number", typeof(int));
             dt_items.Columns.Add("mat_name", typeof(string));
-            var dt6 = dt_items.Columns.Add("mat_english", typeof(string));
-            var dt7 = dt_items.Columns.Add("mat_print", typeof(string));
-            var dt8 = dt_items.Columns.Add("mat_code", typeof(string));
-            var dt9 = dt_items.Columns.Add("mat_note", typeof(string));
+            dt_items.Columns.Add("mat_english", typeof(string));
+            dt_items.Columns.Add("mat_print", typeof(string));
+            dt_items.Columns.Add("mat_code", typeof(string));
+            dt_items.Columns.Add("mat_note", typeof(string));
             dt_items.Columns.Add("mat_price1", typeof(decimal));
             dt_items.Columns.Add("mat_price2", typeof(decimal));
-            var dt11 = dt_items.Columns.Add("mat_price3", typeof(decimal));
-            var dt12 = dt_items.Columns.Add("mat_price4", typeof(decimal));
-            var dt13 = dt_items.Columns.Add("mat_unit", typeof(string));
-            var dt1 = dt_items.Columns.Add("mat_id", typeof(int));
+            dt_items.Columns.Add("mat_price3", typeof(decimal));
+            dt_items.Columns.Add("mat_price4", typeof(decimal));
+            dt_items.Columns.Add("mat_unit", typeof(string));
+            dt_items.Columns.Add("mat_id", typeof(int));
             // dt_copy takes only the column layout of dt_items, with no rows.
             dt_copy = dt_items.Clone();
             if (dt != null)
@@ -86,7 +86,7 @@ namespace PELRIMEX
                 int i = 0;
                 for (int l = 0; l < dt.Rows.Count; l++)
                 {
-                    DataRow orow = dt_items.Rows.Add();
+                    dt_items.Rows.Add();
                 }
                 // One blank row per source row is added first, then filled through the view by
                 // index. This relies on row handle i matching table row i, which holds because
@@ -172,7 +172,6 @@ namespace PELRIMEX
         /// </summary>
         private object get_dgv_value(int row_index, string col_name)
         {
-            var name = dgv_details.Columns[col_name].Name;
             if (dgv_details.GetRowCellValue(row_index, col_name) == null)
                 return DBNull.Value;
             if (dgv_details.GetRowCellValue(row_index, col_name).ToString().Length == 0)
@@ -284,7 +283,7 @@ namespace PELRIMEX
             if (medicine.mat_security > Program.Security_Prmission_Value("security_material"))
             {
                 frm_Message msg = new frm_Message("لا تملك صلاحية الوصول الى المادة: " + medicine.mat_full_name, 3);
-                var dd = msg.ShowDialog();
+                msg.ShowDialog();
                 return;
             }
             Parm parm = new Parm();
@@ -513,13 +512,13 @@ namespace PELRIMEX
             if ((dgv_details.GetRowCellValue(dgv_details.FocusedRowHandle, "mat_id")) != DBNull.Value)
             {
                 frm_Medicin f = new frm_Medicin(dt0.Copy(), int.Parse(get_dgv_value(dgv_details.FocusedRowHandle, "mat_id").ToString()), null);
-                DialogResult dd1 = f.ShowDialog(this);
+                f.ShowDialog(this);
             }
             else
             {
                 int mat_id=int.Parse(dgv_details.GetRowCellValue(dgv_details.FocusedRowHandle, "mat_id").ToString());
                 frm_Medicin f = new frm_Medicin(dt0.Copy(), mat_id,null);
-                DialogResult dd = f.ShowDialog(this);
+                f.ShowDialog(this);
             }
         }
 

@@ -100,13 +100,13 @@ namespace PELRIMEX
             dgv_details.PopulateColumns(ds.Tables[1]);
             // The level name must equal the relation name for the grid to show the item lines
             // under each bill.
-            GridLevelNode nodew = grd.LevelTree.Nodes.Add("اجراءات", dgv_details);
+            grd.LevelTree.Nodes.Add("اجراءات", dgv_details);
 
             grd.DataSource = ds.Tables[0];
             grd.ForceInitialize();
 
             dgv_details.PopulateColumns(ds.Tables[1]);
-            GridLevelNode nod = grd.LevelTree.Nodes.Add("اجراءات", dgv_details);
+            grd.LevelTree.Nodes.Add("اجراءات", dgv_details);
             // Each report type returns a different set of columns. Looking up a caption for a
             // column the query did not return fails at run time.
             if (parm.report_type == 0)
@@ -238,7 +238,7 @@ namespace PELRIMEX
             if (obj_account.ACC_SECURITY > Program.Security_Prmission_Value("security_account"))
             {
                 frm_Message frm_Mess = new frm_Message("لا تملك صلاحية الوصول الى الحساب: " + dgv.GetRowCellValue(dgv.FocusedRowHandle, "acc_name").ToString(), 3);
-                DialogResult result = frm_Mess.ShowDialog();
+                frm_Mess.ShowDialog();
                 return;
             }
             Parm obj_Param = new Parm();

@@ -224,14 +224,14 @@ namespace PELRIMEX
                         cmmd.Parameters.AddWithValue("@short_keys", (dgv_shortcut.GetRowCellValue(i, "short_keys")).ToString());
                         cmmd.Parameters.AddWithValue("@id", int.Parse(dgv_shortcut.GetRowCellValue(i, "id").ToString()));
                         cmmd.CommandType = System.Data.CommandType.Text;
-                        int x = cmmd.ExecuteNonQuery();
+                        cmmd.ExecuteNonQuery();
                     }
 
                     // The shared table is replaced with a fresh copy read back from the file. The
                     // grid stays bound to the table instance it was given in the constructor.
                     DAL.DAL_GENERAL.dt_local_shortcuts = new DataTable();
                     OleDbDataAdapter da = new OleDbDataAdapter("select * from shortcuts", cnnn);
-                    int xxx = da.Fill(DAL.DAL_GENERAL.dt_local_shortcuts);
+                    da.Fill(DAL.DAL_GENERAL.dt_local_shortcuts);
 
                     Program.main_form_refernce.frm_message.show(this, "تم حفظ الاختصارات");
                 }

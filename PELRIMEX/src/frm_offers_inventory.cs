@@ -63,7 +63,7 @@ namespace PELRIMEX
                 men_1.Text = row["form_name"].ToString();
                 men_1.Tag = row["form_id"].ToString();
                 men_1.Click += new EventHandler(men_bill_Click);
-                int kt = men_execute_public.DropDownItems.Add(men_1);
+                men_execute_public.DropDownItems.Add(men_1);
                 men_execute_public.Tag = row["form_id"].ToString();
             }
             dt_1 = DAL.DAL_SETTING.Setting_Forms_All_Get("'offer' ");
@@ -74,7 +74,7 @@ namespace PELRIMEX
                 men_1.Tag = row["form_id"].ToString();
                 men_1.Click += new EventHandler(men_new_Click);
                 men_1.Name = "men_bill_" + row["form_id"].ToString();
-                int kt = men_new.DropDownItems.Add(men_1);
+                men_new.DropDownItems.Add(men_1);
             }
         }
 
@@ -123,7 +123,6 @@ namespace PELRIMEX
             }
             foreach (DataRow rr in bll.DT_DETAILS.Rows)
             {
-                decimal qty = Convert.ToDecimal(rr["det_quntity"]);
                 decimal p_old = Convert.ToDecimal(rr["det_single_price"]);
                 decimal dis_p = Convert.ToDecimal(rr["det_discount"]);
                 decimal ext_p = Convert.ToDecimal(rr["det_extra"]);
@@ -504,7 +503,6 @@ namespace PELRIMEX
             }
             foreach (DataRow rr in bll.DT_DETAILS.Rows)
             {
-                decimal qty = Convert.ToDecimal(rr["det_quntity"]);
                 decimal p_old = Convert.ToDecimal(rr["det_single_price"]);
                 decimal dis_p = Convert.ToDecimal(rr["det_discount"]);
                 decimal ext_p = Convert.ToDecimal(rr["det_extra"]);

@@ -189,17 +189,17 @@ namespace PELRIMEX
                         {
                             // أضف المعاملات مرة واحدة خارج الحلقة
                             insertItemCmd.Parameters.Add("@med_id", OleDbType.Integer);
-                            var param_med_code = insertItemCmd.Parameters.Add("@med_code", OleDbType.VarChar);
-                            var param_med_name = insertItemCmd.Parameters.Add("@med_name", OleDbType.VarChar);
-                            var param_med_english = insertItemCmd.Parameters.Add("@med_english", OleDbType.VarChar);
-                            var param_com_name = insertItemCmd.Parameters.Add("@com_name", OleDbType.VarChar);
-                            var param_sellprice = insertItemCmd.Parameters.Add("@med_sell_price", OleDbType.Double);
+                            insertItemCmd.Parameters.Add("@med_code", OleDbType.VarChar);
+                            insertItemCmd.Parameters.Add("@med_name", OleDbType.VarChar);
+                            insertItemCmd.Parameters.Add("@med_english", OleDbType.VarChar);
+                            insertItemCmd.Parameters.Add("@com_name", OleDbType.VarChar);
+                            insertItemCmd.Parameters.Add("@med_sell_price", OleDbType.Double);
                             insertItemCmd.Parameters.Add("@buy_price", OleDbType.Double);
                             insertItemCmd.Parameters.Add("@sell_price", OleDbType.Double);
-                            var param_unit = insertItemCmd.Parameters.Add("@med_unit2_num", OleDbType.Double);
-                            var param_med_element = insertItemCmd.Parameters.Add("@med_element", OleDbType.VarChar);
+                            insertItemCmd.Parameters.Add("@med_unit2_num", OleDbType.Double);
+                            insertItemCmd.Parameters.Add("@med_element", OleDbType.VarChar);
                             insertItemCmd.Parameters.Add("@notes", OleDbType.VarChar);
-                            var param_cur_name = insertItemCmd.Parameters.Add("@cur_name", OleDbType.VarChar);
+                            insertItemCmd.Parameters.Add("@cur_name", OleDbType.VarChar);
 
                             int ii = 0;
                             foreach (DataRow rowItem in dt_online.Rows)
@@ -227,7 +227,7 @@ namespace PELRIMEX
                                         rowItem["notes"],
                                         currency_name);
 
-                                    int rowsAffected = insertItemCmd.ExecuteNonQuery();
+                                    insertItemCmd.ExecuteNonQuery();
                                 }
                                 else
                                 {
@@ -250,7 +250,7 @@ namespace PELRIMEX
                                             rowItem["notes"],
                                             currency_name);
 
-                                        int rowsAffected = insertItemCmd.ExecuteNonQuery();
+                                        insertItemCmd.ExecuteNonQuery();
                                     }
                                 }
                                 // Reports every 50th online row. The value is a row index, not a
@@ -321,9 +321,9 @@ namespace PELRIMEX
                 DataTable dtselect = DAL.DAL_GENERAL.Access_Select("select med_id,med_code,com_name,med_name,med_english,med_sell_price,sell_price,buy_price,med_balance,med_unit2_num,med_element,notes," + currency_id.ToString() + "  as cur_id,0 as mat_kind from support_price_medicin order by com_name");
                 // The selection column is placed first and every row starts checked, so all
                 // matches are offered for review by default.
-                DataColumn chkCol = dtselect.Columns.Add("chk", typeof(bool));
+                dtselect.Columns.Add("chk", typeof(bool));
                 dtselect.Columns["chk"].SetOrdinal(0);
-                DataColumn chkimg = dtselect.Columns.Add("img", typeof(Image));
+                dtselect.Columns.Add("img", typeof(Image));
                 foreach (DataRow dr in dtselect.Rows)
                 {
                     dr["chk"] = true;
@@ -354,7 +354,7 @@ namespace PELRIMEX
             // the chosen number to include the chosen update itself.
             last_update_no = int.Parse(checkedListBoxControl1.CheckedItems[0].ToString()) - 1;
             PanelControl1.Visible = true;
-            bool res = DAL.DAL_GENERAL.one_op("UPDATE settings SET last_update_no=" + (last_update_no - 1).ToString());
+            DAL.DAL_GENERAL.one_op("UPDATE settings SET last_update_no=" + (last_update_no - 1).ToString());
 
             DAL.DAL_SETTING.Setting_General_Get();
             bw_online_get_medicins.RunWorkerAsync();

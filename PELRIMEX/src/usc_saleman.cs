@@ -294,12 +294,12 @@ namespace PELRIMEX
             if ((e.KeyCode == System.Windows.Forms.Keys.Back))
             {
 
-                bool res = txt_search.Focus();
+                txt_search.Focus();
 
                 if ((e.KeyCode == System.Windows.Forms.Keys.Back))
                 {
 
-                    bool res4 = txt_search.Focus();
+                    txt_search.Focus();
 
                     // Backspace typed in the grid moves focus back to the text box and re-sends
                     // the key there, so it deletes a character from the search text.
@@ -621,7 +621,7 @@ namespace PELRIMEX
 
             PELRIMEX.frm_DT_Saleman gradesFrm = new PELRIMEX.frm_DT_Saleman(dt_accounts, cls, "مندوب");
 
-            var result = gradesFrm.ShowDialog(this);
+            gradesFrm.ShowDialog(this);
 
 
             Fill_DATASOURCE(max_hight);

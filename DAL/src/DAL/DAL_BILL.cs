@@ -60,7 +60,7 @@ namespace DAL
         {
             return new object[] { b.BIL_NUMBER, b.BIL_DATE, b.BIL_TOTAL, b.BIL_DISCOUNT, b.BIL_EXTRA, b.BIL_NET, b.BIL_PAYMENT, b.BIL_NAME ?? "", b.BIL_NOTE ?? "", b.BIL_KIND, b.SAL_ID, b.ACC_ID,
                 b.CUR_ID, b.CUR_PRICE, b.BIL_SECURITY, b.pos_id, b.PAY_TYPE, b.BIL_CHARG, b.ACC_ID_CACH, b.lnk_id, b.CUR_EQUAL, b.cnt_id, b.tax_per,
-                b.setting_form == null ? (object)null : b.setting_form.form_id, b.bil_reminder, b.bil_reminder_date, b.bil_comission, User_Id(), b.BIL_PAYMENT2, b.CUR_PRICE_PAYMENT1,
+                b.setting_form == null ? null : b.setting_form.form_id, b.bil_reminder, b.bil_reminder_date, b.bil_comission, User_Id(), b.BIL_PAYMENT2, b.CUR_PRICE_PAYMENT1,
                 b.CUR_PRICE_PAYMENT2, b.CUR_ID_PAYMENT1, b.CUR_ID_PAYMENT2, b.BIL_SUFIX ?? "C", b.order_id };
         }
         static void Head_Params(MySqlCommand cmd, BILL b)
@@ -359,7 +359,7 @@ namespace DAL
         }
         static object Get(DataRow r, string c) { return r.Table.Columns.Contains(c) ? r[c] : DBNull.Value; }
         static int Int(DataRow r, string c, int def = 0) { object v = Get(r, c); return v == DBNull.Value ? def : Convert.ToInt32(v); }
-        static int? IntN(DataRow r, string c) { object v = Get(r, c); return v == DBNull.Value ? (int?)null : Convert.ToInt32(v); }
+        static int? IntN(DataRow r, string c) { object v = Get(r, c); return v == DBNull.Value ? null : Convert.ToInt32(v); }
         static decimal Dec(DataRow r, string c) { object v = Get(r, c); return v == DBNull.Value ? 0 : Convert.ToDecimal(v); }
         static string Str(DataRow r, string c) { object v = Get(r, c); return v == DBNull.Value ? "" : v.ToString(); }
 
@@ -400,7 +400,7 @@ namespace DAL
             b.order_id = IntN(r, "order_id");
             b.pos_id = IntN(r, "pos_id");
             b.bil_reminder = Get(r, "bil_reminder") != DBNull.Value && Convert.ToBoolean(r["bil_reminder"]);
-            b.bil_reminder_date = Get(r, "bil_reminder_date") == DBNull.Value ? (DateTime?)null : Convert.ToDateTime(r["bil_reminder_date"]);
+            b.bil_reminder_date = Get(r, "bil_reminder_date") == DBNull.Value ? null : Convert.ToDateTime(r["bil_reminder_date"]);
             b.block = Get(r, "block") != DBNull.Value && Convert.ToBoolean(r["block"]);
             int form_id = Int(r, "form_id", -1);
             if (form_id != -1) b.setting_form = DAL_SETTING.Setting_Form_Get(form_id);

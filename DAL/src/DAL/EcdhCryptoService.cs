@@ -105,7 +105,7 @@ namespace DAL
                 // envelope carries them separately.
                 byte[] cipherOutput = new byte[gcm.GetOutputSize(plainBytes.Length)];
                 int processed = gcm.ProcessBytes(plainBytes, H.S(200), plainBytes.Length, cipherOutput, H.S(204));
-                int finalProcessed = gcm.DoFinal(cipherOutput, processed);
+                gcm.DoFinal(cipherOutput, processed);
 
                 byte[] encryptedData = new byte[plainBytes.Length];
                 byte[] authTag = new byte[H.S(208)];
@@ -169,7 +169,7 @@ namespace DAL
                 Array.Copy(tag, H.S(280), combined, cipherBytes.Length, tag.Length);
                 byte[] output = new byte[gcm.GetOutputSize(combined.Length)];
                 int p1 = gcm.ProcessBytes(combined, H.S(284), combined.Length, output, H.S(288));
-                int p2 = gcm.DoFinal(output, p1);
+                gcm.DoFinal(output, p1);
                 // The output buffer can be longer than the plaintext. Trailing NUL characters are
                 // trimmed, because a new char array holds only '\0'.
                 return Encoding.UTF8.GetString(output).TrimEnd(new char[H.S(292)]);
