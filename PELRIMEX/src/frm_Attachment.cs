@@ -30,9 +30,9 @@ namespace PELRIMEX
             // not itself re-escaped; id_kind is concatenated into the SQL text.
             string safe_kind = (id_kind ?? "").Replace("\\", "\\\\").Replace("'", "''");
             DataTable dt = DAL_GENERAL.select("select doc_id,doc_name,DOC_DESCRIPTION,doc_date,doc_size,usr_name from documents inner join users on documents.usr_id=users.usr_id where id_kind='"+ safe_kind + "' and id_pk="+id.ToString());
-            DataColumn dcol_img = dt.Columns.Add("IMG", typeof(Image));
-            DataColumn dcol_img_user = dt.Columns.Add("IMG_USER", typeof(Image));
-            DataColumn dcol_img_close = dt.Columns.Add("IMG_CLOSE", typeof(string));
+            dt.Columns.Add("IMG", typeof(Image));
+            dt.Columns.Add("IMG_USER", typeof(Image));
+            dt.Columns.Add("IMG_CLOSE", typeof(string));
             foreach (DataRow row in dt.Rows)
             {
                 // Icons are chosen by substring, not by the final extension, so "report.pdf.txt"
@@ -72,7 +72,7 @@ namespace PELRIMEX
             {
                 FileInfo fileinfo = new FileInfo(fd.FileName);
                 frm_Attachment_Name fm = new frm_Attachment_Name(fileinfo.Name,"");
-                DialogResult resultt = fm.ShowDialog(this);
+                fm.ShowDialog(this);
                 // doc_name staying null is how the name dialog signals cancel; the dialog result
                 // itself is not checked.
                 if (fm.doc_name != null)
@@ -210,7 +210,7 @@ namespace PELRIMEX
             }
             catch (Exception)
             {
-                DialogResult result = MessageBox.Show("لم يتم التعرف على الماسح الضوئي المتصل ! تحقق من الماسح", "خطأ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("لم يتم التعرف على الماسح الضوئي المتصل ! تحقق من الماسح", "خطأ", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
         }
@@ -218,7 +218,7 @@ namespace PELRIMEX
         private void men_new_fromBrowse_Click(object sender, EventArgs e)
         {
             string folder = Environment.GetFolderPath(Environment.SpecialFolder.MyComputer);
-            System.Diagnostics.Process prc = System.Diagnostics.Process.Start("explorer", folder);
+            System.Diagnostics.Process.Start("explorer", folder);
         }
 
         private void men_refresh_Click(object sender, EventArgs e)
@@ -234,7 +234,7 @@ namespace PELRIMEX
             if (Program.Message_Quesion(this, "هل تريد بالفعل حذف المرفق المحدد"))
             {
                 int doc_id = int.Parse(dgv_details.GetRowCellValue(dgv_details.FocusedRowHandle, "doc_id").ToString());
-                bool result = DAL_DOCUMENT.DOCUMENT_DELETE(doc_id);
+                DAL_DOCUMENT.DOCUMENT_DELETE(doc_id);
                 // The row is removed from the grid whatever DOCUMENT_DELETE returns; only the
                 // database record is deleted here, the stored file is left on disk.
                 dgv_details.DeleteRow(dgv_details.FocusedRowHandle);
@@ -256,7 +256,7 @@ namespace PELRIMEX
             string FilePath = DAL_GENERAL.current_settings.Attachment_Path + "\\" + id_kind+"\\"+id.ToString()+"\\"+ doc_id.ToString() + "."+Exist[Exist.Length - 1];
             System.Diagnostics.Process process = new System.Diagnostics.Process();
             process.StartInfo = new System.Diagnostics.ProcessStartInfo(FilePath);
-            bool st = process.Start();
+            process.Start();
                        
         }
 
@@ -343,14 +343,14 @@ namespace PELRIMEX
             int doc_id = int.Parse(dgv_details.GetRowCellValue(dgv_details.FocusedRowHandle, "doc_id").ToString());
             MODEL.DOCUMENT result = DAL_DOCUMENT.DOCUMENT_GET_BY_ID(doc_id);
             frm_Attachment_Name fmr = new frm_Attachment_Name(result.DOC_NAME, result.DOC_DESCRIPTION);
-            DialogResult rs = fmr.ShowDialog();
+            fmr.ShowDialog();
             // Only the database record changes; the file on disk keeps its doc_id name, so the
             // open action depends on the new name keeping the same extension.
             if (fmr.doc_name != null)
             {
                 result.DOC_DESCRIPTION = fmr.description;
                 result.DOC_NAME = fmr.doc_name;
-                bool res = DAL_DOCUMENT.DOCUMENT_UPDATE(result);
+                DAL_DOCUMENT.DOCUMENT_UPDATE(result);
 
                 // The grid cell is updated in place instead of reloading, leaving the other
                 // columns as they were.

@@ -170,23 +170,23 @@ namespace PELRIMEX
                     this.dt.Columns.Remove(col);
                 }
 
-                var img_col = this.dt.Columns.Add("img", typeof(System.Drawing.Image));
-                var note_col = this.dt.Columns.Add("note", typeof(string));
+                this.dt.Columns.Add("img", typeof(System.Drawing.Image));
+                this.dt.Columns.Add("note", typeof(string));
                 this.dt.Columns.Add("mat_id", typeof(int));
-                var mat_kind_col = this.dt.Columns.Add("mat_kind", typeof(int));
-                var mat_balance_col = this.dt.Columns.Add("mat_balance", typeof(string));
-                var mat_number_col = this.dt.Columns.Add("mat_number", typeof(string));
-                var mat_name_col = this.dt.Columns.Add("mat_name", typeof(string));
-                var parent_name_col = this.dt.Columns.Add("parent_name", typeof(string));
-                var det_enddate_col = this.dt.Columns.Add("det_enddate", typeof(string));
-                var mat_serial_option_col = this.dt.Columns.Add("mat_serial_option", typeof(int));
-                var mat_time_option_col = this.dt.Columns.Add("mat_time_option", typeof(int));
-                var mat_min_col = this.dt.Columns.Add("mat_min", typeof(int));
+                this.dt.Columns.Add("mat_kind", typeof(int));
+                this.dt.Columns.Add("mat_balance", typeof(string));
+                this.dt.Columns.Add("mat_number", typeof(string));
+                this.dt.Columns.Add("mat_name", typeof(string));
+                this.dt.Columns.Add("parent_name", typeof(string));
+                this.dt.Columns.Add("det_enddate", typeof(string));
+                this.dt.Columns.Add("mat_serial_option", typeof(int));
+                this.dt.Columns.Add("mat_time_option", typeof(int));
+                this.dt.Columns.Add("mat_min", typeof(int));
                 this.dt.Columns.Add("det_unit", typeof(string));
                 this.dt.Columns.Add("det_num", typeof(int));
                 this.dt.Columns.Add("det_note", typeof(string));
-                var det_price_col = this.dt.Columns.Add("det_price", typeof(decimal));
-                var det_quntity_col = this.dt.Columns.Add("det_quntity", typeof(decimal));
+                this.dt.Columns.Add("det_price", typeof(decimal));
+                this.dt.Columns.Add("det_quntity", typeof(decimal));
                 this.dt.Columns.Add("det_single_price", typeof(decimal));
 
 

@@ -143,7 +143,6 @@ namespace PELRIMEX
             else
             {
 
-                int value = usc_account1.GetValue();
                 // The two accounts are all-or-nothing. Both are -1, or both are chosen.
                 if (usc_account1.GetValue() == -1 && usc_account2.GetValue() != -1)
                 {

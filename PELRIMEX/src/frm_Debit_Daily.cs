@@ -46,20 +46,20 @@ namespace PELRIMEX
             this.Opacity = 0;
             parm = p;
 
-            DataColumn colmaduin = dt_dets.Columns.Add("det_maduin", typeof(decimal));
-            DataColumn colloaner = dt_dets.Columns.Add("det_loaner", typeof(decimal));
-            DataColumn colacc_name = dt_dets.Columns.Add("acc_name", typeof(string));
-            DataColumn coldeb_id = dt_dets.Columns.Add("deb_id", typeof(int));
-            DataColumn coldeb_number = dt_dets.Columns.Add("deb_number", typeof(int));
-            DataColumn coldet_note = dt_dets.Columns.Add("det_note", typeof(string));
-            DataColumn coldet_bill = dt_dets.Columns.Add("BIL_ID", typeof(int));
-            DataColumn colcur_id = dt_dets.Columns.Add("cur_id", typeof(int));
-            DataColumn colcur_name = dt_dets.Columns.Add("cur_name", typeof(string));
-            DataColumn colcur_price = dt_dets.Columns.Add("cur_price", typeof(decimal));
-            DataColumn colty = dt_dets.Columns.Add("ty", typeof(int));
-            DataColumn colsetor_acc2 = dt_dets.Columns.Add("ACC_ID2", typeof(int));
-            DataColumn colvoucher_number = dt_dets.Columns.Add("voucher_number", typeof(int));
-            DataColumn coldeb_date = dt_dets.Columns.Add("deb_date", typeof(string));
+            dt_dets.Columns.Add("det_maduin", typeof(decimal));
+            dt_dets.Columns.Add("det_loaner", typeof(decimal));
+            dt_dets.Columns.Add("acc_name", typeof(string));
+            dt_dets.Columns.Add("deb_id", typeof(int));
+            dt_dets.Columns.Add("deb_number", typeof(int));
+            dt_dets.Columns.Add("det_note", typeof(string));
+            dt_dets.Columns.Add("BIL_ID", typeof(int));
+            dt_dets.Columns.Add("cur_id", typeof(int));
+            dt_dets.Columns.Add("cur_name", typeof(string));
+            dt_dets.Columns.Add("cur_price", typeof(decimal));
+            dt_dets.Columns.Add("ty", typeof(int));
+            dt_dets.Columns.Add("ACC_ID2", typeof(int));
+            dt_dets.Columns.Add("voucher_number", typeof(int));
+            dt_dets.Columns.Add("deb_date", typeof(string));
 
             grd.DataSource = dt_dets;
         }

@@ -78,7 +78,7 @@ namespace PELRIMEX
                 men.Tag = dr["form_kind"].ToString();
                 men.Text = dr["form_name"].ToString();
                 men.Click += men_bill_new_Click;
-                int xx = men_bill_new.DropDownItems.Add(men);
+                men_bill_new.DropDownItems.Add(men);
             }
             usc_rib1.initlize(dgv, this );
             usc_rib1.chk_SelectBox.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
@@ -182,7 +182,7 @@ namespace PELRIMEX
             tdt.Columns.Add("acc_name", typeof(string));
             foreach (DataRow dr in list_id.Rows)
             {
-                DataColumn dc = tdt.Columns.Add(dr["mat_id"].ToString(), typeof(int));
+                tdt.Columns.Add(dr["mat_id"].ToString(), typeof(int));
             }
             // The column order is fixed: acc_id, pth_name, acc_name, then one int column per item,
             // then bil_date and color. The loops below rely on item columns starting at index 3
@@ -513,7 +513,7 @@ namespace PELRIMEX
                
                 frm_Medicin frm_M = new frm_Medicin(dt.Copy(), id,null);
 
-                DialogResult result = frm_M.ShowDialog(this);
+                frm_M.ShowDialog(this);
             }
         }
 
@@ -566,47 +566,47 @@ namespace PELRIMEX
             }
 
             DataTable dt_transfer = new DataTable();
-            DataColumn mat_id = dt_transfer.Columns.Add("mat_id", typeof(Int32));
+            dt_transfer.Columns.Add("mat_id", typeof(Int32));
             dt_transfer.Columns.Add("mat_number", typeof(string));
             dt_transfer.Columns.Add("parent_name", typeof(string));
-            DataColumn det_quntity = dt_transfer.Columns.Add("det_quntity", typeof(decimal));
+            dt_transfer.Columns.Add("det_quntity", typeof(decimal));
 
-            DataColumn det_bouns = dt_transfer.Columns.Add("det_bouns", typeof(decimal));
-            DataColumn det_single_price = dt_transfer.Columns.Add("det_single_price", typeof(decimal));
-            DataColumn det_discount = dt_transfer.Columns.Add("det_discount", typeof(decimal));
+            dt_transfer.Columns.Add("det_bouns", typeof(decimal));
+            dt_transfer.Columns.Add("det_single_price", typeof(decimal));
+            dt_transfer.Columns.Add("det_discount", typeof(decimal));
             dt_transfer.Columns.Add("det_extra", typeof(decimal));
             dt_transfer.Columns.Add("det_net", typeof(decimal));
-            DataColumn det_price = dt_transfer.Columns.Add("det_price", typeof(decimal));
-            DataColumn DET_ENDDATE = dt_transfer.Columns.Add("DET_ENDDATE", typeof(DateTime));
-            DataColumn mat_name = dt_transfer.Columns.Add("mat_name", typeof(string));
+            dt_transfer.Columns.Add("det_price", typeof(decimal));
+            dt_transfer.Columns.Add("DET_ENDDATE", typeof(DateTime));
+            dt_transfer.Columns.Add("mat_name", typeof(string));
             dt_transfer.Columns.Add("det_unit", typeof(string));
-            DataColumn det_cost = dt_transfer.Columns.Add("det_cost", typeof(decimal));
-            DataColumn DET_NOTE = dt_transfer.Columns.Add("DET_NOTE", typeof(string));
+            dt_transfer.Columns.Add("det_cost", typeof(decimal));
+            dt_transfer.Columns.Add("DET_NOTE", typeof(string));
 
             dt_transfer.Columns.Add("det_width", typeof(decimal));
             dt_transfer.Columns.Add("det_length", typeof(decimal));
             dt_transfer.Columns.Add("det_height", typeof(decimal));
 
-            DataColumn det_area = dt_transfer.Columns.Add("det_area", typeof(decimal));
+            dt_transfer.Columns.Add("det_area", typeof(decimal));
 
-            DataColumn det_size = dt_transfer.Columns.Add("det_size", typeof(decimal));
+            dt_transfer.Columns.Add("det_size", typeof(decimal));
 
             dt_transfer.Columns.Add("det_serial", typeof(string));
             dt_transfer.Columns.Add("det_num", typeof(decimal));
-            DataColumn mat_time_option = dt_transfer.Columns.Add("mat_time_option", typeof(int));
-            DataColumn mat_serial_option = dt_transfer.Columns.Add("mat_serial_option", typeof(int));
-            DataColumn mat_min = dt_transfer.Columns.Add("mat_min", typeof(int));
-            DataColumn str_id = dt_transfer.Columns.Add("str_id", typeof(int));
-            DataColumn mat_kind = dt_transfer.Columns.Add("mat_kind", typeof(int));
-            DataColumn poi_id = dt_transfer.Columns.Add("poi_id", typeof(int));
-            DataColumn poi_prev = dt_transfer.Columns.Add("poi_prev", typeof(int));
+            dt_transfer.Columns.Add("mat_time_option", typeof(int));
+            dt_transfer.Columns.Add("mat_serial_option", typeof(int));
+            dt_transfer.Columns.Add("mat_min", typeof(int));
+            dt_transfer.Columns.Add("str_id", typeof(int));
+            dt_transfer.Columns.Add("mat_kind", typeof(int));
+            dt_transfer.Columns.Add("poi_id", typeof(int));
+            dt_transfer.Columns.Add("poi_prev", typeof(int));
             dt_transfer.Columns.Add("poi_now", typeof(int));
             dt_transfer.Columns.Add("mat_balance", typeof(Decimal));
-            DataColumn str_name = dt_transfer.Columns.Add("str_name", typeof(string));
-            DataColumn det_product = dt_transfer.Columns.Add("det_product", typeof(DateTime));
-            DataColumn det_tabkha = dt_transfer.Columns.Add("det_tabkha", typeof(string));
+            dt_transfer.Columns.Add("str_name", typeof(string));
+            dt_transfer.Columns.Add("det_product", typeof(DateTime));
+            dt_transfer.Columns.Add("det_tabkha", typeof(string));
             dt_transfer.Columns.Add("tax_per", typeof(decimal));
-            DataColumn tax_amount = dt_transfer.Columns.Add("tax_amount", typeof(decimal));
+            dt_transfer.Columns.Add("tax_amount", typeof(decimal));
 
 
 
@@ -761,42 +761,42 @@ namespace PELRIMEX
 
             }
             DataTable dt_out = new DataTable();
-            DataColumn mat_id_out1 = dt_out.Columns.Add("mat_id", typeof(Int32));
+            dt_out.Columns.Add("mat_id", typeof(Int32));
             dt_out.Columns.Add("mat_number", typeof(string));
             dt_out.Columns.Add("parent_name", typeof(string));
-            DataColumn det_quntity_out1 = dt_out.Columns.Add("det_quntity", typeof(decimal));
-            DataColumn det_bouns_out1 = dt_out.Columns.Add("det_bouns", typeof(decimal));
+            dt_out.Columns.Add("det_quntity", typeof(decimal));
+            dt_out.Columns.Add("det_bouns", typeof(decimal));
             dt_out.Columns.Add("det_single_price", typeof(decimal));
-            DataColumn det_discount_out1 = dt_out.Columns.Add("det_discount", typeof(decimal));
-            DataColumn det_extra_out1 = dt_out.Columns.Add("det_extra", typeof(decimal));
-            DataColumn det_net_out1 = dt_out.Columns.Add("det_net", typeof(decimal));
-            DataColumn det_price_out1 = dt_out.Columns.Add("det_price", typeof(decimal));
-            DataColumn DET_ENDDATE_out1 = dt_out.Columns.Add("DET_ENDDATE", typeof(DateTime));
-            DataColumn mat_name_out1 = dt_out.Columns.Add("mat_name", typeof(string));
-            DataColumn det_unit_out1 = dt_out.Columns.Add("det_unit", typeof(string));
-            DataColumn det_cost_out1 = dt_out.Columns.Add("det_cost", typeof(decimal));
-            DataColumn det_note_out1 = dt_out.Columns.Add("DET_NOTE", typeof(string));
-            DataColumn det_width_out1 = dt_out.Columns.Add("det_width", typeof(decimal));
-            DataColumn det_length_out1 = dt_out.Columns.Add("det_length", typeof(decimal));
-            DataColumn det_height_out1 = dt_out.Columns.Add("det_height", typeof(decimal));
-            DataColumn det_area_out1 = dt_out.Columns.Add("det_area", typeof(decimal));
-            DataColumn det_size_out1 = dt_out.Columns.Add("det_size", typeof(decimal));
-            DataColumn det_serial_out1 = dt_out.Columns.Add("det_serial", typeof(string));
-            DataColumn det_num_out1 = dt_out.Columns.Add("det_num", typeof(decimal));
-            DataColumn mat_time_option_out1 = dt_out.Columns.Add("mat_time_option", typeof(int));
-            DataColumn mat_serial_option_out1 = dt_out.Columns.Add("mat_serial_option", typeof(int));
-            DataColumn mat_min_out1 = dt_out.Columns.Add("mat_min", typeof(int));
-            DataColumn str_id_out1 = dt_out.Columns.Add("str_id", typeof(int));
-            DataColumn mat_kind_out1 = dt_out.Columns.Add("mat_kind", typeof(int));
-            DataColumn poi_id_out1 = dt_out.Columns.Add("poi_id", typeof(int));
-            DataColumn poi_prev_out1 = dt_out.Columns.Add("poi_prev", typeof(int));
-            DataColumn poi_now_out1 = dt_out.Columns.Add("poi_now", typeof(int));
-            DataColumn mat_balance = dt_out.Columns.Add("mat_balance", typeof(decimal));
-            DataColumn str_name_out1 = dt_out.Columns.Add("str_name", typeof(string));
-            DataColumn det_product_out1 = dt_out.Columns.Add("det_product", typeof(DateTime));
-            DataColumn det_tabkha_out1 = dt_out.Columns.Add("det_tabkha", typeof(string));
-            DataColumn tax_per = dt_out.Columns.Add("tax_per", typeof(decimal));
-            DataColumn tax_amount = dt_out.Columns.Add("tax_amount", typeof(decimal));
+            dt_out.Columns.Add("det_discount", typeof(decimal));
+            dt_out.Columns.Add("det_extra", typeof(decimal));
+            dt_out.Columns.Add("det_net", typeof(decimal));
+            dt_out.Columns.Add("det_price", typeof(decimal));
+            dt_out.Columns.Add("DET_ENDDATE", typeof(DateTime));
+            dt_out.Columns.Add("mat_name", typeof(string));
+            dt_out.Columns.Add("det_unit", typeof(string));
+            dt_out.Columns.Add("det_cost", typeof(decimal));
+            dt_out.Columns.Add("DET_NOTE", typeof(string));
+            dt_out.Columns.Add("det_width", typeof(decimal));
+            dt_out.Columns.Add("det_length", typeof(decimal));
+            dt_out.Columns.Add("det_height", typeof(decimal));
+            dt_out.Columns.Add("det_area", typeof(decimal));
+            dt_out.Columns.Add("det_size", typeof(decimal));
+            dt_out.Columns.Add("det_serial", typeof(string));
+            dt_out.Columns.Add("det_num", typeof(decimal));
+            dt_out.Columns.Add("mat_time_option", typeof(int));
+            dt_out.Columns.Add("mat_serial_option", typeof(int));
+            dt_out.Columns.Add("mat_min", typeof(int));
+            dt_out.Columns.Add("str_id", typeof(int));
+            dt_out.Columns.Add("mat_kind", typeof(int));
+            dt_out.Columns.Add("poi_id", typeof(int));
+            dt_out.Columns.Add("poi_prev", typeof(int));
+            dt_out.Columns.Add("poi_now", typeof(int));
+            dt_out.Columns.Add("mat_balance", typeof(decimal));
+            dt_out.Columns.Add("str_name", typeof(string));
+            dt_out.Columns.Add("det_product", typeof(DateTime));
+            dt_out.Columns.Add("det_tabkha", typeof(string));
+            dt_out.Columns.Add("tax_per", typeof(decimal));
+            dt_out.Columns.Add("tax_amount", typeof(decimal));
             decimal bill_total_out = 0;
             foreach (DataRow dr in dt_source.Rows)
             {
@@ -988,42 +988,42 @@ namespace PELRIMEX
                 }
             }
             DataTable dt_in = new DataTable();
-            DataColumn mat_id_in1 = dt_in.Columns.Add("mat_id", typeof(Int32));
+            dt_in.Columns.Add("mat_id", typeof(Int32));
             dt_in.Columns.Add("mat_number", typeof(string));
             dt_in.Columns.Add("parent_name", typeof(string));
-            DataColumn det_quntity_in1 = dt_in.Columns.Add("det_quntity", typeof(decimal));
-            DataColumn det_bouns_in1 = dt_in.Columns.Add("det_bouns", typeof(decimal));
-            DataColumn det_single_price_in1 = dt_in.Columns.Add("det_single_price", typeof(decimal));
-            DataColumn det_discount_in1 = dt_in.Columns.Add("det_discount", typeof(decimal));
+            dt_in.Columns.Add("det_quntity", typeof(decimal));
+            dt_in.Columns.Add("det_bouns", typeof(decimal));
+            dt_in.Columns.Add("det_single_price", typeof(decimal));
+            dt_in.Columns.Add("det_discount", typeof(decimal));
             dt_in.Columns.Add("det_extra", typeof(decimal));
-            DataColumn det_net_in1 = dt_in.Columns.Add("det_net", typeof(decimal));
-            DataColumn det_price_in1 = dt_in.Columns.Add("det_price", typeof(decimal));
-            DataColumn DET_ENDDATE_in1 = dt_in.Columns.Add("DET_ENDDATE", typeof(DateTime));
-            DataColumn mat_name_in1 = dt_in.Columns.Add("mat_name", typeof(string));
-            DataColumn det_unit_in1 = dt_in.Columns.Add("det_unit", typeof(string));
-            DataColumn det_cost_in1 = dt_in.Columns.Add("det_cost", typeof(decimal));
-            DataColumn det_note_in = dt_in.Columns.Add("DET_NOTE", typeof(string));
-            DataColumn det_width_in1 = dt_in.Columns.Add("det_width", typeof(decimal));
-            DataColumn det_length_in1 = dt_in.Columns.Add("det_length", typeof(decimal));
-            DataColumn det_height_in1 = dt_in.Columns.Add("det_height", typeof(decimal));
-            DataColumn det_area_in1 = dt_in.Columns.Add("det_area", typeof(decimal));
-            DataColumn det_size_in1 = dt_in.Columns.Add("det_size", typeof(decimal));
-            DataColumn det_serial_in1 = dt_in.Columns.Add("det_serial", typeof(string));
-            DataColumn det_num_in1 = dt_in.Columns.Add("det_num", typeof(decimal));
-            DataColumn mat_time_option_in1 = dt_in.Columns.Add("mat_time_option", typeof(int));
-            DataColumn mat_serial_option_in1 = dt_in.Columns.Add("mat_serial_option", typeof(int));
-            DataColumn mat_min_in1 = dt_in.Columns.Add("mat_min", typeof(int));
-            DataColumn str_id_in1 = dt_in.Columns.Add("str_id", typeof(int));
-            DataColumn mat_kind_in1 = dt_in.Columns.Add("mat_kind", typeof(int));
-            DataColumn poi_id_in1 = dt_in.Columns.Add("poi_id", typeof(int));
-            DataColumn poi_prev_in1 = dt_in.Columns.Add("poi_prev", typeof(int));
-            DataColumn poi_now_in1 = dt_in.Columns.Add("poi_now", typeof(int));
-            DataColumn mat_balance_in = dt_in.Columns.Add("mat_balance", typeof(decimal));
-            DataColumn str_name_in1 = dt_in.Columns.Add("str_name", typeof(string));
-            DataColumn det_product_in1 = dt_in.Columns.Add("det_product", typeof(DateTime));
-            DataColumn det_tabkha_in1= dt_in.Columns.Add("det_tabkha", typeof(string));
-            DataColumn tax_per_in = dt_in.Columns.Add("tax_per", typeof(decimal));
-            DataColumn tax_amount_in = dt_in.Columns.Add("tax_amount", typeof(decimal));
+            dt_in.Columns.Add("det_net", typeof(decimal));
+            dt_in.Columns.Add("det_price", typeof(decimal));
+            dt_in.Columns.Add("DET_ENDDATE", typeof(DateTime));
+            dt_in.Columns.Add("mat_name", typeof(string));
+            dt_in.Columns.Add("det_unit", typeof(string));
+            dt_in.Columns.Add("det_cost", typeof(decimal));
+            dt_in.Columns.Add("DET_NOTE", typeof(string));
+            dt_in.Columns.Add("det_width", typeof(decimal));
+            dt_in.Columns.Add("det_length", typeof(decimal));
+            dt_in.Columns.Add("det_height", typeof(decimal));
+            dt_in.Columns.Add("det_area", typeof(decimal));
+            dt_in.Columns.Add("det_size", typeof(decimal));
+            dt_in.Columns.Add("det_serial", typeof(string));
+            dt_in.Columns.Add("det_num", typeof(decimal));
+            dt_in.Columns.Add("mat_time_option", typeof(int));
+            dt_in.Columns.Add("mat_serial_option", typeof(int));
+            dt_in.Columns.Add("mat_min", typeof(int));
+            dt_in.Columns.Add("str_id", typeof(int));
+            dt_in.Columns.Add("mat_kind", typeof(int));
+            dt_in.Columns.Add("poi_id", typeof(int));
+            dt_in.Columns.Add("poi_prev", typeof(int));
+            dt_in.Columns.Add("poi_now", typeof(int));
+            dt_in.Columns.Add("mat_balance", typeof(decimal));
+            dt_in.Columns.Add("str_name", typeof(string));
+            dt_in.Columns.Add("det_product", typeof(DateTime));
+            dt_in.Columns.Add("det_tabkha", typeof(string));
+            dt_in.Columns.Add("tax_per", typeof(decimal));
+            dt_in.Columns.Add("tax_amount", typeof(decimal));
             decimal bill_total_in = 0;
             foreach (DataRow dr in dt_source.Rows)
             {
@@ -1307,7 +1307,7 @@ namespace PELRIMEX
                     dr_source["new_quntity"] = DBNull.Value;
                     dr_source["new_quntity_unit2"] = DBNull.Value;
                 }
-                bool update = DAL.DAL_GENERAL.one_op("update material set mat_jard=1 where mat_id in(" + ids + ")");
+                DAL.DAL_GENERAL.one_op("update material set mat_jard=1 where mat_id in(" + ids + ")");
                 foreach (DataRow dr in dtt.Rows)
                 {
                     DataRow dr_source = dt_source.Select("mat_id=" + dr["mat_id"]?.ToString())[0];
@@ -1331,7 +1331,7 @@ namespace PELRIMEX
                     dr_source["new_quntity"] = DBNull.Value;
                     dr_source["new_quntity_unit2"] = DBNull.Value;
                 }
-                bool update = DAL.DAL_GENERAL.one_op("update material set mat_jard=1 where mat_id in(" + ids + ")");
+                DAL.DAL_GENERAL.one_op("update material set mat_jard=1 where mat_id in(" + ids + ")");
                 foreach (DataRow dr in dtt.Rows)
                 {
                     DataRow dr_source = dt_source.Select("mat_id=" + dr["mat_id"]?.ToString())[0];
@@ -1389,42 +1389,42 @@ namespace PELRIMEX
 
             }
             DataTable dt_out = new DataTable();
-            DataColumn mat_id_out = dt_out.Columns.Add("mat_id", typeof(Int32));
-            DataColumn mat_number_out = dt_out.Columns.Add("mat_number", typeof(string));
-            DataColumn parent_name_out = dt_out.Columns.Add("parent_name", typeof(string));
-            DataColumn det_quntity_out = dt_out.Columns.Add("det_quntity", typeof(decimal));
-            DataColumn det_bouns_out = dt_out.Columns.Add("det_bouns", typeof(decimal));
+            dt_out.Columns.Add("mat_id", typeof(Int32));
+            dt_out.Columns.Add("mat_number", typeof(string));
+            dt_out.Columns.Add("parent_name", typeof(string));
+            dt_out.Columns.Add("det_quntity", typeof(decimal));
+            dt_out.Columns.Add("det_bouns", typeof(decimal));
             dt_out.Columns.Add("det_single_price", typeof(decimal));
-            DataColumn det_discount_out = dt_out.Columns.Add("det_discount", typeof(decimal));
-            DataColumn det_extra_out = dt_out.Columns.Add("det_extra", typeof(decimal));
-            DataColumn det_net_out = dt_out.Columns.Add("det_net", typeof(decimal));
-            DataColumn det_price_out = dt_out.Columns.Add("det_price", typeof(decimal));
-            DataColumn DET_ENDDATE_out = dt_out.Columns.Add("DET_ENDDATE", typeof(DateTime));
-            DataColumn mat_name_out = dt_out.Columns.Add("mat_name", typeof(string));
-            DataColumn det_unit_out = dt_out.Columns.Add("det_unit", typeof(string));
-            DataColumn det_cost_out = dt_out.Columns.Add("det_cost", typeof(decimal));
-            DataColumn det_note_out = dt_out.Columns.Add("DET_NOTE", typeof(string));
-            DataColumn det_width_out = dt_out.Columns.Add("det_width", typeof(decimal));
-            DataColumn det_length_out = dt_out.Columns.Add("det_length", typeof(decimal));
-            DataColumn det_height_out = dt_out.Columns.Add("det_height", typeof(decimal));
-            DataColumn det_area_out = dt_out.Columns.Add("det_area", typeof(decimal));
-            DataColumn det_size_out = dt_out.Columns.Add("det_size", typeof(decimal));
-            DataColumn det_serial_out = dt_out.Columns.Add("det_serial", typeof(string));
-            DataColumn det_num_out = dt_out.Columns.Add("det_num", typeof(decimal));
-            DataColumn mat_time_option_out = dt_out.Columns.Add("mat_time_option", typeof(int));
-            DataColumn mat_serial_option_out = dt_out.Columns.Add("mat_serial_option", typeof(int));
-            DataColumn mat_min_out = dt_out.Columns.Add("mat_min", typeof(int));
-            DataColumn str_id_out = dt_out.Columns.Add("str_id", typeof(int));
-            DataColumn mat_kind_out = dt_out.Columns.Add("mat_kind", typeof(int));
-            DataColumn poi_id_out = dt_out.Columns.Add("poi_id", typeof(int));
-            DataColumn poi_prev_out = dt_out.Columns.Add("poi_prev", typeof(int));
-            DataColumn poi_now_out = dt_out.Columns.Add("poi_now", typeof(int));
-            DataColumn mat_balance_out = dt_out.Columns.Add("mat_balance", typeof(decimal));
-            DataColumn str_name_out = dt_out.Columns.Add("str_name", typeof(string));
-            DataColumn det_product_out = dt_out.Columns.Add("det_product", typeof(DateTime));
-            DataColumn det_tabkha_out= dt_out.Columns.Add("det_tabkha", typeof(string));
-            DataColumn tax_per = dt_out.Columns.Add("tax_per", typeof(decimal));
-            DataColumn tax_amount = dt_out.Columns.Add("tax_amount", typeof(decimal));
+            dt_out.Columns.Add("det_discount", typeof(decimal));
+            dt_out.Columns.Add("det_extra", typeof(decimal));
+            dt_out.Columns.Add("det_net", typeof(decimal));
+            dt_out.Columns.Add("det_price", typeof(decimal));
+            dt_out.Columns.Add("DET_ENDDATE", typeof(DateTime));
+            dt_out.Columns.Add("mat_name", typeof(string));
+            dt_out.Columns.Add("det_unit", typeof(string));
+            dt_out.Columns.Add("det_cost", typeof(decimal));
+            dt_out.Columns.Add("DET_NOTE", typeof(string));
+            dt_out.Columns.Add("det_width", typeof(decimal));
+            dt_out.Columns.Add("det_length", typeof(decimal));
+            dt_out.Columns.Add("det_height", typeof(decimal));
+            dt_out.Columns.Add("det_area", typeof(decimal));
+            dt_out.Columns.Add("det_size", typeof(decimal));
+            dt_out.Columns.Add("det_serial", typeof(string));
+            dt_out.Columns.Add("det_num", typeof(decimal));
+            dt_out.Columns.Add("mat_time_option", typeof(int));
+            dt_out.Columns.Add("mat_serial_option", typeof(int));
+            dt_out.Columns.Add("mat_min", typeof(int));
+            dt_out.Columns.Add("str_id", typeof(int));
+            dt_out.Columns.Add("mat_kind", typeof(int));
+            dt_out.Columns.Add("poi_id", typeof(int));
+            dt_out.Columns.Add("poi_prev", typeof(int));
+            dt_out.Columns.Add("poi_now", typeof(int));
+            dt_out.Columns.Add("mat_balance", typeof(decimal));
+            dt_out.Columns.Add("str_name", typeof(string));
+            dt_out.Columns.Add("det_product", typeof(DateTime));
+            dt_out.Columns.Add("det_tabkha", typeof(string));
+            dt_out.Columns.Add("tax_per", typeof(decimal));
+            dt_out.Columns.Add("tax_amount", typeof(decimal));
             decimal bill_total_out = 0;
             foreach (DataRow dr in dt_source.Rows)
             {
@@ -1508,42 +1508,42 @@ namespace PELRIMEX
                 }
             }
             DataTable dt_in = new DataTable();
-            DataColumn mat_id_in = dt_in.Columns.Add("mat_id", typeof(Int32));
-            DataColumn mat_number_in = dt_in.Columns.Add("mat_number", typeof(string));
-            DataColumn parent_name_in = dt_in.Columns.Add("parent_name", typeof(string));
-            DataColumn det_quntity_in = dt_in.Columns.Add("det_quntity", typeof(decimal));
-            DataColumn det_bouns_in = dt_in.Columns.Add("det_bouns", typeof(decimal));
-            DataColumn det_single_price_in = dt_in.Columns.Add("det_single_price", typeof(decimal));
-            DataColumn det_discount_in = dt_in.Columns.Add("det_discount", typeof(decimal));
-            DataColumn det_extra_in = dt_in.Columns.Add("det_extra", typeof(decimal));
-            DataColumn det_net_in = dt_in.Columns.Add("det_net", typeof(decimal));
-            DataColumn det_price_in = dt_in.Columns.Add("det_price", typeof(decimal));
-            DataColumn DET_ENDDATE_in = dt_in.Columns.Add("DET_ENDDATE", typeof(DateTime));
-            DataColumn mat_name_in = dt_in.Columns.Add("mat_name", typeof(string));
-            DataColumn det_unit_in = dt_in.Columns.Add("det_unit", typeof(string));
-            DataColumn det_cost_in = dt_in.Columns.Add("det_cost", typeof(decimal));
-            DataColumn det_note_in = dt_in.Columns.Add("DET_NOTE", typeof(string));
-            DataColumn det_width_in = dt_in.Columns.Add("det_width", typeof(decimal));
-            DataColumn det_length_in = dt_in.Columns.Add("det_length", typeof(decimal));
-            DataColumn det_height_in = dt_in.Columns.Add("det_height", typeof(decimal));
-            DataColumn det_area_in = dt_in.Columns.Add("det_area", typeof(decimal));
-            DataColumn det_size_in = dt_in.Columns.Add("det_size", typeof(decimal));
-            DataColumn det_serial_in = dt_in.Columns.Add("det_serial", typeof(string));
-            DataColumn det_num_in = dt_in.Columns.Add("det_num", typeof(decimal));
-            DataColumn mat_time_option_in = dt_in.Columns.Add("mat_time_option", typeof(int));
-            DataColumn mat_serial_option_in = dt_in.Columns.Add("mat_serial_option", typeof(int));
-            DataColumn mat_min_in = dt_in.Columns.Add("mat_min", typeof(int));
-            DataColumn str_id_in = dt_in.Columns.Add("str_id", typeof(int));
-            DataColumn mat_kind_in = dt_in.Columns.Add("mat_kind", typeof(int));
-            DataColumn poi_id_in = dt_in.Columns.Add("poi_id", typeof(int));
-            DataColumn poi_prev_in = dt_in.Columns.Add("poi_prev", typeof(int));
-            DataColumn poi_now_in = dt_in.Columns.Add("poi_now", typeof(int));
-            DataColumn mat_balance_in = dt_in.Columns.Add("mat_balance", typeof(decimal));
-            DataColumn str_name_in = dt_in.Columns.Add("str_name", typeof(string));
-            DataColumn det_product_in = dt_in.Columns.Add("det_product", typeof(DateTime));
-            DataColumn det_tabkha_in= dt_in.Columns.Add("det_tabkha", typeof(string));
-            DataColumn tax_per_in = dt_in.Columns.Add("tax_per", typeof(decimal));
-            DataColumn tax_amount_in = dt_in.Columns.Add("tax_amount", typeof(decimal));
+            dt_in.Columns.Add("mat_id", typeof(Int32));
+            dt_in.Columns.Add("mat_number", typeof(string));
+            dt_in.Columns.Add("parent_name", typeof(string));
+            dt_in.Columns.Add("det_quntity", typeof(decimal));
+            dt_in.Columns.Add("det_bouns", typeof(decimal));
+            dt_in.Columns.Add("det_single_price", typeof(decimal));
+            dt_in.Columns.Add("det_discount", typeof(decimal));
+            dt_in.Columns.Add("det_extra", typeof(decimal));
+            dt_in.Columns.Add("det_net", typeof(decimal));
+            dt_in.Columns.Add("det_price", typeof(decimal));
+            dt_in.Columns.Add("DET_ENDDATE", typeof(DateTime));
+            dt_in.Columns.Add("mat_name", typeof(string));
+            dt_in.Columns.Add("det_unit", typeof(string));
+            dt_in.Columns.Add("det_cost", typeof(decimal));
+            dt_in.Columns.Add("DET_NOTE", typeof(string));
+            dt_in.Columns.Add("det_width", typeof(decimal));
+            dt_in.Columns.Add("det_length", typeof(decimal));
+            dt_in.Columns.Add("det_height", typeof(decimal));
+            dt_in.Columns.Add("det_area", typeof(decimal));
+            dt_in.Columns.Add("det_size", typeof(decimal));
+            dt_in.Columns.Add("det_serial", typeof(string));
+            dt_in.Columns.Add("det_num", typeof(decimal));
+            dt_in.Columns.Add("mat_time_option", typeof(int));
+            dt_in.Columns.Add("mat_serial_option", typeof(int));
+            dt_in.Columns.Add("mat_min", typeof(int));
+            dt_in.Columns.Add("str_id", typeof(int));
+            dt_in.Columns.Add("mat_kind", typeof(int));
+            dt_in.Columns.Add("poi_id", typeof(int));
+            dt_in.Columns.Add("poi_prev", typeof(int));
+            dt_in.Columns.Add("poi_now", typeof(int));
+            dt_in.Columns.Add("mat_balance", typeof(decimal));
+            dt_in.Columns.Add("str_name", typeof(string));
+            dt_in.Columns.Add("det_product", typeof(DateTime));
+            dt_in.Columns.Add("det_tabkha", typeof(string));
+            dt_in.Columns.Add("tax_per", typeof(decimal));
+            dt_in.Columns.Add("tax_amount", typeof(decimal));
             decimal bill_total_in = 0;
             foreach (DataRow dr in dt_source.Rows)
             {
@@ -1721,7 +1721,7 @@ namespace PELRIMEX
                     dr_source["mat_jard"] = 1;
                     dr_source["new_quntity"] = DBNull.Value;
                 }
-                bool update = DAL.DAL_GENERAL.one_op("update material set mat_jard=1 where mat_id in(" + ids + ")");
+                DAL.DAL_GENERAL.one_op("update material set mat_jard=1 where mat_id in(" + ids + ")");
                 foreach (DataRow dr in dtt.Rows)
                 {
                     DataRow dr_source = dt_source.Select("mat_id=" + dr["mat_id"]?.ToString())[0];
@@ -1742,7 +1742,7 @@ namespace PELRIMEX
                     dr_source["mat_jard"] = 1;
                     dr_source["new_quntity"] = DBNull.Value;
                 }
-                bool update = DAL.DAL_GENERAL.one_op("update material set mat_jard=1 where mat_id in(" + ids + ")");
+                DAL.DAL_GENERAL.one_op("update material set mat_jard=1 where mat_id in(" + ids + ")");
                 foreach (DataRow dr in dtt.Rows)
                 {
                     DataRow dr_source = dt_source.Select("mat_id=" + dr["mat_id"]?.ToString())[0];

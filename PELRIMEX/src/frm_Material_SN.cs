@@ -47,8 +47,8 @@ namespace PELRIMEX
         {
             // Moving focus off the grid and back commits any cell still being edited, so its value
             // is read below.
-            var validateq = textBox1.Focus();
-            var  validateq1 = dgv_material.Focus();
+            textBox1.Focus();
+            dgv_material.Focus();
             SN = "";
             for (int i = 0; i < dgv_material.RowCount; i++)
             {
@@ -107,8 +107,8 @@ namespace PELRIMEX
                 mx = mx + 1;
                 dgv_material[0, i].Value = browse_material.mat_number + "-" + mx;
             }
-            var validateq = textBox2.Focus();
-            var validateq1 = dgv_material.Focus();
+            textBox2.Focus();
+            dgv_material.Focus();
         }
     }
 }

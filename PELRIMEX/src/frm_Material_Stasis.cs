@@ -128,7 +128,6 @@ namespace PELRIMEX
                 return;
             }
 
-            string val_a = dgv.GetRowCellValue(dgv.FocusedRowHandle, "mat_id").ToString();
             // The menu is cancelled for rows with no mat_id and for mat_id -2, so card and
             // movement actions never start from such rows.
             if (dgv.GetRowCellValue(dgv.FocusedRowHandle, "mat_id") == System.DBNull.Value)
@@ -147,7 +146,7 @@ namespace PELRIMEX
             {
                 // A row without mat_id opens the card with -1 instead of a material id.
                 frm_Medicin frm = new frm_Medicin(dt_data.Copy(), -1);
-                System.Windows.Forms.DialogResult Dialog_res = frm.ShowDialog(this);
+                frm.ShowDialog(this);
             }
             else
             {

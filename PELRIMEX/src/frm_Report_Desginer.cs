@@ -387,7 +387,7 @@ namespace PELRIMEX
                 DataTable dt = DAL_GENERAL.select("select des_id,des_name,report_name from SETTING_REPORTS where report_name='" + MySql.Data.MySqlClient.MySqlHelper.EscapeString(bill_name) + "'");
                 foreach (DataRow row in dt.Rows)
                 {
-                    TreeNode bil2 = bil.Nodes.Add(row["des_id"].ToString(), row["des_name"].ToString(), 1, 1);
+                    bil.Nodes.Add(row["des_id"].ToString(), row["des_name"].ToString(), 1, 1);
                 }
             }
         }

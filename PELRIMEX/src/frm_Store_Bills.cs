@@ -281,8 +281,7 @@ namespace PELRIMEX
                 }
                 catch (Exception ex)
                 {
-                    DialogResult result;
-                    result = DevExpress.XtraEditors.XtraMessageBox.Show("Could not open browser: " + ex.Message);
+                    DevExpress.XtraEditors.XtraMessageBox.Show("Could not open browser: " + ex.Message);
 
                 }
             }
@@ -305,7 +304,7 @@ namespace PELRIMEX
                 {
                     // The local result is not checked: once the remote update succeeded, the
                     // confirmation and the grid change follow even if this local update fails.
-                    bool ib = DAL.DAL_GENERAL.one_op("update account set acc_active=0 where acc_id=" + acc_id);
+                    DAL.DAL_GENERAL.one_op("update account set acc_active=0 where acc_id=" + acc_id);
                     Program.Message_information(this, "تم الغاء تفعيل العميل");
                     // The grid cell is set directly instead of re-running Search_account, so the
                     // list keeps its filter until the next refresh; under the "active" filter a
@@ -324,7 +323,7 @@ namespace PELRIMEX
                 if (MySqlSync.one_op_remote("update account set acc_active=1 where acc_id=" + acc_id, null))
 
                 {
-                    bool ib = DAL.DAL_GENERAL.one_op("update account set acc_active=1 where acc_id=" + acc_id);
+                    DAL.DAL_GENERAL.one_op("update account set acc_active=1 where acc_id=" + acc_id);
                     Program.Message_information(this, "تم تفعيل العميل");
                     dgv_account.SetRowCellValue(dgv_account.FocusedRowHandle, "acc_active", true);
                 }

@@ -100,7 +100,6 @@ namespace PELRIMEX
                 Program.Header_ADD(usc_rib1.flow_header, "التسديد: ", "نقدي");
             else if (p.type == 1)
                 Program.Header_ADD(usc_rib1.flow_header, "التسديد: ", "آجل");
-            DataGridView dgv = new DataGridView();
             // Clone copies the report's columns without rows, so the summary row can be filled by
             // the same column names as the grid.
             DataTable dt_summury = dt.Clone();

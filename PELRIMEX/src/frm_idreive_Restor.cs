@@ -89,7 +89,7 @@ namespace PELRIMEX
                             {
                                 // Multiply before dividing to keep integer precision, for example
                                 // 5 MB of 20 MB gives 500 MB / 20 MB = 25.
-                                long percent = (long)((100L * progress.BytesDownloaded) / totalSize);
+                                long percent = (100L * progress.BytesDownloaded) / totalSize;
                                 progressBarControl1.EditValue = (int)percent; // EditValue هو من يمثل القيمة المعروضة في ProgressBar
                             }
 
@@ -161,7 +161,7 @@ namespace PELRIMEX
                     var fileId = await General.FindFileIdInFolderAsync(service, this.idrive_file, folderId);
                     if (fileId == null)
                     {
-                        DialogResult dr = MessageBox.Show($"لم يتم العثور على الملف '{this.idrive_file}' داخل المجلد '{folderName}'.", "خطأ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show($"لم يتم العثور على الملف '{this.idrive_file}' داخل المجلد '{folderName}'.", "خطأ", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                     else
                     {
@@ -203,7 +203,7 @@ namespace PELRIMEX
             }
             catch (Exception ex)
             {
-                DialogResult dr = MessageBox.Show("حدث خطأ: " + ex.Message, "فشل", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("حدث خطأ: " + ex.Message, "فشل", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

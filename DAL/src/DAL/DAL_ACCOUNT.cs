@@ -77,7 +77,7 @@ namespace DAL
             cmd.Parameters.AddWithValue("@acc_target", (object)a.ACC_TARGET ?? DBNull.Value);
             cmd.Parameters.AddWithValue("@cat_image", a.CAT_IMAGE);
             cmd.Parameters.AddWithValue("@acc_visit", a.acc_visit ?? "");
-            cmd.Parameters.AddWithValue("@usr_id", DAL_GENERAL.Entered_user == null ? (object)DBNull.Value : DAL_GENERAL.Entered_user.usr_id);
+            cmd.Parameters.AddWithValue("@usr_id", DAL_GENERAL.Entered_user == null ? DBNull.Value : DAL_GENERAL.Entered_user.usr_id);
         }
 
         /// <summary>Rewrites the account's categories and, for a distribution account, its sub-account shares.</summary>
@@ -252,9 +252,9 @@ namespace DAL
             a.ACC_REFRENCE = r["acc_refrence"] == DBNull.Value ? -1 : Convert.ToInt32(r["acc_refrence"]);
             a.ACC_SECURITY = r["acc_security"] == DBNull.Value ? 0 : Convert.ToInt32(r["acc_security"]);
             a.CAT_IMAGE = r["cat_image"] == DBNull.Value ? 0 : Convert.ToInt32(r["cat_image"]);
-            a.PTH_ID = r["pth_id"] == DBNull.Value ? (int?)null : Convert.ToInt32(r["pth_id"]);
-            a.PAY_TYPE = r["pay_type"] == DBNull.Value ? (int?)null : Convert.ToInt32(r["pay_type"]);
-            a.ACC_TARGET = r["acc_target"] == DBNull.Value ? (int?)null : Convert.ToInt32(r["acc_target"]);
+            a.PTH_ID = r["pth_id"] == DBNull.Value ? null : Convert.ToInt32(r["pth_id"]);
+            a.PAY_TYPE = r["pay_type"] == DBNull.Value ? null : Convert.ToInt32(r["pay_type"]);
+            a.ACC_TARGET = r["acc_target"] == DBNull.Value ? null : Convert.ToInt32(r["acc_target"]);
             return a;
         }
 

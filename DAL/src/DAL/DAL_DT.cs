@@ -186,7 +186,7 @@ namespace DAL
             g.sal_comission_type = r["sal_comission_type"] == DBNull.Value ? 0 : Convert.ToInt32(r["sal_comission_type"]);
             g.acc_id = r["acc_id"] == DBNull.Value ? -1 : Convert.ToInt32(r["acc_id"]);
             g.acc_id2 = r["acc_id2"] == DBNull.Value ? -1 : Convert.ToInt32(r["acc_id2"]);
-            g.parent_id = r["parent_id"] == DBNull.Value ? (int?)null : Convert.ToInt32(r["parent_id"]);
+            g.parent_id = r["parent_id"] == DBNull.Value ? null : Convert.ToInt32(r["parent_id"]);
             return g;
         }
 

@@ -103,7 +103,7 @@ namespace DAL
                 cols += ",cur_price,cur_price_equal";
                 vals += ",case when (select cur_div from dt_currency where cur_id=@cur_id_line)=1 then 1/@rate else @rate end,@rate";
                 cmd.Parameters.AddWithValue("@rate", rate);
-                cmd.Parameters.AddWithValue("@cur_id_line", dt_dets.Columns.Contains("cur_id") ? row["cur_id"] : (object)0);
+                cmd.Parameters.AddWithValue("@cur_id_line", dt_dets.Columns.Contains("cur_id") ? row["cur_id"] : 0);
                 cmd.CommandText = "insert into debit_details(" + cols + ") values(" + vals + ")";
                 cmd.ExecuteNonQuery();
             }
@@ -192,7 +192,7 @@ namespace DAL
                     tr.Rollback();
                     return false;
                 }
-                Copy_To_Recycle(con, tr, (int)deb.deb_id, 1, reason);
+                Copy_To_Recycle(con, tr, deb.deb_id, 1, reason);
                 MySqlCommand cmd = new MySqlCommand("update debit set deb_number=@deb_number,voucher_number=@voucher_number,deb_date=@deb_date,deb_note=@deb_note,ty=@ty,cur_id=@cur_id,cur_price=@cur_price,cnt_id=@cnt_id,bil_id=@bil_id,form_id=@form_id,deb_security=@deb_security,deb_amount=@deb_amount,acc_id=@acc_id,cor_id=@cor_id,def_id=@def_id,sync=0 where deb_id=@id", con, tr);
                 Add_Header_Params(cmd, deb);
                 cmd.Parameters.AddWithValue("@id", deb.deb_id);
@@ -200,7 +200,7 @@ namespace DAL
                 MySqlCommand del = new MySqlCommand("delete from debit_details where deb_id=@id", con, tr);
                 del.Parameters.AddWithValue("@id", deb.deb_id);
                 del.ExecuteNonQuery();
-                Insert_Details(con, tr, (int)deb.deb_id, deb.dt_dets);
+                Insert_Details(con, tr, deb.deb_id, deb.dt_dets);
                 tr.Commit();
                 return true;
             }

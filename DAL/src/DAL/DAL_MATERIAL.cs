@@ -23,7 +23,7 @@ namespace DAL
             for (int i = 0; i + 1 < nv.Length; i += 2) cmd.Parameters.AddWithValue((string)nv[i], nv[i + 1] ?? DBNull.Value);
             return cmd;
         }
-        static decimal? Dec(object v) { return v == null || v == DBNull.Value ? (decimal?)null : Convert.ToDecimal(v); }
+        static decimal? Dec(object v) { return v == null || v == DBNull.Value ? null : Convert.ToDecimal(v); }
         static int Int(object v, int def = 0) { return v == null || v == DBNull.Value ? def : Convert.ToInt32(v); }
         static string Str(object v) { return v == null || v == DBNull.Value ? "" : v.ToString(); }
         static bool Bool(object v) { return v != null && v != DBNull.Value && Convert.ToBoolean(v); }
@@ -114,7 +114,7 @@ namespace DAL
             m.cost_cur = Int(r["cost_cur"]);
             m.cost_price = Dec(r["cost_price"]) ?? 0;
             m.sales_man = Str(r["sales_man"]);
-            m.mat_color = r["mat_color"] == DBNull.Value ? (long?)null : Convert.ToInt64(r["mat_color"]);
+            m.mat_color = r["mat_color"] == DBNull.Value ? null : Convert.ToInt64(r["mat_color"]);
             m.image_url = Str(r["image_url"]);
         }
 

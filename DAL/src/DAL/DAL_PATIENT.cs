@@ -267,7 +267,6 @@ namespace DAL
             // Loads the patient on a separate connection, outside any caller's transaction. The
             // patient row must therefore already be committed.
             PATIENT PAT = DAL_PATIENT.GET(vst.PAT_ID);//get patient----------------
-            DataColumn mycol;
             //Create matrix
             DataTable m = new DataTable();
 
@@ -276,17 +275,17 @@ namespace DAL
             // CREDIT =0-----------------------
             m.Columns.Add("DEBIT_CREDIT", System.Type.GetType("System.Decimal"));
             //accounts number
-            mycol = m.Columns.Add("ACC_ID", System.Type.GetType("System.Int32"));
+            m.Columns.Add("ACC_ID", System.Type.GetType("System.Int32"));
             //divie
-            mycol = m.Columns.Add("obj_id", System.Type.GetType("System.Int32"));
+            m.Columns.Add("obj_id", System.Type.GetType("System.Int32"));
             //form
             m.Columns.Add("form_id", System.Type.GetType("System.Int32"));
             //price
-            mycol = m.Columns.Add("OBJ_UNIT_PRICE", System.Type.GetType("System.Decimal"));
+            m.Columns.Add("OBJ_UNIT_PRICE", System.Type.GetType("System.Decimal"));
             //accuntn name
-            mycol = m.Columns.Add("DEBIT_ACC_NAME", System.Type.GetType("System.String"));
-            mycol = m.Columns.Add("cell_desc", System.Type.GetType("System.String"));
-            mycol = m.Columns.Add("doctor_user_id", System.Type.GetType("System.Int32"));
+            m.Columns.Add("DEBIT_ACC_NAME", System.Type.GetType("System.String"));
+            m.Columns.Add("cell_desc", System.Type.GetType("System.String"));
+            m.Columns.Add("doctor_user_id", System.Type.GetType("System.Int32"));
             // obj_rate is always DBNull in the rows built here.
             m.Columns.Add("obj_rate", System.Type.GetType("System.Int32"));
             //treatment
@@ -778,7 +777,7 @@ namespace DAL
 
                 MySqlCommand MyCommand1 = new MySqlCommand(SQL1, myConnection, myTrns);
                 MyCommand1.CommandType = CommandType.Text;
-                int rw = MyCommand1.ExecuteNonQuery();
+                MyCommand1.ExecuteNonQuery();
                 //---treatment
                 foreach (DataRow dr in VST.DT_TREATMENT.Rows)
                 {
@@ -859,7 +858,7 @@ namespace DAL
 
                 MySqlCommand MyCommand3 = new MySqlCommand(SQL3, myConnection, myTrns);
                 MyCommand3.CommandType = CommandType.Text;
-                int RESUT2 = MyCommand3.ExecuteNonQuery();
+                MyCommand3.ExecuteNonQuery();
 
                 //------------
                 DataTable dd = DAL_GENERAL.select("select * from debit where visit_id=" + VST.VST_ID.ToString());
@@ -872,7 +871,7 @@ namespace DAL
 
                 MySqlCommand MyCommand4 = new MySqlCommand(SQL4, myConnection, myTrns);
                 MyCommand4.CommandType = CommandType.Text;
-                int RESUT3 = MyCommand4.ExecuteNonQuery();
+                MyCommand4.ExecuteNonQuery();
                 //---------new add
 
                 string SQL1a = "CALL spdebetadd(?debit_date,?debit_date_insert,?debit_no,?doc_no,?pat_id,?debit_price_total,?form_id,?user_id,  ?visit_id)";
@@ -942,7 +941,7 @@ namespace DAL
                 string SQL5 = "DELETE FROM `tmp_person` WHERE tmp_person.Wsl_id=" + VST.PAT_ID.ToString() + " and tmp_person.visit_id =" + VST.PAT_ID.ToString();
                 MySqlCommand MyCommand5 = new MySqlCommand(SQL5, myConnection, myTrns);
                 MyCommand5.CommandType = CommandType.Text;
-                int RESUT4 = MyCommand5.ExecuteNonQuery();
+                MyCommand5.ExecuteNonQuery();
 
                 // Nothing is kept unless every step above succeeded.
                 myTrns.Commit();
@@ -994,7 +993,7 @@ namespace DAL
                 MySqlCommand MyCommand2 = new MySqlCommand(SQL2, myConnection, myTrns);
                 MyCommand2.CommandType = CommandType.Text;
                 
-                int RESULT2 = MyCommand2.ExecuteNonQuery();
+                MyCommand2.ExecuteNonQuery();
 
                 // Removes the debit header linked to this visit.
                 string SQL3 = "DELETE FROM `debit` WHERE visit_id=" + vst.VST_ID.ToString() + ";";
@@ -1010,11 +1009,11 @@ namespace DAL
 
                 MySqlCommand MyCommand4 = new MySqlCommand(SQL4, myConnection, myTrns);
                 MyCommand4.CommandType = CommandType.Text;
-                int RESULT =MyCommand4.ExecuteNonQuery();
+                MyCommand4.ExecuteNonQuery();
                 string SQL5 = "DELETE FROM `tmp_person` WHERE tmp_person.Wsl_id=" + vst.PAT_ID.ToString() + " and tmp_person.visit_id =" + vst.PAT_ID.ToString();
                 MySqlCommand MyCommand5 = new MySqlCommand(SQL5, myConnection, myTrns);
                 MyCommand5.CommandType = CommandType.Text;
-                int RESUT5 = MyCommand5.ExecuteNonQuery();
+                MyCommand5.ExecuteNonQuery();
 
                 myTrns.Commit();
                 R = 1;

@@ -22,21 +22,21 @@ namespace DAL_MYSQL
 
             MySqlCommand mysqlCmd = new MySqlCommand(query, mysqlCnn);
             mysqlCmd.CommandType = CommandType.Text;
-            MySqlParameter _Tdate = mysqlCmd.Parameters.Add(new MySqlParameter("@Tdate", log.Tdate));
-            MySqlParameter _Doc_No = mysqlCmd.Parameters.Add(new MySqlParameter("@Doc_No", log.Doc_No));
+            mysqlCmd.Parameters.Add(new MySqlParameter("@Tdate", log.Tdate));
+            mysqlCmd.Parameters.Add(new MySqlParameter("@Doc_No", log.Doc_No));
 
-            MySqlParameter _PcName = mysqlCmd.Parameters.Add(new MySqlParameter("@PcName", DAL.DAL_GENERAL.pc_name));
+            mysqlCmd.Parameters.Add(new MySqlParameter("@PcName", DAL.DAL_GENERAL.pc_name));
 
-            MySqlParameter _Entereduser = mysqlCmd.Parameters.Add(new MySqlParameter("@Entereduser", DAL.DAL_GENERAL.Entered_user.usr_id));
-            MySqlParameter _NarrationID = mysqlCmd.Parameters.Add(new MySqlParameter("@NarrationID", log.NarrationID));
+            mysqlCmd.Parameters.Add(new MySqlParameter("@Entereduser", DAL.DAL_GENERAL.Entered_user.usr_id));
+            mysqlCmd.Parameters.Add(new MySqlParameter("@NarrationID", log.NarrationID));
             mysqlCmd.Parameters.Add(new MySqlParameter("@Narration", log.Narration));
-            MySqlParameter _TotalAmount = mysqlCmd.Parameters.Add(new MySqlParameter("@TotalAmount", log.TotalAmount));
+            mysqlCmd.Parameters.Add(new MySqlParameter("@TotalAmount", log.TotalAmount));
 
             try
             {
                 mysqlCnn.Open();
 
-                int result = mysqlCmd.ExecuteNonQuery();
+                mysqlCmd.ExecuteNonQuery();
 
             }
             catch (Exception)
@@ -62,10 +62,10 @@ namespace DAL_MYSQL
                 mysqlCnn.Open();
                 MySqlCommand cmd = new MySqlCommand(query);
                 cmd.Connection = mysqlCnn;
-                MySqlParameter _FromDate = cmd.Parameters.Add(new MySqlParameter("@FromDate", (p.FromDate)));
+                cmd.Parameters.Add(new MySqlParameter("@FromDate", (p.FromDate)));
                 cmd.Parameters.Add(new MySqlParameter("@ToDate", p.ToDate));
                 MySqlDataAdapter da = new MySqlDataAdapter(cmd);
-                int result = da.Fill(dt);
+                da.Fill(dt);
             }
             catch (Exception return_error)
             {
@@ -101,7 +101,7 @@ namespace DAL_MYSQL
                 {
                     cmd.Parameters.AddWithValue(paramNames[i], idList[i].Trim().Trim('\'', '"'));
                 }
-                object obj = cmd.ExecuteScalar();
+                cmd.ExecuteScalar();
             }
             catch (Exception)
             {

@@ -719,7 +719,7 @@ INSERT INTO [Config_system]
             bool currencyType5 = Execute_command_sql(_sqlCommand: "update Setting_Accounts Set currency_type5=(select case when exists(Select * from ACC_D1100 as t110 where t110.fldkont=" + accourt + " and t110.fldtoplam5<>0 ) then 1 else 0 end) where accounts_id=" + accourt + "");
             // This marks lines where the fourth-currency total equals fldbakiye3. Its result is
             // not part of the returned value.
-            bool currencyEqual4 = Execute_command_sql("Update ACC_D1100 set tl4=1 where fldkont=" + accourt + " and fld99=2 and fldtoplam4=fldbakiye3 and fldtoplam4<>0");
+            Execute_command_sql("Update ACC_D1100 set tl4=1 where fldkont=" + accourt + " and fld99=2 and fldtoplam4=fldbakiye3 and fldtoplam4<>0");
 
             // A single & is used, so the result is true only when all four flag updates report
             // success. Every update has already run by this point either way.
