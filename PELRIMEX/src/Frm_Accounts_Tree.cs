@@ -366,7 +366,7 @@ namespace PELRIMEX
             {
                 if (cuting_account_ids.Length > 0) cuting_account_ids += ",";
                 cuting_account_ids += n["acc_id"].ToString();
-                int i = cuting_node.Add(n);
+                cuting_node.Add(n);
             }
 
 

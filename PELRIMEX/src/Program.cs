@@ -181,8 +181,6 @@ namespace PELRIMEX
 
                 // InnerException may be null, and the ?. operator keeps that from throwing.
                 string str = e.Exception.Message + e.Exception.Source.ToString() + e.Exception.InnerException?.ToString();
-                string s2 = (str.Replace(".", "-"));
-                string s3 = (s2.Replace("'", "-"));
                 Message_Error(null, "حدث الخطأ التالي:\n" + str + "\n"); 
            
             }
@@ -215,7 +213,7 @@ namespace PELRIMEX
             }
             catch (Exception exc)
             {
-                DialogResult result = System.Windows.Forms.MessageBox.Show(exc.Message + exc.InnerException?.Message, "Ammmmmmmar " + exc.Message, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                System.Windows.Forms.MessageBox.Show(exc.Message + exc.InnerException?.Message, "Ammmmmmmar " + exc.Message, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -265,7 +263,7 @@ namespace PELRIMEX
                         }
                     }
 
-                    DialogResult result = msg.ShowDialog();
+                    msg.ShowDialog();
                 }
                 return false;
             }
@@ -351,7 +349,6 @@ namespace PELRIMEX
 
             print_size = int.Parse(print_parm[1]);
             left_right_margin = int.Parse(print_parm[2]);
-            font_header = new Font("tahoma", 8, FontStyle.Regular);
             height = int.Parse(print_parm[6]);
             view_back = Color.FromArgb(int.Parse(print_parm[7]));
             sum_back = Color.FromArgb(int.Parse(print_parm[8]));
@@ -394,7 +391,7 @@ namespace PELRIMEX
                         dt_report.Columns.Add(dgv_print.Columns[selecte_column[i]].FieldName, typeof(System.String));
                     else
                     {
-                        DataColumn dcx = dt_report.Columns.Add(dgv_print.Columns[selecte_column[i]].FieldName, dgv_print.Columns[selecte_column[i]].ColumnType);
+                        dt_report.Columns.Add(dgv_print.Columns[selecte_column[i]].FieldName, dgv_print.Columns[selecte_column[i]].ColumnType);
                     }
 
                 }
@@ -463,8 +460,8 @@ namespace PELRIMEX
             Ds.Tables.Clear();
 
             DataTable tb = new DataTable();
-            DataColumn col5 = tb.Columns.Add("picture", typeof(byte[]));
-            DataColumn col6 = tb.Columns.Add("report_name", typeof(string));
+            tb.Columns.Add("picture", typeof(byte[]));
+            tb.Columns.Add("report_name", typeof(string));
             tb.TableName = "DataTable1";
             DataRow row = tb.NewRow();
             row["picture"] = DAL_GENERAL.current_settings.dgv_print_header;
@@ -676,7 +673,6 @@ namespace PELRIMEX
                     // Decimals get thousands separators and dates get a year/month/day format.
                     if (dgv.Columns[column_name].ColumnType == typeof(decimal))
                     {
-                        FastReport.Format.NumberFormat numf = new FastReport.Format.NumberFormat();
                         txt.Format = new CustomFormat() { Format = "#,##0.##" };
                     }
                     else if (dgv.Columns[column_name].ColumnType == typeof(DateTime))
@@ -758,7 +754,6 @@ namespace PELRIMEX
                         text.Format = new CustomFormat() { Format = "G" };
                         if (dgv.Columns[column_name].ColumnType == typeof(decimal))
                         {
-                            FastReport.Format.NumberFormat numf = new FastReport.Format.NumberFormat();
                             text.Format = new CustomFormat() { Format = "G29" };
                         }
                         else if (dgv.Columns[column_name].ColumnType == typeof(DateTime))
@@ -767,7 +762,7 @@ namespace PELRIMEX
                             DF.Format = "yyyy/MM/dd";
                             text.Format = DF;
                         }
-                        int index = page.ReportSummary.Objects.Add(text);
+                        page.ReportSummary.Objects.Add(text);
                         pos += colwidth;
                     }
                     row_origin = row_origin + header_row_height;
@@ -1089,7 +1084,6 @@ namespace PELRIMEX
             StreamReader reader = new StreamReader(stream);
             layout = reader.ReadToEnd();
 
-            Int32 rows_count = DAL_GENERAL.dt_setting_layout.Select("form_name='" + form_name + "'").Length;
             // Duplicate condition rows for the form are removed from the front until one remains.
             if (DAL_GENERAL.dt_setting_condition.Select("form_name='" + form_name + "'").Length > 1)
             {
@@ -1278,7 +1272,7 @@ namespace PELRIMEX
             else
                 frm_msg.Owner = f;
 
-            DialogResult dlgr = frm_msg.ShowDialog();
+            frm_msg.ShowDialog();
         }
         public static void Message_Attention(Form f, string message)
         {
@@ -1288,7 +1282,7 @@ namespace PELRIMEX
             else
                 frm_msg.Owner = f;
 
-            DialogResult dlgr = frm_msg.ShowDialog();
+            frm_msg.ShowDialog();
         }
         public static void Message_information(Form f, string message)
         {
@@ -1298,7 +1292,7 @@ namespace PELRIMEX
             else
                 frm_msg.Owner = f;
 
-            DialogResult dlgr = frm_msg.ShowDialog();
+            frm_msg.ShowDialog();
         }
         public static void Message_Error_POS(Form f, string message) // for cashbill
         {
@@ -1316,7 +1310,7 @@ namespace PELRIMEX
             // The dialog has no accept button, so Enter does not close it through the form's
             // accept action.
             frm_msg.AcceptButton = null;
-            DialogResult dlgr = frm_msg.ShowDialog();
+            frm_msg.ShowDialog();
         }
 
         public static bool Message_Quesion(Form f, string message)
@@ -1355,7 +1349,7 @@ namespace PELRIMEX
                 }
             }
 
-            DialogResult dlgr = frm_msg.ShowDialog();
+            frm_msg.ShowDialog();
             if (frm_msg.ok)
                 return true;
             else
@@ -1368,7 +1362,7 @@ namespace PELRIMEX
             frm_Message_Question_Result frm_msg = new frm_Message_Question_Result(message + "؟");
             frm_msg.Owner = f;
 
-            DialogResult dlgr = frm_msg.ShowDialog();
+            frm_msg.ShowDialog();
 
             return frm_msg.result;
         }
@@ -1787,7 +1781,7 @@ namespace PELRIMEX
                     frm_Debit frm_bill = new frm_Debit(deb_id, sett);
                     // Only this fallback opens modally. The other kinds open modeless, owned by
                     // parent.
-                    DialogResult dlg = frm_bill.ShowDialog(parent);
+                    frm_bill.ShowDialog(parent);
                 }
             }
         }

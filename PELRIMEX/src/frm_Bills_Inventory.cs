@@ -77,14 +77,14 @@ namespace PELRIMEX
             DataColumn childColumn = ds.Tables[1].Columns["bil_id"];
             // Each invoice's lines are linked to it through bil_id. The relation name matches the
             // level added below, which is how the grid finds the child view for each master row.
-            DataRelation relation = ds.Relations.Add("اجراءات", parentColumn, childColumn);
+            ds.Relations.Add("اجراءات", parentColumn, childColumn);
             grd.DataSource = ds.Tables[0];
             // The main view's columns must exist before the captions below look them up by field
             // name.
             grd.ForceInitialize();
             dgv_details.PopulateColumns(ds.Tables[1]);
             dgv_details.Columns["bil_id"].VisibleIndex = -1;
-            GridLevelNode level = grd.LevelTree.Nodes.Add("اجراءات", dgv_details);
+            grd.LevelTree.Nodes.Add("اجراءات", dgv_details);
             dgv_details.Columns["bil_id"].VisibleIndex = -1;
             dgv.Columns["bil_total"].Caption = "الاجمالي";
             dgv.Columns["bil_discount"].Caption = "الحسم";
@@ -243,7 +243,7 @@ namespace PELRIMEX
             if (bil.BIL_SECURITY > Program.Security_Prmission_Value("security_bill"))
             {
                 frm_Message frm = new frm_Message("لا تملك صلاحية الوصول الى هذه الفاتورة  ", 3);
-                DialogResult re = frm.ShowDialog();
+                frm.ShowDialog();
             }
             else
                 General.Open_Bill( bil_id, this);
@@ -281,7 +281,7 @@ namespace PELRIMEX
             // bil_reminder field.
             if ((bool)e.Value)
                 reminder = 1;
-           bool a = DAL_GENERAL.one_op("update bill set bil_reminder="+ reminder.ToString()+ $" where bil_id={bil_id}");
+           DAL_GENERAL.one_op("update bill set bil_reminder="+ reminder.ToString()+ $" where bil_id={bil_id}");
         }
         /// <summary>
         /// Copies the order and width of each of dgv's columns onto the totals view at the same

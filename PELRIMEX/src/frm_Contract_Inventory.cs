@@ -65,7 +65,7 @@ namespace PELRIMEX
             // Column changes on the detail view must follow PopulateColumns, because that call
             // rebuilds its columns from Tables[1].
             dgv_details.Columns["cor_id"].VisibleIndex = -1;
-            GridLevelNode nodename = grd.LevelTree.Nodes.Add("اجراءات", dgv_details);
+            grd.LevelTree.Nodes.Add("اجراءات", dgv_details);
             dgv_details.Columns["cor_id"].VisibleIndex = -1;
             dgv.Columns["cor_amount"].Caption = "مبلغ العقد";
             dgv.Columns["cor_payments_amount"].Caption = "الدفعات";
@@ -207,7 +207,7 @@ namespace PELRIMEX
             if(rdo_out.Checked) type = 3;
             frm_contract frm = new frm_contract(cor_id , cnt_id  , type );
             frm.Owner = this;
-            var re = frm.ShowDialog(this);
+            frm.ShowDialog(this);
         }
         private void men_open_debit_Click(object sender, EventArgs e)
         {
@@ -218,7 +218,7 @@ namespace PELRIMEX
             // the current type.
             frm_contract frm = new frm_contract(-1,null,type);
             frm.Owner = this;
-            var re = frm.ShowDialog(this);
+            frm.ShowDialog(this);
         }
 
         private void contextMenuStrip1_Opening(object sender, System.ComponentModel.CancelEventArgs e)

@@ -158,7 +158,7 @@ namespace PELRIMEX
             print_options.Parms.deb_ids = browse_debit.deb_id.ToString();
             print_options.Parms.acc_name = "سند قيد رقم " + browse_debit.deb_number.ToString();
             frm_Message_Print frm = new frm_Message_Print(print_options);
-            DialogResult dlg = frm.ShowDialog(this);
+            frm.ShowDialog(this);
         }
         /// <summary>
         /// Copy takes the grid as currently edited, not the saved voucher, so unsaved edits are
@@ -470,7 +470,6 @@ namespace PELRIMEX
         {
             if (get_dgv_value("det_acc_id", dgv_details.FocusedRowHandle) == DBNull.Value)
                 return;
-            MODEL.ACCOUNT acc = DAL.DAL_ACCOUNT.GET(int.Parse(get_dgv_value("det_acc_id", dgv_details.FocusedRowHandle).ToString()));
             General.Open_Account_Techer(Owner, int.Parse(get_dgv_value("det_acc_id", dgv_details.FocusedRowHandle).ToString()));
         }
         private void men_search_Click(object sender, EventArgs e)

@@ -195,7 +195,6 @@ namespace PELRIMEX
 
         public void SetUpGrid(DevExpress.XtraGrid.GridControl grid, DataTable table)
         {
-            GridView view = grid.MainView as GridView;
             grid.DataSource = table;
         }
         public void HandleBehaviorDragDropEvents()
@@ -348,7 +347,6 @@ namespace PELRIMEX
         private void txt_search_KeyDown(object sender, KeyEventArgs e)
         {
             int row_index = dgv_details.FocusedRowHandle;
-            string col_name = dgv_details.FocusedColumn.Name;
             if (e.KeyCode == Keys.Down && row_index < dgv_details.RowCount - 1)
             {
                 if (pnl_material.Visible && dgv_account.RowCount > 0)
@@ -359,19 +357,19 @@ namespace PELRIMEX
                 {
                     dgv_details.ClearSelection();
                     dgv_details.FocusedRowHandle = row_index + 1;
-                    bool x = dgv_details.Focus();
+                    dgv_details.Focus();
                 }
             }
             if (e.KeyCode == Keys.Up && row_index > 0)
             {
                 dgv_details.ClearSelection();
                 dgv_details.FocusedRowHandle = row_index - 1;
-                bool x = dgv_details.Focus();
+                dgv_details.Focus();
             }
             if (e.KeyCode == Keys.Left && txt_search.SelectionStart == txt_search.Text.Length)
             {
                 dgv_details.ClearSelection();
-                bool y = dgv_details.Focus();
+                dgv_details.Focus();
                 // The grid is right-to-left, so leaving the text box at its end or start sends an
                 // arrow key to move to the neighbouring cell.
                 SendKeys.Send("{LEFT}");
@@ -380,7 +378,7 @@ namespace PELRIMEX
             if (e.KeyCode == Keys.Right && txt_search.SelectionStart == 0)
             {
                 dgv_details.ClearSelection();
-                bool y = dgv_details.Focus();
+                dgv_details.Focus();
                 SendKeys.Send("{RIGHT}");
 
             }
@@ -389,7 +387,7 @@ namespace PELRIMEX
                 if (txt_search.Text.Trim().Length == 0)
                 {
 
-                    bool x = dgv_details.Focus();
+                    dgv_details.Focus();
                     dgv_details.ClearSelection();
                     if (dgv_details.FocusedRowHandle < dgv_details.RowCount - 1) dgv_details.FocusedRowHandle = dgv_details.FocusedRowHandle + 1;
 
@@ -397,7 +395,7 @@ namespace PELRIMEX
                 else if (dgv_account.RowCount > 0 && pnl_material.Visible)
                 {
                     dgv_details.ClearSelection();
-                    bool x = dgv_account.Focus();
+                    dgv_account.Focus();
                     dgv_account_RowCellClick(null, null);
                     dgv_details.Focus();
                     SendKeys.Send("{LEFT}");
@@ -478,10 +476,10 @@ namespace PELRIMEX
         {
             if (e.KeyCode == Keys.Back)
             {
-                bool x = txt_search.Focus();
+                txt_search.Focus();
                 if (e.KeyCode == Keys.Back)
                 {
-                    bool y = txt_search.Focus();
+                    txt_search.Focus();
                     SendKeys.Send("{BACKSPACE}");
                 }
 
@@ -819,28 +817,28 @@ namespace PELRIMEX
             dbt.form_id = sett.form_id;
             dbt.ty = sett.form_kind;
             DataTable dt_dets = new DataTable();
-            DataColumn Column1 = dt_dets.Columns.Add("det_maduin", typeof(decimal));
+            dt_dets.Columns.Add("det_maduin", typeof(decimal));
             dt_dets.Columns.Add("det_loaner", typeof(decimal));
-            DataColumn Column_acc_id0 = dt_dets.Columns.Add("ACC_ID", typeof(int));
+            dt_dets.Columns.Add("ACC_ID", typeof(int));
             dt_dets.Columns.Add("det_note", typeof(string));
-            DataColumn Column3 = dt_dets.Columns.Add("cur_id", typeof(int));
-            DataColumn Column4 = dt_dets.Columns.Add("cur_price", typeof(decimal));
-            DataColumn Column_acc_id = dt_dets.Columns.Add("ACC_ID2", typeof(int));
+            dt_dets.Columns.Add("cur_id", typeof(int));
+            dt_dets.Columns.Add("cur_price", typeof(decimal));
+            dt_dets.Columns.Add("ACC_ID2", typeof(int));
             dt_dets.Columns.Add("det_kind", typeof(string));
             dt_dets.Columns.Add("sal_id", typeof(int));
-            DataColumn Column_sal_id = dt_dets.Columns.Add("sal_id2", typeof(int));
+            dt_dets.Columns.Add("sal_id2", typeof(int));
             dt_dets.Columns.Add("det_document_number", typeof(string));
-            DataColumn Column_code = dt_dets.Columns.Add("det_document_date", typeof(DateTime));
+            dt_dets.Columns.Add("det_document_date", typeof(DateTime));
             dt_dets.Columns.Add("cnt_id", typeof(int));
 
             dt_dets.Columns.Add("det_sat", typeof(decimal));
             dt_dets.Columns.Add("det_sun", typeof(decimal));
-            DataColumn Column_day2 = dt_dets.Columns.Add("det_mon", typeof(decimal));
-            DataColumn Column_day3 = dt_dets.Columns.Add("det_tus", typeof(decimal));
+            dt_dets.Columns.Add("det_mon", typeof(decimal));
+            dt_dets.Columns.Add("det_tus", typeof(decimal));
             dt_dets.Columns.Add("det_win", typeof(decimal));
-            DataColumn Column_day5 = dt_dets.Columns.Add("det_thr", typeof(decimal));
-            DataColumn Column_day6 = dt_dets.Columns.Add("det_fri", typeof(decimal));
-            DataColumn Column_single = dt_dets.Columns.Add("det_single_price", typeof(decimal));
+            dt_dets.Columns.Add("det_thr", typeof(decimal));
+            dt_dets.Columns.Add("det_fri", typeof(decimal));
+            dt_dets.Columns.Add("det_single_price", typeof(decimal));
             for (int i = 0; i < dgv_details.RowCount; i++)
             {
                 if (get_dgv_value("det_maduin", i) != DBNull.Value)
@@ -1377,20 +1375,20 @@ namespace PELRIMEX
             myDocument.cur_id = (int)cbo_currency.SelectedValue;
             myDocument.cur_price = decimal.Parse(txt_cur_price.Text);
             DataTable dt_dets = new DataTable();
-            DataColumn Column1 = dt_dets.Columns.Add("det_maduin", typeof(decimal));
-            DataColumn Column2 = dt_dets.Columns.Add("det_loaner", typeof(decimal));
-            DataColumn Column_acc_id0 = dt_dets.Columns.Add("ACC_ID", typeof(int));
-            DataColumn Column3 = dt_dets.Columns.Add("det_note", typeof(string));
-            DataColumn Column4 = dt_dets.Columns.Add("cur_id", typeof(int));
-            DataColumn Column5 = dt_dets.Columns.Add("cur_price", typeof(decimal));
-            DataColumn Column_acc_id = dt_dets.Columns.Add("acc_id2", typeof(int));
-            DataColumn col_acc_number = dt_dets.Columns.Add("acc_number", typeof(int));
-            DataColumn col_acc_name = dt_dets.Columns.Add("acc_name", typeof(string));
-            DataColumn col_acc_name2 = dt_dets.Columns.Add("acc_name2", typeof(string));
-            DataColumn col_cur_name = dt_dets.Columns.Add("cur_name", typeof(string));
-            DataColumn col_detkind = dt_dets.Columns.Add("det_kind", typeof(string));
-            DataColumn col_code = dt_dets.Columns.Add("det_document_number", typeof(string));
-            DataColumn col_date = dt_dets.Columns.Add("det_document_date", typeof(DateTime));
+            dt_dets.Columns.Add("det_maduin", typeof(decimal));
+            dt_dets.Columns.Add("det_loaner", typeof(decimal));
+            dt_dets.Columns.Add("ACC_ID", typeof(int));
+            dt_dets.Columns.Add("det_note", typeof(string));
+            dt_dets.Columns.Add("cur_id", typeof(int));
+            dt_dets.Columns.Add("cur_price", typeof(decimal));
+            dt_dets.Columns.Add("acc_id2", typeof(int));
+            dt_dets.Columns.Add("acc_number", typeof(int));
+            dt_dets.Columns.Add("acc_name", typeof(string));
+            dt_dets.Columns.Add("acc_name2", typeof(string));
+            dt_dets.Columns.Add("cur_name", typeof(string));
+            dt_dets.Columns.Add("det_kind", typeof(string));
+            dt_dets.Columns.Add("det_document_number", typeof(string));
+            dt_dets.Columns.Add("det_document_date", typeof(DateTime));
             for (int i = 0; i < dgv_details.RowCount; i++)
             {
                 if (get_dgv_value("det_maduin", i) != DBNull.Value)
@@ -1454,7 +1452,7 @@ namespace PELRIMEX
         private void tsb_attachment_ItemClick()
         {
             frm_Attachment f = new frm_Attachment(browse_debit.deb_id, "debit");
-            DialogResult dr = f.ShowDialog(this);
+            f.ShowDialog(this);
         }
 
         private void btn_setting_fields_Click()
@@ -1655,7 +1653,6 @@ namespace PELRIMEX
             if (get_dgv_value("det_acc_id", dgv_details.FocusedRowHandle) == DBNull.Value) return;
             else
             {
-                MODEL.ACCOUNT accs = DAL.DAL_ACCOUNT.GET(int.Parse(get_dgv_value("det_acc_id", dgv_details.FocusedRowHandle).ToString()));
                 General.Open_Account_Techer(Owner, int.Parse(get_dgv_value("det_acc_id", dgv_details.FocusedRowHandle).ToString()));
               
             }
@@ -1842,8 +1839,8 @@ namespace PELRIMEX
             if (set_value) return;
             has_changes = true;
             ar_op.Add("updat_value," + e.RowHandle.ToString() + "," + e.Column.Name);
-            ar_value.Add(((object)dgv_details.ActiveEditor.OldEditValue).ToString());
-            ar_value2.Add(((object)e.Value).ToString());
+            ar_value.Add(dgv_details.ActiveEditor.OldEditValue.ToString());
+            ar_value2.Add(e.Value.ToString());
             ar_cuurent_index = ar_value.Count - 1;
             if (dgv_details.FocusedRowHandle < 0) return;
             string column_name = dgv_details.FocusedColumn.Name;
@@ -1895,10 +1892,10 @@ namespace PELRIMEX
                     // right-to-left.
                     pnl_material.Location = new Point(txt_search.Location.X - pnl_material.Width + txt_search.Width, txt_search.Location.Y + txt_search.Height);
                     pnl_material.Height = this.Height - pnl_material.Location.Y - 37;
-                    bool x = txt_search.Focus();
+                    txt_search.Focus();
                     txt_search.Text = "";
                     txt_search.Visible = true;
-                    bool y = txt_search.Focus();
+                    txt_search.Focus();
                 }
 
             }
@@ -1913,7 +1910,7 @@ namespace PELRIMEX
                     txt_search.Location = new System.Drawing.Point(grd_details.Location.X + rect.Left, grd_details.Location.Y + rect.Top);
                     pnl_material.Location = new Point(txt_search.Location.X - pnl_material.Width + txt_search.Width, txt_search.Location.Y + txt_search.Height);
                     pnl_material.Height = this.Height - pnl_material.Location.Y - 37;
-                    bool x = txt_search.Focus();
+                    txt_search.Focus();
                     txt_search.Text = "";
                     txt_search.Visible = true;
                     txt_search.Focus();
@@ -1987,10 +1984,10 @@ namespace PELRIMEX
                     pnl_material.Location = new Point(txt_search.Location.X - pnl_material.Width + txt_search.Width, txt_search.Location.Y + txt_search.Height);
                     pnl_material.Height = this.Height - pnl_material.Location.Y - 37;
                     txt_search.Text = get_dgv_value("det_acc", dgv_details.FocusedRowHandle).ToString();
-                    bool x = txt_search.Focus();
+                    txt_search.Focus();
                     txt_search.Select(0, txt_search.Text.Length);
                     txt_search.Visible = true;
-                    bool y = txt_search.Focus();
+                    txt_search.Focus();
                 }
 
             }
@@ -2006,10 +2003,10 @@ namespace PELRIMEX
                     pnl_material.Location = new Point(txt_search.Location.X - pnl_material.Width + txt_search.Width, txt_search.Location.Y + txt_search.Height);
                     pnl_material.Height = this.Height - pnl_material.Location.Y - 37;
                     txt_search.Text = get_dgv_value("det_acc2", dgv_details.FocusedRowHandle).ToString();
-                    bool x = txt_search.Focus();
+                    txt_search.Focus();
                     txt_search.Select(0, txt_search.Text.Length);
                     txt_search.Visible = true;
-                    bool y = txt_search.Focus();
+                    txt_search.Focus();
                 }
 
             }
@@ -2041,8 +2038,8 @@ namespace PELRIMEX
                 else if (dgv_details.FocusedColumn.OptionsColumn.AllowEdit && dgv_details.ActiveEditor != null)
                 {
                     ar_op.Add("updat_value," + dgv_details.FocusedRowHandle.ToString() + "," + dgv_details.FocusedColumn.Name);
-                    ar_value.Add(((object)dgv_details.ActiveEditor.OldEditValue).ToString());
-                    ar_value2.Add(((object)dgv_details.FocusedValue).ToString());
+                    ar_value.Add(dgv_details.ActiveEditor.OldEditValue.ToString());
+                    ar_value2.Add(dgv_details.FocusedValue.ToString());
                     ar_cuurent_index = ar_value.Count - 1;
                     dgv_SetValue(dgv_details.FocusedRowHandle, dgv_details.FocusedColumn.Name, DBNull.Value);
                     Calculate_Sum();

@@ -348,29 +348,29 @@ namespace PELRIMEX
             else Debit.ty = sett.form_kind + "_from";
             Debit.form_id = sett.form_id;
             System.Data.DataTable dt = new System.Data.DataTable();
-            DataColumn det_maduin = dt.Columns.Add("det_maduin", typeof(decimal));
-            DataColumn det_loaner = dt.Columns.Add("det_loaner", typeof(decimal));
+            dt.Columns.Add("det_maduin", typeof(decimal));
+            dt.Columns.Add("det_loaner", typeof(decimal));
 
-            DataColumn ACC_ID = dt.Columns.Add("ACC_ID", typeof(int));
-            DataColumn det_note = dt.Columns.Add("det_note", typeof(string));
-            DataColumn cur_id = dt.Columns.Add("cur_id", typeof(int));
-            DataColumn cur_price = dt.Columns.Add("cur_price", typeof(decimal));
-            DataColumn ACC_ID2 = dt.Columns.Add("ACC_ID2", typeof(int));
-            DataColumn det_kind = dt.Columns.Add("det_kind", typeof(string));
-            DataColumn det_document_number = dt.Columns.Add("det_document_number", typeof(string));
-            DataColumn det_document_date = dt.Columns.Add("det_document_date", typeof(DateTime));
-            DataColumn sal_id = dt.Columns.Add("sal_id", typeof(int));
-            DataColumn sal_id2 = dt.Columns.Add("sal_id2", typeof(int));
-            DataColumn cnt_id = dt.Columns.Add("cnt_id", typeof(int));
-            DataColumn det_sat = dt.Columns.Add("det_sat", typeof(decimal));
-            DataColumn det_sun = dt.Columns.Add("det_sun", typeof(decimal));
-            DataColumn det_mon = dt.Columns.Add("det_mon", typeof(decimal));
-            DataColumn det_tus = dt.Columns.Add("det_tus", typeof(decimal));
+            dt.Columns.Add("ACC_ID", typeof(int));
+            dt.Columns.Add("det_note", typeof(string));
+            dt.Columns.Add("cur_id", typeof(int));
+            dt.Columns.Add("cur_price", typeof(decimal));
+            dt.Columns.Add("ACC_ID2", typeof(int));
+            dt.Columns.Add("det_kind", typeof(string));
+            dt.Columns.Add("det_document_number", typeof(string));
+            dt.Columns.Add("det_document_date", typeof(DateTime));
+            dt.Columns.Add("sal_id", typeof(int));
+            dt.Columns.Add("sal_id2", typeof(int));
+            dt.Columns.Add("cnt_id", typeof(int));
+            dt.Columns.Add("det_sat", typeof(decimal));
+            dt.Columns.Add("det_sun", typeof(decimal));
+            dt.Columns.Add("det_mon", typeof(decimal));
+            dt.Columns.Add("det_tus", typeof(decimal));
 
-            DataColumn det_win = dt.Columns.Add("det_win", typeof(decimal));
-            DataColumn det_thr = dt.Columns.Add("det_thr", typeof(decimal));
-            DataColumn det_fri = dt.Columns.Add("det_fri", typeof(decimal));
-            DataColumn det_single_price = dt.Columns.Add("det_single_price", typeof(decimal));
+            dt.Columns.Add("det_win", typeof(decimal));
+            dt.Columns.Add("det_thr", typeof(decimal));
+            dt.Columns.Add("det_fri", typeof(decimal));
+            dt.Columns.Add("det_single_price", typeof(decimal));
             DataRow dr_Accounts = dt.NewRow();
            
             // This is the chosen account's line. A granted discount credits it (det_loaner) and an
@@ -489,7 +489,7 @@ namespace PELRIMEX
            
             ToWord x;
             int cur_id = int.Parse(cbo_currency.EditValue.ToString());
-            x = new ToWord(browse_debit.deb_amount.Value, new CurrencyInfo((DAL_GENERAL.dt_cur.Select("cur_id=" + ((int)cur_id).ToString())[0]["cur_name"].ToString()), (DAL_GENERAL.dt_cur.Select("cur_id=" + int.Parse(cbo_currency.EditValue.ToString()))[0]["cur_part"].ToString())));
+            x = new ToWord(browse_debit.deb_amount.Value, new CurrencyInfo((DAL_GENERAL.dt_cur.Select("cur_id=" + cur_id.ToString())[0]["cur_name"].ToString()), (DAL_GENERAL.dt_cur.Select("cur_id=" + int.Parse(cbo_currency.EditValue.ToString()))[0]["cur_part"].ToString())));
 
          
        
@@ -905,7 +905,7 @@ namespace PELRIMEX
             pro.setting_form = DAL.DAL_SETTING.Setting_Form_Get("voucher");
 
             frm_Message_Print print = new frm_Message_Print(pro);
-            DialogResult dr = print.ShowDialog(this);
+            print.ShowDialog(this);
 
 
 
@@ -924,14 +924,14 @@ namespace PELRIMEX
         {
             frm_Attachment form = new frm_Attachment(browse_debit.deb_id, "debit");
 
-            DialogResult dr = form.ShowDialog(this);
+            form.ShowDialog(this);
         }
         private void tsb_debit_Click()
         {
             SETTING_FORM setting_forms = DAL.DAL_SETTING.Setting_Form_Get("debit");
             frm_Debit form = new frm_Debit(browse_debit.deb_id, setting_forms);
 
-            DialogResult dr = form.ShowDialog(this);
+            form.ShowDialog(this);
         }
       
        
@@ -1229,7 +1229,6 @@ namespace PELRIMEX
                 }
             }
             MODEL.ACCOUNT acc = new ACCOUNT();
-            DAL_ACCOUNT d = new DAL.DAL_ACCOUNT();
             acc.ACC_ID = id;
             acc.PARENT_ID = -1;
 

@@ -27,7 +27,7 @@ namespace PELRIMEX
 
         private void frm_Medicin_movment_Load(object sender, EventArgs e)
         {
-            usc_rib1.initlize(dgv, (Form)this);
+            usc_rib1.initlize(dgv, this);
             usc_rib1.New_UC += new MyDel_Controls(New_Click);
             usc_rib1.Refersh_UC += new MyDel_Controls(Search);
             usc_rib1.chk_group.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
@@ -243,7 +243,7 @@ namespace PELRIMEX
                 return;
             }
             FReport.frm_color frm = new FReport.frm_color();
-            DialogResult res = frm.ShowDialog(this);
+            frm.ShowDialog(this);
             // -1 means the colour dialog was cancelled, and 0 means the colour should be cleared.
             if (frm.COLOR == -1)
                 return;

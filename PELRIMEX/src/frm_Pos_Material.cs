@@ -642,7 +642,7 @@ namespace PELRIMEX
                 }
                 catch (Exception ex)
                 {
-                    var result = MessageBox.Show("لا يمكن تحميل الصورة: " + ex.Message, "خطأ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show("لا يمكن تحميل الصورة: " + ex.Message, "خطأ", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 // تعليم زر الحفظ كان هناك تغيير
                 tsb_save.Enabled = true;

@@ -33,8 +33,8 @@ namespace PELRIMEX
         private void frm_Store_MinQuntity_Load(object sender, EventArgs e)
         {
             usc_rib1.initlize(this.dgv, this);
-            (usc_rib1.btn_new as BarItem).Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
-            (usc_rib1.chk_SelectBox as BarItem).Visibility = DevExpress.XtraBars.BarItemVisibility.Always;
+            usc_rib1.btn_new.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+            usc_rib1.chk_SelectBox.Visibility = DevExpress.XtraBars.BarItemVisibility.Always;
             usc_rib1.flow_header.Visible = false;
             // A refresh from the ribbon reruns Search, which reloads the report and reapplies the
             // column setup.
@@ -471,7 +471,7 @@ namespace PELRIMEX
             DataTable dt = DAL_MATERIAL.Material_All_Get(" where mat_kind<>5 and mat_security<=" + Program.Security_Prmission_Value("security_material").ToString());
             int cmb_mat_id = int.Parse(dgv.GetRowCellValue(dgv.FocusedRowHandle, "mat_id").ToString());
             frm_Medicin f = new frm_Medicin(dt.Copy(), cmb_mat_id);
-            DialogResult rs = f.ShowDialog(this);
+            f.ShowDialog(this);
         }
 
         private void men_material_movement_Click(object sender, EventArgs e)
@@ -508,7 +508,7 @@ namespace PELRIMEX
                 // no order noted.
                 if (dgv.GetRowCellValue(e.RowHandle, "mat_order") == DBNull.Value)
                 {
-                    bool b= DAL_GENERAL.one_op("update material set mat_order=null where mat_id=" + mat_id.ToString());
+                    DAL_GENERAL.one_op("update material set mat_order=null where mat_id=" + mat_id.ToString());
 
                     if (drs.Length > 0) drs[0]["mat_order"] = DBNull.Value;
 

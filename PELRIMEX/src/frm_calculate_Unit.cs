@@ -171,7 +171,7 @@ namespace PELRIMEX
                 check = check.Replace("السعر", "1.1");
                 check = check.Replace("المعادل", "1.1");
                 Calcualte_Formal f = new Calcualte_Formal();
-                string answer = f.Calculate(check);
+                f.Calculate(check);
                 if (f.Error_in_formal.Length == 0)
                 {
                     ammount = txtCalculate.Text;

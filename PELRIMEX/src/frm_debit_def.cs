@@ -44,9 +44,9 @@ namespace PELRIMEX
             if (r["def_fromdate"] != DBNull.Value) dtp_from.Value = Convert.ToDateTime(r["def_fromdate"]);
             if (r["def_todate"] != DBNull.Value) dtp_to.Value = Convert.ToDateTime(r["def_todate"]);
             txt_note.Text = r["def_note"].ToString();
-            cbo_account.EditValue = r["acc_id"] == DBNull.Value ? null : (object)Convert.ToInt32(r["acc_id"]);
-            cbo_winer.EditValue = r["acc_id_winer"] == DBNull.Value ? null : (object)Convert.ToInt32(r["acc_id_winer"]);
-            cbo_loser.EditValue = r["acc_id_loser"] == DBNull.Value ? null : (object)Convert.ToInt32(r["acc_id_loser"]);
+            cbo_account.EditValue = r["acc_id"] == DBNull.Value ? null : Convert.ToInt32(r["acc_id"]);
+            cbo_winer.EditValue = r["acc_id_winer"] == DBNull.Value ? null : Convert.ToInt32(r["acc_id_winer"]);
+            cbo_loser.EditValue = r["acc_id_loser"] == DBNull.Value ? null : Convert.ToInt32(r["acc_id_loser"]);
             cbo_currency.EditValue = r["cur_id"] == DBNull.Value ? 0 : Convert.ToInt32(r["cur_id"]);
             txt_cur_price.Text = r["cur_price"].ToString();
             Calculate();

@@ -31,7 +31,7 @@ namespace PELRIMEX
             // The load is started without awaiting, so the constructor returns at once. Its
             // continuations resume on the UI thread, and progressPanel2 stays up until the load
             // ends.
-            Task dw = Fill_FilesAsync();
+            Fill_FilesAsync();
         }
 
         private void frm_idrive_browse_Load(object sender, EventArgs e)
@@ -158,7 +158,7 @@ namespace PELRIMEX
 
                 if (fileId == null)
                 {
-                    DialogResult result = MessageBox.Show($"لم يتم العثور على الملف '{selectedFileName}' داخل المجلد '{targetFolderName}'.", "خطأ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show($"لم يتم العثور على الملف '{selectedFileName}' داخل المجلد '{targetFolderName}'.", "خطأ", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
 

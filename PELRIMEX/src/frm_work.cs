@@ -23,7 +23,7 @@ namespace PELRIMEX
             InitializeComponent();
 
             dt_employee = new DataTable();
-            DataColumn acc_id = dt_employee.Columns.Add("acc_id", typeof(int));
+            dt_employee.Columns.Add("acc_id", typeof(int));
 
 
             // Twenty blank rows give the grid twenty empty slots for picking accounts. Save skips
@@ -197,7 +197,7 @@ namespace PELRIMEX
          
 
             DataTable agent = new DataTable();
-            DataColumn cst_id = agent.Columns.Add("acc_id", typeof(int));
+            agent.Columns.Add("acc_id", typeof(int));
 
             // Only filled rows are collected. A save with no account picked stops at the error
             // below.
@@ -253,7 +253,6 @@ namespace PELRIMEX
                     dt_items.Rows.Add(dr_new);
                     dt_items.AcceptChanges();
 
-                    DataView dtv = dt_items.DefaultView;
                     DataRow[] dr_check = dt_items.Select("wrk_id=" + index.ToString());
                     int newrow = dt_items.Rows.IndexOf(dr_check[0]);
                     this.bs.Position = newrow;

@@ -97,8 +97,8 @@ namespace PELRIMEX
             DataTable EmployeeTable = new DataTable();
 
             // Create Data Colomns
-            DataColumn colImage = EmployeeTable.Columns.Add("barcode", typeof(byte[]));
-            DataColumn colEmpName = EmployeeTable.Columns.Add("name", typeof(String));
+            EmployeeTable.Columns.Add("barcode", typeof(byte[]));
+            EmployeeTable.Columns.Add("name", typeof(String));
 
 
             BarcodeLib.Barcode b = new BarcodeLib.Barcode();
@@ -316,11 +316,11 @@ namespace PELRIMEX
 
             for (int i = 0; i < num_of_barcode_in_one_row; i++)
             {
-                DataColumn colImage = EmployeeTable.Columns.Add("barcode" + i.ToString(), typeof(byte[]));
+                EmployeeTable.Columns.Add("barcode" + i.ToString(), typeof(byte[]));
             }
             for (int i = 0; i < num_of_barcode_in_one_row; i++)
             {
-                DataColumn colEmpName = EmployeeTable.Columns.Add("name" + i.ToString(), typeof(String));
+                EmployeeTable.Columns.Add("name" + i.ToString(), typeof(String));
             }
 
             BarcodeLib.Barcode b = new BarcodeLib.Barcode();
@@ -562,7 +562,7 @@ namespace PELRIMEX
         private void simpleButton1_Click(object sender, EventArgs e)
         {
             FReport.reportview_barcode_setting r = new FReport.reportview_barcode_setting();
-            DialogResult dd = r.ShowDialog();
+            r.ShowDialog();
         }
 
         private void btn_ok_Click(object sender, EventArgs e)

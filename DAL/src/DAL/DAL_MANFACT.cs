@@ -196,7 +196,7 @@ namespace DAL
             m.CUR_ID = Convert.ToInt32(r["cur_id"]);
             m.CUR_PRICE = Convert.ToDecimal(r["cur_price"]);
             m.cur_equal = r["cur_equal"] == DBNull.Value ? 1 : Convert.ToDecimal(r["cur_equal"]);
-            m.CNT_ID = r["cnt_id"] == DBNull.Value ? (int?)null : Convert.ToInt32(r["cnt_id"]);
+            m.CNT_ID = r["cnt_id"] == DBNull.Value ? null : Convert.ToInt32(r["cnt_id"]);
             m.PAT_ID = r["pat_id"] == DBNull.Value ? -1 : Convert.ToInt32(r["pat_id"]);
             m.price_type = r["price_type"] == DBNull.Value ? 0 : Convert.ToInt32(r["price_type"]);
             m.FORM_ID_INPUT = r["form_id_input"] == DBNull.Value ? -1 : Convert.ToInt32(r["form_id_input"]);

@@ -91,8 +91,8 @@ namespace DAL
                 return rem;
             DataRow r = dt.Rows[0];
             rem.rem_id = Convert.ToInt32(r["rem_id"]);
-            rem.rem_date = r["rem_date"] == DBNull.Value ? (DateTime?)null : Convert.ToDateTime(r["rem_date"]);
-            rem.rem_create_date = r["rem_create_date"] == DBNull.Value ? (DateTime?)null : Convert.ToDateTime(r["rem_create_date"]);
+            rem.rem_date = r["rem_date"] == DBNull.Value ? null : Convert.ToDateTime(r["rem_date"]);
+            rem.rem_create_date = r["rem_create_date"] == DBNull.Value ? null : Convert.ToDateTime(r["rem_create_date"]);
             rem.rem_days = Convert.ToInt32(r["rem_days"]);
             rem.rem_start = Convert.ToInt32(r["rem_start"]);
             rem.rem_degree = Convert.ToInt32(r["rem_degree"]);

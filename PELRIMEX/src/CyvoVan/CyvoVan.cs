@@ -117,33 +117,33 @@ namespace CyvoVan
             	  // Get_Pharmecy_Data and Get_Saleman_Region_Data then read the remote region
             	  // table to turn acc_region names into reg_id. Without this, regions created in
             	  // this run would not be found.
-            	  bool  region_result = Get_Region_Data();
+            	  Get_Region_Data();
                    sync_Region();
 
 
             // Its return value is void. A failed local read leaves dt_pharmecy empty (it was just
             // recreated), so sync_Phemacy returns without writing.
             Get_Pharmecy_Data();
-            bool  salman_result = Get_Saleman_Data();
+            Get_Saleman_Data();
            
            
           
             // This must run after sync_Region. It indexes the first matching remote region for
             // every row, so a region name missing remotely throws and ends the run.
             Get_Saleman_Region_Data();
-            bool visit_result = Get_Visit_Data();
+            Get_Visit_Data();
             // This reads the remote medicines table to map med_code to med_id. Rows with no match
             // keep med_id = -1 and are still sent.
-            bool visit_medicin_result = Get_Visit_Medicin_Data();
-            bool visit_result_result = Get_Visit_Result_Data();
+            Get_Visit_Medicin_Data();
+            Get_Visit_Result_Data();
             Get_Sell_Data();
             Get_store_Data();
-            bool client_result = Get_Client_Data();
+            Get_Client_Data();
 
             	  // These read from the remote database. Their sync_ counterparts write into the
             	  // local database.
-            	  bool result = Get_Result_Data();
-	  bool reson_result = Get_Reson_Data();
+            	  Get_Result_Data();
+	  Get_Reson_Data();
 
 
 
