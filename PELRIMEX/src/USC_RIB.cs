@@ -440,7 +440,7 @@ namespace PELRIMEX
                 p.setting_form = DAL.DAL_SETTING.Setting_Form_Get("account_teacher");
 
                 frm_Message_Print f = new frm_Message_Print(p);
-                DialogResult dr = f.ShowDialog(this);
+                f.ShowDialog(this);
                 p.Parms.whatsapp_number = DAL.DAL_ACCOUNT.GET(par.ACC_ID).ACC_MOBILE;
 
             }
@@ -763,7 +763,7 @@ namespace PELRIMEX
             if (form.Name.Equals("frm_Material_Region"))
                 gv.Columns["color"].Visible=true;
             frm_ExportToExcel f = new frm_ExportToExcel(form.Text, gv, dt_summury, header);
-            DialogResult dr= f.ShowDialog();
+            f.ShowDialog();
             return;
         }
 
@@ -965,14 +965,14 @@ namespace PELRIMEX
         /// </summary>
         private void tsb_styelDefault_ItemClick(object sender, ItemClickEventArgs e)
         {
-            bool dt = DAL.DAL_GENERAL.one_op("update settings set ribbon_style=0");
+            DAL.DAL_GENERAL.one_op("update settings set ribbon_style=0");
             DAL.DAL_GENERAL.current_settings.ribbon_style = 0;
             ribbonControl2.RibbonStyle = RibbonControlStyle.TabletOffice;
         }
 
         private void tsb_styleunversal_ItemClick(object sender, ItemClickEventArgs e)
         {
-            bool dt = DAL.DAL_GENERAL.one_op("update settings set ribbon_style=1");
+            DAL.DAL_GENERAL.one_op("update settings set ribbon_style=1");
             DAL.DAL_GENERAL.current_settings.ribbon_style = 1;
             ribbonControl2.RibbonStyle = RibbonControlStyle.Office2019;
         }
@@ -1216,7 +1216,7 @@ namespace PELRIMEX
 
 
                 frm_Message_Print f = new frm_Message_Print(p);
-                DialogResult dr = f.ShowDialog(this);
+                f.ShowDialog(this);
                 Program.local_setting_Save("material_export", "prochore");
 
 
@@ -1303,7 +1303,7 @@ namespace PELRIMEX
                 // and a later run in the same second can overwrite an earlier file.
                 string output_filename = tempFolder + "\\" + DateTime.Now.Year.ToString() + DateTime.Now.Month.ToString() + DateTime.Now.Day.ToString()+ DateTime.Now.Minute.ToString()+ DateTime.Now.Second.ToString()+ i.ToString() + ".pdf";
                 FReport.Export(pdfExport, output_filename);
-                int index = allFilenames.Add(output_filename);
+                allFilenames.Add(output_filename);
             }
             // outputfile was set on the UI thread before RunWorkerAsync, so the worker reads a
             // value that was fixed before it started.
@@ -1513,7 +1513,7 @@ namespace PELRIMEX
             string fileNamePdf = Path.ChangeExtension(p1.Parms.acc_name + "_" + tempFileName, ".pdf");
             string filePathPdf = Path.Combine(tempFolder, fileNamePdf);
             PDFExport pdfExport = new PDFExport();
-            bool z = FReport.Prepare();
+            FReport.Prepare();
             FReport.Export(pdfExport, filePathPdf);
 
 

@@ -83,17 +83,17 @@ namespace PELRIMEX
             // stock, and each total comes back through the ref or out argument.
             if (parm.price_type == 0)           //متوسط الشراء
             {
-                DataTable dt1 = DAL.DAL_REPORT.Goods_Price_AVG(p1, ref pric1);
-                DataTable dt2 = DAL.DAL_REPORT.Goods_Price_AVG(p2, ref price2);
+                DAL.DAL_REPORT.Goods_Price_AVG(p1, ref pric1);
+                DAL.DAL_REPORT.Goods_Price_AVG(p2, ref price2);
             }
             else if (parm.price_type == 1 || parm.price_type == 2)        //اخر شراء او اخر تكلفة
             {
                 DAL.DAL_REPORT.Goods_Price_Last(p1, ref pric1);
-                DataTable dt2 = DAL.DAL_REPORT.Goods_Price_Last(p2, ref price2);
+                DAL.DAL_REPORT.Goods_Price_Last(p2, ref price2);
             }
             else if (parm.price_type == 3 || parm.price_type == 4)        //الوارد اولا الصادر اولا
             {
-                DataTable dt1 = DAL.DAL_REPORT.Goods_Price_FIFO(p1,out pric1);
+                DAL.DAL_REPORT.Goods_Price_FIFO(p1,out pric1);
                 DAL.DAL_REPORT.Goods_Price_FIFO(p2, out price2);
             }
             else if (parm.price_type == 5)        //سعر الجملة
@@ -104,21 +104,21 @@ namespace PELRIMEX
                 p1.price_type = 4;
                 p2.price_type = 4;
                 DAL.DAL_REPORT.Goods_Price_Card(p1, ref pric1);
-                DataTable dt2 = DAL.DAL_REPORT.Goods_Price_Card(p2, ref price2);
+                DAL.DAL_REPORT.Goods_Price_Card(p2, ref price2);
             }
             else if (parm.price_type == 6)        //سعر نصف الجملة
             {
                 p1.price_type = 5;
                 p2.price_type = 5;
-                 DataTable dt1 = DAL.DAL_REPORT.Goods_Price_Card(p1, ref pric1);
-                 DataTable dt2 = DAL.DAL_REPORT.Goods_Price_Card(p2, ref price2);
+                 DAL.DAL_REPORT.Goods_Price_Card(p1, ref pric1);
+                 DAL.DAL_REPORT.Goods_Price_Card(p2, ref price2);
             }
             else if (parm.price_type == 7)        //سعر الخاص
             {
                 p1.price_type = 6;
                 p2.price_type = 6;
                 DAL.DAL_REPORT.Goods_Price_Card(p1, ref pric1);
-                DataTable dt2 = DAL.DAL_REPORT.Goods_Price_Card(p2, ref price2);
+                DAL.DAL_REPORT.Goods_Price_Card(p2, ref price2);
             }
             // Index 0 is opening stock and index 1 is closing stock. A price_type with no branch
             // above leaves both values at zero.
@@ -272,12 +272,12 @@ namespace PELRIMEX
 
             dt_manfact = new DataTable();
 
-            DataColumn col6 = dt_manfact.Columns.Add("maduin", typeof(decimal));
-            DataColumn col7 = dt_manfact.Columns.Add("acc_id1", typeof(int));
-            DataColumn col8 = dt_manfact.Columns.Add("acc_name1", typeof(string));
-            DataColumn col9 = dt_manfact.Columns.Add("loaner", typeof(decimal));
-            DataColumn col10 = dt_manfact.Columns.Add("acc_id2", typeof(int));
-            DataColumn col11 = dt_manfact.Columns.Add("acc_name2", typeof(string));
+            dt_manfact.Columns.Add("maduin", typeof(decimal));
+            dt_manfact.Columns.Add("acc_id1", typeof(int));
+            dt_manfact.Columns.Add("acc_name1", typeof(string));
+            dt_manfact.Columns.Add("loaner", typeof(decimal));
+            dt_manfact.Columns.Add("acc_id2", typeof(int));
+            dt_manfact.Columns.Add("acc_name2", typeof(string));
 
             // Material type 3 is priced here, separately from the types the trading statement
             // uses.
@@ -435,11 +435,11 @@ namespace PELRIMEX
             dt_trading = new DataTable();
 
             dt_trading.Columns.Add("maduin", typeof(decimal));
-            DataColumn col2 = dt_trading.Columns.Add("acc_id1", typeof(int));
+            dt_trading.Columns.Add("acc_id1", typeof(int));
             dt_trading.Columns.Add("acc_name1", typeof(string));
             dt_trading.Columns.Add("loaner", typeof(decimal));
-            DataColumn col5 = dt_trading.Columns.Add("acc_id2", typeof(int));
-            DataColumn col6 = dt_trading.Columns.Add("acc_name2", typeof(string));
+            dt_trading.Columns.Add("acc_id2", typeof(int));
+            dt_trading.Columns.Add("acc_name2", typeof(string));
 
             DataRow r1 = dt_trading.NewRow();
 
@@ -581,12 +581,12 @@ namespace PELRIMEX
 
             dt_profit = new DataTable();
 
-            DataColumn col2 = dt_profit.Columns.Add("maduin", typeof(decimal));
-            DataColumn col3 = dt_profit.Columns.Add("acc_id1", typeof(int));
+            dt_profit.Columns.Add("maduin", typeof(decimal));
+            dt_profit.Columns.Add("acc_id1", typeof(int));
             dt_profit.Columns.Add("acc_name1", typeof(string));
-            DataColumn col5 = dt_profit.Columns.Add("loaner", typeof(decimal));
-            DataColumn col8 = dt_profit.Columns.Add("acc_id2", typeof(int));
-            DataColumn col9 = dt_profit.Columns.Add("acc_name2", typeof(string));
+            dt_profit.Columns.Add("loaner", typeof(decimal));
+            dt_profit.Columns.Add("acc_id2", typeof(int));
+            dt_profit.Columns.Add("acc_name2", typeof(string));
 
             string qry = @"SELECT ACCOUNT.ACC_ID
                                , ACCOUNT.ACC_NUMBER
@@ -699,14 +699,14 @@ namespace PELRIMEX
 
             dt_budgget = new DataTable();
 
-            DataColumn col1 = dt_budgget.Columns.Add("acc_id", typeof(int));
-            DataColumn col2 = dt_budgget.Columns.Add("acc_maduin", typeof(decimal));
-            DataColumn col3 = dt_budgget.Columns.Add("acc_name", typeof(string));
-            DataColumn col5 = dt_budgget.Columns.Add("acc_loaner", typeof(decimal));
-            DataColumn col6 = dt_budgget.Columns.Add("color", typeof(int));
-            DataColumn col7 = dt_budgget.Columns.Add("index", typeof(int));
-            DataColumn col8 = dt_budgget.Columns.Add("depth", typeof(int));
-            DataColumn col9 = dt_budgget.Columns.Add("acc_kind", typeof(int));
+            dt_budgget.Columns.Add("acc_id", typeof(int));
+            dt_budgget.Columns.Add("acc_maduin", typeof(decimal));
+            dt_budgget.Columns.Add("acc_name", typeof(string));
+            dt_budgget.Columns.Add("acc_loaner", typeof(decimal));
+            dt_budgget.Columns.Add("color", typeof(int));
+            dt_budgget.Columns.Add("index", typeof(int));
+            dt_budgget.Columns.Add("depth", typeof(int));
+            dt_budgget.Columns.Add("acc_kind", typeof(int));
             string qry = @"SELECT ACCOUNT.ACC_ID
                                , ACCOUNT.ACC_NUMBER
                                , ACCOUNT.ACC_NAME
@@ -965,13 +965,11 @@ and (cast(deb_date as date) between @parm1 and @parm2) and ACCOUNT.acc_id not in
         {
 
             int v_acc_id = -1;
-            string v_acc_name = "";
             if (parm.ACC_ID == 2 )
             {
                 if (dgv.GetRowCellValue(dgv.FocusedRowHandle, "acc_id") != DBNull.Value)
                 {
                     v_acc_id = int.Parse(dgv.GetRowCellValue(dgv.FocusedRowHandle, "acc_id").ToString());
-                    v_acc_name = dgv.GetRowCellValue(dgv.FocusedRowHandle, "acc_name").ToString();
 
                 }
             }
@@ -983,7 +981,6 @@ and (cast(deb_date as date) between @parm1 and @parm2) and ACCOUNT.acc_id not in
                     if (dgv.GetRowCellValue(dgv.FocusedRowHandle, "acc_id1") != DBNull.Value)
                     {
                         v_acc_id = int.Parse(dgv.GetRowCellValue(dgv.FocusedRowHandle, "acc_id1").ToString());
-                        v_acc_name = dgv.GetRowCellValue(dgv.FocusedRowHandle, "acc_name1").ToString();
                     }
 
                 }
@@ -992,7 +989,6 @@ and (cast(deb_date as date) between @parm1 and @parm2) and ACCOUNT.acc_id not in
                     if (dgv.GetRowCellValue(dgv.FocusedRowHandle, "acc_id2") != DBNull.Value)
                     {
                         v_acc_id = int.Parse(dgv.GetRowCellValue(dgv.FocusedRowHandle, "acc_id2").ToString());
-                        v_acc_name = dgv.GetRowCellValue(dgv.FocusedRowHandle, "acc_name2").ToString();
                     }
                 }
             }
@@ -1002,13 +998,11 @@ and (cast(deb_date as date) between @parm1 and @parm2) and ACCOUNT.acc_id not in
         private void men_edit_Click(object sender, System.EventArgs e)
         {
             int v_acc_id = -1;
-            string v_acc_name = "";
             if (parm.ACC_ID == 2)
             {
                 if (dgv.GetRowCellValue(dgv.FocusedRowHandle, "acc_id") != DBNull.Value)
                 {
                     v_acc_id = int.Parse(dgv.GetRowCellValue(dgv.FocusedRowHandle, "acc_id").ToString());
-                    v_acc_name = dgv.GetRowCellValue(dgv.FocusedRowHandle, "acc_name").ToString();
 
                 }
             }
@@ -1020,7 +1014,6 @@ and (cast(deb_date as date) between @parm1 and @parm2) and ACCOUNT.acc_id not in
                     if (dgv.GetRowCellValue(dgv.FocusedRowHandle, "acc_id1") != DBNull.Value)
                     {
                         v_acc_id = int.Parse(dgv.GetRowCellValue(dgv.FocusedRowHandle, "acc_id1").ToString());
-                        v_acc_name = dgv.GetRowCellValue(dgv.FocusedRowHandle, "acc_name1").ToString();
                     }
 
                 }
@@ -1029,7 +1022,6 @@ and (cast(deb_date as date) between @parm1 and @parm2) and ACCOUNT.acc_id not in
                     if (dgv.GetRowCellValue(dgv.FocusedRowHandle, "acc_id2") != DBNull.Value)
                     {
                         v_acc_id = int.Parse(dgv.GetRowCellValue(dgv.FocusedRowHandle, "acc_id2").ToString());
-                        v_acc_name = dgv.GetRowCellValue(dgv.FocusedRowHandle, "acc_name2").ToString();
                     }
                 }
             }
@@ -1038,7 +1030,7 @@ and (cast(deb_date as date) between @parm1 and @parm2) and ACCOUNT.acc_id not in
             // ledger.
             ACCOUNT acc = DAL_ACCOUNT.GET(v_acc_id);
             frm_Account frm = new frm_Account(acc);
-            DialogResult r = frm.ShowDialog(this);
+            frm.ShowDialog(this);
         }
 
         private void men_desktop_shortcut_Click(object sender, System.EventArgs e)
@@ -1090,7 +1082,7 @@ and (cast(deb_date as date) between @parm1 and @parm2) and ACCOUNT.acc_id not in
                 p.type = 0;
                 p.end_date = parm.start_date;
                 frm_Material_Inventory frm = new frm_Material_Inventory(p);
-                System.Windows.Forms.DialogResult r = frm.ShowDialog(this);
+                frm.ShowDialog(this);
             }
             else if (v_acc_id == 11)
             {
@@ -1098,7 +1090,7 @@ and (cast(deb_date as date) between @parm1 and @parm2) and ACCOUNT.acc_id not in
                 p.type = 0;
                 p.end_date = parm.end_date;
                 frm_Material_Inventory frm = new frm_Material_Inventory(p);
-                System.Windows.Forms.DialogResult r = frm.ShowDialog(this);
+                frm.ShowDialog(this);
             }
         }
 
@@ -1208,7 +1200,7 @@ and (cast(deb_date as date) between @parm1 and @parm2) and ACCOUNT.acc_id not in
                 }
 
 
-                decimal balance_profitt = Fill_Profit(balance_trading);
+                Fill_Profit(balance_trading);
 
 
             }
@@ -1232,7 +1224,6 @@ and (cast(deb_date as date) between @parm1 and @parm2) and ACCOUNT.acc_id not in
             frm_wait.Close();
             // Runs on the UI thread once the worker finishes. It binds the table for the chosen
             // statement, sets the columns and fills the footer totals.
-            string fomate = DAL_GENERAL.dt_cur.Select("cur_id=" + parm.cur_id)[0]["cur_formate"].ToString();
             if (parm.ACC_ID == 0)
             {
                 dgv.Columns.Clear();

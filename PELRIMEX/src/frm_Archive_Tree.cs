@@ -275,7 +275,7 @@ namespace PELRIMEX
         {
             if (e.Button == MouseButtons.Left)
             {
-                DragDropEffects dropEffect = this.DoDragDrop(e.Item, DragDropEffects.Move);
+                this.DoDragDrop(e.Item, DragDropEffects.Move);
             }
             else if (e.Button == MouseButtons.Right)
             {
@@ -405,7 +405,6 @@ namespace PELRIMEX
                     current_search_node = matchedNode;
                     trv_catagory.SelectedNode = matchedNode;
                     //Expand the node
-                    int n = matchedNode.Level;
                     TreeNode tmpNode = matchedNode;
                     // Level counts the ancestors, so this expands each parent from the match up to
                     // its root. A collapsed ancestor would otherwise hide the highlighted node.
@@ -496,7 +495,7 @@ namespace PELRIMEX
             // match.
             if (e.KeyValue == 40)
             {
-                bool sa = trv_catagory.Focus();
+                trv_catagory.Focus();
                 if (current_search_node != null)
                     trv_catagory.SelectedNode = current_search_node;
             }
@@ -529,7 +528,6 @@ namespace PELRIMEX
                             current_search_node = matchedNode;
                             trv_catagory.SelectedNode = matchedNode;
                             //Expand the node
-                            int n = matchedNode.Level;
                             TreeNode tmpNode = matchedNode;
                             for (int tmpCounter = 0; tmpCounter < matchedNode.Level; tmpCounter++)
                             {
@@ -552,7 +550,6 @@ namespace PELRIMEX
                                 current_search_node = matchedNode;
                                 trv_catagory.SelectedNode = matchedNode;
                                 //Expand the node
-                                int n = matchedNode.Level;
                                 TreeNode tmpNode = matchedNode;
                                 for (int tmpCounter = 0; tmpCounter < matchedNode.Level; tmpCounter++)
                                 {
@@ -584,7 +581,6 @@ namespace PELRIMEX
                                 current_search_node = matchedNode;
                                 trv_catagory.SelectedNode = matchedNode;
                                 //Expand the node
-                                int n = matchedNode.Level;
                                 TreeNode tmpNode = matchedNode;
                                 for (int tmpCounter = 0; tmpCounter < matchedNode.Level; tmpCounter++)
                                 {
@@ -619,7 +615,6 @@ namespace PELRIMEX
                         current_search_node = matchedNode;
                         trv_catagory.SelectedNode = matchedNode;
                         //Expand the node
-                        int n = matchedNode.Level;
                         TreeNode tmpNode = matchedNode;
                         for (int tmpCounter = 0; tmpCounter < matchedNode.Level; tmpCounter++)
                         {
@@ -641,7 +636,7 @@ namespace PELRIMEX
         private void men_doc_NewScaner_Click(object sender, EventArgs e)
         {
             frm_Archive_Scanner frm = new frm_Archive_Scanner();
-            DialogResult dr = frm.ShowDialog(this);
+            frm.ShowDialog(this);
             // dt_itms is read whatever the dialog returned. Each row's first column is cast to
             // XImage and drawn at the top-left corner of its own page.
             if (frm.dt_itms.Rows.Count > 0)
@@ -650,7 +645,7 @@ namespace PELRIMEX
                 PdfSharp.Pdf.PdfDocument pdfDoc = new PdfSharp.Pdf.PdfDocument();
                 for (int i = 0; i < frm.dt_itms.Rows.Count; i++)
                 {
-                    PdfSharp.Pdf.PdfPage newPage = pdfDoc.Pages.Add(new PdfSharp.Pdf.PdfPage());
+                    pdfDoc.Pages.Add(new PdfSharp.Pdf.PdfPage());
                     PdfSharp.Drawing.XGraphics graph = PdfSharp.Drawing.XGraphics.FromPdfPage(pdfDoc.Pages[i]);
                     PdfSharp.Drawing.XImage img = (PdfSharp.Drawing.XImage)frm.dt_itms.Rows[i][0];
                     graph.DrawImage(img, 0, 0);
@@ -658,7 +653,7 @@ namespace PELRIMEX
 
 
                 frm_Attachment_Name fAttachment = new frm_Attachment_Name("", "");
-                DialogResult dr22 = fAttachment.ShowDialog(this);
+                fAttachment.ShowDialog(this);
                 if (fAttachment.doc_name != null)
                 {
 
@@ -673,10 +668,9 @@ namespace PELRIMEX
             if (ofd.ShowDialog() == DialogResult.OK)
             {
                 frm_Attachment_Name fAttachment = new frm_Attachment_Name("", "");
-                DialogResult dr22 = fAttachment.ShowDialog(this);
+                fAttachment.ShowDialog(this);
                 if (fAttachment.doc_name != null)
                 {
-                    MODEL.DOCUMENT doc = new MODEL.DOCUMENT();
 
                 }
             }

@@ -162,38 +162,38 @@ namespace PELRIMEX
 
             DataTable dt_out = new DataTable();
 
-            DataColumn col = dt_out.Columns.Add("mat_id", typeof(int));
+            dt_out.Columns.Add("mat_id", typeof(int));
             dt_out.Columns.Add("mat_number", typeof(string));
-            DataColumn col_quntity = dt_out.Columns.Add("det_quntity", typeof(decimal));
-            DataColumn col_bouns = dt_out.Columns.Add("det_bouns", typeof(decimal));
-            DataColumn col_single_price = dt_out.Columns.Add("det_single_price", typeof(decimal));
-            DataColumn col_discount = dt_out.Columns.Add("det_discount", typeof(decimal));
-            DataColumn col_extra = dt_out.Columns.Add("det_extra", typeof(decimal));
+            dt_out.Columns.Add("det_quntity", typeof(decimal));
+            dt_out.Columns.Add("det_bouns", typeof(decimal));
+            dt_out.Columns.Add("det_single_price", typeof(decimal));
+            dt_out.Columns.Add("det_discount", typeof(decimal));
+            dt_out.Columns.Add("det_extra", typeof(decimal));
             dt_out.Columns.Add("det_net", typeof(decimal));
-            DataColumn col_det_price = dt_out.Columns.Add("det_price", typeof(decimal));
-            DataColumn col_endddate = dt_out.Columns.Add("DET_ENDDATE", typeof(DateTime));
-            DataColumn col_name = dt_out.Columns.Add("mat_name", typeof(string));
+            dt_out.Columns.Add("det_price", typeof(decimal));
+            dt_out.Columns.Add("DET_ENDDATE", typeof(DateTime));
+            dt_out.Columns.Add("mat_name", typeof(string));
             dt_out.Columns.Add("det_unit", typeof(string));
-            DataColumn col_det_cost = dt_out.Columns.Add("det_cost", typeof(decimal));
-            DataColumn col_det_note = dt_out.Columns.Add("DET_NOTE", typeof(string));
+            dt_out.Columns.Add("det_cost", typeof(decimal));
+            dt_out.Columns.Add("DET_NOTE", typeof(string));
             dt_out.Columns.Add("det_width", typeof(decimal));
             dt_out.Columns.Add("det_length", typeof(decimal));
             dt_out.Columns.Add("det_height", typeof(decimal));
     
-            DataColumn col_det_area = dt_out.Columns.Add("det_area", typeof(decimal));
+            dt_out.Columns.Add("det_area", typeof(decimal));
             dt_out.Columns.Add("det_size", typeof(decimal));
-            DataColumn col_serial = dt_out.Columns.Add("det_serial", typeof(string));
+            dt_out.Columns.Add("det_serial", typeof(string));
             dt_out.Columns.Add("det_num", typeof(decimal));
             dt_out.Columns.Add("mat_time_option", typeof(int));
             dt_out.Columns.Add("mat_serial_option", typeof(int));
             dt_out.Columns.Add("mat_min", typeof(int));
-            DataColumn col_str_id = dt_out.Columns.Add("str_id", typeof(int));
-            DataColumn col_mat_kind = dt_out.Columns.Add("mat_kind", typeof(int));
-            DataColumn col_poi_id = dt_out.Columns.Add("poi_id", typeof(int));
-            DataColumn col_poi_prev = dt_out.Columns.Add("poi_prev", typeof(int));
-            DataColumn col_poi_now = dt_out.Columns.Add("poi_now", typeof(int));
-            DataColumn col_tabkha = dt_out.Columns.Add("det_tabkha", typeof(string));
-            DataColumn col_cnt_id = dt_out.Columns.Add("cnt_id", typeof(int));
+            dt_out.Columns.Add("str_id", typeof(int));
+            dt_out.Columns.Add("mat_kind", typeof(int));
+            dt_out.Columns.Add("poi_id", typeof(int));
+            dt_out.Columns.Add("poi_prev", typeof(int));
+            dt_out.Columns.Add("poi_now", typeof(int));
+            dt_out.Columns.Add("det_tabkha", typeof(string));
+            dt_out.Columns.Add("cnt_id", typeof(int));
             decimal total_price = 0;
             decimal bil_discount = Convert.ToDecimal(dt.Rows[0][0]);
             decimal bil_extra = Convert.ToDecimal(dt.Rows[0][1]);
@@ -325,7 +325,6 @@ namespace PELRIMEX
                 bill.setting_form = undo_sell_setting;
             }
 
-            int debit_new = DAL.DAL_Debit.Debit_New_NO();
             bill.BIL_DATE = dtp_end.Value.Date;
             bill.ACC_ID = acc_id_cach;
             bill.ACC_ID_CACH = acc_id_cach;
@@ -392,14 +391,14 @@ namespace PELRIMEX
             // then one row per customer receipt.
             grd_details.DataSource = null;
             DataTable dt_grd = new DataTable();
-            DataColumn col = dt_grd.Columns.Add("kind", typeof(string));
-            DataColumn col_total = dt_grd.Columns.Add("acc_name", typeof(string));
-            DataColumn col_total1 = dt_grd.Columns.Add("total", typeof(decimal));
-            DataColumn col_discount = dt_grd.Columns.Add("discount", typeof(decimal));
-            DataColumn col_extra = dt_grd.Columns.Add("extra", typeof(decimal));
-            DataColumn col_p = dt_grd.Columns.Add("payment", typeof(decimal));
-            DataColumn col_net = dt_grd.Columns.Add("net", typeof(decimal));
-            DataColumn col_remain = dt_grd.Columns.Add("remain", typeof(decimal));
+            dt_grd.Columns.Add("kind", typeof(string));
+            dt_grd.Columns.Add("acc_name", typeof(string));
+            dt_grd.Columns.Add("total", typeof(decimal));
+            dt_grd.Columns.Add("discount", typeof(decimal));
+            dt_grd.Columns.Add("extra", typeof(decimal));
+            dt_grd.Columns.Add("payment", typeof(decimal));
+            dt_grd.Columns.Add("net", typeof(decimal));
+            dt_grd.Columns.Add("remain", typeof(decimal));
 
             MODEL.ACCOUNT acc = DAL.DAL_ACCOUNT.GET(pos.acc_id_cach.Value);
             decimal total_sell = 0;
@@ -654,7 +653,7 @@ namespace PELRIMEX
                         " FROM bill  where BIL_ID in(" + bil_ids + ")";
                     MySqlCommand cmd = new MySqlCommand(str, con, tr);//تنفيذ العملية
                     cmd.CommandType = CommandType.Text;
-                    int result = cmd.ExecuteNonQuery();//تنفيذ الامر
+                    cmd.ExecuteNonQuery();//تنفيذ الامر
                     //----------------------
                     str = " insert into delete_bill_details SELECT DET_ID,bil_id                                                                " +
                                                                   ",MAT_ID" +
@@ -693,11 +692,11 @@ namespace PELRIMEX
  where BIL_ID in(" + bil_ids + ")";
                     cmd = new MySqlCommand(str, con, tr);//تنفيذ العملية
                     cmd.CommandType = CommandType.Text;//نوع  الامر
-                    int result1 = cmd.ExecuteNonQuery();//تنفيذ الامر
+                    cmd.ExecuteNonQuery();//تنفيذ الامر
                     //----------------------
                     cmd = new MySqlCommand("delete from bill_details_serial where det_id in( select det_id from bill_details where bil_id in(" + bil_ids + "))", con, tr);
                     cmd.CommandType = CommandType.Text;//نوع  الامر
-                    int result2 = cmd.ExecuteNonQuery();//تنفيذ الامر
+                    cmd.ExecuteNonQuery();//تنفيذ الامر
                     //----------------------
                     cmd = new MySqlCommand("delete from bill_details where bil_id in(" + bil_ids + ")", con, tr);
                     cmd.CommandType = CommandType.Text;//نوع  الامر
@@ -705,7 +704,7 @@ namespace PELRIMEX
                     //----------------------
                     cmd = new MySqlCommand("delete from bill where bil_id in(" + bil_ids + ")", con, tr);
                     cmd.CommandType = CommandType.Text;//نوع  الامر
-                    int result3 = cmd.ExecuteNonQuery();//تنفيذ الامر
+                    cmd.ExecuteNonQuery();//تنفيذ الامر
 
                 }
                 //----------------------
@@ -760,7 +759,7 @@ namespace PELRIMEX
             pp.end_date = dtp_end.Value;
             frm_Recycle frm = new frm_Recycle(pp);
             frm.Owner = Owner;
-            DialogResult dr = frm.ShowDialog();
+            frm.ShowDialog();
             Fill_dgv();
         }
 

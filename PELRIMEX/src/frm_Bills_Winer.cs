@@ -346,7 +346,7 @@ namespace PELRIMEX
             int new_val = 0;
             if ((bool)e.Value) new_val = 1;
 
-            bool x = DAL_GENERAL.one_op("update bill set bil_reminder=" + new_val.ToString() + " where bil_id=" + bil_id.ToString());
+            DAL_GENERAL.one_op("update bill set bil_reminder=" + new_val.ToString() + " where bil_id=" + bil_id.ToString());
         }
 
         private void dgv_ColumnWidthChanged(object sender, ColumnEventArgs e)
@@ -395,9 +395,9 @@ namespace PELRIMEX
         private void men_debit_winer_Click(object sender, EventArgs e)
         {
             DataTable dt = new DataTable();
-          DataColumn acc_id = dt.Columns.Add("acc_id", typeof(int));
-          DataColumn winer_col = dt.Columns.Add("winer", typeof(decimal));
-          DataColumn note_col = dt.Columns.Add("note", typeof(string));
+          dt.Columns.Add("acc_id", typeof(int));
+          dt.Columns.Add("winer", typeof(decimal));
+          dt.Columns.Add("note", typeof(string));
 
             // Partner columns start at index 11, and the last column is left out. The column name
             // is used as the account id, so each of these columns must be named by a numeric

@@ -163,7 +163,7 @@ namespace PELRIMEX
 
             MODEL.SETTING_FORM sform = DAL_SETTING.Setting_Form_Get(deb.form_id);
             frm_Debit_Command frm = new frm_Debit_Command(deb_id, sform);
-            DialogResult dr = frm.ShowDialog(this);
+            frm.ShowDialog(this);
         }
 
         private void men_open_debit_Click(object sender, EventArgs e)

@@ -101,7 +101,7 @@ namespace PELRIMEX
             usc_charg3_side.EditValue = so.acc_id_charg3_side;
             cbo_store.SelectedValue = so.str_id;
             cbo_pay_type.SelectedIndex = so.pay_type;
-            ((ColorEdit)ColorPickEdit1).Color = Color.FromArgb(so.backcolor2);
+            ColorPickEdit1.Color = Color.FromArgb(so.backcolor2);
             cbo_merg_repeated.SelectedIndex = so.merg_repeated;
             cbo_offer.SelectedIndex = so.ofr_id;
             rdo_debit_total.Checked = so.debit_type == 0;
@@ -165,7 +165,7 @@ namespace PELRIMEX
             so.pay_type = cbo_pay_type.SelectedIndex;
             so.form_name = browse_setting_form.form_name;
             so.form_id = browse_setting_form.form_id;
-            so.backcolor2 = ((ColorEdit)ColorPickEdit1).Color.ToArgb();
+            so.backcolor2 = ColorPickEdit1.Color.ToArgb();
             so.merg_repeated = cbo_merg_repeated.SelectedIndex;
             so.ofr_id = cbo_offer.SelectedIndex;
             // debit_type is 0 for total, 1 for details, and 2 for anything else.

@@ -143,9 +143,9 @@ namespace PELRIMEX
             // The country list is built in code. Each row's index is used both as the flag image
             // index and as the saved cur_image value, so the order of the rows has to match the
             // order of the images in the main form's image collection.
-            DataColumn col = dt_country.Columns.Add("index", typeof(int));
-            DataColumn col2 = dt_country.Columns.Add("cur_image", typeof(Image));
-            DataColumn col3 = dt_country.Columns.Add("name", typeof(string));
+            dt_country.Columns.Add("index", typeof(int));
+            dt_country.Columns.Add("cur_image", typeof(Image));
+            dt_country.Columns.Add("name", typeof(string));
             DataRow r = dt_country.NewRow();
             r[0] = 0;
             r[1] = Program.main_form_refernce.imageCollection1.Images[0];
@@ -373,7 +373,7 @@ namespace PELRIMEX
                     // row gets a cur_flag image picked by its cur_image index, so cur_image must
                     // stay within the image collection's range.
                     DAL.DAL_GENERAL.dt_cur = DAL.DAL_GENERAL.select("select * from dt_currency order by cur_id");
-                    DataColumn col = DAL.DAL_GENERAL.dt_cur.Columns.Add("cur_flag", typeof(Image));
+                    DAL.DAL_GENERAL.dt_cur.Columns.Add("cur_flag", typeof(Image));
                     foreach (DataRow r in DAL.DAL_GENERAL.dt_cur.Rows)
                     {
                         r["cur_flag"] = Program.main_form_refernce.imageCollection1.Images[int.Parse(r["cur_image"].ToString())];
@@ -427,7 +427,7 @@ namespace PELRIMEX
 
                     browse_dt = new_dt;
                     DAL.DAL_GENERAL.dt_cur = DAL.DAL_GENERAL.select("select * from dt_currency order by cur_id");
-                    DataColumn col = DAL.DAL_GENERAL.dt_cur.Columns.Add("cur_flag", typeof(Image));
+                    DAL.DAL_GENERAL.dt_cur.Columns.Add("cur_flag", typeof(Image));
                     foreach (DataRow r in DAL.DAL_GENERAL.dt_cur.Rows)
                     {
                         r["cur_flag"] = Program.main_form_refernce.imageCollection1.Images[int.Parse(r["cur_image"].ToString())];
@@ -516,7 +516,7 @@ namespace PELRIMEX
                     {
                         // Settings that pointed at the deleted currency are reset to currency id
                         // 0, the local currency, which can never be deleted.
-                        bool y = DAL.DAL_GENERAL.one_op("update setting_forms set cur_id=0 where cur_id=" + browse_dt.FIELD_ID_VALUE.ToString());
+                        DAL.DAL_GENERAL.one_op("update setting_forms set cur_id=0 where cur_id=" + browse_dt.FIELD_ID_VALUE.ToString());
 
                         Program.main_form_refernce.frm_message.show(this, "تم حذف : العملة المحددة");
                         DataRow r;
@@ -534,7 +534,7 @@ namespace PELRIMEX
 
                         lbl_count.Caption = dt_items.Rows.Count.ToString();
                         DAL.DAL_GENERAL.dt_cur = DAL.DAL_GENERAL.select("select * from dt_currency order by cur_id");
-                        DataColumn col = DAL.DAL_GENERAL.dt_cur.Columns.Add("cur_flag", typeof(Image));
+                        DAL.DAL_GENERAL.dt_cur.Columns.Add("cur_flag", typeof(Image));
                         foreach (DataRow rr in DAL.DAL_GENERAL.dt_cur.Rows)
                         {
                             rr["cur_flag"] = Program.main_form_refernce.imageCollection1.Images[int.Parse(rr["cur_image"].ToString())];

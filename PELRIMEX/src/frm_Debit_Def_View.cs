@@ -106,7 +106,7 @@ namespace PELRIMEX
             int id = int.Parse(dgv.GetDataRow(dgv.FocusedRowHandle)["def_id"].ToString());
 
             frm_debit_def frm = new frm_debit_def(id); 
-            var result = frm.ShowDialog(this);
+            frm.ShowDialog(this);
             Search();
         }
 

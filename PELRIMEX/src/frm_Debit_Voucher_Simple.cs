@@ -406,10 +406,9 @@ namespace PELRIMEX
                 Program.Message_Error(this, "يرجى استخدام تطبيق الموبايل لتعديل هذه الفاتورة");
                 return false;
             }
-            int d=0;
             try
             {
-                d = int.Parse(txt_bil_no.Text);
+                int.Parse(txt_bil_no.Text);
             }
             catch (Exception)
             {
@@ -489,28 +488,28 @@ namespace PELRIMEX
 
             DataTable dt_dets = new DataTable();
 
-            DataColumn det_maduin = dt_dets.Columns.Add("det_maduin", typeof(decimal));
-            DataColumn det_loaner = dt_dets.Columns.Add("det_loaner", typeof(decimal));
-            DataColumn acc_id = dt_dets.Columns.Add("ACC_ID", typeof(Int32));
-            DataColumn det_note = dt_dets.Columns.Add("det_note", typeof(string));
-            DataColumn cur_id = dt_dets.Columns.Add("cur_id", typeof(Int32));
-            DataColumn cur_price = dt_dets.Columns.Add("cur_price", typeof(decimal));
-            DataColumn ACC_ID2 = dt_dets.Columns.Add("ACC_ID2", typeof(Int32));
-            DataColumn det_kind = dt_dets.Columns.Add("det_kind", typeof(string));
-            DataColumn det_document_number = dt_dets.Columns.Add("det_document_number", typeof(string));
-            DataColumn det_document_date = dt_dets.Columns.Add("det_document_date", typeof(DateTime));
-            DataColumn sal_id = dt_dets.Columns.Add("sal_id", typeof(Int32));
-            DataColumn sal_id2 = dt_dets.Columns.Add("sal_id2", typeof(int));
-            DataColumn cnt_id = dt_dets.Columns.Add("cnt_id", typeof(int));
+            dt_dets.Columns.Add("det_maduin", typeof(decimal));
+            dt_dets.Columns.Add("det_loaner", typeof(decimal));
+            dt_dets.Columns.Add("ACC_ID", typeof(Int32));
+            dt_dets.Columns.Add("det_note", typeof(string));
+            dt_dets.Columns.Add("cur_id", typeof(Int32));
+            dt_dets.Columns.Add("cur_price", typeof(decimal));
+            dt_dets.Columns.Add("ACC_ID2", typeof(Int32));
+            dt_dets.Columns.Add("det_kind", typeof(string));
+            dt_dets.Columns.Add("det_document_number", typeof(string));
+            dt_dets.Columns.Add("det_document_date", typeof(DateTime));
+            dt_dets.Columns.Add("sal_id", typeof(Int32));
+            dt_dets.Columns.Add("sal_id2", typeof(int));
+            dt_dets.Columns.Add("cnt_id", typeof(int));
 
-            DataColumn det_sat = dt_dets.Columns.Add("det_sat", typeof(decimal));
-            DataColumn det_sun = dt_dets.Columns.Add("det_sun", typeof(decimal));
-            DataColumn det_mon = dt_dets.Columns.Add("det_mon", typeof(decimal));
-            DataColumn det_tus = dt_dets.Columns.Add("det_tus", typeof(decimal));
-            DataColumn det_win = dt_dets.Columns.Add("det_win", typeof(decimal));
-            DataColumn det_thr = dt_dets.Columns.Add("det_thr", typeof(decimal));
-            DataColumn det_fri = dt_dets.Columns.Add("det_fri", typeof(decimal));
-            DataColumn det_single_price = dt_dets.Columns.Add("det_single_price", typeof(decimal));
+            dt_dets.Columns.Add("det_sat", typeof(decimal));
+            dt_dets.Columns.Add("det_sun", typeof(decimal));
+            dt_dets.Columns.Add("det_mon", typeof(decimal));
+            dt_dets.Columns.Add("det_tus", typeof(decimal));
+            dt_dets.Columns.Add("det_win", typeof(decimal));
+            dt_dets.Columns.Add("det_thr", typeof(decimal));
+            dt_dets.Columns.Add("det_fri", typeof(decimal));
+            dt_dets.Columns.Add("det_single_price", typeof(decimal));
 
             // First pair: the customer account against the cash-box account for the cash amount.
             // Each pair puts the same value in opposite columns, so the voucher stays balanced.
@@ -669,10 +668,6 @@ namespace PELRIMEX
             }
             
             txt_total.Text = DAL.DAL_GENERAL.Currency_Value_Get(browse_debit.deb_amount.Value, (int)cbo_currency.EditValue);
-          DAL. ToWord toWord;
-           int cur_id = int.Parse(cbo_currency.EditValue.ToString());
-            toWord = new DAL.ToWord(browse_debit.deb_amount.Value, new DAL.CurrencyInfo(DAL.DAL_GENERAL.dt_cur.Select("cur_id=" + cur_id.ToString())[0]["cur_name"].ToString(),
-                                                                 DAL.DAL_GENERAL.dt_cur.Select("cur_id=" + int.Parse(cbo_currency.EditValue.ToString()))[0]["cur_part"].ToString()));
             // The voucher whose id is 1 is never deletable from this screen.
             if (browse_debit.deb_id == 1)
             {
@@ -1014,14 +1009,14 @@ namespace PELRIMEX
         void tsb_attachment_ItemClick()
         {
             frm_Attachment f = new frm_Attachment(browse_debit.deb_id, "debit");
-            DialogResult dr = f.ShowDialog(this);
+            f.ShowDialog(this);
         }
 
         void tsb_debit_Click()
         {
             MODEL.SETTING_FORM set = DAL_SETTING.Setting_Form_Get("debit");
             frm_Debit f = new frm_Debit(browse_debit.deb_id,set);
-            DialogResult dr = f.ShowDialog(this);
+            f.ShowDialog(this);
         }
 
 
@@ -1299,7 +1294,6 @@ namespace PELRIMEX
                 }
             }
             MODEL.ACCOUNT acc = new ACCOUNT();
-            DAL_ACCOUNT dal = new DAL_ACCOUNT();
             acc.ACC_ID = x;
             acc.PARENT_ID = -1;
             frm_Account f = new frm_Account(acc);

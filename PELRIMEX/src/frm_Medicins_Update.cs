@@ -29,8 +29,8 @@ namespace PELRIMEX
                 xtraTabControl1.TabPages[3].PageVisible = false;
                 xtraTabControl1.TabPages[4].PageVisible = false;
                 cbo_price_type.Items.Clear();
-                int aaa1=cbo_price_type.Items.Add("سعر النت");
-                int aaa2= cbo_price_type.Items.Add("سعر العموم");
+                cbo_price_type.Items.Add("سعر النت");
+                cbo_price_type.Items.Add("سعر العموم");
                 cbo_price_type.Items.Add("سعر خاص");
             }
         }
@@ -205,7 +205,7 @@ namespace PELRIMEX
 
 
                 Calcualte_Formal calculat = new Calcualte_Formal();
-                string st = calculat.Calculate(f);
+                calculat.Calculate(f);
                 if (calculat.Error_in_formal.Length > 0)
                 {
                     Program.Message_Error(this, calculat.Error_in_formal);
@@ -230,7 +230,7 @@ namespace PELRIMEX
             {
                 try
                 {
-                    int pp = int.Parse(txt_replace_bits.Text);
+                    int.Parse(txt_replace_bits.Text);
                 }
                 catch (Exception)
                 {
@@ -723,7 +723,7 @@ namespace PELRIMEX
         private void Btn_length_format_Click(object sender, EventArgs e)
         {
             frm_calculate_Price frm_clac = new frm_calculate_Price(txt_price1.Text);
-            System.Windows.Forms.DialogResult ss = frm_clac.ShowDialog(this);
+            frm_clac.ShowDialog(this);
             if (frm_clac.ammount != null)
                 txt_price1.Text = frm_clac.ammount;
         }
@@ -811,8 +811,8 @@ namespace PELRIMEX
         private void frm_Medicins_Update_Load(object sender, EventArgs e)
         {
             DataTable dt = new DataTable();
-            DataColumn c1 = dt.Columns.Add("id",typeof(int));
-            DataColumn c2 = dt.Columns.Add("name", typeof(string));
+            dt.Columns.Add("id",typeof(int));
+            dt.Columns.Add("name", typeof(string));
             
 
             DataRow dr1 = dt.NewRow();

@@ -61,7 +61,7 @@ namespace PELRIMEX
         private void men_new_Click(object sender, EventArgs e)
         {
             frm_Reminder f = new frm_Reminder(-1);
-            DialogResult dr = f.ShowDialog(this);
+            f.ShowDialog(this);
             // The list is reloaded whatever the dialog returns, so cancelled edits also trigger a
             // fresh query.
             Search();
@@ -72,7 +72,7 @@ namespace PELRIMEX
             if (dgv.FocusedRowHandle < 0) return;
             int id = int.Parse(dgv.GetRowCellValue(dgv.FocusedRowHandle, "rem_id").ToString());
             frm_Reminder f = new frm_Reminder(id);
-            DialogResult dr = f.ShowDialog(this);
+            f.ShowDialog(this);
             Search();
 
         }

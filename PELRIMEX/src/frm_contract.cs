@@ -153,7 +153,7 @@ namespace PELRIMEX
             foreach (DataRow r in dt_payment.Rows)
                 if (r.RowState != DataRowState.Deleted && r["pay_amount"] != DBNull.Value) scheduled += Convert.ToDecimal(r["pay_amount"]);
             int k = cbo_kind.SelectedIndex < 0 ? 0 : cbo_kind.SelectedIndex;
-            object center = cbo_center.SelectedValue ?? (object)DBNull.Value;
+            object center = cbo_center.SelectedValue ?? DBNull.Value;
             int cur = cbo_currency.EditValue == null ? 0 : Convert.ToInt32(cbo_currency.EditValue);
 
             MySqlConnection con = DAL_GENERAL.GetConnection();
@@ -226,7 +226,7 @@ namespace PELRIMEX
         void Post(int k, decimal amount, decimal payment, int cur, decimal price)
         {
             int client = Acc(cbo_client).Value, project = Acc(cbo_project_acc).Value;
-            object center = cbo_center.SelectedValue ?? (object)DBNull.Value;
+            object center = cbo_center.SelectedValue ?? DBNull.Value;
             DataTable dets = new DataTable();
             foreach (string c in new string[] { "ACC_ID", "ACC_ID2", "cnt_id", "cur_id" }) dets.Columns.Add(c, typeof(int));
             foreach (string c in new string[] { "det_maduin", "det_loaner", "cur_price" }) dets.Columns.Add(c, typeof(decimal));

@@ -72,7 +72,6 @@ namespace PELRIMEX
         }
         private object get_dgv_value(int row_index, string col_name)
         {
-            string col_Name = dgv_details.Columns[col_name].Name;
             // Null, DBNull and text that is empty after ToString all count as DBNull, so the
             // checks above treat an erased cell as empty.
             if (dgv_details.GetRowCellValue(row_index, col_name) == null || dgv_details.GetRowCellValue(row_index, col_name) == DBNull.Value)

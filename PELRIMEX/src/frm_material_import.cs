@@ -134,9 +134,9 @@ namespace PELRIMEX
                 }
                 // These three columns are added after the header scan, so they can never be mapped
                 // to a role; the worker writes note and img for each row.
-                DataColumn col_img = dt.Columns.Add("img", typeof(Image));
-                DataColumn col_status = dt.Columns.Add("note", typeof(string));
-                DataColumn col_id = dt.Columns.Add("id", typeof(int));
+                dt.Columns.Add("img", typeof(Image));
+                dt.Columns.Add("note", typeof(string));
+                dt.Columns.Add("id", typeof(int));
 
                 // The existence check compares the pair of group name and item name. Quotes are
                 // doubled because DataTable.Select uses quoted string literals. This line reads

@@ -62,7 +62,7 @@ namespace PELRIMEX
             if (!DAL.DAL_GENERAL.Check_dongle(true)) return;
             if (!chk_buy_price.Checked && !chk_sell_price.Checked && !chk_english_name.Checked && !chk_name.Checked)
             {
-                DialogResult result = MessageBox.Show("حدد خيار واحد على الاقل من فضلك", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("حدد خيار واحد على الاقل من فضلك", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             else if (chk_sell_price.Checked && rdo_pecent.Checked && num_sell_price.Value == 0)
             {

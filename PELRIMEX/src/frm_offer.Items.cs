@@ -207,7 +207,6 @@ namespace PELRIMEX
                                                 // the bonus turned into a percentage discount,
                                                 // otherwise the existing discount stays.
                                                 int numerator = (int)get_dgv_value_decimal(row_index, "det_quntity") % Int32.Parse(item_bouns[0]);
-                                                int mom = (int)get_dgv_value_decimal(row_index, "det_quntity") / Int32.Parse(item_bouns[0]);
                                                 if (numerator != 0)
                                                 {
                                                     int s1 = (int)get_dgv_value_decimal(row_index, "det_quntity");
@@ -352,7 +351,6 @@ namespace PELRIMEX
             if (DAL.DAL_GENERAL.select("select mat_id from bill_details where mat_id=" + mat_id.ToString()).Rows.Count == 0)
             {
             }
-            var s1 = get_dgv_value(row_index, "mat_kind").ToString();
             if (Int32.Parse(get_dgv_value(row_index, "mat_kind").ToString()) == 0)
             {
                 #region balance quntity attention
@@ -512,7 +510,7 @@ namespace PELRIMEX
             {
                 // Backspace in the picker moves focus to the search box and sends the key there so
                 // typing keeps working.
-                bool n1 = txt_search.Focus();
+                txt_search.Focus();
                 SendKeys.Send("{BACKSPACE}");
             }
             else
@@ -626,7 +624,7 @@ namespace PELRIMEX
                         det_motor = get_dgv_value(dgv_details.FocusedRowHandle, "det_motor").ToString();
                     }
                     frm_Material_SN ff = new frm_Material_SN(det_serial, det_color, det_motor, det_quntity, current_mat_id);
-                    DialogResult done = ff.ShowDialog(this);
+                    ff.ShowDialog(this);
                     // Values are written back only when the dialog returns serial text, whatever
                     // its result.
                     if (ff.SN.Length > 0)

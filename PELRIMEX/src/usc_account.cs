@@ -89,9 +89,6 @@ namespace PELRIMEX
             show_balance = show_bal;
             max_hight = max_h;
             can_grow = can_g;
-            // These two results are never read below.
-            bool show_balance_syr = Program.Has_Prmission("account_balance_syr", false) && show_balance;
-            bool show_balance_dolar = Program.Has_Prmission("account_balance_dolar", false) && show_balance;
 
             balance_loaner.Visible = balance_maduin.Visible = colcur_name.Visible = show_balance;
             
@@ -359,7 +356,6 @@ namespace PELRIMEX
 			}
 
 			MODEL.ACCOUNT account = new MODEL.ACCOUNT();
-			DAL.DAL_ACCOUNT reff = new DAL.DAL_ACCOUNT();
 			account.ACC_ID = int.Parse(this.Tag.ToString());
 			account.PARENT_ID = -1;
 			frm_Account frmm = new frm_Account(account);
@@ -404,7 +400,6 @@ namespace PELRIMEX
 			}
 
 			MODEL.ACCOUNT account = new MODEL.ACCOUNT();
-			DAL.DAL_ACCOUNT reff = new DAL.DAL_ACCOUNT();
 			// -1 opens the account form empty, for a new account.
 			account.ACC_ID = -1;
 			account.PARENT_ID = -1;

@@ -147,7 +147,7 @@ namespace DAL
                         cmd.Parameters.AddWithValue("@layout", r["layout"]);
                         cmd.Parameters.AddWithValue("@print_fields", r["print_fields"]);
                         cmd.Parameters.AddWithValue("@selection_mode", lay.Columns.Contains("selection_mode") && r["selection_mode"] != DBNull.Value ? r["selection_mode"] : 0);
-                        cmd.Parameters.AddWithValue("@id_pk", is_new ? (object)DBNull.Value : r["id_pk"]);
+                        cmd.Parameters.AddWithValue("@id_pk", is_new ? DBNull.Value : r["id_pk"]);
                         cmd.ExecuteNonQuery();
                         if (is_new) r["id_pk"] = (int)cmd.LastInsertedId;
                         if (lay.Columns.Contains("changed")) r["changed"] = 0;

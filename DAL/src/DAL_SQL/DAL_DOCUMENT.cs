@@ -33,14 +33,14 @@ namespace DAL_SQL
                 string SQL = "dbo.DOCUMENT_ADD";
                 SqlCommand Cmd = new SqlCommand(SQL, connection, transaction);
                 Cmd.CommandType = System.Data.CommandType.StoredProcedure;
-                SqlParameter param_notetype = Cmd.Parameters.Add("@DOC_TYPE", (object)doc.DOC_TYPE);
-                SqlParameter param_projectnum = Cmd.Parameters.Add("@DOC_REFERENCE1", (object)doc.DOC_REFERENCE1);
-                SqlParameter param_description = Cmd.Parameters.Add("@DOC_LOCATION", (object)doc.DOC_LOCATION);
-                SqlParameter param_finish = Cmd.Parameters.Add("@ENTRY_COMPANY", (object)doc.ENTRY_COMPANY);
-                SqlParameter param_user = Cmd.Parameters.Add("@ENTRY_WNUMBER", (object)doc.ENTRY_WNUMBER);
+                Cmd.Parameters.Add("@DOC_TYPE", (object)doc.DOC_TYPE);
+                Cmd.Parameters.Add("@DOC_REFERENCE1", (object)doc.DOC_REFERENCE1);
+                Cmd.Parameters.Add("@DOC_LOCATION", (object)doc.DOC_LOCATION);
+                Cmd.Parameters.Add("@ENTRY_COMPANY", (object)doc.ENTRY_COMPANY);
+                Cmd.Parameters.Add("@ENTRY_WNUMBER", (object)doc.ENTRY_WNUMBER);
                 // The entering user comes from shared static state, not from the document, so it
                 // must be set before this call.
-                SqlParameter param_c_user = Cmd.Parameters.Add("@Entered_user", (object)DAL.DAL_GENERAL.Entered_user);
+                Cmd.Parameters.Add("@Entered_user", (object)DAL.DAL_GENERAL.Entered_user);
                 // The cast assumes the procedure's first column of the first row is an int; a NULL
                 // or an empty result set fails the cast with an exception that is not a
                 // SqlException.
@@ -80,12 +80,12 @@ namespace DAL_SQL
                 string SQL = "dbo.DOCUMENT_UPDATE";
                 SqlCommand Cmd = new SqlCommand(SQL, connection, transaction);
                 Cmd.CommandType = System.Data.CommandType.StoredProcedure;
-                SqlParameter param_id = Cmd.Parameters.Add("@DOC_ID", (object)doc.DOC_ID);
-                SqlParameter param_notetype = Cmd.Parameters.Add("@DOC_TYPE", (object)doc.DOC_TYPE);
-                SqlParameter param_projectnum = Cmd.Parameters.Add("@DOC_REFERENCE1", (object)doc.DOC_REFERENCE1);
-                SqlParameter param_description = Cmd.Parameters.Add("@DOC_LOCATION", (object)doc.DOC_LOCATION);
+                Cmd.Parameters.Add("@DOC_ID", (object)doc.DOC_ID);
+                Cmd.Parameters.Add("@DOC_TYPE", (object)doc.DOC_TYPE);
+                Cmd.Parameters.Add("@DOC_REFERENCE1", (object)doc.DOC_REFERENCE1);
+                Cmd.Parameters.Add("@DOC_LOCATION", (object)doc.DOC_LOCATION);
                 
-                int sqlRet = Cmd.ExecuteNonQuery();
+                Cmd.ExecuteNonQuery();
 
                 transaction.Commit();
                 ret = true;
@@ -124,7 +124,7 @@ namespace DAL_SQL
                 string SQL = "dbo.DOCUMENT_DELETE " + id.ToString();
                 SqlCommand Cmd = new SqlCommand(SQL, connection, transaction);
                 Cmd.CommandType = System.Data.CommandType.StoredProcedure;
-                int sqlret = Cmd.ExecuteNonQuery();
+                Cmd.ExecuteNonQuery();
 
                 transaction.Commit();
             }

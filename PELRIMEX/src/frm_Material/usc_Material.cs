@@ -437,7 +437,7 @@ namespace PELRIMEX.frm_Material
 
             int mat_id = int.Parse(this.Tag.ToString());
             frm_Medicin frm1 = new frm_Medicin(DAL.DAL_GENERAL.dt_material, mat_id, null);
-            DialogResult dt = frm1.ShowDialog(this);
+            frm1.ShowDialog(this);
         }
 
 
