@@ -207,7 +207,7 @@ namespace PELRIMEX
             {
                 // When show_cond is true, the teacher form is expected to own at least one form
                 // after Show. OwnedForms[0] throws if it owns none.
-                bool dd = frm1.OwnedForms[0].Focus();
+                frm1.OwnedForms[0].Focus();
             }
         }
         public static void Open_Material_Movment(Form parent, int mat_id)

@@ -38,7 +38,7 @@ namespace PELRIMEX
             // shown writes 0 and the first writes 3.
             DataTable tablz1 = new DataTable();
             tablz1.Columns.Add("id", typeof(int));
-            DataColumn column = tablz1.Columns.Add("name", typeof(string));
+            tablz1.Columns.Add("name", typeof(string));
             DataRow rowz0 = tablz1.NewRow();
             rowz0[0] = 3; rowz0[1] = "التشغيل"; tablz1.Rows.Add(rowz0);
             DataRow rowz = tablz1.NewRow();
@@ -143,10 +143,9 @@ namespace PELRIMEX
             {
                 if (cbo_category.EditValue != null)
                 {
-                    bool CTG;
                     // Existing links for all selected accounts are removed first, so the new set
                     // replaces the old one rather than adding to it.
-                    CTG = DAL_GENERAL.one_op("delete from account_category where acc_id in (" + ids_list + ")");
+                    DAL_GENERAL.one_op("delete from account_category where acc_id in (" + ids_list + ")");
                     // An empty selection stops after the delete, which leaves the accounts with no
                     // categories.
                     if (cbo_category.EditValue.ToString().Length > 0)

@@ -126,7 +126,7 @@ namespace PELRIMEX
             this.tableLayoutPanel1.SuspendLayout();
             ((ISupportInitialize)this.panelControl1).BeginInit();
             this.panelControl1.SuspendLayout();
-            ((Control)this.men_shorcuts).SuspendLayout();
+            this.men_shorcuts.SuspendLayout();
             tableLayoutPanel3.SuspendLayout();
             this.SuspendLayout();
             this.contextMenuStrip1.Font = new Font("Segoe UI", 9f);
@@ -831,8 +831,8 @@ namespace PELRIMEX
             ((ISupportInitialize)this.panelControl1).EndInit();
             this.panelControl1.ResumeLayout(false);
             this.panelControl1.PerformLayout();
-            ((Control)this.men_shorcuts).ResumeLayout(false);
-            ((Control)this.men_shorcuts).PerformLayout();
+            this.men_shorcuts.ResumeLayout(false);
+            this.men_shorcuts.PerformLayout();
             tableLayoutPanel3.ResumeLayout(false);
             tableLayoutPanel3.PerformLayout();
             this.ResumeLayout(false);

@@ -174,7 +174,7 @@ namespace PELRIMEX
                 // 3 chunks.
                 int limit = 100000;
                 var rem1 = (double)dt.Rows.Count / (double)limit;
-                var rem = (int)dt.Rows.Count / limit;
+                var rem = dt.Rows.Count / limit;
                 rem = rem1 > rem ? rem + 1 : rem;
                 int total = 0;
 
@@ -334,7 +334,7 @@ namespace PELRIMEX
 
                 Excel.Range border = (Excel.Range)sheet1.Range[sheet1.Cells[1, 1], sheet1.Cells[4 + dt.Rows.Count, dt.Columns.Count]];
 
-                object border1 = border.BorderAround(Type.Missing, Excel.XlBorderWeight.xlThick, Excel.XlColorIndex.xlColorIndexAutomatic, Type.Missing);
+                border.BorderAround(Type.Missing, Excel.XlBorderWeight.xlThick, Excel.XlColorIndex.xlColorIndexAutomatic, Type.Missing);
                 // Excel is made visible only after all formatting is done, so the user sees the
                 // finished sheet.
                 excelApp.Visible = true;

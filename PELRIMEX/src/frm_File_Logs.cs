@@ -138,7 +138,7 @@ namespace PELRIMEX
             for (int i = 0; i < arr.Length; i++)
                 list_id = list_id + "," + dgv.GetRowCellValue(arr[i], "id_pk").ToString();
 
-            bool res = DAL_LOGS.LOGS_DELETE(list_id);
+            DAL_LOGS.LOGS_DELETE(list_id);
             Search();
         }
 

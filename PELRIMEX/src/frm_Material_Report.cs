@@ -99,43 +99,43 @@ namespace PELRIMEX
 
 
             DataTable dt = new DataTable();
-            DataColumn id = dt.Columns.Add("mat_id", typeof(int));
-            DataColumn code = dt.Columns.Add("mat_number", typeof(string));
-            DataColumn group = dt.Columns.Add("parent_name", typeof(string));
-            DataColumn quntity = dt.Columns.Add("det_quntity", typeof(decimal));
-            DataColumn bonus = dt.Columns.Add("det_bouns", typeof(decimal));
-            DataColumn price = dt.Columns.Add("det_single_price", typeof(decimal));
-            DataColumn discount = dt.Columns.Add("det_discount", typeof(decimal));
-            DataColumn extra = dt.Columns.Add("det_extra", typeof(decimal));
-            DataColumn net = dt.Columns.Add("det_net", typeof(decimal));
-            DataColumn total = dt.Columns.Add("det_price", typeof(decimal));
-            DataColumn end_date = dt.Columns.Add("DET_ENDDATE", typeof(DateTime));
-            DataColumn name = dt.Columns.Add("mat_name", typeof(string));
-            DataColumn det_unit = dt.Columns.Add("det_unit", typeof(string));
-            DataColumn det_cost = dt.Columns.Add("det_cost", typeof(decimal));
-            DataColumn det_note = dt.Columns.Add("DET_NOTE", typeof(string));
-            DataColumn det_width = dt.Columns.Add("det_width", typeof(decimal));
-            DataColumn det_length = dt.Columns.Add("det_length", typeof(decimal));
-            DataColumn det_height = dt.Columns.Add("det_height", typeof(decimal));
-            DataColumn det_area = dt.Columns.Add("det_area", typeof(decimal));
-            DataColumn det_size = dt.Columns.Add("det_size", typeof(decimal));
-            DataColumn det_serial = dt.Columns.Add("det_serial", typeof(string));
-            DataColumn det_num = dt.Columns.Add("det_num", typeof(decimal));
-            DataColumn mat_time_option = dt.Columns.Add("mat_time_option", typeof(int));
-            DataColumn mat_serial_option = dt.Columns.Add("mat_serial_option", typeof(int));
-            DataColumn mat_min = dt.Columns.Add("mat_min", typeof(int));
-            DataColumn str_id = dt.Columns.Add("str_id", typeof(int));
-            DataColumn mat_kind = dt.Columns.Add("mat_kind", typeof(int));
-            DataColumn poi_id = dt.Columns.Add("poi_id", typeof(int));
-            DataColumn poi_prev = dt.Columns.Add("poi_prev", typeof(int));
-            DataColumn poi_now = dt.Columns.Add("poi_now", typeof(int));
-            DataColumn mat_balance = dt.Columns.Add("mat_balance", typeof(decimal));
-            DataColumn store_name = dt.Columns.Add("str_name", typeof(string));
-            DataColumn det_product = dt.Columns.Add("det_product", typeof(DateTime));
-            DataColumn det_tabkha = dt.Columns.Add("det_tabkha", typeof(string));
+            dt.Columns.Add("mat_id", typeof(int));
+            dt.Columns.Add("mat_number", typeof(string));
+            dt.Columns.Add("parent_name", typeof(string));
+            dt.Columns.Add("det_quntity", typeof(decimal));
+            dt.Columns.Add("det_bouns", typeof(decimal));
+            dt.Columns.Add("det_single_price", typeof(decimal));
+            dt.Columns.Add("det_discount", typeof(decimal));
+            dt.Columns.Add("det_extra", typeof(decimal));
+            dt.Columns.Add("det_net", typeof(decimal));
+            dt.Columns.Add("det_price", typeof(decimal));
+            dt.Columns.Add("DET_ENDDATE", typeof(DateTime));
+            dt.Columns.Add("mat_name", typeof(string));
+            dt.Columns.Add("det_unit", typeof(string));
+            dt.Columns.Add("det_cost", typeof(decimal));
+            dt.Columns.Add("DET_NOTE", typeof(string));
+            dt.Columns.Add("det_width", typeof(decimal));
+            dt.Columns.Add("det_length", typeof(decimal));
+            dt.Columns.Add("det_height", typeof(decimal));
+            dt.Columns.Add("det_area", typeof(decimal));
+            dt.Columns.Add("det_size", typeof(decimal));
+            dt.Columns.Add("det_serial", typeof(string));
+            dt.Columns.Add("det_num", typeof(decimal));
+            dt.Columns.Add("mat_time_option", typeof(int));
+            dt.Columns.Add("mat_serial_option", typeof(int));
+            dt.Columns.Add("mat_min", typeof(int));
+            dt.Columns.Add("str_id", typeof(int));
+            dt.Columns.Add("mat_kind", typeof(int));
+            dt.Columns.Add("poi_id", typeof(int));
+            dt.Columns.Add("poi_prev", typeof(int));
+            dt.Columns.Add("poi_now", typeof(int));
+            dt.Columns.Add("mat_balance", typeof(decimal));
+            dt.Columns.Add("str_name", typeof(string));
+            dt.Columns.Add("det_product", typeof(DateTime));
+            dt.Columns.Add("det_tabkha", typeof(string));
 
-            DataColumn tax_per = dt.Columns.Add("tax_per", typeof(decimal));
-            DataColumn tax_amount = dt.Columns.Add("tax_amount", typeof(decimal));
+            dt.Columns.Add("tax_per", typeof(decimal));
+            dt.Columns.Add("tax_amount", typeof(decimal));
 
             DataTable dt_all = DAL.DAL_MATERIAL.Material_All_Get("");
             int[] hand_index = dgv.GetSelectedRows();
@@ -215,7 +215,7 @@ namespace PELRIMEX
             MODEL.BILL new_page = new MODEL.BILL();
             new_page.BIL_DATE = DateTime.Now;
             // The bill number comes from the sequence of this particular form, not the form kind.
-            new_page.BIL_NUMBER = DAL.DAL_BILL.Bill_New_NO((int)page_items.form_id);
+            new_page.BIL_NUMBER = DAL.DAL_BILL.Bill_New_NO(page_items.form_id);
 
             new_page.CUR_PRICE = p.cur_price;
             new_page.CUR_ID = p.cur_id;
@@ -245,7 +245,7 @@ namespace PELRIMEX
             // The "-1" root node is added, but the categories are added to trv_catagory.Nodes, not
             // under it. Top categories therefore sit beside the root at level 0, and the
             // double-click handler relies on those levels.
-            TreeNodeCollection parentNode = trv_catagory.Nodes.Add(id, name, 1, 1).Nodes;
+            trv_catagory.Nodes.Add(id, name, 1, 1);
 
             PopulateTreeView(trv_catagory.Nodes, 0, dt);
             trv_catagory.EndUpdate();
@@ -305,7 +305,7 @@ namespace PELRIMEX
         }
 
         /// <summary>
-        /// Builds the row filter kept in cond, which the summary handler also reads. A level-0
+        /// Builds the row filter kept in cond. A level-0
         /// category matches rows where it appears in either id1 or id2. A level-1 category adds its
         /// parent as a second condition.
         /// </summary>
@@ -399,7 +399,6 @@ namespace PELRIMEX
                     current_search_node = srch;
                     trv_catagory.SelectedNode = srch;
 
-                    int depth = srch.Level;
                     TreeNode tmp = srch;
                     // Expands every ancestor so the matched node is visible. A match at level 2
                     // expands two parents.
@@ -720,13 +719,13 @@ namespace PELRIMEX
             if (dgv.GetRowCellValue(dgv.FocusedRowHandle, "mat_id").ToString().Length == 0)
             {
                 frm_Medicin frm = new frm_Medicin(dt_all.Copy(), -1, null);
-                DialogResult res = frm.ShowDialog(this);
+                frm.ShowDialog(this);
             }
             else
             {
                 int id = int.Parse(dgv.GetRowCellValue(dgv.FocusedRowHandle, "mat_id").ToString().ToString());
                 frm_Medicin frm = new frm_Medicin(dt_all.Copy(), id, null);
-                DialogResult res = frm.ShowDialog(this);
+                frm.ShowDialog(this);
                 int mat_count;
                 // The row is reloaded after the dialog so that an edited name or number shows at
                 // once, without re-running the report.
@@ -781,7 +780,6 @@ namespace PELRIMEX
                             current_search_node = child_node;
                             trv_catagory.SelectedNode = child_node;
 
-                            int depth = child_node.Level;
                             TreeNode tmp = child_node;
                             for (int j = 0; j < child_node.Level; j++)
                             {
@@ -803,7 +801,6 @@ namespace PELRIMEX
                             current_search_node = child_node;
                             trv_catagory.SelectedNode = child_node;
 
-                            int depth = child_node.Level;
                             TreeNode tmp = child_node;
                             for (int j = 0; j < child_node.Level; j++)
                             {
@@ -837,7 +834,6 @@ namespace PELRIMEX
                                 current_search_node = child_node;
                                 trv_catagory.SelectedNode = child_node;
 
-                                int depth = child_node.Level;
                                 TreeNode tmp = child_node;
                                 for (int j = 0; j < child_node.Level; j++)
                                 {
@@ -873,7 +869,6 @@ namespace PELRIMEX
                         current_search_node = srch;
                         trv_catagory.SelectedNode = srch;
 
-                        int depth = srch.Level;
                         TreeNode tmp = srch;
                         for (int j = 0; j < srch.Level; j++)
                         {
@@ -933,10 +928,6 @@ namespace PELRIMEX
 
         private void dgv_CustomSummaryCalculate(object sender, DevExpress.Data.CustomSummaryEventArgs e)
         {
-            DevExpress.XtraGrid.Views.Grid.GridView view = sender as DevExpress.XtraGrid.Views.Grid.GridView;
-            DevExpress.XtraGrid.GridColumnSummaryItem item = e.Item as DevExpress.XtraGrid.GridColumnSummaryItem;
-            String cond = "mat_id>0";
-            if (this.cond.Length > 0) cond = this.cond + " and mat_id>0";
 
 
             // Custom totals add only real materials (mat_id > 0), so the -1 and -2 rows are not

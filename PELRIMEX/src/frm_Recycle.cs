@@ -138,7 +138,7 @@ namespace PELRIMEX
             #region img
             // The img column is added after the query, so a kind not listed below keeps a null
             // image.
-            DataColumn c0 = dt.Columns.Add("img", typeof(Image));
+            dt.Columns.Add("img", typeof(Image));
             foreach (DataRow w in dt.Rows)
             {
                 if (w["bil_kind"].ToString() == "bill0")
@@ -231,10 +231,6 @@ namespace PELRIMEX
 
         private void men_open_Click(object sender, EventArgs e)
         {
-            //0 delete_
-            //1 update_open
-
-            string op_type = dgv.GetRowCellValue(dgv.FocusedRowHandle, "op_type").ToString();
             int op_id = int.Parse(dgv.GetRowCellValue(dgv.FocusedRowHandle, "op_id").ToString());
             string bil_kind = dgv.GetRowCellValue(dgv.FocusedRowHandle, "bil_kind").ToString();
 
@@ -348,9 +344,6 @@ namespace PELRIMEX
 
         private void men_open_now_Click(object sender, EventArgs e)
         {
-            string op_type = dgv.GetRowCellValue(dgv.FocusedRowHandle, "op_type").ToString();
-            int op_id = int.Parse(dgv.GetRowCellValue(dgv.FocusedRowHandle, "op_id").ToString());
-
             string bil_kind = dgv.GetRowCellValue(dgv.FocusedRowHandle, "bil_kind").ToString();
             int bil_id = int.Parse(dgv.GetRowCellValue(dgv.FocusedRowHandle, "bil_id").ToString());
             // men_open_now loads the live document by bil_id; an id of -1 in the result means it

@@ -401,7 +401,6 @@ namespace PELRIMEX
             if (cbo_currency.EditValue == null)
                 return;
             cbo_currency.Properties.ContextImageOptions.SvgImage = null;
-            int image_index = int.Parse(DAL_GENERAL.dt_cur.Select("cur_id=" + cbo_currency.EditValue)[0]["cur_image"].ToString());
             // The rate field is disabled, so the rate always comes from the cur_price in the
             // currency table.
             txt_cur_price.Enabled = false;
@@ -419,7 +418,7 @@ namespace PELRIMEX
         {
             try
             {
-                int x = int.Parse(txt_cur_price.Text);
+                int.Parse(txt_cur_price.Text);
                 calcualtSum();
             }
             catch (Exception)

@@ -330,7 +330,7 @@ namespace PELRIMEX
         {
             gen_group.FIELD_ID_VALUE = -1;
             frm_Pos_Group frm = new frm_Pos_Group(dt_group, gen_group);
-            DialogResult r = frm.ShowDialog(this);
+            frm.ShowDialog(this);
             Fill_dgv();
         }
 
@@ -347,14 +347,14 @@ namespace PELRIMEX
                 DataRowView dr = (DataRowView)dgv_material.GetFocusedRow();
                 gen_group.FIELD_ID_VALUE = int.Parse(dr.Row["grp_id"].ToString());
                 frm_Pos_Group frm = new frm_Pos_Group(dt_group, gen_group);
-                DialogResult r = frm.ShowDialog(this);
+                frm.ShowDialog(this);
                 Fill_dgv();
             }
             else
             {
                 gen_material.FIELD_ID_VALUE = int.Parse(dgv_material.GetRowCellValue(dgv_material.FocusedRowHandle, dgv_material.Columns[0].FieldName).ToString());
                 frm_Pos_Material frm = new frm_Pos_Material(dt_material, gen_material, -1);
-                DialogResult r = frm.ShowDialog(this);
+                frm.ShowDialog(this);
                 Fill_dgv();
             }
         }
@@ -436,7 +436,7 @@ namespace PELRIMEX
             DataRowView dr = (DataRowView)dgv_table.GetFocusedRow();
             gen_hall.FIELD_ID_VALUE = int.Parse(dr.Row["hal_id"].ToString());
             frm_DT frm = new frm_DT(dt_hall, gen_hall, "صالات", "صالة");
-            DialogResult r = frm.ShowDialog(this);
+            frm.ShowDialog(this);
             Fill_dgv();
             DAL_RESTURANT.Setting_Resturant_Get();
         }
@@ -543,14 +543,14 @@ namespace PELRIMEX
         {
             gen_kitchen.FIELD_ID_VALUE = -1;
             frm_DT_Kitchen frm = new frm_DT_Kitchen(dt_kitchen, gen_kitchen);
-            DialogResult r = frm.ShowDialog(this);
+            frm.ShowDialog(this);
             Fill_dgv();
         }
         private void men_kitchen_edit_Click(object sender, EventArgs e)
         {
             gen_kitchen.FIELD_ID_VALUE = int.Parse(dgv_kitchen.GetRowCellValue(dgv_kitchen.FocusedRowHandle, dgv_kitchen.Columns[0].FieldName).ToString());
             frm_DT_Kitchen frm = new frm_DT_Kitchen(dt_kitchen, gen_kitchen);
-            DialogResult r = frm.ShowDialog(this);
+            frm.ShowDialog(this);
             Fill_dgv();
         }
         private void men_kitchen_delete_Click(object sender, EventArgs e)
@@ -604,7 +604,7 @@ namespace PELRIMEX
         {
             gen_tax.FIELD_ID_VALUE = int.Parse(dgv_tax.GetRowCellValue(dgv_tax.FocusedRowHandle, dgv_tax.Columns[0].FieldName).ToString());
             frm_DT_Tax frm = new frm_DT_Tax(dt_tax, gen_tax);
-            DialogResult r = frm.ShowDialog(this);
+            frm.ShowDialog(this);
             Fill_dgv();
         }
         /// <summary>

@@ -177,7 +177,7 @@ namespace PELRIMEX
                 DataColumn childColumn = newDS.Tables[1].Columns["ID"];
                 // The relation name must match the LevelTree key added below, or the grid does not
                 // attach dgv_details to the child rows.
-                DataRelation relation = newDS.Relations.Add("اجراءات", parentColumn, childColumn);
+                newDS.Relations.Add("اجراءات", parentColumn, childColumn);
                 grd.DataSource = newDS.Tables[0];
                 // ForceInitialize creates the main view's columns now, so the caption assignments
                 // below find them.
@@ -354,11 +354,11 @@ GROUP BY bill_details.mat_id", Parm.start_date.Date, Parm.end_date.Date);
                 DataTable dt_mat = DAL.DAL_GENERAL.select(@"SELECT mat_id,mat_parent2
                                                      , mat_name from vw_material");
 
-                DataColumn dc_name = dt_bill.Columns.Add("mat_name", typeof(string));
-                DataColumn dc_parent2 = dt_bill.Columns.Add("mat_parent2", typeof(string));
-                DataColumn dc_undo_quntity = dt_bill.Columns.Add("sum_undo_quntity", typeof(decimal));
-                DataColumn dc_undo_bouns = dt_bill.Columns.Add("sum_undo_bouns", typeof(decimal));
-                DataColumn dc_undo_cost = dt_bill.Columns.Add("sum_undo_cost", typeof(decimal));
+                dt_bill.Columns.Add("mat_name", typeof(string));
+                dt_bill.Columns.Add("mat_parent2", typeof(string));
+                dt_bill.Columns.Add("sum_undo_quntity", typeof(decimal));
+                dt_bill.Columns.Add("sum_undo_bouns", typeof(decimal));
+                dt_bill.Columns.Add("sum_undo_cost", typeof(decimal));
                 // Each sales row takes its item's name and group, plus the return sums for the
                 // same mat_id. If an item has no returns, its undo columns stay null.
                 foreach (DataRow row in dt_bill.Rows)
@@ -471,7 +471,7 @@ GROUP BY bill_details.mat_id", Parm.start_date.Date, Parm.end_date.Date);
             frm_Cond_Salman frm = new frm_Cond_Salman(ref Parm);
             frm.Owner = this;
             frm.Show(this);
-            bool b = Application.OpenForms["frm_Cond_Salman"].Focus();
+            Application.OpenForms["frm_Cond_Salman"].Focus();
         }
         /// <summary>
         /// Fill re-enables the form and rebuilds the report with the current Parm.
@@ -492,7 +492,6 @@ GROUP BY bill_details.mat_id", Parm.start_date.Date, Parm.end_date.Date);
             pop_OpenDebit.Visibility = BarItemVisibility.Always;
             if (dgv.GetRowCellValue(dgv.FocusedRowHandle, "bil_id") != DBNull.Value)
             {
-                string s = dgv.GetRowCellValue(dgv.FocusedRowHandle, "bil_id").ToString();
                 int bil_id = int.Parse(dgv.GetRowCellValue(dgv.FocusedRowHandle, "bil_id").ToString());
                 if (bil_id > -1)
                 {
@@ -526,7 +525,7 @@ GROUP BY bill_details.mat_id", Parm.start_date.Date, Parm.end_date.Date);
             if (bill.BIL_SECURITY > Program.Security_Prmission_Value("security_bill"))
             {
                 frm_Message frn = new frm_Message("لا تملك صلاحية الوصول الى الفاتورة",3);
-                DialogResult b = frn.ShowDialog();
+                frn.ShowDialog();
             }
             else
                 General.Open_Bill(bil_id, this, null);

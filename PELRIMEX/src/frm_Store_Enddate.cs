@@ -105,12 +105,12 @@ namespace PELRIMEX
                 if ((last_form == "buy" || last_form == "undo_buy") && (form != "buy" && form != "undo_buy"))
                 {
                     ToolStripSeparator spartor = new ToolStripSeparator();
-                    int nr =men_bill.DropDownItems.Add(spartor);
+                    men_bill.DropDownItems.Add(spartor);
                 }
                 if ((last_form == "sell" || last_form == "undo_sell") && (form != "sell" && form != "undo_sell"))
                 {
                     ToolStripSeparator spartor = new ToolStripSeparator();
-                    int nr =men_bill.DropDownItems.Add(spartor);
+                    men_bill.DropDownItems.Add(spartor);
                 }
 
                 if ((last_form == "input" || last_form == "output") && (form != "input" && form != "output"))
@@ -364,73 +364,71 @@ namespace PELRIMEX
             // These detail columns are the layout the bill forms receive through DT_DETAILS. The
             // end-date and production-date columns change type with the EndDate_Type setting.
             DataTable dt_details = new DataTable();
-            DataColumn c_mat_number = dt_details.Columns.Add("mat_number", typeof(string));
-            DataColumn c_mat_name = dt_details.Columns.Add("mat_name", typeof(string));
-            DataColumn c_det_price_1 = dt_details.Columns.Add("mat_price1", typeof(decimal));
-            DataColumn c_det_price_2 = dt_details.Columns.Add("mat_price2", typeof(decimal));
-            DataColumn c_det_price_3 = dt_details.Columns.Add("mat_price3", typeof(decimal));
-            DataColumn c_det_price_4 = dt_details.Columns.Add("mat_price4", typeof(decimal));
-            DataColumn c_det_kind_name = dt_details.Columns.Add("parent_name", typeof(string));
-            DataColumn c_det_quntity = dt_details.Columns.Add("det_quntity", typeof(decimal));
-            DataColumn c_det_bouns = dt_details.Columns.Add("det_bouns", typeof(decimal));
-            DataColumn c_det_single_price = dt_details.Columns.Add("det_single_price", typeof(decimal));
-            DataColumn c_det_cost = dt_details.Columns.Add("det_cost", typeof(decimal));
-            DataColumn c_det_net = dt_details.Columns.Add("det_net", typeof(decimal));
-            DataColumn c_det_price = dt_details.Columns.Add("det_price", typeof(decimal));
-            DataColumn c_det_discount = dt_details.Columns.Add("det_discount", typeof(decimal));
-            DataColumn c_det_extra = dt_details.Columns.Add("det_extra", typeof(decimal));
-            DataColumn c_det_unit = dt_details.Columns.Add("det_unit", typeof(string));
-            DataColumn c_det_length = dt_details.Columns.Add("det_length", typeof(decimal));
-            DataColumn c_det_width = dt_details.Columns.Add("det_width", typeof(decimal));
-            DataColumn c_det_height = dt_details.Columns.Add("det_height", typeof(decimal));
-            DataColumn c_det_area = dt_details.Columns.Add("det_area", typeof(decimal));
-            DataColumn c_det_size = dt_details.Columns.Add("det_size", typeof(decimal));
-            DataColumn c_det_count = dt_details.Columns.Add("det_count", typeof(decimal));
+            dt_details.Columns.Add("mat_number", typeof(string));
+            dt_details.Columns.Add("mat_name", typeof(string));
+            dt_details.Columns.Add("mat_price1", typeof(decimal));
+            dt_details.Columns.Add("mat_price2", typeof(decimal));
+            dt_details.Columns.Add("mat_price3", typeof(decimal));
+            dt_details.Columns.Add("mat_price4", typeof(decimal));
+            dt_details.Columns.Add("parent_name", typeof(string));
+            dt_details.Columns.Add("det_quntity", typeof(decimal));
+            dt_details.Columns.Add("det_bouns", typeof(decimal));
+            dt_details.Columns.Add("det_single_price", typeof(decimal));
+            dt_details.Columns.Add("det_cost", typeof(decimal));
+            dt_details.Columns.Add("det_net", typeof(decimal));
+            dt_details.Columns.Add("det_price", typeof(decimal));
+            dt_details.Columns.Add("det_discount", typeof(decimal));
+            dt_details.Columns.Add("det_extra", typeof(decimal));
+            dt_details.Columns.Add("det_unit", typeof(string));
+            dt_details.Columns.Add("det_length", typeof(decimal));
+            dt_details.Columns.Add("det_width", typeof(decimal));
+            dt_details.Columns.Add("det_height", typeof(decimal));
+            dt_details.Columns.Add("det_area", typeof(decimal));
+            dt_details.Columns.Add("det_size", typeof(decimal));
+            dt_details.Columns.Add("det_count", typeof(decimal));
 
-            DataColumn c_det_serial = dt_details.Columns.Add("det_serial", typeof(string));
-            DataColumn c_det_color = dt_details.Columns.Add("det_color", typeof(string));
-            DataColumn c_det_motor = dt_details.Columns.Add("det_motor", typeof(string));
+            dt_details.Columns.Add("det_serial", typeof(string));
+            dt_details.Columns.Add("det_color", typeof(string));
+            dt_details.Columns.Add("det_motor", typeof(string));
 
 
 
-            DataColumn c_mat_note = dt_details.Columns.Add("mat_print", typeof(string));
-            DataColumn c_det_single_price_equal = dt_details.Columns.Add("det_single_price_equal", typeof(decimal));
-            DataColumn c_updated = dt_details.Columns.Add("updated", typeof(string));
-            DataColumn c_det_enddate = null;
-            DataColumn c_det_product = null;
+            dt_details.Columns.Add("mat_print", typeof(string));
+            dt_details.Columns.Add("det_single_price_equal", typeof(decimal));
+            dt_details.Columns.Add("updated", typeof(string));
             // With EndDate_Type 0 the dates are typed DateTime. With any other value they are
             // plain strings.
             if (DAL.DAL_GENERAL.current_settings.EndDate_Type == 0)
             {
-                c_det_enddate = dt_details.Columns.Add("det_enddate", typeof(DateTime));
-                c_det_product = dt_details.Columns.Add("det_product", typeof(DateTime));
+                dt_details.Columns.Add("det_enddate", typeof(DateTime));
+                dt_details.Columns.Add("det_product", typeof(DateTime));
             }
             else
             {
-                c_det_enddate = dt_details.Columns.Add("det_enddate", typeof(string));
-                c_det_product = dt_details.Columns.Add("det_product", typeof(string));
+                dt_details.Columns.Add("det_enddate", typeof(string));
+                dt_details.Columns.Add("det_product", typeof(string));
             }
-            DataColumn c_det_num = dt_details.Columns.Add("det_num", typeof(decimal));
-            DataColumn c_mat_balance = dt_details.Columns.Add("mat_balance", typeof(decimal));
-            DataColumn mat_balance_unit1 = dt_details.Columns.Add("mat_balance_unit1", typeof(decimal));
-            DataColumn mat_balance_unit2 = dt_details.Columns.Add("mat_balance_unit2", typeof(decimal));
-            DataColumn c_poi_id = dt_details.Columns.Add("poi_id", typeof(int));
-            DataColumn c_poi_name = dt_details.Columns.Add("poi_name", typeof(string));
-            DataColumn c_poi_prev = dt_details.Columns.Add("poi_prev", typeof(decimal));
-            DataColumn c_poi_now = dt_details.Columns.Add("poi_now", typeof(decimal));
-            DataColumn c_det_tabkha = dt_details.Columns.Add("det_tabkha", typeof(string));
-            DataColumn c_mat_id = dt_details.Columns.Add("mat_id", typeof(int));
-            DataColumn c_str_id = dt_details.Columns.Add("str_id", typeof(int));
-            DataColumn c_mat_time_option = dt_details.Columns.Add("mat_time_option", typeof(int));
-            DataColumn c_mat_serial_option = dt_details.Columns.Add("mat_serial_option", typeof(int));
-            DataColumn c_mat_kind = dt_details.Columns.Add("mat_kind", typeof(int));
-            DataColumn c_mat_min = dt_details.Columns.Add("mat_min", typeof(int));
-            DataColumn c_det_note = dt_details.Columns.Add("det_note", typeof(string));
-            DataColumn c_cnt_id = dt_details.Columns.Add("cnt_id", typeof(int));
+            dt_details.Columns.Add("det_num", typeof(decimal));
+            dt_details.Columns.Add("mat_balance", typeof(decimal));
+            dt_details.Columns.Add("mat_balance_unit1", typeof(decimal));
+            dt_details.Columns.Add("mat_balance_unit2", typeof(decimal));
+            dt_details.Columns.Add("poi_id", typeof(int));
+            dt_details.Columns.Add("poi_name", typeof(string));
+            dt_details.Columns.Add("poi_prev", typeof(decimal));
+            dt_details.Columns.Add("poi_now", typeof(decimal));
+            dt_details.Columns.Add("det_tabkha", typeof(string));
+            dt_details.Columns.Add("mat_id", typeof(int));
+            dt_details.Columns.Add("str_id", typeof(int));
+            dt_details.Columns.Add("mat_time_option", typeof(int));
+            dt_details.Columns.Add("mat_serial_option", typeof(int));
+            dt_details.Columns.Add("mat_kind", typeof(int));
+            dt_details.Columns.Add("mat_min", typeof(int));
+            dt_details.Columns.Add("det_note", typeof(string));
+            dt_details.Columns.Add("cnt_id", typeof(int));
 
-            DataColumn c_img = dt_details.Columns.Add("img", typeof(Image));
-            DataColumn c_notification = dt_details.Columns.Add("notification", typeof(string));
-            DataColumn c_det_unit2 = dt_details.Columns.Add("det_unit2", typeof(int));
+            dt_details.Columns.Add("img", typeof(Image));
+            dt_details.Columns.Add("notification", typeof(string));
+            dt_details.Columns.Add("det_unit2", typeof(int));
 
             decimal total = 0;
             BILL bill = new BILL();

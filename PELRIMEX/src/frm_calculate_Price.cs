@@ -84,7 +84,7 @@ namespace PELRIMEX
             txtCalculate.SelectionStart = start + text.Length;
 
             //اعادة المؤشر الى الصندوق
-            bool result = txtCalculate.Focus();
+            txtCalculate.Focus();
 
         }
 
@@ -152,7 +152,7 @@ namespace PELRIMEX
 
 
             Calcualte_Formal clac = new Calcualte_Formal();
-            string result_of_formal = clac.Calculate(new_formal);
+            clac.Calculate(new_formal);
             if (clac.Error_in_formal.Length == 0)
             {
                 // The caller gets the text with the labels, not the substituted numbers.

@@ -42,7 +42,7 @@ namespace PELRIMEX
                     col.DisplayFormat.FormatString = "G29";
                     col.AppearanceCell.TextOptions.HAlignment =DevExpress.Utils.HorzAlignment.Near;
                     col.AppearanceCell.Font = Program.font_number;
-                    int index = dgv.Columns.Add(col);
+                    dgv.Columns.Add(col);
                 }
             }
             men_new.ShortcutKeys = Program.local_Shortcut_Get("new");
@@ -135,7 +135,7 @@ namespace PELRIMEX
             DataTable dt = DAL_GENERAL.select("SELECT mat_id, mat_name,mat_kind, PARENT_ID,mat_number FROM material where mat_kind=5 order by Mat_NUMBER  ");
             string imageapckge = "-1";
             string text = "الفهرس";
-            TreeNodeCollection nodes = trv_catagory.Nodes.Add(imageapckge, text, 1, 1).Nodes;
+            trv_catagory.Nodes.Add(imageapckge, text, 1, 1);
             PopulateTreeView(trv_catagory.Nodes, 0, dt);
             trv_catagory.EndUpdate();
         }
@@ -205,7 +205,7 @@ namespace PELRIMEX
                     }
                 }
             }
-            DataColumn col = dt_materials.Columns.Add("updated", typeof(string));
+            dt_materials.Columns.Add("updated", typeof(string));
             grd.DataSource = dt_materials;
             dgv.Columns["mat_balance"].SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
             dgv.OptionsView.GroupFooterShowMode = DevExpress.XtraGrid.Views.Grid.GroupFooterShowMode.Hidden;
@@ -425,18 +425,18 @@ namespace PELRIMEX
                                     else
                                         number = num + count.ToString();
 
-                                    bool z = DAL_GENERAL.one_op("update material set mat_number='" + number + "' where mat_id=" + dr["mat_id"].ToString());
+                                    DAL_GENERAL.one_op("update material set mat_number='" + number + "' where mat_id=" + dr["mat_id"].ToString());
                                     count++;
                                 }
                                 draggedNode.Remove();
                                 draggedNode.Text = num + " " + DAL_GENERAL.select("select mat_name from material where mat_id=" + final_parent.ToString()).Rows[0][0].ToString();
                                 if (intoNode.Name.Equals("-1"))
                                 {
-                                    int x2 = trv_catagory.Nodes.Add(draggedNode);
+                                    trv_catagory.Nodes.Add(draggedNode);
                                 }
                                 else
                                 {
-                                    int x = intoNode.Nodes.Add(draggedNode);
+                                    intoNode.Nodes.Add(draggedNode);
                                 }
                             }
                             break;
@@ -511,7 +511,6 @@ namespace PELRIMEX
         {
             if (General.Check_File_Lock(this)) return;
             string num = DAL_MATERIAL.Generate_New_Number(0);
-            TreeNode cuur_node = trv_catagory.SelectedNode;
             MATERIAL med = new MATERIAL();
             med.mat_price1 = null;
             med.mat_price2 = null;
@@ -639,7 +638,7 @@ namespace PELRIMEX
                             trv_catagory.SelectedNode.Nodes.Add(node);
                         else
                         {
-                            int x = trv_catagory.SelectedNode.Parent.Nodes.Add(node);
+                            trv_catagory.SelectedNode.Parent.Nodes.Add(node);
                         }
                         trv_catagory.SelectedNode = node;
                         trv_catagory.BeginEdit();
@@ -1019,7 +1018,7 @@ namespace PELRIMEX
             if (!Program.Has_Prmission("material_transction", true)) return;
             int med_id = int.Parse(dgv.GetRowCellValue(dgv.FocusedRowHandle, "mat_id").ToString());
             frm_Medicin_Merg f = new frm_Medicin_Merg(med_id);
-            DialogResult dr = f.ShowDialog(this);
+            f.ShowDialog(this);
         }
 
         private void txt_catagory_search_TextChanged(object sender, EventArgs e)
@@ -1131,14 +1130,14 @@ namespace PELRIMEX
             }
 
             reportview_barcod_customize f = new reportview_barcod_customize(dt_barcod, "barcode");
-            DialogResult dr = f.ShowDialog(this);
+            f.ShowDialog(this);
         }
 
         private void txt_catagory_search_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyValue == 40)
             {
-                bool x = trv_catagory.Focus();
+                trv_catagory.Focus();
                 if (current_search_node != null)
                     trv_catagory.SelectedNode = current_search_node;
                 return;
@@ -1303,7 +1302,7 @@ namespace PELRIMEX
                 else
                 {
                     dgv.SetFocusedValue(dgv.ActiveEditor.OldEditValue);
-                    DialogResult result = MessageBox.Show("لم يتم التعديل");
+                    MessageBox.Show("لم يتم التعديل");
                 }
             }
             if (column_name.Equals("mat_english") || column_name.Equals("mat_name") || column_name.Equals("mat_print") || column_name.Equals("mat_number") || column_name.Equals("mat_unit1") || column_name.Equals("mat_unit2") || column_name.Equals("mat_english") || column_name.Equals("mat_note") || column_name.Equals("mat_print"))
@@ -1312,11 +1311,11 @@ namespace PELRIMEX
                 {
                     try
                     {
-                        int x = int.Parse(dgv.GetRowCellValue(dgv.FocusedRowHandle, "mat_number").ToString());
+                        int.Parse(dgv.GetRowCellValue(dgv.FocusedRowHandle, "mat_number").ToString());
                     }
                     catch (Exception)
                     {
-                        DialogResult result = MessageBox.Show("رقم المادة لا يمكن ان حوي رموز", "خطأ ادخال", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show("رقم المادة لا يمكن ان حوي رموز", "خطأ ادخال", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         dgv.SetFocusedValue(dgv.ActiveEditor.OldEditValue);
                         return;
                     }
@@ -1367,7 +1366,6 @@ namespace PELRIMEX
                 Program.Message_Error(this, "حدد الفهرس من فضلك");
                 return;
             }
-            int id = int.Parse(cuur_node.Name);
             men_category_past.Text = " لصق " + cuur_node.Text + " هنا";
             men_category_past.Enabled = true;
             cuting_node = cuur_node;
@@ -1406,14 +1404,14 @@ namespace PELRIMEX
                     else
                         number = num + count.ToString();
 
-                    bool z = DAL_GENERAL.one_op("update material set mat_number='" + number + "' where mat_id=" + dr["mat_id"].ToString());
+                    DAL_GENERAL.one_op("update material set mat_number='" + number + "' where mat_id=" + dr["mat_id"].ToString());
                     count++;
                 }
                 cuting_node.Remove();
                 cuting_node.Text = num + " " + DAL_GENERAL.select("select mat_name from material where mat_id=" + final_parent.ToString()).Rows[0][0].ToString();
                 if (inside_node.Name.Equals("-1"))
                 {
-                    int x2 = trv_catagory.Nodes.Add(cuting_node);
+                    trv_catagory.Nodes.Add(cuting_node);
                 }
                 else
                     inside_node.Nodes.Add(cuting_node);
@@ -1473,7 +1471,7 @@ namespace PELRIMEX
         private void import_Click()
         {
             frm_material_import f = new frm_material_import();
-            DialogResult dr = f.ShowDialog(this);
+            f.ShowDialog(this);
             p1 = -1; p2 = -1;
             Fill_Tree();
             Fill_Dgv();
@@ -1487,7 +1485,7 @@ namespace PELRIMEX
         private void men_color_Click(object sender, EventArgs e)
         {
             FReport.frm_color f = new FReport.frm_color();
-            DialogResult dr = f.ShowDialog(this);
+            f.ShowDialog(this);
             if (f.COLOR== -1) return;
 
             int mat_id = (int)dgv.GetRowCellValue(dgv.FocusedRowHandle, "mat_id");
@@ -1527,7 +1525,7 @@ namespace PELRIMEX
             if (dgv.GetRowCellValue(dgv.FocusedRowHandle, "mat_id") == DBNull.Value) return;
             int id = int.Parse(dgv.GetRowCellValue(dgv.FocusedRowHandle, "mat_id").ToString());
             frm_material_ilike f = new frm_material_ilike(id);
-            DialogResult dr = f.ShowDialog(this);
+            f.ShowDialog(this);
         }
 
         private void dgv_CustomColumnDisplayText(object sender, DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventArgs e)

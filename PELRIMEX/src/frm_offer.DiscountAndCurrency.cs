@@ -462,7 +462,7 @@ namespace PELRIMEX
         {
             pnl_material.Width += 100;
             pnl_material.Location = new System.Drawing.Point(txt_search.Location.X - pnl_material.Width + txt_search.Width, txt_search.Location.Y + txt_search.Height);
-            bool f = DAL.DAL_GENERAL.one_op("update setting_forms set pnl_material_width=" + pnl_material.Width.ToString() + " where form_id=" + setting_form.form_id.ToString());
+            DAL.DAL_GENERAL.one_op("update setting_forms set pnl_material_width=" + pnl_material.Width.ToString() + " where form_id=" + setting_form.form_id.ToString());
 
         }
 
@@ -470,7 +470,7 @@ namespace PELRIMEX
         {
             pnl_material.Width -= 100;
             pnl_material.Location = new System.Drawing.Point(txt_search.Location.X - pnl_material.Width + txt_search.Width, txt_search.Location.Y + txt_search.Height);
-            bool f = DAL.DAL_GENERAL.one_op("update setting_forms set pnl_material_width=" + pnl_material.Width.ToString() + " where form_id=" + setting_form.form_id.ToString());
+            DAL.DAL_GENERAL.one_op("update setting_forms set pnl_material_width=" + pnl_material.Width.ToString() + " where form_id=" + setting_form.form_id.ToString());
 
         }
 

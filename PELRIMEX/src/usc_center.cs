@@ -265,7 +265,7 @@ namespace PELRIMEX
         {
             if (e.KeyCode == Keys.Down)
             {
-                bool aaa = dgv_details.Focus();
+                dgv_details.Focus();
                 return;
             }
 
@@ -291,7 +291,7 @@ namespace PELRIMEX
             rw.TABLE_NAME = "DT_center";
             rw.FIELD_ID_VALUE = this.GetValue();
             frm_DT frm = new frm_DT(dt_accounts, rw, this.Text,"مركز كلفة");
-            DialogResult drs = frm.ShowDialog(this);
+            frm.ShowDialog(this);
             // The list is reloaded after the dialog closes so edits made in it show up in the
             // picker.
             Fill_DATASOURCE(max_hight);
@@ -326,7 +326,7 @@ namespace PELRIMEX
             rw.TABLE_NAME = "dt_center";
             rw.FIELD_ID_VALUE = -1;
             frm_DT_Saleman frm = new frm_DT_Saleman(dt_accounts, rw,"مندوب");
-            DialogResult drs = frm.ShowDialog(this);
+            frm.ShowDialog(this);
             Fill_DATASOURCE(max_hight);
         }
 

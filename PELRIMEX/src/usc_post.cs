@@ -95,7 +95,7 @@ namespace PELRIMEX
                         // Needs this tile to sit at least three parents deep, or
                         // Parent.Parent.Parent is null and this line throws.
                         frm.Location = new Point(Parent.Parent.Parent.Location .X-100,150);
-                        DialogResult dr=frm.ShowDialog(this);
+                        frm.ShowDialog(this);
                     }
                 }
             }

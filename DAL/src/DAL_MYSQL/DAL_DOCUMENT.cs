@@ -36,19 +36,19 @@ namespace DAL
                 MySqlCommand objComm = DBbase.Command(strSql, objConn, objMySqlTransaction);
                 DBbase.CommType(objComm, CommandType.Text);
                 DBbase.Param(DBbase.Parameters(objComm), Constant.param_DOC_PATH, doc.DOC_PATH);
-                MySqlParameter para_DOC_NAME = DBbase.Param(DBbase.Parameters(objComm), Constant.param_DOC_NAME, doc.DOC_NAME);
-                MySqlParameter para_DOC_OLD_NAME = DBbase.Param(DBbase.Parameters(objComm), Constant.param_DOC_OLD_NAME, doc.DOC_OLD_NAME );
+                DBbase.Param(DBbase.Parameters(objComm), Constant.param_DOC_NAME, doc.DOC_NAME);
+                DBbase.Param(DBbase.Parameters(objComm), Constant.param_DOC_OLD_NAME, doc.DOC_OLD_NAME );
                 DBbase.Param(DBbase.Parameters(objComm), Constant.param_DOC_CASUAL, doc.DOC_CASUAL);
-                MySqlParameter para_DOC_WORKDESC = DBbase.Param(DBbase.Parameters(objComm), Constant.param_DOC_WORKDESC, doc.DOC_WORKDESC);
+                DBbase.Param(DBbase.Parameters(objComm), Constant.param_DOC_WORKDESC, doc.DOC_WORKDESC);
                 DBbase.Param(DBbase.Parameters(objComm), Constant.param_DOC_DESCRIPTION, doc.DOC_DESCRIPTION);
                 DBbase.Param(DBbase.Parameters(objComm), Constant.param_DOC_SIZE, doc.DOC_SIZE);
                 DBbase.Param(DBbase.Parameters(objComm), Constant.param_ID_KIND, doc.ID_KIND);
                 DBbase.Param(DBbase.Parameters(objComm), Constant.param_ID_PK, doc.ID_PK);
                 DBbase.Param(DBbase.Parameters(objComm), Constant.param_DOC_ENTERED_USER_CODE, Misc.toInt32(DAL_GENERAL.Entered_user.usr_id));
                
-                // The method's return value is this scalar result cast to int. It is read before
+                // The method's return value is this scalar result as an int. It is read before
                 // the commit, so a failure here rolls the transaction back.
-                execution_result = (int)DBbase.ExecSQLScalar(objComm);
+                execution_result = DBbase.ExecSQLScalar(objComm);
                 DBbase.CommitTrans(objMySqlTransaction);
             }
             catch (MySqlException ex)
@@ -91,16 +91,16 @@ namespace DAL
                 DBbase.CommType(objComm, CommandType.Text);
                 // DOC_ID selects the row. Other fields are written as given, so nulls or empty
                 // values overwrite what is stored.
-                MySqlParameter para_TYPE_ID = DBbase.Param(DBbase.Parameters(objComm),Constant.param_DOC_ID, doc.DOC_ID);
+                DBbase.Param(DBbase.Parameters(objComm),Constant.param_DOC_ID, doc.DOC_ID);
 
-                MySqlParameter para_DOC_PATH = DBbase.Param(DBbase.Parameters(objComm), Constant.param_DOC_PATH, doc.DOC_PATH);
-                MySqlParameter para_DOC_NAME = DBbase.Param(DBbase.Parameters(objComm), Constant.param_DOC_NAME, doc.DOC_NAME);
-                MySqlParameter para_DOC_OLD_NAME = DBbase.Param(DBbase.Parameters(objComm), Constant.param_DOC_OLD_NAME, doc.DOC_OLD_NAME);
+                DBbase.Param(DBbase.Parameters(objComm), Constant.param_DOC_PATH, doc.DOC_PATH);
+                DBbase.Param(DBbase.Parameters(objComm), Constant.param_DOC_NAME, doc.DOC_NAME);
+                DBbase.Param(DBbase.Parameters(objComm), Constant.param_DOC_OLD_NAME, doc.DOC_OLD_NAME);
                 DBbase.Param(DBbase.Parameters(objComm), Constant.param_DOC_CASUAL, doc.DOC_CASUAL);
-                MySqlParameter para_DOC_WORKDESC = DBbase.Param(DBbase.Parameters(objComm), Constant.param_DOC_WORKDESC, doc.DOC_WORKDESC);
+                DBbase.Param(DBbase.Parameters(objComm), Constant.param_DOC_WORKDESC, doc.DOC_WORKDESC);
                 DBbase.Param(DBbase.Parameters(objComm), Constant.param_DOC_DESCRIPTION, doc.DOC_DESCRIPTION);
 
-                int rtn = DBbase.ExecSQL(objComm);
+                DBbase.ExecSQL(objComm);
                 DBbase.CommitTrans(objMySqlTransaction);
                 blnUpdate = Constant.OK != 0;
             }
@@ -140,8 +140,8 @@ namespace DAL
                 string strSql = Constant.sql_document_delete + id.ToString();
                 MySqlCommand objComm = DBbase.Command(strSql, objConn, objMySqlTransaction);
                 DBbase.CommType(objComm, CommandType.Text);
-                int rtn = DBbase.ExecSQL(objComm);
-                // The affected-row count in rtn is not checked, so an id with no matching row
+                DBbase.ExecSQL(objComm);
+                // The affected-row count is not checked, so an id with no matching row
                 // still commits without an exception.
                 DBbase.CommitTrans(objMySqlTransaction);
                 blnDelete = Constant.OK != 0;
@@ -181,7 +181,7 @@ namespace DAL
             {
                 DBbase.OpenConnection(objConn);
                 MySqlDataAdapter MySqlCommand = DBbase.DtBase(strSql, objConn);
-                int rtn = DBbase.FillData(MySqlCommand, dataTable);
+                DBbase.FillData(MySqlCommand, dataTable);
                 // Only the first row is mapped. Constant.BAD serves both as the row-count
                 // threshold and as the row index.
                 if (DBbase.Rows(dataTable).Count > Constant.BAD)

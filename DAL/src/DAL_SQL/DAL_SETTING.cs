@@ -46,48 +46,48 @@ namespace DAL_SQL
                 // holding null leaves that parameter's Value null, and SqlClient then does not
                 // send the parameter at all, so the procedure must supply a default for it or
                 // fail.
-                SqlParameter pr_form_num = cmd.Parameters.AddWithValue("@form_num", set.form_num);
-                SqlParameter pr_form_name = cmd.Parameters.AddWithValue("@form_name", set.form_name);
-                SqlParameter pr_form_icon = cmd.Parameters.AddWithValue("@form_icon", set.form_icon);
+                cmd.Parameters.AddWithValue("@form_num", set.form_num);
+                cmd.Parameters.AddWithValue("@form_name", set.form_name);
+                cmd.Parameters.AddWithValue("@form_icon", set.form_icon);
                 cmd.Parameters.AddWithValue("@form_location_x", set.form_location_x);
-                SqlParameter pr_form_location_y = cmd.Parameters.AddWithValue("@form_location_y", set.form_location_y);
-                SqlParameter pr_form_size_width = cmd.Parameters.AddWithValue("@form_size_width", set.form_size_width);
-                SqlParameter pr_form_size_height = cmd.Parameters.AddWithValue("@form_size_height", set.form_size_height);
+                cmd.Parameters.AddWithValue("@form_location_y", set.form_location_y);
+                cmd.Parameters.AddWithValue("@form_size_width", set.form_size_width);
+                cmd.Parameters.AddWithValue("@form_size_height", set.form_size_height);
                 cmd.Parameters.AddWithValue("@fld_barcode_visible", set.fld_barcode_visible);
-                SqlParameter pr_fld_currency_visible = cmd.Parameters.AddWithValue("@fld_currency_visible", set.fld_currency_visible);
-                SqlParameter pr_fld_barcode_displaytext = cmd.Parameters.AddWithValue("@fld_barcode_displaytext", set.fld_barcode_displaytext);
+                cmd.Parameters.AddWithValue("@fld_currency_visible", set.fld_currency_visible);
+                cmd.Parameters.AddWithValue("@fld_barcode_displaytext", set.fld_barcode_displaytext);
                 cmd.Parameters.AddWithValue("@fld_barcode_displaytext1", set.fld_barcode_displaytext1);
-                SqlParameter pr_fld_barcode_location_x = cmd.Parameters.AddWithValue("@fld_barcode_location_x", set.fld_barcode_location_x);
-                SqlParameter pr_fld_barcode_location_y = cmd.Parameters.AddWithValue("@fld_barcode_location_y", set.fld_barcode_location_y);
+                cmd.Parameters.AddWithValue("@fld_barcode_location_x", set.fld_barcode_location_x);
+                cmd.Parameters.AddWithValue("@fld_barcode_location_y", set.fld_barcode_location_y);
                 cmd.Parameters.AddWithValue("@fld_currency_location_x", set.fld_currency_location_x);
-                SqlParameter pr_fld_currency_location_y = cmd.Parameters.AddWithValue("@fld_currency_location_y", set.fld_currency_location_y);
-                SqlParameter pr_fld_currency_size_height = cmd.Parameters.AddWithValue("@fld_currency_size_height", set.fld_currency_size_height);
-                SqlParameter pr_fld_currency_size_width = cmd.Parameters.AddWithValue("@fld_currency_size_width", set.fld_currency_size_width);
-                SqlParameter pr_fld_barcode_displaytext_font = cmd.Parameters.AddWithValue("@fld_barcode_displaytext_font", set.fld_barcode_displaytext_font);
-                SqlParameter pr_fld_currency_displaytext1_font = cmd.Parameters.AddWithValue("@fld_currency_displaytext1_font", set.fld_currency_displaytext1_font);
-                SqlParameter pr_fld_barcode_displaytext_font_style = cmd.Parameters.AddWithValue("@fld_barcode_displaytext_font_style", set.fld_barcode_displaytext_font_style);
-                SqlParameter pr_fld_currency_displaytext_font_style = cmd.Parameters.AddWithValue("@fld_currency_displaytext_font_style", set.fld_currency_displaytext_font_style);
-                SqlParameter pr_fld_barcode_displaytext_font_size = cmd.Parameters.AddWithValue("@fld_barcode_displaytext_font_size", set.fld_barcode_displaytext_font_size);
+                cmd.Parameters.AddWithValue("@fld_currency_location_y", set.fld_currency_location_y);
+                cmd.Parameters.AddWithValue("@fld_currency_size_height", set.fld_currency_size_height);
+                cmd.Parameters.AddWithValue("@fld_currency_size_width", set.fld_currency_size_width);
+                cmd.Parameters.AddWithValue("@fld_barcode_displaytext_font", set.fld_barcode_displaytext_font);
+                cmd.Parameters.AddWithValue("@fld_currency_displaytext1_font", set.fld_currency_displaytext1_font);
+                cmd.Parameters.AddWithValue("@fld_barcode_displaytext_font_style", set.fld_barcode_displaytext_font_style);
+                cmd.Parameters.AddWithValue("@fld_currency_displaytext_font_style", set.fld_currency_displaytext_font_style);
+                cmd.Parameters.AddWithValue("@fld_barcode_displaytext_font_size", set.fld_barcode_displaytext_font_size);
                 cmd.Parameters.AddWithValue("@fld_currency_displaytext_font_size", set.fld_currency_displaytext_font_size);
-                SqlParameter pr_form_kind = cmd.Parameters.AddWithValue("@form_kind", set.form_kind);
+                cmd.Parameters.AddWithValue("@form_kind", set.form_kind);
                 cmd.Parameters.AddWithValue("@fld_barcode_displaytext_font_color", set.fld_barcode_displaytext_font_color);
                 cmd.Parameters.AddWithValue("@fld_currency_displaytext_font_color", set.fld_currency_displaytext_font_color);
                 cmd.Parameters.AddWithValue("@fld_barcode_displaytext1_font_color", set.fld_barcode_displaytext1_font_color);
-                SqlParameter pr_fld_currency_displaytext1_font_color = cmd.Parameters.AddWithValue("@fld_currency_displaytext1_font_color", set.fld_currency_displaytext1_font_color);
-                SqlParameter pr_fld_barcode_displaytext1_font_style = cmd.Parameters.AddWithValue("@fld_barcode_displaytext1_font_style", set.fld_barcode_displaytext1_font_style);
-                SqlParameter pr_fld_currency_displaytext1_font_style = cmd.Parameters.AddWithValue("@fld_currency_displaytext1_font_style", set.fld_currency_displaytext1_font_style);
-                SqlParameter pr_fld_barcode_displaytext1_font_size = cmd.Parameters.AddWithValue("@fld_barcode_displaytext1_font_size", set.fld_barcode_displaytext1_font_size);
-                SqlParameter pr_fld_currency_displaytext1_font_size = cmd.Parameters.AddWithValue("@fld_currency_displaytext1_font_size", set.fld_currency_displaytext1_font_size);
-                SqlParameter pr_Active_Store = cmd.Parameters.AddWithValue("@Active_Store", set.Active_Store);
-                SqlParameter pr_Editable_Store = cmd.Parameters.AddWithValue("@Editable_Store", set.Editable_Store);
-                SqlParameter pr_Visible_Store = cmd.Parameters.AddWithValue("@Visible_Store", set.Visible_Store);
-                SqlParameter pr_Required_Store = cmd.Parameters.AddWithValue("@Required_Store", set.Required_Store);
+                cmd.Parameters.AddWithValue("@fld_currency_displaytext1_font_color", set.fld_currency_displaytext1_font_color);
+                cmd.Parameters.AddWithValue("@fld_barcode_displaytext1_font_style", set.fld_barcode_displaytext1_font_style);
+                cmd.Parameters.AddWithValue("@fld_currency_displaytext1_font_style", set.fld_currency_displaytext1_font_style);
+                cmd.Parameters.AddWithValue("@fld_barcode_displaytext1_font_size", set.fld_barcode_displaytext1_font_size);
+                cmd.Parameters.AddWithValue("@fld_currency_displaytext1_font_size", set.fld_currency_displaytext1_font_size);
+                cmd.Parameters.AddWithValue("@Active_Store", set.Active_Store);
+                cmd.Parameters.AddWithValue("@Editable_Store", set.Editable_Store);
+                cmd.Parameters.AddWithValue("@Visible_Store", set.Visible_Store);
+                cmd.Parameters.AddWithValue("@Required_Store", set.Required_Store);
                 cmd.Parameters.AddWithValue("@Enable_New_Store", set.Enable_New_Store);
-                SqlParameter pr_Active_Store_Doc = cmd.Parameters.AddWithValue("@Active_Store_Doc", set.Active_Store_Doc);
-                SqlParameter pr_Editable_Store_Doc = cmd.Parameters.AddWithValue("@Editable_Store_Doc", set.Editable_Store_Doc);
-                SqlParameter pr_Visible_Store_Doc = cmd.Parameters.AddWithValue("@Visible_Store_Doc", set.Visible_Store_Doc);
-                SqlParameter pr_Required_Store_Doc = cmd.Parameters.AddWithValue("@Required_Store_Doc", set.Required_Store_Doc);
-                SqlParameter pr_Enable_New_Store_Doc = cmd.Parameters.AddWithValue("@Enable_New_Store_Doc", set.Enable_New_Store_Doc);
+                cmd.Parameters.AddWithValue("@Active_Store_Doc", set.Active_Store_Doc);
+                cmd.Parameters.AddWithValue("@Editable_Store_Doc", set.Editable_Store_Doc);
+                cmd.Parameters.AddWithValue("@Visible_Store_Doc", set.Visible_Store_Doc);
+                cmd.Parameters.AddWithValue("@Required_Store_Doc", set.Required_Store_Doc);
+                cmd.Parameters.AddWithValue("@Enable_New_Store_Doc", set.Enable_New_Store_Doc);
 
                 // The procedure must return a non-null int in the first column of its first row,
                 // because the cast here is a direct unboxing to int.
@@ -404,7 +404,7 @@ namespace DAL_SQL
 
                 // The affected-row count is not checked. The method reports success even when no
                 // row matched the form kind, as long as the procedure raised no error.
-                int iduser = cmd.ExecuteNonQuery();
+                cmd.ExecuteNonQuery();
 
                 // Commit comes before the result flag is set, so true is returned only for a
                 // committed update.
@@ -455,7 +455,7 @@ namespace DAL_SQL
                 // Opening inside the try means a connection failure also yields false here, unlike
                 // the transactional methods above, where Open is outside the try and throws.
                 con.Open();
-                int cheid = cmd.ExecuteNonQuery();
+                cmd.ExecuteNonQuery();
                 result = true;
             }
             catch (Exception)
@@ -816,7 +816,7 @@ namespace DAL_SQL
 
                 // The row count is not inspected, so success means only that the procedure raised
                 // no error.
-                int result1 = cmd.ExecuteNonQuery();
+                cmd.ExecuteNonQuery();
                 trans.Commit();
                 result = true;
             }
@@ -1052,9 +1052,9 @@ namespace DAL_SQL
             DAL_GENERAL.cmd_Add_Param(cmd.Parameters.Add("@fld_bank_logo", SqlDbType.NVarChar), DAL.DAL_GENERAL.setting_resturant.fld_bank_logo);
             // Both QR settings are converted to int before being sent, even though the parameters
             // are declared NVarChar. The procedure therefore receives their numeric text.
-            DAL_GENERAL.cmd_Add_Param(cmd.Parameters.Add("@qr_code_type", SqlDbType.NVarChar), (int)General.get_int(DAL.DAL_GENERAL.setting_resturant.qr_code_type));
+            DAL_GENERAL.cmd_Add_Param(cmd.Parameters.Add("@qr_code_type", SqlDbType.NVarChar), General.get_int(DAL.DAL_GENERAL.setting_resturant.qr_code_type));
 
-            DAL_GENERAL.cmd_Add_Param(cmd.Parameters.Add("@qr_code_color", SqlDbType.NVarChar), (int)General.get_int(DAL.DAL_GENERAL.setting_resturant.qr_code_color));
+            DAL_GENERAL.cmd_Add_Param(cmd.Parameters.Add("@qr_code_color", SqlDbType.NVarChar), General.get_int(DAL.DAL_GENERAL.setting_resturant.qr_code_color));
             DAL_GENERAL.cmd_Add_Param(cmd.Parameters.Add("@fld_file_path3", SqlDbType.NVarChar), DAL.DAL_GENERAL.setting_resturant.fld_file_path3);
 
             try
@@ -1062,7 +1062,7 @@ namespace DAL_SQL
                 // Open is inside the try here, so an unreachable server returns false instead of
                 // throwing.
                 con.Open();
-                int iduser = cmd.ExecuteNonQuery();
+                cmd.ExecuteNonQuery();
                 result = true;
             }
             catch (Exception)
@@ -1103,7 +1103,7 @@ namespace DAL_SQL
                 // The delete must come before the inserts and share their transaction. Otherwise
                 // the rebuilt list would mix with the old rows, or be lost without the old ones on
                 // failure.
-                int res = cmd.ExecuteNonQuery();
+                cmd.ExecuteNonQuery();
 
                 // dt_permission must contain the columns Cost_Num, fld_Text, fld_display,
                 // fld_visible, ClassName and fld_category. A missing column throws
@@ -1119,14 +1119,14 @@ namespace DAL_SQL
 
                     // The values come straight from the DataRow. A DBNull cell is passed as DBNull
                     // and reaches the procedure as SQL NULL.
-                    SqlParameter pr_Cost_Num = cmd.Parameters.AddWithValue("@Cost_Num", row["Cost_Num"]);
-                    SqlParameter pr_fld_Text = cmd.Parameters.AddWithValue("@fld_Text", row["fld_Text"]);
-                    SqlParameter pr_fld_display = cmd.Parameters.AddWithValue("@fld_display", row["fld_display"]);
-                    SqlParameter pr_fld_visible = cmd.Parameters.AddWithValue("@fld_visible", row["fld_visible"]);
-                    SqlParameter pr_ClassName = cmd.Parameters.AddWithValue("@ClassName", row["ClassName"]);
-                    SqlParameter pr_fld_category = cmd.Parameters.AddWithValue("@fld_category", row["fld_category"]);
+                    cmd.Parameters.AddWithValue("@Cost_Num", row["Cost_Num"]);
+                    cmd.Parameters.AddWithValue("@fld_Text", row["fld_Text"]);
+                    cmd.Parameters.AddWithValue("@fld_display", row["fld_display"]);
+                    cmd.Parameters.AddWithValue("@fld_visible", row["fld_visible"]);
+                    cmd.Parameters.AddWithValue("@ClassName", row["ClassName"]);
+                    cmd.Parameters.AddWithValue("@fld_category", row["fld_category"]);
 
-                    int iduser = cmd.ExecuteNonQuery();
+                    cmd.ExecuteNonQuery();
                 }
                 // Commit happens only after every row has been inserted. One failing insert undoes
                 // the delete as well.
