@@ -33,7 +33,6 @@ namespace DAL_MYSQL
                 MySqlParameter p7 = cmd.Parameters.AddWithValue("sp_rem_u", rem.rem_u);
                 MySqlParameter p9 = cmd.Parameters.AddWithValue("sp_rem_entered_by", DAL.DAL_GENERAL.Entered_user.usr_id);
                 MySqlParameter p10 = cmd.Parameters.AddWithValue("sp_rem_c", rem.rem_detsils);
-                cmd.ExecuteNonQuery();
                 query_valu = (int)cmd.ExecuteScalar();
                 ObjTrans.Commit();
             }
