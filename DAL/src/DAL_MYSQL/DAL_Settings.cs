@@ -23,7 +23,7 @@ namespace DAL_MYSQL
             // row marked fldroblem=0. If a row with that id already exists, the new row is
             // inserted without an id and gets a fresh one. Otherwise it is inserted with the given
             // id, so ids carried over from an import are kept.
-            string sqlcmd = "if(@form_id<1)Begin SELECT @form_id=[form_id] FROM [Setting_Forms] where [fldroblem]=0 end In the case if the old import does not match the data on the server      " +
+            string sqlcmd = "if(@form_id<1)Begin SELECT @form_id=[form_id] FROM [Setting_Forms] where [fldroblem]=0 end      " +
                                            "if(select COUNT([form_id]) from [Setting_Forms] where [form_id]=@form_id)>0 Begin   " +
                                            "INSERT INTO [Setting_Forms]      " +
                                           "([form_name],[form_kind],[form_name_display],[fld_visible],[fld_display],[fld_price],[fld_barcode],[fld_num],[fld_order],[fld_qrcode],[is_active],[is_active_details],     " +
@@ -107,10 +107,10 @@ namespace DAL_MYSQL
                     MySqlParameter _valid_terms = cmd.Parameters.AddWithValue("@valid_terms", set.use_term==true?1:0);
                     MySqlParameter _show_icon = cmd.Parameters.AddWithValue("@show_icon", set.Is_show_icon ==true?1:0);
                     MySqlParameter _card_fast = cmd.Parameters.AddWithValue("@card_fast", set.is_card_fast == true ? 1 : 0);
-                    int intResult = DAL_GENERAL.Execute_command_finally(cmd);
+                    int intResult = System.Convert.ToInt32(cmd.ExecuteScalar());
                     // The id returned to the caller is the scalar result of the batch: the id of
                     // the inserted row.
-                    form_id = System.Convert.ToInt32(cmd.ExecuteScalar());
+                    form_id = intResult;
                     dbTrans.Commit();
                 }
                 catch (MySqlException ex)
@@ -163,6 +163,7 @@ namespace DAL_MYSQL
        "      ,[currency_type2_add] = @currency_type2_add    " +
        "      ,[currency_type3_add] = @currency_type3_add    " +
      "      ,is_barcode_over =@is_barcode_over" +
+       "      ,[is_kitchen] = @is_kitchen    " +
 
        "      ,[form_kind] = @form_kind   " +
        "      ,[fld_blnc_ztero] = @fld_blnc_ztero " +
@@ -736,7 +737,7 @@ INSERT INTO [Config_system]
             string sql2 = "update Setting_Accounts Set currency_type3=(select case when exists(Select * from ACC_D1100 as t110 where t110.fldkont=" + accourt + " and t110.fldtoplam3<>0 ) then 1 else 0 end) where accounts_id=" + accourt + "";
             string sql3 = "update Setting_Accounts Set currency_type4=(select case when exists(Select * from ACC_D1100 as t110 where t110.fldkont=" + accourt + " and t110.fldtoplam4<>0 ) then 1 else 0 end) where accounts_id=" + accourt + "";
             string sql4 = "update Setting_Accounts Set currency_type5=(select case when exists(Select * from ACC_D1100 as t110 where t110.fldkont=" + accourt + " and t110.fldtoplam5<>0 ) then 1 else 0 end) where accounts_id=" + accourt + "";
-            string qry = sql1 + sql2 + sql3 + sql4;
+            string qry = sql1 + ";" + sql2 + ";" + sql3 + ";" + sql4;
             // The quantity flags are only ever raised from 0 to 1, and only on lines with fld99=2
             // and a non-zero total in that slot. They are never reset here.
             return DBOP_EXECUTE.Execute_command_sql4(red_sq: qry, update_sq1: "Update ACC_D1100 set qnty_type2=1 where fldkont=" + accourt + " and qnty_type2=0 and fld99=2 and fldtoplam2<>0", update_sq2: "Update ACC_D1100 set qnty_type3=1 where fldkont=" + accourt + " and qnty_type3=0 and fld99=2 and fldtoplam3<>0", update_sq3: "Update ACC_D1100 set qnty_type4=1 where fldkont=" + accourt + " and qnty_type4=0 and fld99=2 and fldtoplam4<>0");
@@ -962,7 +963,7 @@ INSERT INTO [Config_system]
                        ,shwcst_buy=@shwcst_buy
                        ,port_ip =@port_ip  ,[fldFirmNo]=@fldFirmNo,[fldName]=@fldName   ,newdb=@newdb ,MUSERI_AD=@MUSERI_AD
                       ,[barkod_g] = @barkod_g,[boyut] = @boyut  ,[vadeucret] = @vadeucret   ,[kurgrmp] = @kurgrmp,[tabrgn] = @tabrgn
-                      ,[tabgzl] = @tabgzl,[tasmal] = @tasmal ,[tastaks] = @   ,[evrsk] = @evrsk ,[es_newcalc] = @es_newcalc
+                      ,[tabgzl] = @tabgzl,[tasmal] = @tasmal ,[tastaks] = @tastaks   ,[evrsk] = @evrsk ,[es_newcalc] = @es_newcalc
                       ,[yil] = @yil,[hesapkapat] = @hesapkapat,[siparisgrid] = @siparisgrid    ,[yfrsat] = @yfrsat
                       ,[shre2] = @shre2 ,[shre3] = @shre3,[rondel] = @rondel ,[rondet] =@rondet,[shre2row] = @shre2row
                       ,[shre3row] = @shre3row ,multi_label=@multi_label
@@ -982,15 +983,15 @@ INSERT INTO [Config_system]
                                    ,[upurl],[fldday],[fldtime] ,[comrowhgt],[zero_price],[fldnoportday] ,form_num_thousand  ,[financial_period_start_data] 
                                    ,[financial_period_end_data] ,[period_financial] ,[shwcst_buy],[barkod_g],[boyut],[vadeucret],[kurgrmp],[tabrgn],[tabgzl]
                                    ,[tasmal],[tastaks],[evrsk],[es_newcalc],[yil],[hesapkapat],[siparisgrid],[yfrsat],[shre2],[shre3],[rondel],[rondet],[shre2row],[shre3row],[multi_label]
-                                   ,[cs],[cf],[ch],[hksirkt],[cssgstr] ,[photopath],[kynfilepath]  ,[fldauditrace],[fldsaleret],[clstyp],[printforms],[form_id],[fldnoportday],[lblares],[lineshow],[lineshw]
-                                    ,[hesfrm],[hesap2] ,[masfrm] ,[stkfrm],[irsfrm] ,[mhslfrm],[malfrm],[msrfrm]  ,[rakiye],[GCC],[GCU])
+                                   ,[cs],[cf],[ch],[hksirkt],[cssgstr] ,[photopath],[kynfilepath]  ,[fldauditrace],[fldsaleret],[printforms],[form_id],[lblares],[lineshow],[lineshw]
+                                    ,[hesfrm],[hesap2] ,[masfrm] ,[stkfrm],[irsfrm] ,[mhslfrm],[malfrm],[msrfrm]  ,[rakiye])
          VALUES
                 ( @onofcol,@clstyp,@port_ip,@fldFirmNo,@fldName,@MUSERI_AD,@NSUBE,@NFIRMA,@GCU,@GCC,@newdb,@upurl,@fldday,@fldtime
                     ,@comrowhgt,@zero_price,@fldnoportday,@form_num_thousand,@financial_period_start_date,@financial_period_end_date,@period_financial
                     ,@shwcst_buy,@barkod_g,@boyut,@vadeucret,@kurgrmp,@tabrgn,@tabgzl,@tasmal,@tastaks,@evrsk,@es_newcalc,@yil,@hesapkapat,@siparisgrid
                     ,@yfrsat,@shre2,@shre3,@rondel,@rondet,@shre2row,@shre3row,@multi_label,@cs,@cf,@ch,@hksirkt,@cssgstr
-                    ,@photopath,@kynfilepath ,@fldauditrace,@fldsaleret,@clstyp,@printforms,@form_id,@nocurrency_day,@lblares,@lineshow,@lineshw,@account_id
-                    ,@account_id2,@product_id,@stock_id,@delivery_id,@invoice_id,@other_id,@order_id,@rakiye,@GCC2,@GCU ) ";
+                    ,@photopath,@kynfilepath ,@fldauditrace,@fldsaleret,@printforms,@form_id,@lblares,@lineshow,@lineshw,@hesfrm
+                    ,@hesap2,@masfrm,@stkfrm,@irsfrm,@mhslfrm,@malfrm,@msrfrm,@rakiye ) ";
             MySqlConnection conn = new MySqlConnection(DAL.DAL_GENERAL.str_connection_string);
             MySqlCommand cmd = new MySqlCommand(sqlcmd_update, conn);
             cmd.CommandType = CommandType.Text;
