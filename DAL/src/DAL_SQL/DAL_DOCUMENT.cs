@@ -104,8 +104,7 @@ namespace DAL_SQL
         }
 
         /// <summary>
-        /// Returns false on every path, because nothing sets the result to true after the commit,
-        /// so callers cannot use it to detect success.
+        /// Returns true only after the delete commits; false when it fails.
         /// </summary>
         public static bool DOCUMENT_DELETE(int id)
         {
@@ -123,10 +122,11 @@ namespace DAL_SQL
                 // int it can only contribute digits and a minus sign.
                 string SQL = "dbo.DOCUMENT_DELETE " + id.ToString();
                 SqlCommand Cmd = new SqlCommand(SQL, connection, transaction);
-                Cmd.CommandType = System.Data.CommandType.StoredProcedure;
+                Cmd.CommandType = System.Data.CommandType.Text;
                 Cmd.ExecuteNonQuery();
 
                 transaction.Commit();
+                ret = true;
             }
             catch (Exception ex)
             {
