@@ -85,6 +85,7 @@ namespace DAL_SQL
 
                 int i = cmd.ExecuteNonQuery();
                 it.Commit();
+                returnValue = true;
             }
             catch (SqlException)
             {
@@ -120,6 +121,7 @@ namespace DAL_SQL
                 cmd.CommandType = CommandType.Text;
                 int i = cmd.ExecuteNonQuery();
                 it.Commit();
+                returnValue = true;
             }
             catch (Exception)
             {
