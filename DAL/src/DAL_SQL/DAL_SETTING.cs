@@ -644,9 +644,9 @@ namespace DAL_SQL
             if (dt.Rows.Count > 0)
                 result = "this form used in Action of  App";
 
-            // Checks whether an action row exists whose user_Id equals the given id and belongs to
+            // Checks whether an action row exists whose form_id equals the given id and belongs to
             // an existing user with user_id above 0.
-            dt = DAL_GENERAL.Select("select * from tbl_general_action where user_Id =" + form_id + " and user_id in (select user_id from tbl_users where user_id > 0)");
+            dt = DAL_GENERAL.Select("select * from tbl_general_action where form_id =" + form_id + " and user_id in (select user_id from tbl_users where user_id > 0)");
             if (dt.Rows.Count > 0)
                 result = "this form used in Actoin  of Users";
 
@@ -991,8 +991,7 @@ namespace DAL_SQL
                 }
                 else
                 {
-                    set.Last_Success_Update = General.get_datetime(row_currency["Currency_Center_Num"]);
-                    set.Last_Success_Update = General.get_datetime(row_currency["Currency_Center_Ar_Name"]);
+                    set.System_Currency_Center_Ar_Name = row_currency["Currency_Center_Ar_Name"].ToString();
                     set.System_Currency_Center_En_Name = row_currency["Currency_Center_En_Name"].ToString();
                 }
             }
