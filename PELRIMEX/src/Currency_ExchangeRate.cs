@@ -94,6 +94,8 @@ namespace PELRIMEX
                             // Any color other than green (#52b55f) means down
                             if (colorCode != "#52b55f")
                                 exchangeRate.up_down = "down";
+                            else
+                                exchangeRate.up_down = "up";
                         }
                     }
 
