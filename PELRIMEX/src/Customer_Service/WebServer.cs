@@ -60,7 +60,18 @@ namespace Customer_Service
                     try { _listener.Prefixes.Add($"http://{localIp}:{port}/"); } catch { }
                 }
 
-                _listener.Start();
+                try
+                {
+                    _listener.Start();
+                }
+                catch
+                {
+                    _listener.Close();
+                    _listener = new HttpListener();
+                    _listener.Prefixes.Add($"http://localhost:{port}/");
+                    _listener.Prefixes.Add($"http://127.0.0.1:{port}/");
+                    _listener.Start();
+                }
             }
             _isRunning = true;
             _ = Task.Run(() => ListenLoop());
