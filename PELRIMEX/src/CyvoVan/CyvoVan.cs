@@ -1482,7 +1482,7 @@ total_item_price = VALUES(total_item_price)
                     regid = 2;
                     // Single quotes in the region name are doubled so the name stays a string
                     // literal in the DataTable.Select filter. Example: O'Neil becomes 'O''Neil'.
-                    DataRow[] founded_row = dt_temp.Select("reg_name='" + row["acc_region"].ToString().Replace("'", "''") + "' and city_id="+ regid.ToString());
+                    DataRow[] founded_row = dt_temp.Select((row["acc_region"] == DBNull.Value ? "reg_name is null" : "reg_name='" + row["acc_region"].ToString().Replace("'", "''") + "'") + " and city_id="+ regid.ToString());
 
                 // With no match, reg_id keeps -1 and the pharmacy is still sent.
                 if (founded_row.Length > 0)
@@ -1587,7 +1587,7 @@ total_item_price = VALUES(total_item_price)
             // already be in the remote table.
             foreach (DataRow row in dt_salmane_region.Rows)
 
-                row["reg_id"] = dt_temp.Select("reg_name='" + row["acc_region"].ToString().Replace("'", "''") + "' and city_id=" + regid.ToString())[0]["reg_id"];
+                row["reg_id"] = dt_temp.Select((row["acc_region"] == DBNull.Value ? "reg_name is null" : "reg_name='" + row["acc_region"].ToString().Replace("'", "''") + "'") + " and city_id=" + regid.ToString())[0]["reg_id"];
 
         }
 
