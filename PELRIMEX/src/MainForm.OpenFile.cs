@@ -23,8 +23,8 @@ namespace PELRIMEX
         /// <summary>
         /// Reloads the main window. Type 0 is a full load for the signed-in user, -1 drops the
         /// connection and disables the controls, and -2 drops it and closes the form. The copy-item
-        /// table, holiday greeting, backup, exchange-rate and service steps below run for every
-        /// type, not only for 0.
+        /// table, holiday greeting, backup, exchange-rate and service steps below run for types 0 and
+        /// -1; -2 returns once the form is closed.
         /// </summary>
         public async void open_fileAsync(int type)
         {
@@ -227,6 +227,7 @@ namespace PELRIMEX
                         frm_beta.Dispose();
                 }
                 Close();
+                return;
             }
 
             string hd = "";
@@ -314,7 +315,7 @@ namespace PELRIMEX
             {
                 timer_mobile.Enabled = true;
                 lnk_report_account.Visible = true;
-                bw_mobile.RunWorkerAsync();
+                if (!bw_mobile.IsBusy) bw_mobile.RunWorkerAsync();
                 pro_mobile_status.EditValue = 0;
 
                 pro_mobile_status.Visibility = BarItemVisibility.Always;
@@ -336,15 +337,21 @@ namespace PELRIMEX
                 if (DAL_GENERAL.Entered_user.usr_id != 1)
                     pos.Visible = false;
                 // The handshake runs only when no valid keys exist yet. A network or parse failure
-                // here escapes this async void method and is not caught.
+                // here is caught and leaves the keys unset until a later load.
                 if (!EcdhCryptoService.GlobalCryptoProvider.Instance.HasValidKeys)
                 {
-                    using (var client = new HttpClient())
+                    try
                     {
-                        var handshakeResponseString = await client.GetStringAsync("https://orders-api.example/api/Handshake");
-                        var handshakeResponse = JsonConvert.DeserializeObject<HandshakeResponse>(handshakeResponseString.ToString());
-                        EcdhCryptoService.GlobalCryptoProvider.Instance.SetServerPublicKey(
-                            handshakeResponse.data.server_public_key, handshakeResponse.data.session_id);
+                        using (var client = new HttpClient())
+                        {
+                            var handshakeResponseString = await client.GetStringAsync("https://orders-api.example/api/Handshake");
+                            var handshakeResponse = JsonConvert.DeserializeObject<HandshakeResponse>(handshakeResponseString.ToString());
+                            EcdhCryptoService.GlobalCryptoProvider.Instance.SetServerPublicKey(
+                                handshakeResponse.data.server_public_key, handshakeResponse.data.session_id);
+                        }
+                    }
+                    catch (Exception)
+                    {
                     }
                 }
             }
