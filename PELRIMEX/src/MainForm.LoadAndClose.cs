@@ -40,6 +40,14 @@ namespace PELRIMEX
             var ad = adsList[currentAdIndex];
 
             // تنظيف الحاوية وإعادة حسابها
+            while (pnlCanvas.Controls.Count > 0)
+            {
+                Control oldControl = pnlCanvas.Controls[0];
+                LabelControl oldLabel = oldControl as LabelControl;
+                Font oldFont = (oldLabel != null && oldLabel.Appearance.Options.UseFont) ? oldLabel.Appearance.Font : null;
+                oldControl.Dispose();
+                if (oldFont != null) oldFont.Dispose();
+            }
             pnlCanvas.Controls.Clear();
             pnlCanvas.Size = new Size(pnlTopContainer.Width, pnlTopContainer.Height);
 
