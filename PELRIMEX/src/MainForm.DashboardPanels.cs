@@ -58,7 +58,7 @@ namespace PELRIMEX
             {
                 if (Move_Account_Row != null)
                 {
-                    DAL.DAL_GENERAL.one_op("delete from Account_shortcut where acc_id=" + Move_Account_Row.Value.ToString());
+                    DAL.DAL_GENERAL.one_op("delete from Account_shortcut where acc_id=" + Move_Account_Row.Value.ToString() + " and usr_id=" + DAL.DAL_GENERAL.Entered_user.usr_id.ToString());
                     // Rebuilt from the table rather than edited in place, so the list always
                     // starts with "-1" followed by the user's remaining acc_id values, e.g.
                     // "-1,12,40".
