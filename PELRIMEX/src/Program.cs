@@ -868,8 +868,8 @@ namespace PELRIMEX
             try
             {
                 string layout = DAL_GENERAL.dt_setting_layout.Select("form_name='" + form_name + "'")[0]["layout"].ToString();
-                // The saved layout text is turned into ASCII bytes before DevExpress restores it.
-                byte[] result = System.Text.Encoding.ASCII.GetBytes(layout);
+                // The saved layout text is turned into UTF-8 bytes before DevExpress restores it.
+                byte[] result = System.Text.Encoding.UTF8.GetBytes(layout);
                 MemoryStream stream = new MemoryStream(result);
                 gv.RestoreLayoutFromStream(stream);
 
