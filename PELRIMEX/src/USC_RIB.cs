@@ -356,7 +356,7 @@ namespace PELRIMEX
                     // keeps its designer layout.
                     var data = DAL.DAL_GENERAL.dt_setting_layout.Select("form_name='" + form.Name + "'")[0]["layout"].ToString();
 
-                    byte[] array = Encoding.ASCII.GetBytes(data);
+                    byte[] array = Encoding.UTF8.GetBytes(data);
                     MemoryStream stream = new MemoryStream(array);
                     tl.RestoreLayoutFromStream(stream);
                 }
@@ -1037,7 +1037,7 @@ namespace PELRIMEX
             // Scrolls only when the custom row filter recorded a match; see the form list in
             // initlize.
             if (current_row_search != -1)
-                gv.MakeRowVisible(current_row_search);
+                gv.MakeRowVisible(gv.GetRowHandle(current_row_search));
                    
         }
 
@@ -1167,7 +1167,7 @@ namespace PELRIMEX
             else
                 tl.ApplyFindFilter("\"" + txt_search.Text + "\"");
             if (current_row_search != -1)
-                gv.MakeRowVisible(current_row_search);
+                gv.MakeRowVisible(gv.GetRowHandle(current_row_search));
         }
 
         private void txt_search_KeyDown(object sender, KeyEventArgs e)
@@ -1180,7 +1180,7 @@ namespace PELRIMEX
                 else
                     tl.ApplyFindFilter("\"" + txt_search.Text + "\"");
                 if (current_row_search != -1)
-                    gv.MakeRowVisible(current_row_search);
+                    gv.MakeRowVisible(gv.GetRowHandle(current_row_search));
             }
         }
 
