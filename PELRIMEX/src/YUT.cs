@@ -272,8 +272,9 @@ namespace PELRIMEX
             if (int.Parse(PrintOption[9]) == 0) fo = new Font(PrintOption[10], float.Parse(PrintOption[11]), FontStyle.Bold);
             else if (int.Parse(PrintOption[9]) == 1) fo = new Font(PrintOption[10], float.Parse(PrintOption[11]), FontStyle.Regular);
             // One slot per grid column, indexed by VisibleIndex, so the array order follows the
-            // on-screen order and hidden columns leave null slots. With CheckBoxRowSelect the
-            // check column occupies the first visible index, so data columns move down by one. For
+            // on-screen order and hidden columns leave null slots. With CheckBoxRowSelect and no
+            // layout name, the check column occupies the first visible index, so data columns move
+            // down by one. A layout name re-shows the columns from index 0, so no shift then. For
             // example, visible indexes 0, 2, -1, 1 give [c0, c3, c1, null].
             string[] visibleColumns = new string[gv2.Columns.Count];// مصفوفة بطول عدد الأعمدة
             for (int i = 0; i < gv2.Columns.Count; i++)
@@ -281,7 +282,7 @@ namespace PELRIMEX
                 int ind = gv2.Columns[i].VisibleIndex;
                 if (ind != -1)
                 {
-                    if ((gv.OptionsSelection.MultiSelectMode == DevExpress.XtraGrid.Views.Grid.GridMultiSelectMode.CheckBoxRowSelect)) visibleColumns[ind - 1] = gv.Columns[i].FieldName;
+                    if ((gv.OptionsSelection.MultiSelectMode == DevExpress.XtraGrid.Views.Grid.GridMultiSelectMode.CheckBoxRowSelect) && layout_name == "") visibleColumns[ind - 1] = gv.Columns[i].FieldName;
                     else visibleColumns[ind] = gv.Columns[i].FieldName;
                 }
             }
