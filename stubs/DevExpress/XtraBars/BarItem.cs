@@ -29,6 +29,7 @@ namespace DevExpress.XtraBars
     // A key, or two keys pressed one after the other.
     public class BarShortcut
     {
+        public static readonly BarShortcut Empty = new BarShortcut(Keys.None);
         public BarShortcut(Keys key) : this(key, Keys.None) { }
         public BarShortcut(Keys key1, Keys key2) { Key1 = key1; Key2 = key2; }
         public Keys Key1 { get; private set; }
