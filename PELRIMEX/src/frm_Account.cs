@@ -463,7 +463,7 @@ namespace PELRIMEX
                 for (int i = 0; i < dgv_accounts.RowCount; i++)
                 {
 
-                    if (dgv_accounts.GetRowCellValue(i, "acc_id") != null)
+                    if (dgv_accounts.GetRowCellValue(i, "acc_id") != null && dgv_accounts.GetRowCellValue(i, "acc_id") != DBNull.Value)
                     {
 
                         // A distribution account may not list itself as a sub-account. A new
@@ -517,6 +517,8 @@ namespace PELRIMEX
 
             if (browsed_account.PARENT_ID != 0)
                 cbo_parent.EditValue = browsed_account.PARENT_ID;
+            else
+                cbo_parent.EditValue = null;
 
             set_security(browsed_account.ACC_SECURITY);
 
@@ -1310,7 +1312,9 @@ namespace PELRIMEX
         {
             // Undo reloads browsed_account as last loaded or saved, discarding edits made on the
             // form.
+            int id = browsed_account.ACC_ID;
             Clear_Fields();
+            browsed_account.ACC_ID = id;
             Fill_Fields();
 
         }
