@@ -135,7 +135,7 @@ namespace PELRIMEX
 
         private void ContextMenuStrip1_Opening(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if ((dgv.GetRowCellValue(dgv.FocusedRowHandle, "bil_id") == DBNull.Value))
+            if (dgv.GetRowCellValue(dgv.FocusedRowHandle, "bil_id") == null || dgv.GetRowCellValue(dgv.FocusedRowHandle, "bil_id") == DBNull.Value)
                 men_bill.Enabled = false;
             else
                 men_bill.Enabled =true;
@@ -143,6 +143,7 @@ namespace PELRIMEX
 
         private void men_update_Click(object sender, EventArgs e)
         {
+            if (dgv.FocusedRowHandle < 0) return;
 
             int deb_id = int.Parse(dgv.GetDataRow(dgv.FocusedRowHandle)["deb_id"].ToString());
             Program.open_debit(this, deb_id, DAL_SETTING.Setting_Form_Get("debit").form_id);
@@ -154,6 +155,7 @@ namespace PELRIMEX
         {
 
             // The statement opens under this form's Owner, not under this form.
+            if (dgv.FocusedRowHandle < 0) return;
             General.Open_Account_Techer(this.Owner, int.Parse(dgv.GetRowCellValue(dgv.FocusedRowHandle, "acc_id").ToString()));
 
         }
@@ -166,6 +168,7 @@ namespace PELRIMEX
 
         private void men_open_debit_Click(object sender, EventArgs e)
         {
+            if (dgv.FocusedRowHandle < 0) return;
             int deb_id = int.Parse(dgv.GetRowCellValue(dgv.FocusedRowHandle, "deb_id").ToString());
             Program.open_debit(this, deb_id, DAL_SETTING.Setting_Form_Get("debit").form_id);
 
