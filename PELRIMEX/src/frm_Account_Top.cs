@@ -91,12 +91,20 @@ namespace PELRIMEX
         {
             // Opens the account statement for the focused row. acc_id must parse as an int, so a
             // row must be focused and its acc_id must be set.
+            if (this.dgv.FocusedRowHandle < 0)
+            {
+                return;
+            }
             General.Open_Account_Techer(base.Owner, int.Parse(this.dgv.GetRowCellValue(this.dgv.FocusedRowHandle, "acc_id").ToString()));
         }
 
         private void men_update_Click(object sender, EventArgs e)
         {
             // Loads the account fresh by id so the card edits current data, not the report row.
+            if (this.dgv.FocusedRowHandle < 0)
+            {
+                return;
+            }
             int main_id = int.Parse(this.dgv.GetRowCellValue(this.dgv.FocusedRowHandle, "acc_id").ToString().ToString());
             MODEL.ACCOUNT account = DAL.DAL_ACCOUNT.GET(main_id);
             new frm_Account(account).Show(this);
