@@ -150,15 +150,16 @@ namespace PELRIMEX
             dr["ACC_MOBILE"] = fac.ACC_MOBILE;
             dr["ACC_ADDRESS"] = fac.ACC_ADDRESS;
 
-            dt_accounts.Rows.Add();
+            dt_accounts.Rows.Add(dr);
             dt_accounts.AcceptChanges();
-            dgv.SetRowCellValue(dgv.RowCount - 1, "ACC_ID", fac.ACC_ID);
-            dgv.SetRowCellValue(dgv.RowCount - 1, "ACC_NAME", fac.ACC_NAME);
-            dgv.SetRowCellValue(dgv.RowCount - 1, "ACC_PHONE", fac.ACC_PHONE);
-            dgv.SetRowCellValue(dgv.RowCount - 1, "ACC_MOBILE", fac.ACC_MOBILE);
-            dgv.SetRowCellValue(dgv.RowCount - 1, "ACC_ADDRESS", fac.ACC_ADDRESS);
+            int rh = dgv.GetRowHandle(dt_accounts.Rows.IndexOf(dr));
+            dgv.SetRowCellValue(rh, "ACC_ID", fac.ACC_ID);
+            dgv.SetRowCellValue(rh, "ACC_NAME", fac.ACC_NAME);
+            dgv.SetRowCellValue(rh, "ACC_PHONE", fac.ACC_PHONE);
+            dgv.SetRowCellValue(rh, "ACC_MOBILE", fac.ACC_MOBILE);
+            dgv.SetRowCellValue(rh, "ACC_ADDRESS", fac.ACC_ADDRESS);
 
-            dgv.SetRowCellValue(dgv.RowCount - 1, "ACC_ID", fac.ACC_ID);
+            dgv.SetRowCellValue(rh, "ACC_ID", fac.ACC_ID);
         }
         //_________________[update_row]
         public void update_row(MODEL.ACCOUNT fac)
@@ -212,8 +213,8 @@ namespace PELRIMEX
             }
             else
             {
-                // Uses the focused row; with no focused row the cell value is null and this
-                // throws.
+                // Uses the focused row; with no focused row nothing opens.
+                if (dgv.FocusedRowHandle < 0) return;
                 int i_row = int.Parse(dgv.GetRowCellValue(dgv.FocusedRowHandle, "acc_id").ToString());
                 MODEL.ACCOUNT fac = DAL.DAL_ACCOUNT.GET(i_row);
                 frm_Account fr = new frm_Account(fac);
@@ -224,7 +225,9 @@ namespace PELRIMEX
         private void men_account_statment_Click(object sender, EventArgs e)
         {
            // The statement opens under this form's owner rather than under this form.
-           General.Open_Account_Techer(this.Owner, int.Parse(dgv.GetRowCellValue(dgv.FocusedRowHandle, "acc_id").ToString()));
+           object v = dgv.GetRowCellValue(dgv.FocusedRowHandle, "acc_id");
+           if (v == null) return;
+           General.Open_Account_Techer(this.Owner, int.Parse(v.ToString()));
         }
 
         private void dgv_DoubleClick(object sender, EventArgs e)
