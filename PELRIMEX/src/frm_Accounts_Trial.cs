@@ -126,12 +126,12 @@ namespace PELRIMEX
             else
             {
                 // When zero accounts are hidden, kind-0 accounts are always kept, together with
-                // any account that has a voucher in the period. This query does not apply the
+                // any account that has a voucher up to the end of the period. This query does not apply the
                 // currency or cost-center filters.
-                q += " and (acc_kind=0 or acc_id in(select debit_details.acc_id from debit_details inner join debit on debit.deb_id=debit_details.deb_id where DEB_DATE between @parm1 and @parm2 ))";
+                q += " and (acc_kind=0 or acc_id in(select debit_details.acc_id from debit_details inner join debit on debit.deb_id=debit_details.deb_id where DEB_DATE <= @parm1 ))";
                 q += " order by ACC_NUMBER";
 
-                dt = DAL.DAL_GENERAL.select(q, parm.start_date, parm.end_date);
+                dt = DAL.DAL_GENERAL.select(q, parm.end_date);
             }
             
             foreach (System.Data.DataRow row in dt.Rows)
@@ -240,9 +240,8 @@ namespace PELRIMEX
             decimal total_prev_loaner = 0, total_prev_maduin = 0, total_now_loaner = 0, total_now_maduin = 0, total_balance_loaner = 0, total_balance_maduin = 0;
             // Only top-level rows are summed, because after the roll-up they already include all
             // of their descendants. Summing every row would count nested amounts more than once.
-            // This assumes the root passed in as parm.ACC_ID is 0; for any other root no row has
-            // parent_id 0 and every total stays zero.
-            System.Data.DataRow[] r = dt_acc.Select("parent_id=0");
+            // Top-level rows are those whose parent_id is the root passed in as parm.ACC_ID.
+            System.Data.DataRow[] r = dt_acc.Select("parent_id=" + parm.ACC_ID.ToString());
             for (int i = 0; i < r.Length; i++)
             {
 
@@ -429,8 +428,9 @@ namespace PELRIMEX
         private void men_teacher_Click(object sender, EventArgs e)
         {
 
-            // This assumes a node has focus. On an empty tree FocusedNode is null.
+            // On an empty tree FocusedNode is null, and nothing is opened.
             DevExpress.XtraTreeList.Nodes.TreeListNode row = this.TreeList1.FocusedNode; ;
+            if (row == null) return;
             int acc_id = int.Parse(row["acc_id"].ToString());
 
             General.Open_Account_Techer(this.Owner, acc_id);
@@ -439,6 +439,7 @@ namespace PELRIMEX
         private void men_update_Click(object sender, EventArgs e)
         {
             DevExpress.XtraTreeList.Nodes.TreeListNode row = this.TreeList1.FocusedNode; ;
+            if (row == null) return;
             MODEL.ACCOUNT a = DAL.DAL_ACCOUNT.GET(int.Parse(row["acc_id"].ToString()));
 
             frm_Account fr = new frm_Account(a);
@@ -449,6 +450,7 @@ namespace PELRIMEX
         private void MEN_SHORTCUT_Click(object sender, EventArgs e)
         {
             DevExpress.XtraTreeList.Nodes.TreeListNode row = this.TreeList1.FocusedNode; ;
+            if (row == null) return;
 
             int acc_id = int.Parse(row["acc_id"].ToString());
 
