@@ -145,10 +145,10 @@ namespace PELRIMEX
                 {
                     // Existing links for all selected accounts are removed first, so the new set
                     // replaces the old one rather than adding to it.
-                    DAL_GENERAL.one_op("delete from account_category where acc_id in (" + ids_list + ")");
+                    bool CTG = DAL_GENERAL.one_op("delete from account_category where acc_id in (" + ids_list + ")");
                     // An empty selection stops after the delete, which leaves the accounts with no
                     // categories.
-                    if (cbo_category.EditValue.ToString().Length > 0)
+                    if (CTG && cbo_category.EditValue.ToString().Length > 0)
                     {
                         String[] sp = cbo_category.EditValue.ToString().Trim().Split(',');
                         for (int i = 0; i < sp.Length; i++)
@@ -161,13 +161,17 @@ namespace PELRIMEX
                             {
                                 // Each insert is batched with the cat_ids update in a single
                                 // one_op call, so both statements go in one round trip.
-                                DAL_GENERAL.one_op("insert into account_category(acc_id,cat_id)values(" + Sql_Value(IDS[ii]) + "," + Sql_Value(sp[i]) + ");" +
-                                    "  update account set cat_ids = '" + MySqlHelper.EscapeString(cbo_category.EditValue.ToString()) + "' where acc_id = " + Sql_Value(IDS[ii]));
+                                if (!DAL_GENERAL.one_op("insert into account_category(acc_id,cat_id)values(" + Sql_Value(IDS[ii]) + "," + Sql_Value(sp[i]) + ");" +
+                                    "  update account set cat_ids = '" + MySqlHelper.EscapeString(cbo_category.EditValue.ToString()) + "' where acc_id = " + Sql_Value(IDS[ii])))
+                                    CTG = false;
                             }
                         }
                     }
-                    // The success message shows whatever the individual statements returned.
-                    Program.main_form_refernce.frm_message.show(this, "تم تعديل تصنيف الحسابات المحددة");
+                    // The success message is shown only when every statement succeeded.
+                    if (!CTG)
+                        Program.Message_Error(this, "لم يتم تعديل تصنيف الحسابات المحددة ");
+                    else
+                        Program.main_form_refernce.frm_message.show(this, "تم تعديل تصنيف الحسابات المحددة");
                 }
 
             }
