@@ -145,6 +145,8 @@ namespace PELRIMEX
                     //----------------------------------------------   SAVE FILE ON DATABASE 
                     frm_Attachment_Name fm = new frm_Attachment_Name("", ""); //frm to save name etc...
                     DialogResult resultt = fm.ShowDialog(this);
+                    if (fm.doc_name == null)
+                        return;
 
                     FileInfo fileinfo = new System.IO.FileInfo(filePath);   //file info
                     long filelength1;
@@ -188,6 +190,8 @@ namespace PELRIMEX
                     //----------------------------------------------   SAVE FILE ON DATABASE 
                     frm_Attachment_Name fm = new frm_Attachment_Name("", "");
                     fm.ShowDialog(this);
+                    if (fm.doc_name == null)
+                        return;
                     MODEL.DOCUMENT doc = new MODEL.DOCUMENT();
                     doc.DOC_NAME = fm.doc_name + ".jpg";
                     doc.DOC_DESCRIPTION = fm.description;
