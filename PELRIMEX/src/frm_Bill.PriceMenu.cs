@@ -30,8 +30,8 @@ namespace PELRIMEX
         private void men_past_Click(object sender, EventArgs e)
         {
             DataTable dt = grd_details.DataSource as DataTable;
-            // Rows are added until the table has at least as many rows as there are copied lines.
-            while (DAL_GENERAL.copy_items.Rows.Count > dt.Rows.Count)
+            // Rows are added until the table can hold every copied line from the focused row on.
+            while (dgv_details.FocusedRowHandle + DAL_GENERAL.copy_items.Rows.Count > dt.Rows.Count)
             {
                 dt.Rows.Add(dt.NewRow());
             }
@@ -150,6 +150,8 @@ namespace PELRIMEX
                     dgv_SetValue(co, "det_note", sortedTable.Rows[i]["DET_NOTE"]);
                     dgv_SetValue(co, "det_num", sortedTable.Rows[i]["det_num"]);
                     dgv_SetValue(co, "det_serial", sortedTable.Rows[i]["det_serial"]);
+                    dgv_SetValue(co, "det_color", sortedTable.Rows[i]["det_color"]);
+                    dgv_SetValue(co, "det_motor", sortedTable.Rows[i]["det_motor"]);
                     dgv_SetValue(co, "det_width", sortedTable.Rows[i]["det_width"]);
                     dgv_SetValue(co, "det_length", sortedTable.Rows[i]["det_length"]);
                     dgv_SetValue(co, "det_height", sortedTable.Rows[i]["det_height"]);
@@ -350,15 +352,15 @@ namespace PELRIMEX
             {
                 if (prices[4].HasValue)
                 {
-                    men_price4.Text = "اخر كلفة:     " + DAL_GENERAL.Currency_Value_Get(prices[4].Value, (int)cbo_currency.EditValue).ToString();
-                    men_price4.Tag = prices[5].Value;
-                    men_price4.Visible = true;
+                    men_price5.Text = "اخر كلفة:     " + DAL_GENERAL.Currency_Value_Get(prices[4].Value, (int)cbo_currency.EditValue).ToString();
+                    men_price5.Tag = prices[4].Value;
+                    men_price5.Visible = true;
                 }
                 if (prices[5].HasValue)
                 {
-                    men_price5.Text = "اخر شراء:     " + DAL_GENERAL.Currency_Value_Get(prices[5].Value, (int)cbo_currency.EditValue).ToString();
-                    men_price5.Tag = prices[4].Value;
-                    men_price5.Visible = true;
+                    men_price6.Text = "اخر شراء:     " + DAL_GENERAL.Currency_Value_Get(prices[5].Value, (int)cbo_currency.EditValue).ToString();
+                    men_price6.Tag = prices[5].Value;
+                    men_price6.Visible = true;
                 }
                 decimal? average = DAL_MATERIAL.GetMovingAveragePrice(mat_id);
                 if (average.HasValue)
@@ -366,9 +368,9 @@ namespace PELRIMEX
             }
             if (prices[6].HasValue)
             {
-                men_price6.Text = "اخر مبيع:     " + DAL_GENERAL.Currency_Value_Get(prices[6].Value, (int)cbo_currency.EditValue).ToString();
-                men_price6.Tag = prices[6].Value;
-                men_price6.Visible = true;
+                men_price7.Text = "اخر مبيع:     " + DAL_GENERAL.Currency_Value_Get(prices[6].Value, (int)cbo_currency.EditValue).ToString();
+                men_price7.Tag = prices[6].Value;
+                men_price7.Visible = true;
             }
             #endregion
         }
@@ -544,7 +546,7 @@ namespace PELRIMEX
                     // The bill total is read back from the label text, so it must still parse as a
                     // decimal after Currency_Value_Get has formatted it.
                     decimal billTotalAmmount = decimal.Parse(lbl_bill_ammount.Text);
-                    decimal discountAmmount = Int32.Parse(txt_discount_ammount.Text);
+                    decimal discountAmmount = decimal.Parse(txt_discount_ammount.Text);
 
                     decimal newCostValue = totalPrice;
                     if (consummingValue > 0)
