@@ -91,15 +91,15 @@ namespace PELRIMEX
                 int count = 0;
                 if (get_dgv_value(e.RowHandle, "det_quntity") != DBNull.Value)
                     count = get_dgv_value(e.RowHandle, "det_serial").ToString().Split(',').Length;
-                int quntity = (int)(decimal.Parse(get_dgv_value(e.RowHandle, "det_quntity").ToString()) + decimal.Parse(get_dgv_value(e.RowHandle, "det_bouns").ToString()));
+                int quntity = (int)(get_dgv_value_decimal(e.RowHandle, "det_quntity") + get_dgv_value_decimal(e.RowHandle, "det_bouns"));
                 if (Math.Abs(quntity) < count)
                 {
 
-                    if (Program.Message_Resum(this, "سيتم الغاء الارقام التسلسلية المدخلة لهذا البند عدد " + (count - quntity).ToString()))
+                    if (Program.Message_Resum(this, "سيتم الغاء الارقام التسلسلية المدخلة لهذا البند عدد " + (count - Math.Abs(quntity)).ToString()))
                     {
                         string[] sn_array = get_dgv_value(e.RowHandle, "det_serial").ToString().Split(',');
                         string sn = "";
-                        for (int i = 0; i < quntity; i++)
+                        for (int i = 0; i < Math.Abs(quntity); i++)
                         {
                             if (sn.Length > 0) sn += ",";
                             sn += sn_array[i];
@@ -171,7 +171,7 @@ namespace PELRIMEX
                                 string[] item = offers_array[i].Split('+');
                                 if (item.Length == 2)
                                 {
-                                    int q = int.Parse(get_dgv_value(e.RowHandle, "det_quntity").ToString());
+                                    decimal q = get_dgv_value_decimal(e.RowHandle, "det_quntity");
                                     int o = int.Parse(item[0]);
                                     if (q == o)
                                     {
@@ -244,8 +244,8 @@ namespace PELRIMEX
             {
                 if (get_dgv_value(e.RowHandle, "poi_prev") != DBNull.Value && get_dgv_value(e.RowHandle, "poi_now") != DBNull.Value)
                 {
-                    int poi_prev = int.Parse(get_dgv_value(e.RowHandle, "poi_prev").ToString());
-                    int poi_now = int.Parse(get_dgv_value(e.RowHandle, "poi_now").ToString());
+                    decimal poi_prev = get_dgv_value_decimal(e.RowHandle, "poi_prev");
+                    decimal poi_now = get_dgv_value_decimal(e.RowHandle, "poi_now");
                     dgv_SetValue(e.RowHandle, "det_quntity", poi_now - poi_prev);
                 }
             }
@@ -383,6 +383,8 @@ namespace PELRIMEX
                 if (DAL_GENERAL.current_settings.EndDate_Type == 1)
                 {
                     string[] end_date = get_dgv_value(e.RowHandle, "det_enddate").ToString().Split('-');
+                    try
+                    {
                     if (end_date.Length == 2)
                         if (int.Parse(end_date[0]) > 12 && int.Parse(end_date[0]) < 100)
                         {
@@ -395,8 +397,6 @@ namespace PELRIMEX
                             dgv_SetValue(e.RowHandle, "det_enddate",
                             end_date[0] + "-20" + end_date[1]);
                         }
-                    try
-                    {
                         DateTime d = DateTime.Parse(get_dgv_value(e.RowHandle, "det_enddate").ToString());
                     }
                     catch (Exception)
@@ -411,6 +411,8 @@ namespace PELRIMEX
                 if (DAL_GENERAL.current_settings.EndDate_Type == 1)
                 {
                     string[] end_date = get_dgv_value(e.RowHandle, "det_product").ToString().Split('-');
+                    try
+                    {
                     if (end_date.Length == 2)
                         if (int.Parse(end_date[0]) > 12 && int.Parse(end_date[0]) < 100)
                         {
@@ -424,8 +426,6 @@ namespace PELRIMEX
                             end_date[0] + "-20" + end_date[1]);
                         }
 
-                    try
-                    {
                         DateTime d = DateTime.Parse(get_dgv_value(e.RowHandle, "det_product").ToString());
                     }
                     catch (Exception)
@@ -440,7 +440,7 @@ namespace PELRIMEX
                 decimal quntity = get_dgv_value_decimal(e.RowHandle, "det_quntity") + get_dgv_value_decimal(e.RowHandle, "det_bouns");
                 decimal consuming = decimal.Parse(txt_consuming.Text);
                 decimal bill_ammount = decimal.Parse(lbl_bill_ammount.Text);
-                decimal discount_ammount = int.Parse(txt_discount_ammount.Text);
+                decimal discount_ammount = decimal.Parse(txt_discount_ammount.Text);
 
 
                 decimal new_single_price = price;
