@@ -147,6 +147,7 @@ namespace PELRIMEX
             {
                 GridViewInfo viewInfo = (GridViewInfo)dgv_details.GetViewInfo();
                 GridCellInfo cell = viewInfo.GetGridCellInfo(dgv_details.FocusedRowHandle, dgv_details.FocusedColumn);
+                if (cell == null) return;
                 Rectangle rec = cell.CellValueRect;
                 lbl_serial.Location = new Point(grd_details.Location.X + rec.Left, grd_details.Location.Y + rec.Top + 5);
                 lbl_serial.Visible = true;
@@ -309,6 +310,7 @@ namespace PELRIMEX
             {
                 GridViewInfo viewInfo = (GridViewInfo)dgv_details.GetViewInfo();
                 GridCellInfo cell = viewInfo.GetGridCellInfo(dgv_details.FocusedRowHandle, dgv_details.FocusedColumn);
+                if (cell == null) return;
                 Rectangle rec = cell.CellValueRect;
                 lbl_serial.Location = new Point(grd_details.Location.X + rec.Left, grd_details.Location.Y + rec.Top + 5);
                 lbl_serial.Visible = true;
@@ -645,24 +647,24 @@ namespace PELRIMEX
                                     if (row[0]["mat_extra"] != System.DBNull.Value)
                                         dgv_SetValue(i, "det_extra", row[0]["mat_extra"]);
                                 }
-                                // Net and total are cleared first, so a line with no quantity or
-                                // no unit price ends up with empty totals instead of stale ones.
-                                dgv_SetValue(i, "det_net", System.DBNull.Value);
-                                dgv_SetValue(i, "det_price", System.DBNull.Value);
-                                if (get_dgv_value(i, "det_quntity") != System.DBNull.Value && get_dgv_value(i, "det_single_price") != System.DBNull.Value)
-                                {
-                                    decimal quinty = get_dgv_value_decimal(i, "det_quntity");
-                                    decimal single_price = get_dgv_value_decimal(i, "det_single_price");
-                                    decimal discount_i = get_dgv_value_decimal(i, "det_discount");
-                                    decimal extra = get_dgv_value_decimal(i, "det_extra");
-                                    // Discount and extra are both percentages of the unit price.
-                                    // Example: price 100, discount 10, extra 5 gives a net of 95.
-                                    // With quantity 3, the total is 285.00.
-                                    decimal net = single_price - (single_price * discount_i / 100) + (single_price * extra / 100);
-                                    dgv_SetValue(i, "det_net", net);
-                                    dgv_SetValue(i, "det_price", Math.Round(quinty * net, 2));
-                                }
                             }
+                        }
+                        // Net and total are cleared first, so a line with no quantity or
+                        // no unit price ends up with empty totals instead of stale ones.
+                        dgv_SetValue(i, "det_net", System.DBNull.Value);
+                        dgv_SetValue(i, "det_price", System.DBNull.Value);
+                        if (get_dgv_value(i, "det_quntity") != System.DBNull.Value && get_dgv_value(i, "det_single_price") != System.DBNull.Value)
+                        {
+                            decimal quinty = get_dgv_value_decimal(i, "det_quntity");
+                            decimal single_price = get_dgv_value_decimal(i, "det_single_price");
+                            decimal discount_i = get_dgv_value_decimal(i, "det_discount");
+                            decimal extra = get_dgv_value_decimal(i, "det_extra");
+                            // Discount and extra are both percentages of the unit price.
+                            // Example: price 100, discount 10, extra 5 gives a net of 95.
+                            // With quantity 3, the total is 285.00.
+                            decimal net = single_price - (single_price * discount_i / 100) + (single_price * extra / 100);
+                            dgv_SetValue(i, "det_net", net);
+                            dgv_SetValue(i, "det_price", Math.Round(quinty * net, 2));
                         }
                     }
                 }
