@@ -584,8 +584,8 @@ namespace PELRIMEX
         private void btn_pay_apply_Click(object sender, EventArgs e)
         {
             decimal amount = decimal.Parse(lbl_bill_net.Text);
-            // Each instalment is truncated to a whole number and no remainder is added anywhere.
-            // Example: 1000 over 3 gives 333 each, totalling 999. A count of zero throws
+            // Each instalment is truncated to a whole number and the last one takes the remainder.
+            // Example: 1000 over 3 gives 333, 333 and 334. A count of zero throws
             // DivideByZeroException.
             int each = (int)(amount / (int)num_pay_count.Value);
 
@@ -602,7 +602,7 @@ namespace PELRIMEX
             for (int i = 0; i < (int)num_pay_count.Value; i++)
             {
                 DataRow r = dt_payment.Rows[i];
-                r["pay_amount"] = each;
+                r["pay_amount"] = i == (int)num_pay_count.Value - 1 ? amount - each * ((int)num_pay_count.Value - 1) : each;
                 r["pay_note"] = "";
                 // Instalments fall one month apart from the start date. AddMonths clamps to the
                 // month's end, so 31 January is followed by the last day of February.
