@@ -496,10 +496,17 @@ namespace PELRIMEX
                                 else
                                 {
 
-                                    // The line's full need is (quantity + bonus) × det_num. For
+                                    // The need is (quantity + bonus) × det_num summed over every
+                                    // line of the material. For
                                     // example, quantity 3, bonus 1 and det_num 3 need 12, so a
                                     // balance of 10 is short.
-                                    if (decimal.Parse(drw_mat[0]["mat_balance"].ToString()) < det_quntity * det_num)
+                                    decimal mat_need = 0;
+                                    for (int j = 0; j < dgv_details.RowCount; j++)
+                                        if (get_dgv_value(j, "mat_id") != DBNull.Value && int.Parse(get_dgv_value(j, "mat_id").ToString()) == mat_id)
+                                            mat_need += (decimal.Parse(get_dgv_value(j, "det_quntity").ToString()) +
+                                                decimal.Parse(get_dgv_value(j, "det_bouns").ToString())) *
+                                                decimal.Parse(get_dgv_value(j, "det_num").ToString());
+                                    if (decimal.Parse(drw_mat[0]["mat_balance"].ToString()) < mat_need)
                                     {
                                         if (setting_form.attention_balance == 1)
                                         {
@@ -598,8 +605,8 @@ namespace PELRIMEX
                 + " and LOWER(bill_details_serial.sn) in(" + sns.ToLower() + ") ");
 
             // The serials of this bill are appended to the rows from other bills with bil_kind set
-            // to this form's kind, so the counts below include this bill. det_color and det_motor
-            // must hold at least as many comma-separated entries as det_serial.
+            // to this form's kind, so the counts below include this bill. A serial with no colour
+            // or motor entry takes an empty one.
             DataRow[] dr_arr = dt_detials.Select("det_serial<>''");
             for (int i = 0; i < dr_arr.Length; i++)
             {
@@ -610,8 +617,8 @@ namespace PELRIMEX
                 {
                     DataRow dr = dt_serial.NewRow();
                     dr["sn"] = y_serials[s];
-                    dr["color"] = y_color[s];
-                    dr["motor"] = y_moter[s];
+                    dr["color"] = s < y_color.Length ? y_color[s] : "";
+                    dr["motor"] = s < y_moter.Length ? y_moter[s] : "";
                     dr["bil_kind"] = setting_form.form_kind;
                     dr["mat_id"] = dr_arr[i]["mat_id"];
 
