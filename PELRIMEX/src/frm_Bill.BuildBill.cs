@@ -324,9 +324,9 @@ namespace PELRIMEX
 
                             Details["mat_id"] = dr["mat_id"];
                             // This sign test reads BIL_KIND, which was set from form_kind, and
-                            // lists only sell and undo_buy. Parts of an output bill therefore keep
-                            // positive quantities while their parent is negated.
-                            if (Bill.BIL_KIND.Equals("sell") || Bill.BIL_KIND.Equals("undo_buy"))
+                            // lists the same kinds as the parent row, so parts are negated with
+                            // their parent.
+                            if (Bill.BIL_KIND.Equals("sell") || Bill.BIL_KIND.Equals("undo_buy") || Bill.BIL_KIND.Equals("output"))
                             {
                                 // Part quantity is parent quantity times the part's quantity per
                                 // bundle. The parent's bonus is not carried over.
@@ -542,6 +542,7 @@ namespace PELRIMEX
             // Cleared after every reset, so the blank form starts with no pending changes.
             HAS_CHANGES = false;
             progressPanel1.Visible = false;
+            usc_toolbar1.tsb_save.Enabled = true;
 
             // Expense rows are emptied in place rather than removed, so the grid keeps its rows.
             for (int i = 0; i < dgv_agents.RowCount; i++)
