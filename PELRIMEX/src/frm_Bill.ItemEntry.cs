@@ -279,7 +279,7 @@ namespace PELRIMEX
                                         {
                                             if (bool.Parse(rows[0]["mat_auto_discount"].ToString()))
                                             {
-                                                int quntity = int.Parse(get_dgv_value(row_index, "det_quntity").ToString());
+                                                int quntity = (int)get_dgv_value_decimal(row_index, "det_quntity");
                                                 int offer = int.Parse(st[0]); //OFFER
                                                if (offer!= quntity)
                                                 { 
@@ -496,7 +496,7 @@ namespace PELRIMEX
                                 decimal mat_min = get_dgv_value_decimal(row_index, "mat_min");
                                 // Warns when the balance left after this line would be at or below
                                 // the material's minimum.
-                                if (balance - det_quntity <= mat_min)
+                                if (balance - det_quntity * mat_num <= mat_min)
                                     message += " الكمية وصلت حد التخزين الأدنى";
                             }
                         }
