@@ -87,11 +87,12 @@ namespace PELRIMEX
 
             else
             {
-                // An existing bill is checked by its stored date, not the picker. This stops a
-                // bill inside a locked period from being moved out by editing its date. A date
+                // An existing bill is checked by its stored date and by the picker. This stops a
+                // bill from being moved into or out of a locked period by editing its date. A date
                 // equal to lock_date is also blocked.
                 var check_date_lock = browse_bill.BIL_DATE;
-                if (check_date_lock <= DAL_GENERAL.current_settings.lock_date)
+                if (check_date_lock <= DAL_GENERAL.current_settings.lock_date
+                    || dtp_date.Value.Date <= DAL_GENERAL.current_settings.lock_date)
                 {
                     Program.Message_Error(this, " لايمكن تعديل هذه الفاتورة لاقفال العمليات ");
 
@@ -125,7 +126,7 @@ namespace PELRIMEX
                 {
                     // Any balance reconciliation of the account dated on or after the bill date
                     // blocks the save. New bills compare against the picker and existing ones
-                    // against the stored date.
+                    // against the stored date and the picker.
                     if ((DateTime)item["deb_date"] >= dtp_date.Value.Date)
                     {
                         Program.Message_Error(this, "لا يمكن اتمام العملية لوجود مطابقة رصيد للحساب: " + cbo_account.Text + " بتاريخ " + item["deb_date"].ToString());
@@ -134,7 +135,7 @@ namespace PELRIMEX
                 }
                 else
                 {
-                    if ((DateTime)item["deb_date"] >= browse_bill.BIL_DATE)
+                    if ((DateTime)item["deb_date"] >= browse_bill.BIL_DATE || (DateTime)item["deb_date"] >= dtp_date.Value.Date)
                     {
                         Program.Message_Error(this, "لا يمكن اتمام العملية لوجود مطابقة رصيد للحساب: " + cbo_account.Text + " بتاريخ " + item["deb_date"].ToString());
                         return;
@@ -189,14 +190,15 @@ namespace PELRIMEX
                     return;
                 }
 
-                if (Bill_id != -1)
+                if (Bill_id != -1 && Bill_id != -10)
                 {
 
                     foreach (DataRow item in new_bill.DT_DETAILS.Rows)
                     {
                         // The bonus is made positive in the copy kept as browse_bill, whatever
                         // sign was sent to BILL_ADD.
-                        item["det_bouns"] = Math.Abs((decimal)item["det_bouns"]);
+                        if (item["det_bouns"] != DBNull.Value)
+                            item["det_bouns"] = Math.Abs((decimal)item["det_bouns"]);
                     }
 
 
@@ -798,10 +800,14 @@ namespace PELRIMEX
         {
 
             // The form is reset first so the reset does not wipe the pasted values. BIL_ID is set
-            // to -1 so the next save adds a new bill.
+            // to -1 so the next save adds a new bill. Declining to leave unsaved edits stops the paste.
+            if (Changes_Check())
+                return;
+            CLEAR_BILL();
             btn_new_Click();
             DAL_GENERAL.copy_bill.BIL_ID = -1;
             browse_bill = (MODEL.BILL)DAL_GENERAL.copy_bill.Shallowcopy();
+            browse_bill.DT_DETAILS = DAL_GENERAL.copy_bill.DT_DETAILS.Copy();
 
             #region make negative value 
 
