@@ -420,7 +420,8 @@ namespace PELRIMEX
                         cost = Convert.ToDecimal(get_dgv_value(i, "det_cost"));
                         dr["det_single_price"] = Math.Round(cost, (int)DAL.DAL_GENERAL.dt_cur.Select("cur_id=" + cbo_currency.EditValue?.ToString())[0]["cur_accourt"]);
 
-                    dr["det_num"] = Convert.ToDecimal(get_dgv_value(i, "det_num"));
+                    // An empty unit count is taken as the base unit, 1.
+                    dr["det_num"] = get_dgv_value(i, "det_num") == DBNull.Value ? decimal.One : Convert.ToDecimal(get_dgv_value(i, "det_num"));
                     dt_cost_det.Rows.Add(dr);
                 }
             }
@@ -441,7 +442,7 @@ namespace PELRIMEX
                 // malformed, the exception is swallowed and the bill's own currency and rate stay
                 // in par.
                 string[] cond = DAL.DAL_GENERAL.dt_setting_condition.Select("form_name='frm_Cond_Cost'")[0]["cond"].ToString().Split(new char[] { '#' });
-                par.cur_id = int.Parse(cond[0]);
+                par.cur_id = bill1.CUR_ID;
                 par.price_type = int.Parse(cond[0]);
                 par.show_cond = bool.Parse(cond[1]);
                 par.bill_kind = cond[2];
@@ -456,8 +457,8 @@ namespace PELRIMEX
         {
             DataTable dt = (grd_details.DataSource as DataTable);
             DataRow r = dt.NewRow();
-            // The blank line goes directly below the focused line.
-            dt.Rows.InsertAt(r, dgv_details.FocusedRowHandle + 1);
+            // The blank line goes directly below the focused line, or at the top with none focused.
+            dt.Rows.InsertAt(r, Math.Max(0, dgv_details.FocusedRowHandle + 1));
         }
 
         private void men_row_delete_Click(object sender, System.EventArgs e)
