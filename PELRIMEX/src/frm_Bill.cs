@@ -241,8 +241,8 @@ namespace PELRIMEX
             }
             else
             {
-                cbo_price_type.Enabled = true;
-                dgv_details.Columns["det_single_price"].OptionsColumn.AllowEdit = true;
+                cbo_price_type.Enabled = !setting_form.form_kind.Equals("sell") || Program.Has_Prmission("sell_price_change", false);
+                dgv_details.Columns["det_single_price"].OptionsColumn.AllowEdit = !setting_form.form_kind.Equals("sell") || Program.Has_Prmission("sell_price_change", false);
             }
 
             // Cost is never shown on buy or undo_buy forms. On other kinds it depends on the
