@@ -364,14 +364,16 @@ namespace PELRIMEX
                 int cnt = 0;
                 if (get_dgv_value(e.RowHandle, "det_quntity") != DBNull.Value)
                     cnt = get_dgv_value(e.RowHandle, "det_serial").ToString().Split(',').Length;
-                int cnt2 = (int)decimal.Parse(get_dgv_value(e.RowHandle, "det_quntity").ToString());
+                decimal qnt;
+                decimal.TryParse(get_dgv_value(e.RowHandle, "det_quntity").ToString(), out qnt);
+                int cnt2 = (int)qnt;
                 if (Math.Abs(cnt2) < cnt)
                 {
-                    if (Program.Message_Resum(this, "سيتم الغاء الارقام التسلسلية المدخلة لهذا البند عدد " + (cnt - cnt2).ToString()))
+                    if (Program.Message_Resum(this, "سيتم الغاء الارقام التسلسلية المدخلة لهذا البند عدد " + (cnt - Math.Abs(cnt2)).ToString()))
                     {
                         string[] sn = get_dgv_value(e.RowHandle, "det_serial").ToString().Split(',');
                         string sn2 = "";
-                        for (int i = 0; i < cnt2; i++)
+                        for (int i = 0; i < Math.Abs(cnt2); i++)
                         {
                             if (sn2.Length > 0)
                                 sn2 += ",";
@@ -461,6 +463,8 @@ namespace PELRIMEX
                 if (DAL_GENERAL.current_settings.EndDate_Type == 1)
                 {
                     string[] dd = get_dgv_value(e.RowHandle, "det_enddate").ToString().Split('-');
+                    try
+                    {
                     if (dd.Length == 2)
                     {
                         if (int.Parse(dd[0]) > 12 && int.Parse(dd[0]) < 100)
@@ -472,8 +476,6 @@ namespace PELRIMEX
                             dgv_SetValue(e.RowHandle, "det_enddate", dd[0] + "-20" + dd[1]);
                         }
                     }
-                    try
-                    {
                         DateTime dt = DateTime.Parse(get_dgv_value(e.RowHandle, "det_enddate").ToString());
                     }
                     catch (Exception ex) { dgv_SetValue(e.RowHandle, "det_enddate", null); }
@@ -484,6 +486,8 @@ namespace PELRIMEX
                 if (DAL_GENERAL.current_settings.EndDate_Type == 1)
                 {
                     string[] dd = get_dgv_value(e.RowHandle, "det_product").ToString().Split('-');
+                    try
+                    {
                     if (dd.Length == 2)
                     {
                         if (int.Parse(dd[0]) > 12 && int.Parse(dd[0]) < 100)
@@ -495,8 +499,6 @@ namespace PELRIMEX
                             dgv_SetValue(e.RowHandle, "det_product", dd[0] + "-20" + dd[1]);
                         }
                     }
-                    try
-                    {
                         DateTime dt = DateTime.Parse(get_dgv_value(e.RowHandle, "det_product").ToString());
                     }
                     catch (Exception ex) { dgv_SetValue(e.RowHandle, "det_product", null); }
