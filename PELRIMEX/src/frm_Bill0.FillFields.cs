@@ -95,8 +95,8 @@ namespace PELRIMEX
                 DevExpress.XtraGrid.Views.Grid.ViewInfo.GridViewInfo viewInfo =
                     (DevExpress.XtraGrid.Views.Grid.ViewInfo.GridViewInfo) dgv_details.GetViewInfo();
                 DevExpress.XtraGrid.Views.Grid.ViewInfo.GridCellInfo cellInfo = viewInfo.GetGridCellInfo(dgv_details.FocusedRowHandle, mat_name);
-                // cellInfo is null when the cell is out of view; the serial branches below do no
-                // such check.
+                // cellInfo is null when the cell is out of view; the serial branches below check
+                // it as well.
                 if (cellInfo!=null)
                 {
                     Rectangle new_rec = cellInfo.CellValueRect;
@@ -117,6 +117,7 @@ namespace PELRIMEX
                 DevExpress.XtraGrid.Views.Grid.ViewInfo.GridViewInfo viewInfo =
                     (DevExpress.XtraGrid.Views.Grid.ViewInfo.GridViewInfo)dgv_details.GetViewInfo();
                 DevExpress.XtraGrid.Views.Grid.ViewInfo.GridCellInfo cellInfo = viewInfo.GetGridCellInfo(dgv_details.FocusedRowHandle, dgv_details.FocusedColumn);
+                if (cellInfo == null) return;
                 Rectangle new_rec = cellInfo.CellValueRect;
                 lbl_serial.Location = new Point(grd_details.Location.X + new_rec.Left, grd_details.Location.Y + new_rec.Top+5);
                 lbl_serial.Visible = true;
@@ -159,6 +160,7 @@ namespace PELRIMEX
                 DevExpress.XtraGrid.Views.Grid.ViewInfo.GridViewInfo viewInfo =
                     (DevExpress.XtraGrid.Views.Grid.ViewInfo.GridViewInfo)dgv_details.GetViewInfo();
                 DevExpress.XtraGrid.Views.Grid.ViewInfo.GridCellInfo cellInfo = viewInfo.GetGridCellInfo(dgv_details.FocusedRowHandle, dgv_details.FocusedColumn);
+                if (cellInfo == null) return;
                 Rectangle new_rec = cellInfo.CellValueRect;
                 lbl_serial.Location = new Point(grd_details.Location.X + new_rec.Left, grd_details.Location.Y + new_rec.Top + 5);
                 lbl_serial.Visible = true;
