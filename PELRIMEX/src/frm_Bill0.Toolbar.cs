@@ -33,8 +33,8 @@ namespace PELRIMEX
             }
 
             // The lock check for a new bill uses the date picked on the form. For a stored bill it
-            // uses the date already saved on browse_bill. A null lock_date means no period is
-            // locked.
+            // uses the date already saved on browse_bill and the date picked. A null lock_date
+            // means no period is locked.
             if (browse_bill.BIL_ID == -1)
             {
                 DateTime dbil = dtp_date.Value.Date;
@@ -47,7 +47,7 @@ namespace PELRIMEX
             else
             {
                 DateTime dbil = browse_bill.BIL_DATE;
-                if (DAL.DAL_GENERAL.current_settings.lock_date != null && dbil <= DAL.DAL_GENERAL.current_settings.lock_date)
+                if (DAL.DAL_GENERAL.current_settings.lock_date != null && (dbil <= DAL.DAL_GENERAL.current_settings.lock_date || dtp_date.Value.Date <= DAL.DAL_GENERAL.current_settings.lock_date))
                 {
                     Program.Message_Error(this, " لايمكن تعديل هذه الفاتورة ");
                     return;
@@ -263,12 +263,18 @@ namespace PELRIMEX
         }
         private void tsb_past_Click()
         {
+            // Paste starts a new bill, so it returns early if Changes_Check stops it.
+            if (Changes_Check())
+                return;
+            CLEAR_BILL();
             btn_new_Click();
             // Setting BIL_ID to -1 makes the pasted bill save as a new bill. This changes the
-            // shared copy_bill object itself.
+            // shared copy_bill object itself; its lines are copied, so the shared lines keep
+            // their signs.
             DAL.DAL_GENERAL.copy_bill.BIL_ID = -1;
-            browse_bill = DAL.DAL_GENERAL.copy_bill;
-            foreach (DataRow r in DAL.DAL_GENERAL.copy_bill.DT_DETAILS.Rows)
+            browse_bill = (MODEL.BILL)DAL.DAL_GENERAL.copy_bill.Shallowcopy();
+            browse_bill.DT_DETAILS = DAL.DAL_GENERAL.copy_bill.DT_DETAILS.Copy();
+            foreach (DataRow r in browse_bill.DT_DETAILS.Rows)
             {
                 // Quantities and bonuses are made positive, so lines copied from a bill with
                 // negative quantities paste as stock added.
@@ -538,7 +544,7 @@ namespace PELRIMEX
         {
             DataTable dt = grd_details.DataSource as DataTable;
             DataRow r = dt.NewRow();
-            dt.Rows.InsertAt(r, dgv_details.FocusedRowHandle + 1);
+            dt.Rows.InsertAt(r, Math.Max(0, dgv_details.FocusedRowHandle + 1));
         }
         private void men_row_delete_Click(object sender, EventArgs e)
         {
@@ -562,11 +568,11 @@ namespace PELRIMEX
 
             // Clearing the quantity or the unit price also clears det_price, so the line total is
             // not kept from the old values.
-            if (s.Equals("det_quntity"))
+            if (s.Equals("det_quntity") && !(s.Equals("mat_name") || ctrl != null))
             {
                 dgv_SetValue(dgv_details.FocusedRowHandle, "det_price", null);
             }
-            if (s.Equals("det_single_price"))
+            if (s.Equals("det_single_price") && !(s.Equals("mat_name") || ctrl != null))
             {
                 dgv_SetValue(dgv_details.FocusedRowHandle, "det_price", null);
             }
