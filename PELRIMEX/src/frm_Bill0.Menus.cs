@@ -140,9 +140,9 @@ namespace PELRIMEX
         void men_past_Click(object sender, EventArgs e)
         {
             DataTable dt = grd_details.DataSource as DataTable;
-            // Blank rows are appended until the grid table holds at least as many rows as there
-            // are copied items.
-            while (DAL.DAL_GENERAL.copy_items.Rows.Count > dt.Rows.Count)
+            // Blank rows are appended until the grid table holds enough rows from the focused row
+            // onward for every copied item.
+            while (dgv_details.FocusedRowHandle + DAL.DAL_GENERAL.copy_items.Rows.Count > dt.Rows.Count)
             {
                 dt.Rows.Add(dt.NewRow());
             }
