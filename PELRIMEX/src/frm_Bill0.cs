@@ -214,8 +214,8 @@ namespace PELRIMEX
         {
             if (e.KeyCode == Keys.Return)
             {
-                // The number box only accepts digits, but an empty box still reaches int.Parse
-                // here.
+                // The number box only accepts digits, and an empty box is ignored here.
+                if (txt_bil_no.Text.Length == 0) return;
                 DataRow[] d = dt_ids.Select("bil_number=" + int.Parse(txt_bil_no.Text).ToString());
                 if (d.Length == 0)
                 {
@@ -253,7 +253,8 @@ namespace PELRIMEX
 
             // Captured before the rate box is overwritten below, because the repricing branches
             // need the old rate to convert existing prices back.
-            decimal previous_vlue = decimal.Parse(txt_cur_price.Text);
+            decimal previous_vlue;
+            bool has_previous = decimal.TryParse(txt_cur_price.Text, out previous_vlue);
             HAS_CHANGES = true;
             // Any failure while reading the currency rate is swallowed, leaving the rate box with
             // whatever it held, and repricing still runs afterwards.
@@ -280,6 +281,7 @@ namespace PELRIMEX
             // the user first.
             if (setting_form == null) return;
             if (setting_form.price_change == 2) return;
+            if (!has_previous) return;
             int grid_rows = 0;
             // This loop only checks whether at least one priced material line exists; it stops at
             // the first one, so grid_rows is either 0 or 1.
