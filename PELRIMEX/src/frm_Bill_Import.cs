@@ -342,10 +342,10 @@ namespace PELRIMEX
                     data.sales_man = string.Empty;
 
                     int? res2 = DAL.DAL_MATERIAL.Material_Add(data);
-                    // A null result from Material_Add ends the whole job. Items already created
-                    // stay created, and the rows after this one keep mat_id -1. Those rows are
+                    // A null result from Material_Add skips only this row. The row keeps
+                    // mat_id -1, and the other rows are still created. This row is
                     // then skipped by the fill loop below.
-                    if (res2 == null) return;
+                    if (res2 == null) continue;
                     else if (res2 > -1)
                     {
                         dr["mat_id"] = res2;
