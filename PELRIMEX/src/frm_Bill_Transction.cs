@@ -224,6 +224,7 @@ namespace PELRIMEX
             // One extra numeric column per store is added to the material list. Each is bound by
             // str_id as the field name and shows that store's balance column, when more than one
             // store exists.
+            dt_store = DAL.DAL_DT.Store_All_Get();
             if (dt_store.Rows.Count > 1)
             { 
                 foreach (DataRow item in dt_store.Rows)
@@ -947,9 +948,9 @@ namespace PELRIMEX
             dgv_details.ClearColumnsFilter();
             if (!check_input())
                 return;
-            // New transfers are checked against their chosen date. Edits are checked against the
-            // stored date, so a saved transfer inside the locked period cannot be moved out of it
-            // by changing the date.
+            // New transfers are checked against their chosen date. Edits are checked against both
+            // the stored date and the chosen date, so a transfer cannot be moved into or out of
+            // the locked period by changing the date.
             if (browse_trs.TRS_ID == -1)
             {
                     DateTime _date = dtp_date.Value.Date;
@@ -963,7 +964,8 @@ namespace PELRIMEX
 
             {
                     DateTime _date = browse_trs.TRS_DATE;
-                    if (_date <= DAL.DAL_GENERAL.current_settings.lock_date)
+                    if (_date <= DAL.DAL_GENERAL.current_settings.lock_date
+                        || dtp_date.Value.Date <= DAL.DAL_GENERAL.current_settings.lock_date)
                     {
                         Program.Message_Error(this," لايمكن تعديل هذه الفاتورة ");
                         return;
@@ -1261,7 +1263,8 @@ namespace PELRIMEX
         private void men_material_movement_Click(object sender, EventArgs e)
         {
             #region Code
-            if (dgv_details.FocusedRowHandle < 0)
+            if (dgv_details.FocusedRowHandle < 0
+                || get_dgv_value(dgv_details.FocusedRowHandle, "mat_id") == DBNull.Value)
             {
                 return;
             }
@@ -1278,7 +1281,7 @@ namespace PELRIMEX
             #region Code
             DataTable dt = (DataTable)grd_details.DataSource;
             DataRow new_row = dt.NewRow();
-            dt.Rows.InsertAt(new_row, dgv_details.FocusedRowHandle + 1);
+            dt.Rows.InsertAt(new_row, Math.Max(0, dgv_details.FocusedRowHandle + 1));
             #endregion
         }
         /// <summary>
@@ -1881,7 +1884,7 @@ namespace PELRIMEX
 
         /// <summary>
         /// The focused cell gets the value of the cell above and focus moves down one row. For the
-        /// item column, mat_id is copied too, so the row keeps a real item. The first row has
+        /// item column, mat_id and the unit are copied too, so the row keeps a real item. The first row has
         /// nothing above it and is skipped.
         /// </summary>
         private void men_short_cell_copy_Click(object sender, EventArgs e)
@@ -1898,7 +1901,11 @@ namespace PELRIMEX
                 if (dgv_details.FocusedRowHandle <= 0) return;
                 dgv_SetValue(dgv_details.FocusedRowHandle, dgv_details.FocusedColumn.Name, get_dgv_value(dgv_details.FocusedRowHandle - 1, dgv_details.FocusedColumn.Name));
                 if (dgv_details.FocusedColumn == mat_name)
+                {
                     dgv_SetValue(dgv_details.FocusedRowHandle, "mat_id", get_dgv_value(dgv_details.FocusedRowHandle - 1, "mat_id"));
+                    dgv_SetValue(dgv_details.FocusedRowHandle, "det_num", get_dgv_value(dgv_details.FocusedRowHandle - 1, "det_num"));
+                    dgv_SetValue(dgv_details.FocusedRowHandle, "det_unit", get_dgv_value(dgv_details.FocusedRowHandle - 1, "det_unit"));
+                }
                 if (dgv_details.FocusedColumn == str_id_from)
                     dgv_SetValue(dgv_details.FocusedRowHandle, "str_id_from", get_dgv_value(dgv_details.FocusedRowHandle - 1, "str_id_from"));
                 if (dgv_details.FocusedColumn == str_id_to)
