@@ -204,7 +204,7 @@ namespace PELRIMEX
                     dr["det_cost"] =lastcost;
                     dr["mat_full_name"] = rrr["mat_name"];
                     dr["mat_name"] = rrr["mat_name"];
-                    dr["det_single_price"] = rrr["det_single_price"];
+                    dr["det_single_price"] = Math.Round(Convert.ToDecimal(rrr["det_single_price"]) / Convert.ToDecimal(rrr["det_num"]), (int)DAL.DAL_GENERAL.dt_cur.Select("cur_id=" + parm.cur_id.ToString())[0]["cur_accourt"]);
                     dr["mat_id"] = rrr["mat_id"];
                     dr["mat_balance"] = mat_total;
                     dt.Rows.Add(dr);
