@@ -406,6 +406,11 @@ namespace PELRIMEX
                 usc_toolbar1.tsb_save.Enabled = false;
                 usc_toolbar1.tsb_delete.Enabled = false;
             }
+            else
+            {
+                progressPanel1.Visible = false;
+                usc_toolbar1.tsb_save.Enabled = true;
+            }
 
         }
     }
