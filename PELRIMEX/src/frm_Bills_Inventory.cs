@@ -252,9 +252,12 @@ namespace PELRIMEX
         private void men_open_debit_Click(object sender, EventArgs e)
         {
             string sql = "select deb_id from debit where bil_id=" + int.Parse(dgv.GetRowCellValue(dgv.FocusedRowHandle, "bil_id").ToString());
-            // Expects at least one journal entry row for the bill, and uses the first one
-            // returned.
-            int debit_id = int.Parse(DAL_GENERAL.select(sql).Rows[0][0].ToString());
+            // Uses the first journal entry row returned for the bill, and does nothing when the
+            // bill has none.
+            var dt_debit = DAL_GENERAL.select(sql);
+            if (dt_debit.Rows.Count == 0)
+                return;
+            int debit_id = int.Parse(dt_debit.Rows[0][0].ToString());
             Program.open_debit(this,debit_id, DAL_SETTING.Setting_Form_Get("debit").form_id);
         }
 
