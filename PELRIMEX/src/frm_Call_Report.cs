@@ -53,7 +53,7 @@ namespace PELRIMEX
                                                             ,customers.phone2
                                                             ,last_call
 
-FROM `customers` left join call_logs on customers.phone=call_logs.phone  ");
+FROM `call_logs` left join customers on customers.phone=call_logs.phone  ");
 
             // These lookups depend on the column aliases in the query above. Renaming an alias
             // there breaks the matching line here.
