@@ -195,6 +195,7 @@ namespace PELRIMEX
         {
             // The checks run in order, and only the first failing one is reported. Nothing is
             // written to p unless all of them pass.
+            decimal curPrice;
             if (dtp_start.Value.Date > dtp_end.Value.Date)
             {
                 Program.Set_Error("تاريخ النهاية يجب ان يكون >= تاريخ البداية", dtp_start);
@@ -210,6 +211,10 @@ namespace PELRIMEX
             else if (cbo_curs.EditValue.ToString().Length == 0)
             {
                 Program.Set_Error("يرجى اختيار العملات", cbo_curs);
+            }
+            else if (!decimal.TryParse(txt_cur_price.Text, out curPrice))
+            {
+                Program.Set_Error("يرجى ادخال المعادل", txt_cur_price);
             }
             else
             {
@@ -227,7 +232,7 @@ namespace PELRIMEX
                 p.cnt_name = usc_center1.GetText();
                 p.cur_id = (int)cbo_currency.EditValue;
                 p.cur_ids = cbo_curs.EditValue.ToString();
-                p.cur_price = decimal.Parse(txt_cur_price.Text);
+                p.cur_price = curPrice;
                 p.start_date = dtp_start.Value.Date;
                 p.end_date = dtp_end.Value.Date;
                 p.usr_ids = cbo_user.EditValue.ToString();
