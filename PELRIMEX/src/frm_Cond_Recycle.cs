@@ -141,6 +141,7 @@ namespace PELRIMEX
             p.bill_kind_name= Program.CheckList_Get_Text(lst_source);
             p.recycle_delete = chk_delete.Checked;
             p.recycle_update = chk_update.Checked;
+            p.show_cond = chk_show_cond.Checked;
            
           
 
