@@ -57,6 +57,7 @@ namespace PELRIMEX
             // added here; adding ds.Tables[0] itself would throw.
             set.Tables.Add(ds.Tables[0].Copy());
             set.Tables.Add(ds.Tables[1].Copy());
+            set.Relations.Add("اجراءات", set.Tables[0].Columns["cor_id"], set.Tables[1].Columns["cor_id"], false);
             grd.DataSource = set.Tables[0];
             // Forces the main view to build its columns from Tables[0] now, so the name lookups
             // below find them.
