@@ -240,6 +240,12 @@ namespace PELRIMEX
                 txt_symbole.Focus();
                 return false;
             }
+            if (cbo_currency.EditValue == null)
+            {
+                ep.SetError(cbo_currency, " حقل مطلوب");
+                cbo_currency.Focus();
+                return false;
+            }
             // The equivalent must parse as a decimal. The key filter only lets through digits,
             // '.', and control keys, but a pasted value or a second '.' can still get past it, and
             // this catches that.
@@ -1058,7 +1064,7 @@ namespace PELRIMEX
             this.tsb_undo.Id = 17;
             this.tsb_undo.ImageOptions.Image = Properties.Resources.undo_16x16;
             this.tsb_undo.ImageOptions.LargeImage = Properties.Resources.undo_32x32;
-            this.tsb_undo.ItemShortcut = new DevExpress.XtraBars.BarShortcut(System.Windows.Forms.Keys.F2);
+            this.tsb_undo.ItemShortcut = new DevExpress.XtraBars.BarShortcut(System.Windows.Forms.Keys.F4);
             this.tsb_undo.Name = "tsb_undo";
             this.tsb_undo.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btn_undo_Click);
             // 
