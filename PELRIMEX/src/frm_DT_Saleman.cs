@@ -182,7 +182,7 @@ namespace PELRIMEX
 
             tsb_save.Enabled = true;
             tsb_delete.Enabled = false;
-            tsb_delete.Enabled = false;
+            tsb_undo.Enabled = false;
             tsb_save.Caption = "اضافة";
             this.RibbonStatusBar1.Refresh();
         }
