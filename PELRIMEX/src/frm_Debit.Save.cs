@@ -201,8 +201,9 @@ namespace PELRIMEX
                 txt_number.Text = browse_debit.voucher_number.ToString();
 
             dtp_date.Value = browse_debit.deb_date;
-            // The link label is set only on the "debit" form. A type not listed here shows the
-            // stored note in the note box instead of a label.
+            // The link label is set only on the "debit" form. The stored note is always shown in
+            // the note box.
+            txt_note.Text = browse_debit.deb_note;
             if(settting_forms.form_kind== "debit")
             {
                 if (browse_debit.ty == "bill")
@@ -524,7 +525,8 @@ namespace PELRIMEX
             foreach (DataRow dr in dt_ident.Rows)
             {
                 // A new voucher is checked against its entered date and an existing one against
-                // its stored date. Any matched balance on or after that date blocks the save.
+                // both its stored date and its entered date. Any matched balance on or after that
+                // date blocks the save.
                 if (browse_debit.deb_id == -1)
                 {
                     if ((DateTime)dr["deb_date"] >= dtp_date.Value.Date)
@@ -536,7 +538,7 @@ namespace PELRIMEX
                 }
                 else
                 {
-                    if ((DateTime)dr["deb_date"] >= browse_debit.deb_date)
+                    if ((DateTime)dr["deb_date"] >= browse_debit.deb_date || (DateTime)dr["deb_date"] >= dtp_date.Value.Date)
                     {
                         ACCOUNT acc = DAL.DAL_ACCOUNT.GET(int.Parse(dr["acc_id"].ToString()));
                         Program.Message_Error(this, "لا يمكن اتمام العملية لوجود مطابقة رصيد للحساب: " + acc.ACC_NUMBER + " " + acc.ACC_NAME + " بتاريخ " + dr["deb_date"].ToString());
