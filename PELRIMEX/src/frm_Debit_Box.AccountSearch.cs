@@ -87,7 +87,9 @@ namespace PELRIMEX
                     // Digits are pulled from the typed text and matched exactly against
                     // acc_number. Typing letters opens the account list instead, which the first
                     // branch handles.
-                    int index_dt = int.Parse(DAL_GENERAL.get_num(txt_search.Text));
+                    int index_dt;
+                    if (!int.TryParse(DAL_GENERAL.get_num(txt_search.Text), out index_dt))
+                        return;
                     DataRow[] rows_accounts = dt_accounts.Select("acc_number=" + index_dt);
                     // The account is filled in only when the number matches one or two accounts.
                     // With two, the first match is used.
