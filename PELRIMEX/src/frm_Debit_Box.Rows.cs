@@ -34,7 +34,7 @@ namespace PELRIMEX
                 dgv_SetValue(index, "cur_id", int.Parse((cbo_currency.EditValue).ToString()));
                 dgv_SetValue(index, "cur_name", DAL.DAL_GENERAL.dt_cur.Select("cur_id=" + cbo_currency.EditValue?.ToString())[0]["cur_name"].ToString());
             }
-            d.cur_id = int.Parse((cbo_currency.EditValue).ToString());
+            d.cur_id = int.Parse(get_dgv_value("cur_id", index).ToString());
             // Currency id 0 is always posted at price 1. Other currencies use the rate typed on
             // the row.
             if (d.cur_id == 0)
@@ -330,7 +330,7 @@ namespace PELRIMEX
             current_row_search = -1;
             // The text is wrapped in quotes so the find filter treats it as one phrase.
             this.dgv_details.ApplyFindFilter("\"" + textBox1.Text + "\"");
-            if (current_row_search != -1) dgv_details.MakeRowVisible(current_row_search);
+            if (current_row_search != -1) dgv_details.MakeRowVisible(dgv_details.GetRowHandle(current_row_search));
         }
 
         private void textBox1_Enter(object sender, EventArgs e)
