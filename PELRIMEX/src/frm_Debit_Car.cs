@@ -218,6 +218,22 @@ namespace PELRIMEX
                 Program.Set_Error(" يرجى ادخال ادخال سعر المعادل", txt_cur_price);
                 return false;
             }
+            decimal amount_check;
+            if (!decimal.TryParse(txt_amount.Text, out amount_check))
+            {
+                Program.Set_Error("يرجى ادخال المبلغ", txt_amount);
+                return false;
+            }
+            if (!decimal.TryParse(txt_amount_driver.Text, out amount_check))
+            {
+                Program.Set_Error("يرجى ادخال المبلغ", txt_amount_driver);
+                return false;
+            }
+            if (!decimal.TryParse(txt_amount_winer.Text, out amount_check))
+            {
+                Program.Set_Error("يرجى ادخال المبلغ", txt_amount_winer);
+                return false;
+            }
             return true;
         }
         private MODEL.TRIP Build_Debit()
@@ -253,8 +269,8 @@ namespace PELRIMEX
             return_value.ACC_ID_CLIENT = usc_account_client.GetValue();
             return_value.ACC_ID_CAR = usc_account_car.GetValue();
             return_value.ACC_ID_DRIVER = usc_account_driver.GetValue();
-            // The three amount boxes must hold decimals. Check_Input does not look at them, and
-            // decimal.Parse throws FormatException on empty or non-numeric text.
+            // The three amount boxes must hold decimals. Check_Input rejects empty or non-numeric
+            // text before this runs.
             return_value.TRP_AMOUNT = decimal.Parse(txt_amount.Text);
             return_value.TRP_AMOUNT_DRIVER = decimal.Parse(txt_amount_driver.Text);
             return_value.TRP_AMOUNT_WINER = decimal.Parse(txt_amount_winer.Text);
