@@ -117,9 +117,9 @@ namespace PELRIMEX
             // Type 4 is always added, whatever the user picked.
             types = types + ",4";
 
-            // This is a text test, so any id holding the digit 0 (such as 10) also adds type 1,
-            // not only id 0. For example "-1,0,4" becomes "-1,0,4,1".
-            if (types.Contains("0"))
+            // Only id 0 itself adds type 1; ids such as 10 do not.
+            // For example "-1,0,4" becomes "-1,0,4,1".
+            if (("," + types + ",").Contains(",0,"))
                 types = types + ",1";
 
             string where = " where ty in(" + types + ") and (deb_date between @start_date and @end_date) ";
@@ -144,6 +144,11 @@ namespace PELRIMEX
         /// </summary>
         private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                XtraMessageBox.Show(e.Error.Message);
+                return;
+            }
             grd.DataSource = dt_dets;
             usc_rib1.par = parm;
             usc_rib1.Set_Gridview_Layout();
@@ -288,6 +293,8 @@ namespace PELRIMEX
 
         private void dgv_DoubleClick(object sender, EventArgs e)
         {
+            if (dgv.FocusedRowHandle < 0)
+                return;
             men_open_debit_Click(null, null);
         }
     }
