@@ -101,9 +101,12 @@ namespace PELRIMEX
         }
         private void men_update_Click(object sender, EventArgs e)
         { 
-            // Callers must ensure a row is focused; a negative handle gives no data row and this
-            // line throws. The double-click and context-menu paths check for that first.
-            int id = int.Parse(dgv.GetDataRow(dgv.FocusedRowHandle)["def_id"].ToString());
+            // A negative handle gives no data row, in which case nothing is edited.
+            // The double-click and context-menu paths check for that first.
+            DataRow row = dgv.GetDataRow(dgv.FocusedRowHandle);
+            if (row == null)
+                return;
+            int id = int.Parse(row["def_id"].ToString());
 
             frm_debit_def frm = new frm_debit_def(id); 
             frm.ShowDialog(this);
@@ -113,6 +116,8 @@ namespace PELRIMEX
         private void Men_delete_Click(object sender, EventArgs e)
         {
             if (!Program.Has_Prmission("debit_delete", true))
+                return;
+            if (dgv.GetDataRow(dgv.FocusedRowHandle) == null)
                 return;
             string note = "";
             if (!frm_Message_Question.show("هل تريد بالفعل حذف قيد فرق سعر الصرف المحدد؟", out note))
