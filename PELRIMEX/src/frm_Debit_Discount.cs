@@ -469,6 +469,7 @@ namespace PELRIMEX
             // the discount account. At least two detail rows must exist.
             if (browse_debit.ty == "debit_discount_to")
             {
+                cbo_kind.SelectedIndex = 0;
                 txt_discount.Text = DAL_GENERAL.Currency_Value_Get((decimal)browse_debit.dt_dets.Rows[1]["det_loaner"], (int)cbo_currency.EditValue);
                 cbo_account.EditValue = int.Parse(browse_debit.dt_dets.Rows[1]["acc_id"].ToString());
              
@@ -479,6 +480,7 @@ namespace PELRIMEX
             }
             else
             {
+                cbo_kind.SelectedIndex = 1;
                 txt_discount.Text = DAL_GENERAL.Currency_Value_Get((decimal)browse_debit.dt_dets.Rows[0]["det_maduin"], (int)cbo_currency.EditValue);
                 cbo_account.EditValue = int.Parse(browse_debit.dt_dets.Rows[0]["acc_id"].ToString());
 
@@ -595,7 +597,7 @@ namespace PELRIMEX
             DataTable Accounts_Identiry = DAL_ACCOUNT.ACCOUNTS_IDENTICAL_GET(Acc_IDS);
             // Saving is refused when any involved account has a balance match dated on or after
             // the voucher. A new voucher is checked against the picked date and an existing one
-            // against its stored date.
+            // against both its stored date and the picked date.
             foreach (DataRow dr in Accounts_Identiry.Rows)
             {
                 if (browse_debit.deb_id == -1)
@@ -610,7 +612,7 @@ namespace PELRIMEX
                 }
                 else
                 {
-                    if (((DateTime)dr["deb_date"]) >= browse_debit.deb_date)
+                    if (((DateTime)dr["deb_date"]) >= browse_debit.deb_date || ((DateTime)dr["deb_date"]) >= dtp_date.Value.Date)
                     {
                         MODEL.ACCOUNT actmp = DAL_ACCOUNT.GET(int.Parse(dr["acc_id"].ToString()));
 
@@ -1161,7 +1163,9 @@ namespace PELRIMEX
             {
                 // Enter jumps to the voucher with the typed number. For a new voucher, an unknown
                 // number just moves focus on, because it is treated as the number being entered.
-                DataRow[] ss = dt_ids.Select("voucher_number=" + int.Parse(txt_bil_no.Text));
+                int voucher_no;
+                if (!int.TryParse(txt_bil_no.Text, out voucher_no)) return;
+                DataRow[] ss = dt_ids.Select("voucher_number=" + voucher_no);
 
                 if (ss.Length == 0)
                 {
@@ -1308,8 +1312,8 @@ namespace PELRIMEX
                 decimal prev_balance = 0;
                 decimal discount= 0;
                 // An empty discount box counts as zero so the balances still show while typing.
-                // Text that is not a valid number throws here.
-                if (txt_discount.Text.Length > 0) discount = decimal.Parse(txt_discount.Text);
+                // Text that is not a valid number also counts as zero.
+                if (txt_discount.Text.Length > 0) decimal.TryParse(txt_discount.Text, out discount);
                 prev_balance = DAL_REPORT.Account_Balance_By_debit(acc_id, cur_id, dtp_date.Value.Date, browse_debit.deb_id);
                 if (browse_debit.ty == "debit_discount_to") last_balance=prev_balance + discount;
                 else last_balance = prev_balance - discount;
