@@ -261,9 +261,9 @@ namespace PELRIMEX
                     }
                     else
                     {
-                        ar_op.Add("update_account," + dgv_details.FocusedRowHandle.ToString()+",det_acc2");
+                        ar_op.Add("update_account2," + dgv_details.FocusedRowHandle.ToString()+",det_acc2");
                         ar_value.Add(get_dgv_value("det_acc_id2" , dgv_details.FocusedRowHandle));
-                        ar_value2.Add(dgv_account.GetRowCellValue(dgv_account.FocusedRowHandle, "acc_id2"));
+                        ar_value2.Add(dgv_account.GetRowCellValue(dgv_account.FocusedRowHandle, "acc_id"));
                         this.ar_cuurent_index = ar_value.Count - 1;
                         dgv_SetValue(dgv_details.FocusedRowHandle, "det_acc_id2", dgv_account.GetRowCellValue(dgv_account.FocusedRowHandle, "acc_id"));
                         dgv_SetValue(dgv_details.FocusedRowHandle, "det_acc2", dgv_account.GetRowCellValue(dgv_account.FocusedRowHandle, "acc_number").ToString() + " " + dgv_account.GetRowCellValue(dgv_account.FocusedRowHandle, "acc_name").ToString());
@@ -636,7 +636,7 @@ namespace PELRIMEX
             r["ACC_ID"] = settting_forms.acc_id_bill;
             r["det_kind"] = "fee";
             r["ACC_ID2"] = -1;
-            r["cnt_id"] = usc_center1.GetValue();
+            r["cnt_id"] = usc_center1.GetValue() == -1 ? (object)DBNull.Value : usc_center1.GetValue();
             r["cur_id"] = int.Parse(cbo_currency.EditValue.ToString());
             r["sal_id"] = DBNull.Value;
             r["sal_id2"] = DBNull.Value;
