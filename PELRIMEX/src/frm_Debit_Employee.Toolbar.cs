@@ -49,7 +49,7 @@ namespace PELRIMEX
 			// phrase and not for separate words.
 			dgv_details.ApplyFindFilter("\"" + textBox1.Text + "\"");
 			if (current_row_search != -1)
-				dgv_details.MakeRowVisible(current_row_search);
+				dgv_details.MakeRowVisible(dgv_details.GetRowHandle(current_row_search));
 		}
 		public void Enable_Past()
 		{
@@ -151,8 +151,8 @@ namespace PELRIMEX
 				{
 					// A new voucher is refused when any selected account has a balance
 					// reconciliation dated on or after the voucher date in the picker; an existing
-					// voucher is checked against its stored date instead, so moving it to a later
-					// date does not get past an older reconciliation.
+					// voucher is checked against both its stored date and the date in the picker, so
+					// moving it to another date does not get past a reconciliation.
 					if ((DateTime)dr["deb_date"] >= dtp_date.Value.Date)
 					{
 						ACCOUNT acc = DAL.DAL_ACCOUNT.GET(int.Parse(dr["acc_id"].ToString()));
@@ -162,7 +162,7 @@ namespace PELRIMEX
 				}
 				else
 				{
-					if ((DateTime)dr["deb_date"] >= browse_debit.deb_date)
+					if ((DateTime)dr["deb_date"] >= browse_debit.deb_date || (DateTime)dr["deb_date"] >= dtp_date.Value.Date)
 					{
 						ACCOUNT acc = DAL.DAL_ACCOUNT.GET(int.Parse(dr["acc_id"].ToString()));
 						Program.Message_Error(this, "لا يمكن اتمام العملية لوجود مطابقة رصيد للحساب: " + acc.ACC_NUMBER + " " + acc.ACC_NAME + " بتاريخ " + dr["deb_date"]);
@@ -469,15 +469,15 @@ namespace PELRIMEX
 			dt_dets.Columns.Add("sal_name", typeof(string));
 			dt_dets.Columns.Add("cnt_id", typeof(int));
 
-			// Only lines with a det_maduin value are copied. det_acc_id must then parse as an
-			// integer, or int.Parse throws.
+			// Only lines with a det_maduin value are copied. A line with no account keeps an empty
+			// account.
 			for (int i = 0; i < this.dgv_details.RowCount; i++)
 			{
 				if (get_dgv_value("det_maduin", i) == DBNull.Value) continue;
 				DataRow drnew = dt_dets.NewRow();
 				drnew["det_maduin"] = get_dgv_value("det_maduin", i);
 				drnew["det_loaner"] = get_dgv_value("det_loaner", i);
-				drnew["ACC_ID"] = int.Parse(get_dgv_value("det_acc_id", i).ToString());
+				drnew["ACC_ID"] = get_dgv_value("det_acc_id", i) == DBNull.Value ? (object)DBNull.Value : int.Parse(get_dgv_value("det_acc_id", i).ToString());
 				drnew["cur_id"] = get_dgv_value("cur_id", i);
 				drnew["cur_price"] = get_dgv_value("cur_price", i);
 				drnew["det_note"] = get_dgv_value("det_note", i);
@@ -515,9 +515,8 @@ namespace PELRIMEX
 		}
 		private void tsb_past_Click()
 		{
-			// The voucher that was showing before the paste is kept so it can be checked below:
-			// when it was unsaved, the pasted voucher gets a fresh number and the button switches
-			// to add mode.
+			// The pasted voucher is always unsaved, so it gets a fresh number and the button
+			// switches to add mode.
 			Debit backup_debit = browse_debit;
 
 			browse_debit = DAL.DAL_GENERAL.copy_debit;
@@ -526,7 +525,7 @@ namespace PELRIMEX
 			browse_debit.deb_id = -1;
 			Fill_Fields();
 
-			if (backup_debit.deb_id == -1)
+			if (browse_debit.deb_id == -1)
 			{
 				txt_number.Text = DAL.DAL_Debit.Debit_New_NO().ToString();
 
@@ -665,7 +664,7 @@ namespace PELRIMEX
 		{
 			DataTable dt = grd_details.DataSource as DataTable;
 			DataRow dr = dt.NewRow();
-			dt.Rows.InsertAt(dr, dgv_details.FocusedRowHandle + 1);
+			dt.Rows.InsertAt(dr, Math.Max(0, dgv_details.FocusedRowHandle + 1));
 		}
 
 		private void men_row_delete_Click(object sender, EventArgs e)
