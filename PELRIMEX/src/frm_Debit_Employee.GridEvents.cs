@@ -25,8 +25,8 @@ namespace PELRIMEX
             if (ar_cuurent_index == -1)
                 return;
 
-            // After a full redo the index equals ar_op.Count, one past the last entry, so it is
-            // stepped back before reading the list.
+            // An index equal to ar_op.Count, one past the last entry, is stepped back before
+            // reading the list.
             if (ar_cuurent_index == ar_op.Count)
                 ar_cuurent_index--;
 
@@ -82,6 +82,25 @@ namespace PELRIMEX
                 // Focus returns to the restored cell so the user sees what undo changed.
                 dgv_details.FocusedRowHandle = int.Parse(values[1]);
             }
+            else if (values[0] == "update_account2")
+            {
+                string column = values[2];
+                int row_index = int.Parse(values[1]);
+                if (ar_value[ar_cuurent_index].ToString().Length == 0)
+                {
+                    dgv_SetValue(row_index, column, DBNull.Value);
+                    dgv_SetValue(row_index, "det_acc2", DBNull.Value);
+                }
+                else
+                {
+                    int acc_id = int.Parse(ar_value[ar_cuurent_index].ToString());
+                    ACCOUNT account = DAL_ACCOUNT.GET(acc_id);
+                    dgv_SetValue(row_index, column, ar_value[ar_cuurent_index]);
+                    dgv_SetValue(row_index, "det_acc2", account.ACC_NUMBER.ToString() + " " + account.ACC_NAME);
+                    dgv_SetValue(row_index, "det_acc_id2", acc_id);
+                }
+                dgv_details.FocusedRowHandle = int.Parse(values[1]);
+            }
             else
             {
                 string column = values[2];
@@ -99,13 +118,12 @@ namespace PELRIMEX
 
         private void men_redo_Click(object sender, EventArgs e)
         {
-            // Redo runs only when an entry exists at or past the index, so ar_cuurent_index ==
-            // ar_op.Count means everything has already been redone.
-            if (ar_cuurent_index == ar_op.Count || ar_op.Count == 0)
+            // The index sits on the last applied entry, so redo runs only when an entry exists
+            // past it.
+            if (ar_cuurent_index + 1 >= ar_op.Count || ar_op.Count == 0)
                 return;
             // After undoing everything the index sits at -1, so redo starts from the first entry.
-            if (ar_cuurent_index == -1)
-                ar_cuurent_index = 0;
+            ar_cuurent_index++;
 
             string[] values = ar_op[ar_cuurent_index].ToString().Split(',');
             if (values[0] == "delete_row")
@@ -175,8 +193,8 @@ namespace PELRIMEX
                 dgv_details.FocusedColumn = dgv_details.Columns[values[2]];
                 dgv_details.FocusedRowHandle = int.Parse(values[1]);
             }
-            // Moving the index up after the step means the next redo takes the following entry.
-            ar_cuurent_index++;
+            // The index stays on the entry just redone, so the next undo reverts it and the next
+            // redo takes the following entry.
             has_changes = true;
         }
 
@@ -337,11 +355,12 @@ namespace PELRIMEX
 
                     // Deleting an account records the old id for undo and DBNull for redo before
                     // clearing, so undo can restore the account.
+                    trim_redo_entries();
                     ar_op.Add("update_account," + dgv_details.FocusedRowHandle.ToString() + ",det_acc");
                     ar_value.Add(get_dgv_value("det_acc_id", dgv_details.FocusedRowHandle));
                     ar_value2.Add(DBNull.Value);
-                    // Setting the index to the newest entry makes undo start from this change. Any
-                    // redo entries past it stay in the lists.
+                    // Setting the index to the newest entry makes undo start from this change. Redo
+                    // entries past the previous index were dropped first.
                     ar_cuurent_index = ar_value.Count - 1;
                     dgv_SetValue(dgv_details.FocusedRowHandle, "det_acc", DBNull.Value);
                     dgv_SetValue(dgv_details.FocusedRowHandle, "det_acc_id", DBNull.Value);
@@ -353,6 +372,7 @@ namespace PELRIMEX
                 {
 
 
+                    trim_redo_entries();
                     ar_op.Add("updat_value," + dgv_details.FocusedRowHandle.ToString() + "," + dgv_details.FocusedColumn.Name);
                     // The editor's old value and the focused value are stored as strings, so undo
                     // writes text back into the column.
@@ -364,6 +384,16 @@ namespace PELRIMEX
                 }
             }
 
+        }
+        private void trim_redo_entries()
+        {
+            int start = ar_cuurent_index + 1;
+            if (start < ar_op.Count)
+            {
+                ar_op.RemoveRange(start, ar_op.Count - start);
+                ar_value.RemoveRange(start, ar_value.Count - start);
+                ar_value2.RemoveRange(start, ar_value2.Count - start);
+            }
         }
         private void dgv_details_CustomRowFilter(object sender, DevExpress.XtraGrid.Views.Base.RowFilterEventArgs e)
         {
@@ -460,7 +490,7 @@ namespace PELRIMEX
                     if (dgv_details.FocusedColumn == det_maduin)
                         dgv_SetValue(dgv_details.FocusedRowHandle, "det_loaner",0);
                     if (dgv_details.FocusedColumn == det_loaner)
-                        dgv_SetValue(dgv_details.FocusedRowHandle, "det_madin", 0);
+                        dgv_SetValue(dgv_details.FocusedRowHandle, "det_maduin", 0);
                     dgv_details.ClearSelection();
                     // Focus advances one row so repeated copies fill downward.
                     dgv_details.FocusedRowHandle++;
