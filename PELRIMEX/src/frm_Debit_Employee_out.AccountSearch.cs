@@ -238,7 +238,7 @@ namespace PELRIMEX
                 {
                     ar_op.Add("update_account," + dgv_details.FocusedRowHandle.ToString() + ",det_acc2");
                     ar_value.Add(get_dgv_value("det_acc_id2", dgv_details.FocusedRowHandle));
-                    ar_value2.Add(dgv_account.GetRowCellValue(dgv_account.FocusedRowHandle, "acc_id2"));
+                    ar_value2.Add(dgv_account.GetRowCellValue(dgv_account.FocusedRowHandle, "acc_id"));
                     ar_cuurent_index = ar_value.Count - 1;
 
                     dgv_SetValue(dgv_details.FocusedRowHandle, "det_acc_id2", dgv_account.GetRowCellValue(dgv_account.FocusedRowHandle, "acc_id"));
