@@ -116,16 +116,15 @@ namespace PELRIMEX
                         dr["mat_kind"] = 0;
                         dr["det_discount"] = 0;
                         dr["det_extra"] = 0;
-                        // The intake line is priced from the det_single_price_out column rather
-                        // than from det_single_price. Intake and issue therefore carry the same
-                        // unit price per row.
-                        dr["det_single_price"] = get_dgv_value("det_single_price_out", i);
-                        dr["det_net"] = get_dgv_value("det_single_price_out", i);
+                        // The intake line is priced from the det_single_price column, separately
+                        // from the issue price in det_single_price_out.
+                        dr["det_single_price"] = get_dgv_value("det_single_price", i);
+                        dr["det_net"] = get_dgv_value("det_single_price", i);
                         dr["det_cost"] = dr["det_net"];
 
                         // Line price is quantity times unit price. For example, 3 at 12.5 gives
                         // 37.5, and this is added to bil_total for BIL_TOTAL and BIL_NET.
-                        dr["det_price"] = Convert.ToDecimal(get_dgv_value("det_quntity", i)) * Convert.ToDecimal(get_dgv_value("det_single_price_out", i));
+                        dr["det_price"] = Convert.ToDecimal(get_dgv_value("det_quntity", i)) * Convert.ToDecimal(get_dgv_value("det_single_price", i));
                         dr["DET_ENDDATE"] = System.DBNull.Value;
                         dr["det_serial"] = System.DBNull.Value;
                         dr["det_num"] = 1;
@@ -457,7 +456,7 @@ namespace PELRIMEX
             // that case nothing is scrolled into view.
             if (current_row_search == -1)
                 return;
-            dgv_details.MakeRowVisible(current_row_search);
+            dgv_details.MakeRowVisible(dgv_details.GetRowHandle(current_row_search));
         }
 
         private void textBox1_Enter(object sender, EventArgs e)
