@@ -119,9 +119,9 @@ namespace PELRIMEX
                     DataRow dr = dt.NewRow();
                     dr["det_maduin"] = get_dgv_value("det_maduin", i);
                     dr["det_loaner"] = get_dgv_value("det_loaner", i);
-                    // int.Parse on the cell text throws when det_acc_id is DBNull (its text is
-                    // empty). A row with an amount but no account therefore stops the whole copy.
-                    dr["ACC_ID"] = int.Parse(get_dgv_value("det_acc_id", i).ToString());
+                    // A row with an amount but no account keeps ACC_ID as DBNull.
+                    if (get_dgv_value("det_acc_id", i) != DBNull.Value)
+                        dr["ACC_ID"] = int.Parse(get_dgv_value("det_acc_id", i).ToString());
 
                     dr["cur_id"] = get_dgv_value("cur_id", i);
                     dr["cur_price"] = get_dgv_value("cur_price", i);
@@ -368,9 +368,8 @@ namespace PELRIMEX
 
             DataTable dt = (DataTable)grd_details.DataSource;
             DataRow row = dt.NewRow();
-            // Inserts below the focused row. When no row is focused the handle is negative, so for
-            // example -2147483648 + 1 would be out of range; this handler does not check for that.
-            dt.Rows.InsertAt(row, dgv_details.FocusedRowHandle + 1);
+            // Inserts below the focused row, or at the end when no data row is focused.
+            dt.Rows.InsertAt(row, dgv_details.FocusedRowHandle < 0 ? dt.Rows.Count : dgv_details.FocusedRowHandle + 1);
         }
 
         private void men_row_delete_Click(object sender, EventArgs e)
@@ -442,8 +441,8 @@ namespace PELRIMEX
         }
         private void men_undo_Click(object sender, EventArgs e)
         {
-            // -1 means there is nothing left to undo. A cursor equal to ar_op.Count, which only
-            // redo can leave, is first stepped back onto the last entry.
+            // -1 means there is nothing left to undo. A cursor equal to ar_op.Count is first
+            // stepped back onto the last entry.
             if (ar_cuurent_index == -1) return;
             if (ar_cuurent_index == ar_op.Count)
                 ar_cuurent_index--;
@@ -509,13 +508,11 @@ namespace PELRIMEX
         private void men_redo_Click(object sender, EventArgs e)
         {
 
-            // Redo stops once the cursor has passed the last entry or the list is empty. A cursor
-            // of -1 restarts at the first entry.
-            if (ar_cuurent_index == ar_op.Count || ar_op.Count == 0)
+            // Redo steps the cursor forward onto the next entry and stops when there is none.
+            if (ar_cuurent_index + 1 >= ar_op.Count)
                 return;
 
-            if (ar_cuurent_index == -1)
-                ar_cuurent_index = 0;
+            ar_cuurent_index++;
 
             string[] s = ar_op[ar_cuurent_index].ToString().Split(',');
             if (s[0] == "delete_row")
@@ -588,7 +585,6 @@ namespace PELRIMEX
                 dgv_details.FocusedColumn = dgv_details.Columns[s[2]];
                 dgv_details.FocusedRowHandle = int.Parse(s[1]);
             }
-            ar_cuurent_index++;
             has_changes = true;
         }
 
@@ -769,7 +765,8 @@ namespace PELRIMEX
                 {
                     // Clearing an account records the old id for undo and DBNull for redo. In
                     // men_redo_Click, DBNull.Value.ToString() is empty, so redo clears the cell
-                    // again.
+                    // again. Redo entries past the current one are dropped first.
+                    trim_redo_entries();
                     ar_op.Add("update_account," + dgv_details.FocusedRowHandle.ToString() + "," + "det_acc");
                     ar_value.Add(get_dgv_value("det_acc_id", dgv_details.FocusedRowHandle));
                     ar_value2.Add(DBNull.Value);
@@ -785,6 +782,7 @@ namespace PELRIMEX
                     // the value that undo restores.
                     if (dgv_details.FocusedColumn.OptionsColumn.AllowEdit && dgv_details.ActiveEditor != null)
                     {
+                        trim_redo_entries();
                         ar_op.Add("updat_value," + dgv_details.FocusedRowHandle.ToString() + "," + dgv_details.FocusedColumn.Name);
                         ar_value.Add(dgv_details.ActiveEditor.OldEditValue.ToString());
                         ar_value2.Add(dgv_details.FocusedValue.ToString());
@@ -792,6 +790,16 @@ namespace PELRIMEX
                         dgv_SetValue(dgv_details.FocusedRowHandle, dgv_details.FocusedColumn.Name, DBNull.Value);
                     }
                 }
+            }
+        }
+        private void trim_redo_entries()
+        {
+            int start = ar_cuurent_index + 1;
+            if (start < ar_op.Count)
+            {
+                ar_op.RemoveRange(start, ar_op.Count - start);
+                ar_value.RemoveRange(start, ar_value.Count - start);
+                ar_value2.RemoveRange(start, ar_value2.Count - start);
             }
         }
         /// <summary>
