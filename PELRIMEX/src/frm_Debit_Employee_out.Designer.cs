@@ -738,7 +738,7 @@ namespace PELRIMEX
             gridColumn6.Name = "gridColumn6";
             gridColumn6.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] { new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "det_loaner", "{0:#,##0.##}") });
             gridColumn6.UnboundDataType = typeof(decimal);
-            gridColumn6.UnboundExpression = "(([det_mon] ?? 0) + ([det_sun] ?? 0) + ([det_win] ?? 0) + ([det_tus] ?? 0) + ([det_fri] ?? 0) + ([det_thr] ?? 0) + ([det_quntity] ?? 0) + ([det_sat] ?? 0)) * [det_single_price]";
+            gridColumn6.UnboundExpression = "([det_mon] ?? 0) + ([det_sun] ?? 0) + ([det_win] ?? 0) + ([det_tus] ?? 0) + ([det_fri] ?? 0) + ([det_thr] ?? 0) + ([det_sat] ?? 0)";
             gridColumn6.Visible = true;
             gridColumn6.VisibleIndex = 2;
             gridColumn6.Width = 69;
