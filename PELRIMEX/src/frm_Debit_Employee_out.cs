@@ -470,14 +470,14 @@ namespace PELRIMEX
                 case DevExpress.Utils.DragDrop.InsertType.After:
                     {
                         // Removing a source row that sits above the target moves the target up by
-                        // one. For example, with target index 5 and last source handle 2, rows are
-                        // inserted at 4.
-                        destineRowIndex = targetDataSourceRowIndex > sourceRowHandles[sourceRowHandles.Length - 1] ?
-                            targetDataSourceRowIndex - 1 : targetDataSourceRowIndex;
+                        // one, so the target index is the place just after it. When the target
+                        // lies above the dragged rows, the insert index is one place further down.
+                        destineRowIndex = targetDataSourceRowIndex < sourceRowHandles[0] ?
+                            targetDataSourceRowIndex + 1 : targetDataSourceRowIndex;
 
-                        // Rows are handled from the last one to the first. Each one is inserted at
-                        // the same index, so later rows are pushed below the earlier ones.
-                        for (int i = sourceDataRows.Count - 1; i >= 0; i--)
+                        // Rows are handled from the first one to the last, so they keep their
+                        // order after the target.
+                        for (int i = 0; i < sourceDataRows.Count; i++)
                         {
                             DataRow sourceDataRow = sourceDataRows[i];
                             DataRow sret = sourceDataTable.NewRow();
@@ -487,7 +487,7 @@ namespace PELRIMEX
                             sret.ItemArray = sourceDataRow.ItemArray;
 
                             sourceDataTable.Rows.Remove(sourceDataRow);
-                            sourceDataTable.Rows.InsertAt(sret, destineRowIndex);
+                            sourceDataTable.Rows.InsertAt(sret, targetDataSourceRowIndex < sourceRowHandles[0] ? destineRowIndex + i : destineRowIndex);
                         }
 
 
@@ -495,11 +495,11 @@ namespace PELRIMEX
                     }
                 case DevExpress.Utils.DragDrop.InsertType.Before:
                     {
-                        // When the target lies above the dragged rows, the insert index is moved
-                        // one place further down. For example, target 1 with first source handle 4
-                        // gives index 2.
-                        destineRowIndex = targetDataSourceRowIndex < sourceRowHandles[0] ?
-                            targetDataSourceRowIndex + 1 : targetDataSourceRowIndex;
+                        // When the target lies below the dragged rows, removing them moves it up by
+                        // one, so the insert index is one place higher. For example, target 6 with
+                        // last source handle 3 gives index 5.
+                        destineRowIndex = targetDataSourceRowIndex > sourceRowHandles[sourceRowHandles.Length - 1] ?
+                            targetDataSourceRowIndex - 1 : targetDataSourceRowIndex;
 
                         for (int i = 0; i < sourceDataRows.Count; i++)
                         {
@@ -508,7 +508,7 @@ namespace PELRIMEX
                             sret.ItemArray = sourceDataRow.ItemArray;
 
                             sourceDataTable.Rows.Remove(sourceDataRow);
-                            sourceDataTable.Rows.InsertAt(sret, destineRowIndex);
+                            sourceDataTable.Rows.InsertAt(sret, targetDataSourceRowIndex < sourceRowHandles[0] ? destineRowIndex + i : destineRowIndex);
                         }
 
 
