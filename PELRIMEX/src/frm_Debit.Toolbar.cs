@@ -237,9 +237,8 @@ namespace PELRIMEX
                     DataRow dr = dtdets.NewRow();
                     dr["det_maduin"] = get_dgv_value("det_maduin", i);
                     dr["det_loaner"] = get_dgv_value("det_loaner", i);
-                    // This throws if the row has a debit amount but no account, because
-                    // DBNull.ToString() is empty and cannot be parsed.
-                    dr["ACC_ID"] = int.Parse(get_dgv_value("det_acc_id", i).ToString());
+                    // A row with a debit amount but no account keeps an empty account.
+                    dr["ACC_ID"] = get_dgv_value("det_acc_id", i) == DBNull.Value ? (object)DBNull.Value : int.Parse(get_dgv_value("det_acc_id", i).ToString());
                     dr["cur_id"] = get_dgv_value("cur_id", i);
                     dr["cur_price"] = get_dgv_value("cur_price", i);
                     dr["det_note"] = get_dgv_value("det_note", i);
@@ -289,9 +288,9 @@ namespace PELRIMEX
             browse_debit.deb_id = -1;
 
             Fill_Fields();
-            // A new number and the "add" caption are only set when the form was on an unsaved
-            // voucher. Pasting over a saved voucher keeps the number that Fill_Fields shows.
-            if (debit_old.deb_id == -1)
+            // The pasted voucher is always unsaved, so it gets a new number and the "add"
+            // caption.
+            if (browse_debit.deb_id == -1)
             {
                 txt_number.Text = DAL.DAL_Debit.Debit_New_NO().ToString();
                 usc_toolbar1.tsb_save.Text = "اضافة";
@@ -433,7 +432,7 @@ namespace PELRIMEX
             DataRow dr = dt.NewRow();
             // The new row goes just below the focused row. With no focus the handle is negative,
             // and the row lands at or near the top.
-            dt.Rows.InsertAt(dr, dgv_details.FocusedRowHandle + 1);
+            dt.Rows.InsertAt(dr, Math.Max(0, dgv_details.FocusedRowHandle + 1));
         }
         private void men_row_delete_Click(object sender, EventArgs e)
         {
