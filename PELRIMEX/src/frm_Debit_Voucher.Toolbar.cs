@@ -66,9 +66,9 @@ namespace PELRIMEX
                 }
                 else
                 {
-                    // An existing voucher is checked against its stored date
-                    // (browse_debit.deb_date), not against the date now in the picker.
-                    if ((DateTime)item["deb_date"] >= browse_debit.deb_date)
+                    // An existing voucher is checked against both its stored date
+                    // (browse_debit.deb_date) and the date now in the picker.
+                    if ((DateTime)item["deb_date"] >= browse_debit.deb_date || (DateTime)item["deb_date"] >= dtp_date.Value.Date)
                     {
                         MODEL.ACCOUNT _account = DAL.DAL_ACCOUNT.GET(int.Parse(item["acc_id"].ToString()));
                         Program.Message_Error(this, "لا يمكن اتمام العملية لوجود مطابقة رصيد للحساب: " + _account.ACC_NUMBER + " " + _account.ACC_NAME + " بتاريخ " + item["deb_date"].ToString());
@@ -328,7 +328,8 @@ namespace PELRIMEX
 
                 DataRow row = dt_data.NewRow();
                 row["det_loaner"] = get_dgv_value("det_loaner", i);
-                row["ACC_ID"] = int.Parse(get_dgv_value("det_acc_id", i).ToString());
+                string acc_id_text = Convert.ToString(get_dgv_value("det_acc_id", i));
+                row["ACC_ID"] = string.IsNullOrEmpty(acc_id_text) ? (object)DBNull.Value : int.Parse(acc_id_text);
                 row["sal_id"] = get_dgv_value("sal_id", i);
                 row["sal_name"] = get_dgv_value("sal_name", i);
                 row["det_note"] = get_dgv_value("det_note", i);
@@ -532,7 +533,7 @@ namespace PELRIMEX
             DataRow new_row = dt_details.NewRow();
 
             // The blank row is inserted directly below the focused row, not appended at the end.
-            dt_details.Rows.InsertAt(new_row, dgv_details.FocusedRowHandle + 1);
+            dt_details.Rows.InsertAt(new_row, dgv_details.FocusedRowHandle < 0 ? 0 : dgv_details.FocusedRowHandle + 1);
 
         }
 
