@@ -168,8 +168,11 @@ namespace PELRIMEX
         private void cbo_currency_EditValueChanged(object sender, EventArgs e)
         {
             cbo_currency.Properties.ContextImageOptions.SvgImage = null;
-            int im = int.Parse(DAL.DAL_GENERAL.dt_cur.Select("cur_id=" + cbo_currency.EditValue?.ToString())[0]["cur_image"].ToString());
-            cbo_currency.Properties.ContextImageOptions.Image = Program.main_form_refernce.imageCollection1.Images[im];
+            if (cbo_currency.EditValue != null && cbo_currency.EditValue != DBNull.Value)
+            {
+                int im = int.Parse(DAL.DAL_GENERAL.dt_cur.Select("cur_id=" + cbo_currency.EditValue?.ToString())[0]["cur_image"].ToString());
+                cbo_currency.Properties.ContextImageOptions.Image = Program.main_form_refernce.imageCollection1.Images[im];
+            }
             HAS_CHANGES = true;
 
             try
@@ -265,6 +268,7 @@ namespace PELRIMEX
         {
             if (e.KeyCode == Keys.Return)
             {
+                if (!int.TryParse(txt_bil_no.Text, out _)) return;
                 DataRow[] r = dt_ids.Select("voucher_number=" + int.Parse(txt_bil_no.Text).ToString());
                 if (r.Length == 0)
                 {
