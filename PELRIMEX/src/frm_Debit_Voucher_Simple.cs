@@ -249,9 +249,9 @@ namespace PELRIMEX
             usc_toolbar1.men_convert.Visibility = DevExpress.XtraBars.BarItemVisibility.Always;
             usc_toolbar1.dropDownButton1.Visible = false;
             timer1.Enabled = true;
-            // On Load the box account default comes from acc_id_bill, which replaces the
-            // acc_id_cach value set in the constructor.
-            cbo_account_box.EditValue = sett.acc_id_bill;
+            // On Load the box account default is set again from acc_id_cach, as in the
+            // constructor.
+            cbo_account_box.EditValue = sett.acc_id_cach;
             cbo_account_discount.EditValue = sett.acc_id_discount;
 
             Fill_ids();
@@ -756,7 +756,7 @@ namespace PELRIMEX
             DataTable dt_identical = DAL_ACCOUNT.ACCOUNTS_IDENTICAL_GET(acc_list);
             // Any balance reconciliation on one of these accounts dated on or after the voucher
             // date blocks the save. A new voucher is compared by the picked date, an existing one
-            // by its stored date.
+            // by both its stored date and the picked date.
             foreach (DataRow r in dt_identical.Rows)
             {
                 if (browse_debit.deb_id == -1)
@@ -770,7 +770,7 @@ namespace PELRIMEX
                 }
                 else
                 {
-                    if ((DateTime)r["deb_date"] >= browse_debit.deb_date)
+                    if ((DateTime)r["deb_date"] >= browse_debit.deb_date || (DateTime)r["deb_date"] >= dtp_date.Value.Date)
                     {
                         MODEL.ACCOUNT a = DAL_ACCOUNT.GET(int.Parse(r["acc_id"].ToString()));
                         Program.Message_Error(this, "لا يمكن اتمام العملية لوجود مطابقة رصيد للحساب: " + a.ACC_NUMBER.ToString() + " " + a.ACC_NAME + " بتاريخ " + r["deb_date"].ToString());
@@ -1222,14 +1222,17 @@ namespace PELRIMEX
 
         /// <summary>
         /// Enter in the number box jumps to the voucher with that number. On a new voucher, an
-        /// unknown number just moves on with Tab; on a saved one, an error is shown. Non-numeric
-        /// text throws from int.Parse.
+        /// unknown number just moves on with Tab; on a saved one, an error is shown. Empty or
+        /// non-numeric text is ignored.
         /// </summary>
         private void txt_bil_no_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
-                DataRow[] rw = dt_ids.Select("voucher_number=" + int.Parse(txt_bil_no.Text).ToString());
+                int bil_no;
+                if (!int.TryParse(txt_bil_no.Text, out bil_no))
+                    return;
+                DataRow[] rw = dt_ids.Select("voucher_number=" + bil_no.ToString());
                 if (rw.Length == 0)
                 {
                     if (browse_debit.deb_id != -1)
