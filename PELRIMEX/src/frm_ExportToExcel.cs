@@ -249,7 +249,7 @@ namespace PELRIMEX
                         }
                         p++;
                     }
-                    sheet1.Range[sheet1.Cells[5, 1], sheet1.Cells[5 + limit - 1, m1]].Value = newData1;
+                    sheet1.Range[sheet1.Cells[5 + k, 1], sheet1.Cells[5 + k + limit - 1, m1]].Value = newData1;
                     k += limit;
                 }
                 #endregion
