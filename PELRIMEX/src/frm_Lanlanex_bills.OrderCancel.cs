@@ -48,7 +48,9 @@ namespace PELRIMEX
                 byte[] bytes = await httpClient.GetByteArrayAsync(url);
                 using (var ms = new MemoryStream(bytes))
                 {
-                    var img = Image.FromStream(ms);
+                    Image img;
+                    using (var src = Image.FromStream(ms))
+                        img = new Bitmap(src);
                     // Cache and grid are touched only on the UI thread; the image is decoded
                     // before this and added only if no other download cached the url first.
                     this.Invoke((MethodInvoker)(() =>
