@@ -296,11 +296,11 @@ namespace PELRIMEX
                 string[] parts = locObj.ToString().Split(',');
                 if (parts.Length < 2) return;
 
-                // The stored location is read as "lat,lon" and parsed with the current culture, so
-                // a value like "24.7,46.6" relies on "." being the culture's decimal separator. A
+                // The stored location is read as "lat,lon" and parsed with the invariant culture, so
+                // a value like "24.7,46.6" always uses "." as the decimal separator. A
                 // malformed part throws here, outside the try below.
-                double lat = Convert.ToDouble(parts[0]);
-                double lon = Convert.ToDouble(parts[1]);
+                double lat = Convert.ToDouble(parts[0], CultureInfo.InvariantCulture);
+                double lon = Convert.ToDouble(parts[1], CultureInfo.InvariantCulture);
 
                 // The coordinates are re-formatted with the invariant culture so the URL always
                 // uses "." as the decimal point, even when the machine's culture uses ",".
@@ -528,7 +528,7 @@ namespace PELRIMEX
             txt_extra.Text = browse_bill.BIL_EXTRA.ToString();
             txt_amount.Text = DAL.DAL_GENERAL.Currency_Value_Get(browse_bill.BIL_TOTAL, browse_bill.CUR_ID);
             txt_search.Visible = false;
-            txt_note.Text = browse_bill.BIL_NAME;
+            txt_name.Text = browse_bill.BIL_NAME;
             lbl_bill_no.Text = browse_bill.BIL_NUMBER.ToString();
             lbl_total.Text = DAL.DAL_GENERAL.Currency_Value_Get(browse_bill.BIL_NET, browse_bill.CUR_ID);
             txt_note.Text = browse_bill.BIL_NOTE;
