@@ -70,11 +70,19 @@ namespace  PELRIMEX
 
             int mat_id =  usc_Material1.GetValue();
             int cur_id = (int)cbo_currency.SelectedValue;
-            decimal cur_price = decimal.Parse(txt_cur_price.Text);
+            decimal cur_price;
+            if (!decimal.TryParse(txt_cur_price.Text, out cur_price))
+            {
+                Program.Message_Error(this, "يرجى ادخال سعر صرف صحيح");
+                return;
+            }
             // -1 means the zero-balance mode; a count is read only when rdo_quntity is checked.
             int count = -1;
-            if (rdo_quntity.Checked)
-                count = int.Parse(txt_count.Text);
+            if (rdo_quntity.Checked && !int.TryParse(txt_count.Text, out count))
+            {
+                Program.Message_Error(this, "يرجى ادخال عدد صحيح");
+                return;
+            }
             frm_Man_Auto_Start frm2 = new frm_Man_Auto_Start(account_id, mat_id,dtp_end.Value,cur_id,cur_price,count);
             frm2.ShowDialog();
         }
