@@ -49,9 +49,9 @@ namespace PELRIMEX
             {
                 // Empty rows are added until the grid has at least as many rows as the template,
                 // because dgv_SetValue writes by row index.
-                while (bil.DT_details.Rows.Count > dt.Rows.Count)
+                while (bil.DT_details.Rows.Count > ((DataTable)grd_details.DataSource).Rows.Count)
                 {
-                    dt.Rows.Add(dt.NewRow());
+                    ((DataTable)grd_details.DataSource).Rows.Add(((DataTable)grd_details.DataSource).NewRow());
                 }
                 for (int i = 0; i < bil.DT_details.Rows.Count; i++)
                 {
@@ -560,7 +560,7 @@ namespace PELRIMEX
                 {
                     if (get_dgv_value_decimal(i, "det_kind") == 0 || get_dgv_value_decimal(i, "det_kind") == 1)
                     {
-                        decimal.Parse(get_dgv_value(i, "det_num").ToString());
+                        decimal num = decimal.Parse(get_dgv_value(i, "det_num").ToString());
                         decimal quntity = decimal.Parse(get_dgv_value(i, "det_quntity").ToString());
                         int mt = int.Parse(get_dgv_value(i, "mat_id").ToString());
                         int str = (int)cbo_store_from.SelectedValue;
@@ -578,7 +578,7 @@ namespace PELRIMEX
                         {
                             // A short balance only warns; the user may carry on, and returning
                             // false happens only when the user declines.
-                            if (decimal.Parse(dr1[0]["mat_balance"].ToString()) < quntity)
+                            if (decimal.Parse(dr1[0]["mat_balance"].ToString()) < quntity / num)
                             {
                                 if (!Program.Message_Resum(this, "لايوجد رصيد كافي من المادة: " + get_dgv_value(i, "mat_name").ToString()))
                                 {
