@@ -123,12 +123,10 @@ namespace PELRIMEX
                         row["DET_NOTE"] = "";
                     else
                         row["DET_NOTE"] = get_dgv_value(i, "det_note").ToString();
-                    // A row with no store takes the from-store in the copy for every kind. The
-                    // grid itself is filled by kind below (kind 0 from-store, otherwise to-store),
-                    // so for kinds 1 and 2 the saved str_id can differ from what the grid then
-                    // shows.
+                    // A row with no store takes the from-store in the copy for kind 0 and the
+                    // to-store otherwise, the same way the grid itself is filled below.
                     if (get_dgv_value(i, "str_id") == DBNull.Value)
-                        row["str_id"] = (int)cbo_store_from.SelectedValue;
+                        row["str_id"] = get_dgv_value_decimal(i, "det_kind") == 0 ? (int)cbo_store_from.SelectedValue : (int)cbo_store_to.SelectedValue;
                     else
                         row["str_id"] = get_dgv_value(i, "str_id");
                     row["det_kind"] = get_dgv_value(i, "det_kind");
@@ -409,9 +407,9 @@ namespace PELRIMEX
                                     if (b.CUR_ID == (int)cbo_currency.SelectedValue)
                                         dgv_SetValue(i, "det_single_price", rows[0]["det_single_price"]);
                                     else if (b.CUR_ID == 0 && (int)cbo_currency.SelectedValue != 0)
-                                        dgv_SetValue(i, "det_single_price", (decimal)rows[0]["det_single_price"] * decimal.Parse(txt_cur_price.Text));
+                                        dgv_SetValue(i, "det_single_price", (decimal)rows[0]["det_single_price"] / decimal.Parse(txt_cur_price.Text));
                                     else if (b.CUR_ID != 0 && (int)cbo_currency.SelectedValue == 0)
-                                        dgv_SetValue(i, "det_single_price", (decimal)rows[0]["det_single_price"] * decimal.Parse(txt_cur_price.Text));
+                                        dgv_SetValue(i, "det_single_price", (decimal)rows[0]["det_single_price"] * decimal.Parse(DAL_GENERAL.dt_cur.Select("cur_id=" + b.CUR_ID)[0]["cur_price"].ToString()));
                                     else if ((int)cbo_currency.SelectedValue != b.CUR_ID)
                                         dgv_SetValue(i, "det_single_price",
                                             Math.Round(((decimal)rows[0]["det_single_price"]
