@@ -138,6 +138,14 @@ namespace PELRIMEX
             // det_active_total, is spread into the costs below.
             bill.BIL_CHARG = det_amount_total;
 
+            // Sum of det_price over the add rows, used to split the active charges between them.
+            decimal add_price_total = 0;
+            for (int i = 0; i < dgv_details.RowCount; i++)
+                if (get_dgv_value(i, "mat_id") != DBNull.Value
+                    && int.Parse(get_dgv_value(i, "det_kind").ToString()) == (int)DAL_MATERIAL.DET_KIND.add
+                    && get_dgv_value(i, "det_price") != DBNull.Value)
+                    add_price_total += Convert.ToDecimal(get_dgv_value(i, "det_price"));
+
 
             while (cnt < dgv_details.RowCount)
             {
@@ -171,14 +179,13 @@ namespace PELRIMEX
                         decimal det_price_value = Convert.ToDecimal(get_dgv_value(cnt, "det_price"));
                         decimal det_quntity_value = Convert.ToDecimal(get_dgv_value(cnt, "det_quntity"));
                         decimal det_cost_value = det_price_value;
-                        // bill.BIL_TOTAL is only assigned at the end of this method, so here it
-                        // still holds the value BILL gives it on construction. The charge share is
-                        // added only when that value is non-zero and BIL_CHARG is positive. With
-                        // det_price 200, det_active_total 50 and BIL_TOTAL 1000, the share is 200
-                        // * 50 / 1000 = 10, so the row cost is 210.
-                        if (bill.BIL_CHARG > 0 && bill.BIL_TOTAL != 0)
+                        // add_price_total is the sum of det_price over the add rows. The charge
+                        // share is added only when that value is non-zero and BIL_CHARG is
+                        // positive. With det_price 200, det_active_total 50 and add_price_total
+                        // 1000, the share is 200 * 50 / 1000 = 10, so the row cost is 210.
+                        if (bill.BIL_CHARG > 0 && add_price_total != 0)
                             det_cost_value = det_cost_value +
-                                (det_price_value * det_active_total) / bill.BIL_TOTAL;
+                                (det_price_value * det_active_total) / add_price_total;
                         // A zero quantity stores a cost of 0 and leaves the grid cell unchanged,
                         // so the division below never divides by zero.
                         if (det_quntity_value == 0)
