@@ -414,7 +414,7 @@ namespace PELRIMEX
             DataRow row = dt2.NewRow();          
             // The blank row goes directly below the focused row. With no focused row, the handle
             // is negative, so the row is inserted at the top.
-            dt2.Rows.InsertAt(row, dgv_details.FocusedRowHandle + 1);
+            dt2.Rows.InsertAt(row, dgv_details.FocusedRowHandle < 0 ? 0 : dgv_details.FocusedRowHandle + 1);
         }
         private void men_row_delete_Click(object sender, EventArgs e)
         {
@@ -578,7 +578,7 @@ namespace PELRIMEX
                     if (!(get_dgv_value(e.RowHandle, "str_id") == DBNull.Value))
                         str_id2 = int.Parse(get_dgv_value(e.RowHandle, "str_id").ToString());
 
-                    DataRow[] dr2 = dt4.Select("mat_id=" + mat_id + " and str_id=" + str_id2);
+                    DataRow[] dr2 = dt4.Select("mat_id=" + mat_id_value + " and str_id=" + str_id2);
                     if (dr2.Length != 0)
                         dgv_SetValue(e.RowHandle, "mat_balance", dr2[0]["MAT_BALANCE"]);
                     else
