@@ -413,6 +413,8 @@ namespace PELRIMEX
         {
             // Paste first clears into a new template, then loads the copied object with its id set
             // to -1. Saving it therefore adds rather than updates.
+            if (Changes_Check()) return;
+            CLEAR_BILL();
             btn_new_Click();
             DAL.DAL_GENERAL.copy_man_patern.BIL_ID = -1;
             browse_bill = DAL.DAL_GENERAL.copy_man_patern;
@@ -629,7 +631,7 @@ namespace PELRIMEX
         {
             DataTable dt = grd_details.DataSource as DataTable;
             DataRow dr = dt.NewRow();
-            dt.Rows.InsertAt(dr, dgv_details.FocusedRowHandle + 1);
+            dt.Rows.InsertAt(dr, dgv_details.FocusedRowHandle < 0 ? 0 : dgv_details.FocusedRowHandle + 1);
         }
         private void men_row_delete_Click(object sender, EventArgs e)
         {
