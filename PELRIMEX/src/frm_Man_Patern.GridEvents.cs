@@ -153,8 +153,12 @@ namespace PELRIMEX
                     // rounded to the same precision. Example: total 10 over quantity 3 with 2
                     // decimals gives 3.33, so unit × quantity may no longer equal the total
                     // exactly.
-                    decimal single_price = Math.Round(price / qun, (int)DAL.DAL_GENERAL.dt_cur.Select("cur_id=" + this.cbo_currency.SelectedValue?.ToString())[0]["cur_accourt"]);
-                    this.dgv_SetValue(e.RowHandle, "det_single_price", single_price);
+                    try
+                    {
+                        decimal single_price = Math.Round(price / qun, (int)DAL.DAL_GENERAL.dt_cur.Select("cur_id=" + this.cbo_currency.SelectedValue?.ToString())[0]["cur_accourt"]);
+                        this.dgv_SetValue(e.RowHandle, "det_single_price", single_price);
+                    }
+                    catch (Exception) { }
                 }
                 else
                     dgv_SetValue(e.RowHandle, "det_price", 0);
