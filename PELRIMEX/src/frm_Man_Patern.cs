@@ -435,9 +435,12 @@ namespace PELRIMEX
         {
             if (e.KeyCode == Keys.Return)
             {
-                // int.Parse throws FormatException on an empty box or any text that is not a whole
-                // number, and OverflowException past int range, before the lookup runs.
-                var rows = dt_ids.Select("BIL_NUMBER=" + int.Parse(txt_bil_no.Text).ToString());
+                // An empty box or any text that is not a whole number within int range finds no
+                // rows and is handled like an unknown number.
+                int bil_number;
+                var rows = int.TryParse(txt_bil_no.Text, out bil_number)
+                    ? dt_ids.Select("BIL_NUMBER=" + bil_number.ToString())
+                    : new DataRow[0];
                 if (rows.Length == 0)
                 {
                     // When a new template is being entered (BIL_ID is -1) an unknown number is
