@@ -258,8 +258,8 @@ namespace PELRIMEX.frm_Material
                 {
                     // اذا كان يوجد سجل واحد فقط في جدول الاسماء المقروحة فلاحداه يكون هذا الاسم هو المختار
                     material = DAL.DAL_MATERIAL.Material_Get(null, null, int.Parse(dgv_materials.GetRowCellValue(0, "mat_id").ToString()), out no_value);
+                    SetText(material.mat_name);
                     this.Tag = material.mat_id;
-                    txt_search.Text = material.mat_name;
                 }
                 else
                 {
@@ -446,7 +446,7 @@ namespace PELRIMEX.frm_Material
             // The shared item table is reloaded from the database before the list is rebuilt, so
             // every control that copies it later sees the new data.
             DAL.DAL_GENERAL.dt_material = DAL.DAL_MATERIAL.Medicin_For_Menu();
-            Fill_DATASOURCE("");
+            Fill_DATASOURCE(cond);
         }
 
         public void save_dgv_setting()
