@@ -150,7 +150,7 @@ namespace PELRIMEX
 
 
 
-            for (int i = 0; i <= hand_index.Length - 2; i++)
+            for (int i = 0; i <= hand_index.Length - 1; i++)
             {
                 DataRow dr = dt.NewRow();
                 dr["mat_id"] = dgv.GetRowCellValue(hand_index[i], "mat_id");
@@ -642,12 +642,12 @@ namespace PELRIMEX
                     DataRow dr_sum = dt_sum.NewRow();
                     dr_sum["mat_name"] = "المجموع";
                     dr_sum["mat_full_name"] = "المجموع";
-                    dr_sum["sell_quntity"] = dgv.Columns["sell_quntity"].SummaryItem.SummaryValue;
-                    dr_sum["sell_price"] = dgv.Columns["sell_price"].SummaryItem.SummaryValue;
-                    dr_sum["sell_undo_quntity"] = dgv.Columns["sell_undo_quntity"].SummaryItem.SummaryValue;
-                    dr_sum["sell_show"] = dgv.Columns["sell_show"].SummaryItem.SummaryValue;
-                    dr_sum["cost"] = dgv.Columns["cost"].SummaryItem.SummaryValue;
-                    dr_sum["winer"] = dgv.Columns["winer"].SummaryItem.SummaryValue;
+                    if (dgv.Columns["sell_quntity"].SummaryItem.SummaryValue != null) dr_sum["sell_quntity"] = dgv.Columns["sell_quntity"].SummaryItem.SummaryValue;
+                    if (dgv.Columns["sell_price"].SummaryItem.SummaryValue != null) dr_sum["sell_price"] = dgv.Columns["sell_price"].SummaryItem.SummaryValue;
+                    if (dgv.Columns["sell_undo_quntity"].SummaryItem.SummaryValue != null) dr_sum["sell_undo_quntity"] = dgv.Columns["sell_undo_quntity"].SummaryItem.SummaryValue;
+                    if (dgv.Columns["sell_show"].SummaryItem.SummaryValue != null) dr_sum["sell_show"] = dgv.Columns["sell_show"].SummaryItem.SummaryValue;
+                    if (dgv.Columns["cost"].SummaryItem.SummaryValue != null) dr_sum["cost"] = dgv.Columns["cost"].SummaryItem.SummaryValue;
+                    if (dgv.Columns["winer"].SummaryItem.SummaryValue != null) dr_sum["winer"] = dgv.Columns["winer"].SummaryItem.SummaryValue;
 
                     dt_sum.Rows.Add(dr_sum);
                     usc_rib1.dt_summury = new DataTable();
