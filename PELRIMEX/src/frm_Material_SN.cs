@@ -35,8 +35,8 @@ namespace PELRIMEX
             for (int i = 0; i < barcount; i++)
             {
                 dgv_material[0, i].Value = serials[i];
-                dgv_material[1, i].Value = colr[i];
-                dgv_material[2, i].Value = motr[i];
+                dgv_material[1, i].Value = i < colr.Length ? colr[i] : "";
+                dgv_material[2, i].Value = i < motr.Length ? motr[i] : "";
             }
         }
         public string SN = "";
