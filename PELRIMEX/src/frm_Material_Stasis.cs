@@ -69,8 +69,8 @@ namespace PELRIMEX
             dgv.Columns["bill_count"].Caption = "عدد الفواتير";
             usc_rib1.par = parm;
             usc_rib1.Set_Gridview_Layout();
-            dgv.Columns["quntity"].SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.None;
-            dgv.Columns["total"].SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.None;
+            dgv.Columns["quntity"].SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
+            dgv.Columns["total"].SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
             dgv.Columns["bill_count"].SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.None;
             // The decimal places come from a setting. For example, a setting of 2 builds "{0:n2}",
             // so 1234.5 shows as 1,234.50.
