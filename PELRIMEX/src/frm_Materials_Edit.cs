@@ -104,6 +104,8 @@ namespace PELRIMEX
                     dgv_details.SetRowCellValue(i, "mat_name", r["mat_name"]);
                     dgv_details.SetRowCellValue(i, "mat_english", r["mat_english"]);
                     dgv_details.SetRowCellValue(i, "mat_print", r["mat_print"]);
+                    dgv_details.SetRowCellValue(i, "mat_code", r["mat_code"]);
+                    dgv_details.SetRowCellValue(i, "mat_note", r["mat_note"]);
                     dgv_details.SetRowCellValue(i, "mat_number", r["mat_number"]);
                     dgv_details.SetRowCellValue(i, "mat_unit", r["mat_unit"]);
                     dgv_details.SetRowCellValue(i, "mat_price1", r["mat_price1"]);
@@ -235,6 +237,7 @@ namespace PELRIMEX
                 return;
             }
             int count = 0;
+            Array.Sort(rows);
             // Walk the selection from last to first so that deleting a row does not shift the
             // handles of the selected rows still to be processed.
             for (int i = rows.Length - 1; i >= 0; i--)
@@ -272,6 +275,8 @@ namespace PELRIMEX
         private void men_material_movment_Click(object sender, EventArgs e)
         {
             if (dgv_details.FocusedRowHandle < 0)
+                return;
+            if (get_dgv_value(dgv_details.FocusedRowHandle, "mat_id") == DBNull.Value)
                 return;
             if (!Program.Has_Prmission("report_material_movment", true))
             {
@@ -341,6 +346,7 @@ namespace PELRIMEX
                     // The combo index matches the dt_parent row index because the items were added
                     // from dt_parent in row order. The id is written as a string and converted by
                     // the int column.
+                    dgv_details.CellValueChanged -= dgv_details_CellValueChanged;
                     dgv_details.SetRowCellValue(e.RowHandle, "parent_id", dt_parent.Rows[index]["mat_id"].ToString());
                     // A number is generated only for rows not yet saved. Existing materials keep
                     // their number when their category changes.
@@ -349,6 +355,7 @@ namespace PELRIMEX
                         int parent_id = int.Parse(get_dgv_value(e.RowHandle, "parent_id").ToString());
                         dgv_details.SetRowCellValue(e.RowHandle, "mat_number", DAL_MATERIAL.Generate_New_Number(parent_id));
                     }
+                    dgv_details.CellValueChanged += dgv_details_CellValueChanged;
                 }
             }
 
@@ -410,11 +417,14 @@ namespace PELRIMEX
             medicine.parent_id = int.Parse(get_dgv_value(row_index, "parent_id").ToString());
             medicine.mat_note = get_dgv_value(row_index, "mat_note").ToString();
             medicine.cur_id = int.Parse(get_dgv_value(row_index, "cur_id").ToString());
-            // The second-unit fields are reset on every save, including updates of materials
-            // loaded from the database.
-            medicine.mat_unit2 = string.Empty;
-            medicine.mat_unit2_num = 1;
-            medicine.mat_unit2_code = string.Empty;
+            // The second-unit fields are reset only for new materials; materials loaded from the
+            // database keep their stored values.
+            if (get_dgv_value(row_index, "mat_id") == DBNull.Value)
+            {
+                medicine.mat_unit2 = string.Empty;
+                medicine.mat_unit2_num = 1;
+                medicine.mat_unit2_code = string.Empty;
+            }
             medicine.mat_type = "";
             // A blank price is saved as null, not as zero.
             if (get_dgv_value(row_index, "mat_price1") == DBNull.Value)
@@ -516,7 +526,8 @@ namespace PELRIMEX
             }
             else
             {
-                int mat_id=int.Parse(dgv_details.GetRowCellValue(dgv_details.FocusedRowHandle, "mat_id").ToString());
+                // The blank entry row has no mat_id yet, so the card opens as a new one (-1).
+                int mat_id=-1;
                 frm_Medicin f = new frm_Medicin(dt0.Copy(), mat_id,null);
                 f.ShowDialog(this);
             }
