@@ -125,6 +125,10 @@ namespace PELRIMEX
 
                             if (image_path != null && DAL.DAL_GENERAL.version_type != "store")
                             {
+                                if (!Directory.Exists(DAL_GENERAL.current_settings.Attachment_Path + "\\material\\"))
+                                {
+                                    Directory.CreateDirectory(DAL_GENERAL.current_settings.Attachment_Path + "\\material\\");
+                                }
                                 // In the local version the picture is copied under the new id with
                                 // a .png name. This is a File.Copy without overwrite, so it throws
                                 // if that file already exists.
@@ -228,11 +232,10 @@ namespace PELRIMEX
                                 System.IO.File.Copy(image_path, DAL.DAL_GENERAL.current_settings.Attachment_Path + "\\material\\" + mat.mat_id.ToString() + ".png", true);
                             }
 
-                            else
+                            else if (image_path == null)
                             {
-                                // This runs whenever no local picture was saved, which includes
-                                // every update in the store version. It clears mat_has_image and
-                                // image_url in the database for this item.
+                                // This runs whenever no new picture was chosen. It clears
+                                // mat_has_image and image_url in the database for this item.
                                 DAL_GENERAL.one_op("update material set mat_has_image=0,image_url='' where mat_id=" + this.browse_medicin.mat_id.ToString());
                             }
                             if (System.Windows.Forms.Application.OpenForms["frm_Material_Tree"] != null)
