@@ -498,7 +498,7 @@ namespace PELRIMEX
             tsb_undo.Id = 17;
             tsb_undo.ImageOptions.Image = Resources.undo_16x16;
             tsb_undo.ImageOptions.LargeImage = Resources.undo_32x32;
-            tsb_undo.ItemShortcut = new BarShortcut(Keys.F2);
+            tsb_undo.ItemShortcut = BarShortcut.Empty;
             tsb_undo.Name = "tsb_undo";
             tsb_undo.ItemClick += new ItemClickEventHandler(btn_undo_Click);
             // 
