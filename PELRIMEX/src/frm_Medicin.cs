@@ -664,7 +664,7 @@ namespace PELRIMEX
                         // Each sub-item's ratio is its share of the summed prices, as a percentage
                         // rounded to 2 places. For example, a price of 30 out of a total of 120
                         // gives 25.00.
-                        dgv_agents.SetRowCellValue(i, "ratio", Math.Round(100 * p / price, 2));
+                        dgv_agents.SetRowCellValue(i, "ratio", price == 0 ? 0 : Math.Round(100 * p / price, 2));
                         p_sum += Math.Round(decimal.Parse(dgv_agents.GetRowCellValue(i, "ratio").ToString()), 2);
                         row_index=i;
                     }
@@ -1081,7 +1081,9 @@ namespace PELRIMEX
             tsb_undo.Enabled = Program.Has_Prmission("material_edit", false);
             btn_attchment.Enabled = tsb_undo.Enabled;
             
-            Task.WhenAll(Task.Run(() =>
+            // A stored image that cannot be read leaves the picture empty, and the rest of the
+            // card is still filled.
+            Image stored = await Task.Run<Image>(() =>
             {
                 using (MemoryStream mem = new MemoryStream())
                 {
@@ -1094,13 +1096,16 @@ namespace PELRIMEX
                     if (mem.Length > 0 && Program.main_form_refernce.Materal_Max_Size==0)
                     {
                         if (mem.Length / 1024 <= 250)
-                            pic_image.Image = Image.FromStream(mem);
+                            return Image.FromStream(new MemoryStream(mem.ToArray()));
                         else
-                            pic_image.Image = Image.FromFile(General.GetImage(bs.Current["guid"].ToString()));
+                            return Image.FromFile(General.GetImage(bs.Current["guid"].ToString()));
                     }
 
                 }
-            }));
+                return null;
+            }).ContinueWith(t => t.IsFaulted ? null : t.Result);
+            if (stored != null)
+                pic_image.Image = stored;
 
             //قائمة الموردين التى توردت من المادة
             grd_supplyer.DataSource = DAL.DAL_GENERAL.select(@"SELECT bill_ti_date,bill_details.bill_id,acc_name,last_price
@@ -1584,11 +1589,13 @@ namespace PELRIMEX
                                 File.Delete(ImagePath(@"\\media-server.example\PELRIMEX\imagemini", mat.mat_code + ".png"));
                                 // Thumbnails may exist both flat and in a sub-folder named by the
                                 // first 6 characters of the code. Both layouts are removed so they
-                                // can be regenerated. Substring(0, 6) requires a code at least 6
-                                // characters long.
-                                File.Delete(ImagePath(@"\\media-server.example\PELRIMEX\imagemini", mat.mat_code.Substring(0, 6) + "\\" + mat.mat_code.Substring(6) + ".png"));
+                                // can be regenerated. The sub-folder layout applies only to codes
+                                // at least 6 characters long.
+                                if (mat.mat_code.Length >= 6)
+                                    File.Delete(ImagePath(@"\\media-server.example\PELRIMEX\imagemini", mat.mat_code.Substring(0, 6) + "\\" + mat.mat_code.Substring(6) + ".png"));
                                 File.Delete(ImagePath(@"\\media-server.example\PELRIMEX\imagemini", "min_" + mat.mat_code + ".gif"));
-                                File.Delete(ImagePath(@"\\media-server.example\PELRIMEX\imagemini", mat.mat_code.Substring(0, 6) + "\\min_" + mat.mat_code.Substring(6) + ".gif"));
+                                if (mat.mat_code.Length >= 6)
+                                    File.Delete(ImagePath(@"\\media-server.example\PELRIMEX\imagemini", mat.mat_code.Substring(0, 6) + "\\min_" + mat.mat_code.Substring(6) + ".gif"));
 
                                 General.debug.Text += " /تم تعديل الصورة الى ملف" + bs.Current["mat_code"] + ".png";
                             }
@@ -1603,9 +1610,11 @@ namespace PELRIMEX
 
                                     // حذف الصورة المصغرة والمتحركة
                                     File.Delete(ImagePath(@"\\media-server.example\PELRIMEX\imagemini", mat.mat_code + ".png"));
-                                    File.Delete(ImagePath(@"\\media-server.example\PELRIMEX\imagemini", mat.mat_code.Substring(0, 6) + "\\" + mat.mat_code.Substring(6) + ".png"));
+                                    if (mat.mat_code.Length >= 6)
+                                        File.Delete(ImagePath(@"\\media-server.example\PELRIMEX\imagemini", mat.mat_code.Substring(0, 6) + "\\" + mat.mat_code.Substring(6) + ".png"));
                                     File.Delete(ImagePath(@"\\media-server.example\PELRIMEX\imagemini", "min_" + mat.mat_code + ".gif"));
-                                    File.Delete(ImagePath(@"\\media-server.example\PELRIMEX\imagemini", mat.mat_code.Substring(0, 6) + "\\min_" + mat.mat_code.Substring(6) + ".gif"));
+                                    if (mat.mat_code.Length >= 6)
+                                        File.Delete(ImagePath(@"\\media-server.example\PELRIMEX\imagemini", mat.mat_code.Substring(0, 6) + "\\min_" + mat.mat_code.Substring(6) + ".gif"));
 
                                     General.debug.Text += " /تم تعديل الصورة الى ملف" + bs.Current["mat_code"] + ".png";
                                 }
@@ -1717,10 +1726,13 @@ namespace PELRIMEX
                                             Program.SaveErrorLog(ex.Message);
                                         }
                                     }
-                                    File.Delete(ImagePath(@"\\media-server.example\PELRIMEX\imagemini", mat.mat_code.Substring(0, 6) + "\\" + mat.mat_code.Substring(6) + ".png"));
-                                    File.Delete(ImagePath(@"\\media-server.example\PELRIMEX\imagemini", mat.mat_code.Substring(0, 6) + "\\" + mat.mat_code.Substring(6) + ".png"));
+                                    if (mat.mat_code.Length >= 6)
+                                        File.Delete(ImagePath(@"\\media-server.example\PELRIMEX\imagemini", mat.mat_code.Substring(0, 6) + "\\" + mat.mat_code.Substring(6) + ".png"));
+                                    if (mat.mat_code.Length >= 6)
+                                        File.Delete(ImagePath(@"\\media-server.example\PELRIMEX\imagemini", mat.mat_code.Substring(0, 6) + "\\" + mat.mat_code.Substring(6) + ".png"));
                                     File.Delete(ImagePath(@"\\media-server.example\PELRIMEX\imagemini", "min_" + mat.mat_code + ".gif"));
-                                    File.Delete(ImagePath(@"\\media-server.example\PELRIMEX\imagemini", mat.mat_code.Substring(0, 6) + "\\min_" + mat.mat_code.Substring(6) + ".gif"));
+                                    if (mat.mat_code.Length >= 6)
+                                        File.Delete(ImagePath(@"\\media-server.example\PELRIMEX\imagemini", mat.mat_code.Substring(0, 6) + "\\min_" + mat.mat_code.Substring(6) + ".gif"));
 
                                     General.debug.Text += " /تم تعديل الصورة الى ملف" + bs.Current["mat_code"] + ".png";
                                 }
