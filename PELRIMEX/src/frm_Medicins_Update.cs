@@ -193,7 +193,7 @@ namespace PELRIMEX
             }
 
             // check price formula
-            else if (xtraTabControl1.SelectedTabPageIndex == 2)
+            else if (xtraTabControl1.SelectedTabPageIndex == 1)
             {
                 string f = txt_price1.Text.Replace("سعر الجملة", "1.1");
                 f = f.Replace("سعر نصف الجملة", "1.1");
@@ -202,6 +202,7 @@ namespace PELRIMEX
                 f = f.Replace("سعر النت", "1.1");
                 f = f.Replace("سعر العموم", "1.1");
                 f = f.Replace("سعر خاص", "1.1");
+                f = f.Replace("اخر شراء", "1.1");
 
 
                 Calcualte_Formal calculat = new Calcualte_Formal();
