@@ -93,14 +93,16 @@ namespace PELRIMEX
                     count_serial = get_dgv_value(e.RowHandle, "det_serial").ToString().Split(new char[] { ',' }).Length;
                     
                 }
-                int quntity = (int)decimal.Parse(get_dgv_value(e.RowHandle, "det_quntity").ToString());
+                decimal quntity_value;
+                decimal.TryParse(get_dgv_value(e.RowHandle, "det_quntity").ToString(), out quntity_value);
+                int quntity = (int)quntity_value;
                 if (Math.Abs(quntity) < count_serial)
                 {
-                    if (Program.Message_Resum(this, "سيتم الغاء الارقام التسلسلية المدخلة لهذا البند عدد " + (count_serial - quntity).ToString()))
+                    if (Program.Message_Resum(this, "سيتم الغاء الارقام التسلسلية المدخلة لهذا البند عدد " + (count_serial - Math.Abs(quntity)).ToString()))
                     {
                         string[] arr = get_dgv_value(e.RowHandle, "det_serial").ToString().Split(new char[] { ',' });
                         string ids = "";
-                        for (int i = 0; i < quntity; i++)
+                        for (int i = 0; i < Math.Abs(quntity); i++)
                         {
                             if (ids.Length > 0)
                                 ids += ",";
@@ -362,6 +364,8 @@ namespace PELRIMEX
             {
                 DevExpress.XtraGrid.Views.Grid.ViewInfo.GridViewInfo info = (DevExpress.XtraGrid.Views.Grid.ViewInfo.GridViewInfo)dgv_details.GetViewInfo();
                 DevExpress.XtraGrid.Views.Grid.ViewInfo.GridCellInfo cellInfo = info.GetGridCellInfo(dgv_details.FocusedRowHandle, dgv_details.FocusedColumn);
+                if (cellInfo == null)
+                    return;
                 Rectangle rect = cellInfo.CellValueRect;
                 lbl_serial.Location = new Point(grd_details.Location.X+ rect.Left, grd_details.Location.Y +rect.Top + 5);
                 lbl_serial.Visible = true;
