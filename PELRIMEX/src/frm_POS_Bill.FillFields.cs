@@ -45,11 +45,13 @@ namespace PELRIMEX
             {
                 GridViewInfo gridView1 = (GridViewInfo)dgv_details.GetViewInfo();
                 GridCellInfo gridCell = gridView1.GetGridCellInfo(dgv_details.FocusedRowHandle, dgv_details.FocusedColumn);
-
-                Rectangle gridCellBounds = gridCell.CellValueRect;
-                lbl_serial.Location = new Point(grd_details.Location.X + gridCellBounds.Left, grd_details.Location.Y + gridCellBounds.Top + 5);
-                lbl_serial.Visible = true;
-                txt_search.Visible = false;
+                if (gridCell != null)
+                {
+                    Rectangle gridCellBounds = gridCell.CellValueRect;
+                    lbl_serial.Location = new Point(grd_details.Location.X + gridCellBounds.Left, grd_details.Location.Y + gridCellBounds.Top + 5);
+                    lbl_serial.Visible = true;
+                    txt_search.Visible = false;
+                }
             }
             else
             {
@@ -319,10 +321,10 @@ namespace PELRIMEX
                                 DataRow row = dt_ITEMS.Rows[count];
                                 row["det_unit"] = row_2["DET_UNIT"];
                                 row["mat_id"] = row_child["mat_id"];
-                                if (browse_bill.BIL_KIND.Equals("bill_point"))
+                                if (browse_bill.BIL_KIND.Equals("bill_point") || browse_bill.BIL_KIND.Equals("sell"))
                                 {
-                                    // On bill_point bills the child quantities carry the negated
-                                    // sign, just as the parent quantity is negated for that kind.
+                                    // On bill_point and sell bills the child quantities carry the
+                                    // negated sign, just as the parent quantity is for those kinds.
                                     // Child bonus is always 0.
                                     row["det_quntity"] = -1 * quntity_unit * Convert.ToDecimal(row_child["quntity"]);
                                     row["det_bouns"] = 0;
@@ -552,7 +554,7 @@ namespace PELRIMEX
             }
             // The stock check covers only mat_kind 0 rows and skips undo_sell bills. The literal
             // -1 seeds the id list, so the IN clause stays valid even when no rows match.
-            if (setting_form.attention_balance == 2)
+            if (setting_form.attention_balance == 1 || setting_form.attention_balance == 2)
                 if (browse_bill.BIL_KIND != "undo_sell")
                 {
                     string ids = "-1";
@@ -599,10 +601,14 @@ namespace PELRIMEX
                                 }
                                 else
                                 {
-                                    // The required amount is (quantity + bonus) * det_num for this
-                                    // row. For example, 3 + 1 at det_num 2 needs a balance of at
-                                    // least 8.
-                                    if (Convert.ToDecimal(rows[0]["mat_balance"]) < det_quntity_row * det_num)
+                                    // The required amount is (quantity + bonus) * det_num summed
+                                    // over every row of the material. For example, 3 + 1 at det_num
+                                    // 2 needs a balance of at least 8.
+                                    decimal mat_need = det_quntity_row * det_num;
+                                    for (int j = 0; j < dgv_details.RowCount; j++)
+                                        if (j != i && get_dgv_value(j, "mat_id") != DBNull.Value && get_dgv_value(j, "mat_id").ToString() == get_dgv_value(i, "mat_id").ToString())
+                                            mat_need += (get_dgv_value_decimal(j, "det_quntity") + get_dgv_value_decimal(j, "det_bouns")) * get_dgv_value_decimal(j, "det_num");
+                                    if (Convert.ToDecimal(rows[0]["mat_balance"]) < mat_need)
                                     {
                                         if (setting_form.attention_balance == 1)
                                         {
