@@ -44,10 +44,11 @@ namespace PELRIMEX
             current_price = Program.Discount_Prmission_Value("discount_bill");
             if (current_price != 0)
             {
-                // Discount as a percent of the bill amount, for example 15 on 300 gives 5. This
-                // throws if either label is not a number, and it divides by zero when the bill
-                // amount is 0.
-                decimal per = decimal.Parse(txt_discount.Text) * 100 / decimal.Parse(lbl_bill_ammount.Text);
+                // Discount as a percent of the bill amount, for example 15 on 300 gives 5. When
+                // either value is not a number, or the bill amount is 0, the percent is taken as
+                // 0.
+                decimal disc, amount;
+                decimal per = decimal.TryParse(txt_discount.Text, out disc) && decimal.TryParse(lbl_bill_ammount.Text, out amount) && amount != 0 ? disc * 100 / amount : 0;
                 if (per > current_price)
                 {
                     Program.Message_Error(this, "يجب ان لا تتجاوز نسبة الحسم:   " + current_price + "%" + " من قيمة الفاتورة");
@@ -88,9 +89,9 @@ namespace PELRIMEX
 
                 }
                 else if (setting_form.print_policy == 2) Current_save_type = "save_pay";
-                // Any save type that includes paying marks the bill as paid before it is written.
-                if (Current_save_type.Contains("pay")) bill.bil_reminder = true;
             }
+            // Any save type that includes paying marks the bill as paid before it is written.
+            if (Current_save_type.Contains("pay")) bill.bil_reminder = true;
 
             if (browse_bill.BIL_ID == -1)
             {
@@ -269,6 +270,7 @@ namespace PELRIMEX
         {
             Current_save_type = "print,pay";
             btn_save_Click(null, null);
+            Current_save_type = string.Empty;
         }
         private void tsb_search_Click(object sender, EventArgs e)
         {
@@ -628,7 +630,7 @@ namespace PELRIMEX
             DataRow r = dt.NewRow();
             // A row is inserted below the focused row; with no focus, the handle is negative, so
             // it goes at the top.
-            dt.Rows.InsertAt(r, dgv_details.FocusedRowHandle + 1);
+            dt.Rows.InsertAt(r, Math.Max(dgv_details.FocusedRowHandle + 1, 0));
         }
         private void men_row_delete_Click(object sender, EventArgs e)
         {
@@ -641,6 +643,7 @@ namespace PELRIMEX
             if (colm_name.Equals("mat_name") || colm_name.Equals("parent_name") || gridControl != null)
             {
                 dgv_details.DeleteRow(dgv_details.FocusedRowHandle);
+                colm_name = string.Empty;
                 dgv_details_FocusedColumnChanged(null, null);
             }
             else
