@@ -204,10 +204,13 @@ namespace PELRIMEX
         {
             if (e.KeyCode == Keys.Return)
             {
-                // Typing a bill number and pressing Enter jumps to that bill. int.Parse throws on
-                // a non-numeric or empty number, so the filter is only built from a parsed
-                // integer, never from raw text.
-                DataRow[] ss = dt_ids.Select("BIL_NUMBER=" + int.Parse(lbl_bill_no.Text).ToString());
+                // Typing a bill number and pressing Enter jumps to that bill. A non-numeric or
+                // empty number is ignored, so the filter is only built from a parsed integer,
+                // never from raw text.
+                int bill_number;
+                if (!int.TryParse(lbl_bill_no.Text, out bill_number))
+                    return;
+                DataRow[] ss = dt_ids.Select("BIL_NUMBER=" + bill_number.ToString());
                 // When no bill has this number, an existing bill reports an error, while a new
                 // bill (BIL_ID -1) just moves focus on with TAB.
                 if (ss.Length == 0)
@@ -537,12 +540,12 @@ namespace PELRIMEX
 
         /// <summary>
         /// Pastes the copied lines starting at the focused row and overwrites the rows that follow.
-        /// Blank rows are added until the table has at least as many rows as were copied.
+        /// Blank rows are added until the table has rows for every copied line after the focused row.
         /// </summary>
         private void men_past_Click(object sender, EventArgs e)
         {
             var save_dt = (grd_details.DataSource as DataTable);
-            while (DAL_GENERAL.copy_items.Rows.Count > save_dt.Rows.Count)
+            while (dgv_details.FocusedRowHandle + DAL_GENERAL.copy_items.Rows.Count > save_dt.Rows.Count)
             {
                 save_dt.Rows.Add(save_dt.NewRow());
             }
