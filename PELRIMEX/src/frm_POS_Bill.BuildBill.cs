@@ -284,7 +284,7 @@ namespace PELRIMEX
                             System.Data.DataRow dr2 = dt.NewRow();
                             dr2["det_unit"] = get_dgv_value(index, "det_unit");
                             dr2["mat_id"] = row["mat_id"];
-                            if (obj.BIL_KIND.Equals("bill_point"))
+                            if (obj.BIL_KIND.Equals("bill_point") || obj.BIL_KIND.Equals("sell"))
                             {
                                 dr2["det_quntity"] = (decimal)-1 * det_quntity * (decimal)row["quntity"];
                                 dr2["det_bouns"] = (decimal)0;
