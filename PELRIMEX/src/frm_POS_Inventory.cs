@@ -205,7 +205,7 @@ namespace PELRIMEX
                 // default layout. Restoring happens before the lines below, so the key columns
                 // stay hidden whatever the saved layout says.
                 string stringLayout = DAL.DAL_GENERAL.dt_setting_layout.Select("form_name='bill_details_pos'")[0]["layout"].ToString();
-                byte[] byteArray = System.Text.Encoding.ASCII.GetBytes(stringLayout);
+                byte[] byteArray = System.Text.Encoding.UTF8.GetBytes(stringLayout);
                 MemoryStream stream = new System.IO.MemoryStream(byteArray); dgv_details.RestoreLayoutFromStream(stream);
 
             }
