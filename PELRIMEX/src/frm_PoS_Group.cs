@@ -72,6 +72,11 @@ namespace PELRIMEX
         }
 
 
+        private void short_new_Click(object sender, EventArgs e)
+        {
+            btn_new_Click(null, null);
+        }
+
         private void short_save_Click(object sender, EventArgs e)
         {
             btn_save_Click(null, null);
@@ -409,6 +414,8 @@ namespace PELRIMEX
 
         private void btn_delete_Click(object sender, ItemClickEventArgs e)
         {
+            if (!Program.Has_Prmission("def_delete", true))
+                return;
 
             // A group still in use is never deleted. This check runs before the confirmation is
             // asked.
@@ -893,7 +900,7 @@ namespace PELRIMEX
             this.short_new.Size = new System.Drawing.Size(53, 93);
             this.short_new.Text = "جديد";
             this.short_new.Visible = false;
-            this.short_new.Click += new System.EventHandler(this.men_first_Click);
+            this.short_new.Click += new System.EventHandler(this.short_new_Click);
             // 
             // short_save
             // 
@@ -925,7 +932,7 @@ namespace PELRIMEX
             this.men_first.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Alt | System.Windows.Forms.Keys.Down)));
             this.men_first.Size = new System.Drawing.Size(50, 30);
             this.men_first.Text = "الاول";
-            this.men_first.Click += new System.EventHandler(this.men_prev_Click);
+            this.men_first.Click += new System.EventHandler(this.men_first_Click);
             // 
             // men_prev
             // 
