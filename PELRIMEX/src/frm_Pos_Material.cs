@@ -636,8 +636,9 @@ namespace PELRIMEX
                 {
                     // The previous image is released before it is replaced, so its resources are
                     // not held by a control that no longer shows it.
+                    var newImage = Image.FromFile(of.FileName);
                     pic_image.Image?.Dispose();
-                    pic_image.Image = Image.FromFile(of.FileName);
+                    pic_image.Image = newImage;
                     pic_image.Tag = "changes";
                 }
                 catch (Exception ex)
