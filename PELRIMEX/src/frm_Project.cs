@@ -76,7 +76,7 @@ namespace PELRIMEX
                                                          , debit_details.det_loaner                                                  
                                                          , debit_details.det_note                                                      
                                                          , ACCOUNT.acc_number
-                                                         , ACCOUNT2.acc_name
+                                                         , ACCOUNT.acc_name
                                                          , (case when debit_details.acc_id2 = -1  then NULL else CONCAT(cast(ACCOUNT2.ACC_NUMBER as char(50)), ' ', ACCOUNT2.ACC_NAME) END) as acc_name2
                                                          , cur_name
  
@@ -123,15 +123,14 @@ namespace PELRIMEX
             grd_output.DataSource = dt_debit_debit;
             grd_payment.DataSource = dt_debit_payment_projects_detail;
 
-            // Turning the built-in sum off means SummaryValue at line 150 stays null, so the
-            // profit read there comes out as zero unless the designer or unshown code sets a
-            // summary elsewhere.
-            dgv_input.Columns["det_loaner"].SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.None;
+            // The built-in sum fills SummaryValue, which the profit calculation below reads
+            // back as the total.
+            dgv_input.Columns["det_loaner"].SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
             // The summary format comes from the row with cur_id=0 in dt_cur; if that row is
             // missing, Select returns an empty array and indexing it throws.
             dgv_input.Columns["det_loaner"].SummaryItem.DisplayFormat = dt_cur.Select("cur_id=0")[0]["cur_formate"].ToString();
 
-            dgv_output.Columns["det_maduin"].SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.None;
+            dgv_output.Columns["det_maduin"].SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
             dgv_output.Columns["det_maduin"].SummaryItem.DisplayFormat = dt_cur.Select("cur_id=0")[0]["cur_formate"].ToString();
 
 
