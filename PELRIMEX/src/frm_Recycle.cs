@@ -314,12 +314,12 @@ namespace PELRIMEX
             string ids_debits = "-1";
             for (int i = has_row.Length - 1; i >= 0; i--)
             {
-                // Voucher rows are collected by op_id and bill rows by bil_id, matching the
+                // Voucher rows and bill rows are both collected by op_id, matching the
                 // columns the delete statements filter on.
                 if (dgv.GetRowCellValue(has_row[i], "bil_kind").ToString().Equals("debit"))
                     ids_debits += "," + dgv.GetRowCellValue(has_row[i], "op_id").ToString();
                 else
-                    ids += "," + dgv.GetRowCellValue(has_row[i], "bil_id")?.ToString();
+                    ids += "," + dgv.GetRowCellValue(has_row[i], "op_id")?.ToString();
             }
             if (!Program.Message_Quesion(this, "هل تريد بالفعل ازالة الفواتير والسندات عدد (" + has_row.Length + ")"))
                 return;
@@ -329,8 +329,8 @@ namespace PELRIMEX
 
             // Details are deleted before their header rows for both bills and vouchers. Search and
             // the main form refresh run only when Four_op returns true.
-            if (DAL.DAL_GENERAL.Four_op("delete from delete_bill_details where bil_id in(" + ids + ")",
-                "delete from delete_bill where bil_id in(" + ids + ")",
+            if (DAL.DAL_GENERAL.Four_op("delete from delete_bill_details where op_id in(" + ids + ")",
+                "delete from delete_bill where op_id in(" + ids + ")",
                
                 "delete from delete_debit_details where op_id in(" + ids_debits + ")",
                 "delete from delete_debit where op_id in(" + ids_debits + ")"
@@ -365,8 +365,8 @@ namespace PELRIMEX
               || bil_kind.Equals("input") || bil_kind.Equals("output")
               || bil_kind.Equals("offer"))
             {
-                // All bill kinds in this branch check the "buy_open" permission.
-                if (!Program.Has_Prmission("buy_open", true))
+                // Each bill kind in this branch checks its own "_open" permission.
+                if (!Program.Has_Prmission(bil_kind + "_open", true))
                     return;
 
                 MODEL.BILL m = DAL.DAL_BILL.BILL_GET_BY_ID(bil_id);
