@@ -354,7 +354,6 @@ namespace PELRIMEX
             this.RibbonControl1.StatusBar = this.RibbonStatusBar1;
             this.RibbonControl1.Toolbar.ShowCustomizeItem = false;
             this.RibbonControl1.Visible = false;
-            this.RibbonControl1.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.tsb_prev_Click);
             // 
             // btn_undo
             // 
@@ -412,6 +411,7 @@ namespace PELRIMEX
             this.tsb_prev.ImageOptions.Image = global::PELRIMEX.Properties.Resources.next_16x16;
             this.tsb_prev.ImageOptions.LargeImage = global::PELRIMEX.Properties.Resources.next_32x32;
             this.tsb_prev.Name = "tsb_prev";
+            this.tsb_prev.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.tsb_prev_Click);
             // 
             // txt_index
             // 
