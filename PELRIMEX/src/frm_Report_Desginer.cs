@@ -457,6 +457,7 @@ namespace PELRIMEX
         /// </summary>
         private void tsb_update_Click(object sender, EventArgs e)
         {
+            if (report_path == "" || BROWSED_DESGIN == null) return;
             // This must run before the file is read, or the database would get the last saved file
             // and not the current edits.
             designerControl1.cmdSave.Invoke();
@@ -496,6 +497,7 @@ namespace PELRIMEX
         private void trv_reports_AfterLabelEdit(object sender, NodeLabelEditEventArgs e)
         {
             TreeNode me = trv_reports.SelectedNode;
+            if (e.Label == null) return;
 
             if (DAL_REPORT.DESGIN_RENAME(int.Parse(me.Name), e.Label))
                 me.Text = e.Label;
