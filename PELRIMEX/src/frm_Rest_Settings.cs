@@ -70,6 +70,7 @@ namespace PELRIMEX
                 cbo_store.DataSource = dt_store.Copy();
                 cbo_store.DisplayMember = "str_name";
                 cbo_store.ValueMember = "str_id";
+                cbo_store.SelectedValue = DAL_GENERAL.setting_resturant.str_id;
                 // price_status maps 0 to off and any other value to on. On save, on is written
                 // back as 1.
                 if (DAL_GENERAL.setting_resturant.price_status == 0)
@@ -344,7 +345,7 @@ namespace PELRIMEX
             {
                 // The data row behind a group row supplies grp_id, which identifies the group to
                 // edit.
-                DataRowView dr = (DataRowView)dgv_material.GetFocusedRow();
+                DataRowView dr = (DataRowView)dgv_material.GetRow(dgv_material.GetDataRowHandleByGroupRowHandle(dgv_material.FocusedRowHandle));
                 gen_group.FIELD_ID_VALUE = int.Parse(dr.Row["grp_id"].ToString());
                 frm_Pos_Group frm = new frm_Pos_Group(dt_group, gen_group);
                 frm.ShowDialog(this);
@@ -367,7 +368,7 @@ namespace PELRIMEX
         {
             if (dgv_material.IsGroupRow(dgv_material.FocusedRowHandle))
             {
-                DataRowView dr = (DataRowView)dgv_material.GetFocusedRow();
+                DataRowView dr = (DataRowView)dgv_material.GetRow(dgv_material.GetDataRowHandleByGroupRowHandle(dgv_material.FocusedRowHandle));
                 gen_group.FIELD_ID_VALUE = int.Parse(dr.Row["grp_id"].ToString());
                 if (DAL_DT.IS_USEDD(gen_group))
                 {

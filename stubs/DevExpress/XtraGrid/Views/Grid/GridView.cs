@@ -38,6 +38,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridOptionsPrint OptionsPrint { get; } = new GridOptionsPrint();
         public GridViewAppearances Appearance { get; } = new GridViewAppearances();
         public GridGroupSummaryItemCollection GroupSummary { get; } = new GridGroupSummaryItemCollection();
+        // The first data row under a group, at any nesting depth; a data row handle comes back as is.
+        public int GetDataRowHandleByGroupRowHandle(int groupRowHandle) { int h = groupRowHandle; while (IsGroupRow(h)) h = GetChildRowHandle(h, 0); return h; }
         internal override bool IgnoreNullsInSummaries => OptionsBehavior.SummariesIgnoreNullValues;
         internal override bool FocusSelects => OptionsSelection.MultiSelectMode != GridMultiSelectMode.CheckBoxRowSelect;
         internal override bool AutoPopulateColumns => OptionsBehavior.AutoPopulateColumns;
