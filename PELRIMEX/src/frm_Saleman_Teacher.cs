@@ -230,7 +230,7 @@ namespace PELRIMEX
                 try
                 {
                     string s = DAL.DAL_GENERAL.dt_setting_layout.Select("form_name='bill_details'")[0]["layout"].ToString();
-                    byte[] byteArray = Encoding.ASCII.GetBytes(s);
+                    byte[] byteArray = Encoding.UTF8.GetBytes(s);
                     MemoryStream stream = new MemoryStream(byteArray);
                     dgv_details.RestoreLayoutFromStream(stream);
                 }
@@ -505,11 +505,12 @@ GROUP BY bill_details.mat_id", Parm.start_date.Date, Parm.end_date.Date);
             // Only the detail report types carry the bil_id and deb_id columns read here.
             if (Parm.report_type != 1 && Parm.report_type != 4) return;
             int deb_id = -1;
-            // A row with a bil_id opens the voucher linked to that bill. The first matching debit
-            // is used, and Rows[0] throws if the bill has none.
-            if (dgv.GetRowCellValue(dgv.FocusedRowHandle, "bil_id") != DBNull.Value)
+            // A row with a bil_id other than -1 opens the voucher linked to that bill. The first
+            // matching debit is used, and nothing opens if the bill has none.
+            if (dgv.GetRowCellValue(dgv.FocusedRowHandle, "bil_id") != DBNull.Value && dgv.GetRowCellValue(dgv.FocusedRowHandle, "bil_id").ToString() != "-1")
             {
                 DataTable dt = DAL.DAL_GENERAL.select("select deb_id from debit where BIL_ID=" + int.Parse(dgv.GetRowCellValue(dgv.FocusedRowHandle, "bil_id").ToString()).ToString());
+                if (dt.Rows.Count == 0) return;
                 deb_id = (int)dt.Rows[0][0];
             }
             else
@@ -654,6 +655,10 @@ GROUP BY bill_details.mat_id", Parm.start_date.Date, Parm.end_date.Date);
                     r["bil_extra"] = dgv.Columns["bil_extra"].SummaryItem.SummaryValue.ToString();
                 if (dgv.Columns["bil_net"].SummaryItem.SummaryValue != null)
                     r["bil_net"] = dgv.Columns["bil_net"].SummaryItem.SummaryValue.ToString();
+                if (dgv.Columns["det_maduin"].SummaryItem.SummaryValue != null)
+                    r["det_maduin"] = dgv.Columns["det_maduin"].SummaryItem.SummaryValue.ToString();
+                if (dgv.Columns["det_loaner"].SummaryItem.SummaryValue != null)
+                    r["det_loaner"] = dgv.Columns["det_loaner"].SummaryItem.SummaryValue.ToString();
                 r["acc_name"] = "المجموع";
                 usc_rib1.dt_summury.Rows.Add(r);
             }
