@@ -343,11 +343,10 @@ namespace PELRIMEX
                 while (rdr.Read())
                 {
                     string db_name = rdr.GetValue(0).ToString();
-                    // Names shorter than four characters are skipped so that Substring(0, 4)
-                    // cannot throw.
+                    // Names shorter than four characters are skipped.
                     if (db_name.Length < 4)
                         continue;
-                    if (db_name.Substring(0, 4).Equals("elderen"))
+                    if (db_name.StartsWith("elderen", StringComparison.Ordinal))
                     {
                         DataRow dr_Father = DAL.DAL_GENERAL.db_info_get(db_name);
                         // A database is listed only if db_info_get returns a row for it.
