@@ -480,15 +480,14 @@ namespace PELRIMEX
             SearchAsync();
             tbl_date.Visible = true;
         }
-        private void dgv_order_DoubleClick(object sender, EventArgs e)
+        private async void dgv_order_DoubleClick(object sender, EventArgs e)
         {
 
             if (dgv_order.FocusedRowHandle < 0)
                 return;
 
-            // The value read here is the row's bil_id column but is used as an order id in the
-            // bill lookup; a null cell throws on ToString.
-            int order_id = int.Parse(dgv_order.GetRowCellValue(dgv_order.FocusedRowHandle, "bil_id").ToString());
+            // The value read here is the row's order ID column and is used in the bill lookup.
+            int order_id = Convert.ToInt32(dgv_order.GetRowCellValue(dgv_order.FocusedRowHandle, "ID"));
             DataTable dt_bill = DAL.DAL_GENERAL.select("select bil_id from bill where order_id=" + order_id);
 
             // If a bill already exists for the order, it is opened modally; otherwise a new draft
@@ -501,10 +500,10 @@ namespace PELRIMEX
             }
             else
             {
-                // LoadOrderDetails is not awaited, so BuildBillObject below can read details from
-                // the order shown before.
-                LoadOrderDetails(order_id);
+                // The order details are awaited, so BuildBillObject below reads this order's lines.
+                dgv_details.DataSource = await DAL.DAL_ORDERS_DETAILES.GET_BY_ORDER_ID(order_id);
                 BILL b = BuildBillObject();
+                b.order_id = order_id;
                 b.dt_out = new DataTable();
                 frm_Bill frm = new frm_Bill(b.setting_form, -1);
                 frm.Show();
@@ -599,7 +598,7 @@ namespace PELRIMEX
 
 
             //سياسة منع البيع بدون رصيد
-            if (setting_form.attention_balance == 2 && browse_bill.BIL_KIND != "undo_sell")
+            if ((setting_form.attention_balance == 1 || setting_form.attention_balance == 2) && browse_bill.BIL_KIND != "undo_sell")
             {
 
                 // The list starts with -1 so the IN clause is never empty when no line is a stock
@@ -631,8 +630,8 @@ namespace PELRIMEX
                         continue;
                     //================================
                     decimal det_num = get_dgv_value_decimal(i, "det_num");
-                    // Required stock is (quantity + bonus) * det_num, for example (4 + 1) * 2 = 10
-                    // units.
+                    // Required stock is (quantity + bonus) * det_num summed over every line of the
+                    // material, for example (4 + 1) * 2 = 10 units.
                     decimal quantity = get_dgv_value_decimal(i, "det_quntity") +
                                    get_dgv_value_decimal(i, "det_bouns");
                     int mat_id = int.Parse(get_dgv_value(i, "mat_id").ToString());
@@ -640,8 +639,7 @@ namespace PELRIMEX
                     // An item with no bill history counts as zero stock.
                     if (rows.Length == 0)
                     {
-                        // Inside the policy-2 block attention_balance is always 2, so the confirm
-                        // branch for 1 never runs and a short item always stops the save.
+                        // Policy 1 asks the user whether to go on; policy 2 stops the save.
                         if (setting_form.attention_balance == 1)
                         {
                             if (!Program.Message_Resum(this, "لايوجد رصيد كافي من المادة: " + get_dgv_value(i, "mat_name").ToString()))
@@ -656,7 +654,11 @@ namespace PELRIMEX
                     }
                     else
                     {
-                        if (Convert.ToDecimal(rows[0]["mat_balance"]) < (quantity * det_num))
+                        decimal mat_need = quantity * det_num;
+                        for (int j = 0; j < dgv_details.RowCount; j++)
+                            if (j != i && get_dgv_value(j, "mat_id") != DBNull.Value && get_dgv_value(j, "mat_id").ToString() == get_dgv_value(i, "mat_id").ToString())
+                                mat_need += (get_dgv_value_decimal(j, "det_quntity") + get_dgv_value_decimal(j, "det_bouns")) * get_dgv_value_decimal(j, "det_num");
+                        if (Convert.ToDecimal(rows[0]["mat_balance"]) < mat_need)
                         {
                             if (setting_form.attention_balance == 1)
                             {
@@ -784,11 +786,13 @@ namespace PELRIMEX
                 // there and the Invoke branch is normally not taken.
                 var bytes = await DAL.DAL_GENERAL._client.GetByteArrayAsync(url);
 
-                // The image keeps using the stream after FromStream; the stream is disposed here
-                // while the image stays in the cache.
+                // The image is copied into a bitmap that does not depend on the stream, so the
+                // stream can be disposed while the copy stays in the cache.
                 using (var ms = new MemoryStream(bytes))
                 {
-                    var img = Image.FromStream(ms);
+                    Image img;
+                    using (var src = Image.FromStream(ms))
+                        img = new Bitmap(src);
 
                     if (!imageCache.ContainsKey(url))
                         imageCache[url] = img;
