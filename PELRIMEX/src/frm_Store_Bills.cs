@@ -459,7 +459,7 @@ namespace PELRIMEX
 
             txt_search.Visible = false;
 
-            txt_note.Text = browse_bill.BIL_NAME;
+            txt_name.Text = browse_bill.BIL_NAME;
             lbl_bill_no.Text = browse_bill.BIL_NUMBER.ToString();
             lbl_total.Text = DAL.DAL_GENERAL.Currency_Value_Get(browse_bill.BIL_NET, browse_bill.CUR_ID);
             txt_note.Text = browse_bill.BIL_NOTE;
