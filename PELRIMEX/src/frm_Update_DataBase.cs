@@ -39,6 +39,7 @@ namespace PELRIMEX
             }
             catch (MySqlException)
             {
+                flag = false;
             }
             finally
             {
