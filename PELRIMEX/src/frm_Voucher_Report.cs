@@ -120,6 +120,7 @@ namespace PELRIMEX
 
         private void men_update_Click(object sender, EventArgs e)
         {
+            if (dgv.FocusedRowHandle < 0) return;
 
             int s = int.Parse(dgv.GetRowCellValue(dgv.FocusedRowHandle, "acc_id").ToString().ToString());
             MODEL.ACCOUNT x = DAL.DAL_ACCOUNT.GET(s);
@@ -134,6 +135,7 @@ namespace PELRIMEX
 
         private void men_account_statment_Click(object sender, EventArgs e)
         {
+            if (dgv.FocusedRowHandle < 0) return;
 
 
             int s = int.Parse(dgv.GetRowCellValue(dgv.FocusedRowHandle, "acc_id").ToString().ToString());
@@ -149,12 +151,14 @@ namespace PELRIMEX
 
         private void men_open_voucher_Click(object sender, EventArgs e)
         {
+            if (dgv.FocusedRowHandle < 0) return;
             int id = int.Parse(dgv.GetRowCellValue(dgv.FocusedRowHandle, "deb_id").ToString());
             Program.open_debit(this, id, null);
         }
 
         private void men_open_debit_Click(object sender, EventArgs e)
         {
+            if (dgv.FocusedRowHandle < 0) return;
             int id = int.Parse(dgv.GetRowCellValue(dgv.FocusedRowHandle, "deb_id").ToString());
             // The same deb_id opens the journal entry form instead of the voucher.
             Program.open_debit(this, id, DAL.DAL_SETTING.Setting_Form_Get("debit").form_id);
