@@ -487,9 +487,13 @@ namespace PELRIMEX
             if (e.KeyCode == Keys.Enter)
             {
                 DataRow[] foundRows_2;
-                // int.Parse throws on an empty or non-numeric number box, so pressing Enter there
-                // raises an exception rather than showing the not-found message.
-                foundRows_2 = dt_ids.Select("DEB_NUMBER=" + int.Parse(txt_number.Text).ToString());
+                // An empty or non-numeric number box finds no rows, so pressing Enter there
+                // shows the not-found message.
+                int deb_number;
+                if (int.TryParse(txt_number.Text, out deb_number))
+                    foundRows_2 = dt_ids.Select("DEB_NUMBER=" + deb_number.ToString());
+                else
+                    foundRows_2 = new DataRow[0];
 
                 if (foundRows_2.Length == 0)
                 {
