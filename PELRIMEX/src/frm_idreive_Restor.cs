@@ -113,7 +113,11 @@ namespace PELRIMEX
                 };
 
                 // 4. تنفيذ التحميل
-                await request.DownloadAsync(stream);
+                var result = await request.DownloadAsync(stream);
+                if (result.Status == DownloadStatus.Failed)
+                {
+                    throw result.Exception ?? new IOException("Download failed.");
+                }
             }
         }
 
