@@ -128,6 +128,8 @@ namespace PELRIMEX
             // Show the FolderBrowserDialog.
             if (folderBrowser.ShowDialog() == DialogResult.OK)
             {
+                try
+                {
                 // Authenticate
                 UserCredential credential = await General.AuthenticateAsync();
 
@@ -164,6 +166,12 @@ namespace PELRIMEX
 
                 // Step 4: Download the file
                 await DownloadFileAsync(service, fileId, folderBrowser.SelectedPath + "\\" + selectedFileName);
+                }
+                catch (Exception ex)
+                {
+                    pnl_download.Visible = false;
+                    MessageBox.Show($"حدث خطأ: {ex.Message}", "فشل", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
             }
         }
 
@@ -233,6 +241,12 @@ namespace PELRIMEX
 
                 // Await instead of using Wait() to prevent deadlocks
                 var downloadResult = await downloadRequest.DownloadAsync(stream);
+                if (downloadResult.Status == DownloadStatus.Failed)
+                {
+                    stream.Dispose();
+                    System.IO.File.Delete(savePath);
+                    throw downloadResult.Exception ?? new IOException("فشل التحميل.");
+                }
             }
         }
 
