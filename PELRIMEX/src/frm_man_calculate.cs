@@ -89,7 +89,7 @@ namespace PELRIMEX
         {
             // Entering an amount clears the percent and vice versa, so a row keeps one kind of
             // cost.
-            if (e.Column.FieldName == "det_amount")
+            if (e.Column.FieldName == "det_amount" && get_dgv_value(e.RowHandle, "det_amount") != DBNull.Value)
             {
                 if (!(get_dgv_value(e.RowHandle, "det_percent") == DBNull.Value))
                 {
@@ -98,7 +98,7 @@ namespace PELRIMEX
             }
             else
             {
-                if (e.Column.FieldName == "det_percent")
+                if (e.Column.FieldName == "det_percent" && get_dgv_value(e.RowHandle, "det_percent") != DBNull.Value)
                     if (!(get_dgv_value(e.RowHandle, "det_amount") == DBNull.Value))
                         dgv_details.SetRowCellValue(e.RowHandle, "det_amount", DBNull.Value);
             }
