@@ -72,11 +72,11 @@ namespace PELRIMEX
                 return;
             }
             string connectionString = "";
-            // The extension test is case sensitive and exact, so a name ending in ".XLS" leaves
-            // the connection string empty.
-            if (System.IO.Path.GetExtension(path) == ".xls")
+            // The extension test ignores case but is otherwise exact, so any other extension
+            // leaves the connection string empty.
+            if (System.IO.Path.GetExtension(path).ToLower() == ".xls")
                 connectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + path + ";Extended Properties=" + "Excel 8.0";
-            else if (System.IO.Path.GetExtension(path) == ".xlsx")
+            else if (System.IO.Path.GetExtension(path).ToLower() == ".xlsx")
                 connectionString = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + path + ";Extended Properties=" + "Excel 12.0";
             string sheetName = "";
             using (OleDbConnection conn = new OleDbConnection(connectionString))
@@ -139,12 +139,12 @@ namespace PELRIMEX
                 dt.Columns.Add("id", typeof(int));
 
                 // The existence check compares the pair of group name and item name. Quotes are
-                // doubled because DataTable.Select uses quoted string literals. This line reads
-                // dr[col_parent] whether or not a group column was found.
+                // doubled because DataTable.Select uses quoted string literals. When no group
+                // column was found the group name is taken as empty.
                 DataTable dt3 = DAL.DAL_GENERAL.select("select mat_parent2,mat_name from vw_material");
                 foreach (DataRow dr in dt.Rows)
                 {
-                    if (dt3.Select("mat_parent2='" + dr[col_parent].ToString().Replace("'", "''") + "' and mat_name='" + dr[col_name].ToString().Replace("'", "''") + "'").Length > 0)
+                    if (dt3.Select("mat_parent2='" + (col_parent == string.Empty ? "" : dr[col_parent].ToString()).Replace("'", "''") + "' and mat_name='" + dr[col_name].ToString().Replace("'", "''") + "'").Length > 0)
                     {
                         // Later the worker skips adding any row that carries exactly this text, so
                         // the mark set here stops duplicates from being created.
@@ -166,7 +166,8 @@ namespace PELRIMEX
                     gv.Columns[i].Visible = false;
                 }
                 gv.Columns[col_name].Visible = true;
-                gv.Columns[col_parent].Visible = true;
+                if (col_parent != string.Empty)
+                    gv.Columns[col_parent].Visible = true;
                 if (col_barcode != string.Empty)
                     gv.Columns[col_barcode].Visible = true;
                 if (col_note != string.Empty)
@@ -252,8 +253,7 @@ namespace PELRIMEX
         /// <summary>
         /// Runs on the worker thread. For each row it finds or creates the group (mat_kind 5), then
         /// adds a new item or, when the barcode matches a stored item, updates it. When a DAL call
-        /// returns null the method leaves early without setting Cancel, so the worker finishes as a
-        /// normal run.
+        /// returns null the method throws, so the worker finishes with an error.
         /// </summary>
         private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
         {
@@ -272,7 +272,7 @@ namespace PELRIMEX
                 // The group name is escaped for MySQL because it goes straight into the SQL text.
                 // The lookup lowercases mat_name but not the value from the sheet, so a group name
                 // written in capitals may not match.
-                DataTable dt1 = DAL.DAL_GENERAL.select("select * from material where lower(mat_name)='" + MySql.Data.MySqlClient.MySqlHelper.EscapeString(dr[col_parent].ToString()) + "' and mat_kind=5");
+                DataTable dt1 = DAL.DAL_GENERAL.select("select * from material where lower(mat_name)='" + MySql.Data.MySqlClient.MySqlHelper.EscapeString(col_parent == string.Empty ? "" : dr[col_parent].ToString()) + "' and mat_kind=5");
                 if (dt1.Rows.Count > 0)
                    group_id = int.Parse( dt1.Rows[0]["mat_id"].ToString());
                 else
@@ -305,10 +305,10 @@ namespace PELRIMEX
                     x.parent_id = 0;
                     x.mat_type = "";
                     x.sales_man = "";
-                    x.mat_name = dr[col_parent].ToString();
+                    x.mat_name = col_parent == string.Empty ? "" : dr[col_parent].ToString();
                     x.image_url = "";
                     int? id_ = DAL.DAL_MATERIAL.Material_Add(x);
-                    if (id_ == null) { return; }
+                    if (id_ == null) { throw new InvalidOperationException(); }
                     else if (id_ == -1)
                     {
                         // When the group cannot be added, group_id stays -1, so the item step
@@ -472,12 +472,12 @@ namespace PELRIMEX
                         mat_test = DAL.DAL_MATERIAL.Material_Get(mat.mat_code, "", null, out found_count);
                     if (mat_test.mat_id == -1)
                     {
-                        // An item that was marked on load as already present is never added again;
-                        // its icon changes to the error icon.
-                        if (dr["note"].ToString() != "موجودة مسبقا")
+                        // An item that was marked on load as already present, or added by an earlier
+                        // run, is never added again; its icon changes to the error icon.
+                        if (dr["note"].ToString() != "موجودة مسبقا" && dr["note"].ToString() != "تمت الاضافة")
                         {
                             int?  bb= DAL.DAL_MATERIAL.Material_Add(mat);
-                            if (bb == null) return;
+                            if (bb == null) throw new InvalidOperationException();
                             if (bb>-1)
                             {
                                 dr["note"] = "تمت الاضافة";
@@ -515,7 +515,7 @@ namespace PELRIMEX
                             mat_test.mat_note = mat.mat_note;
                         bool? im = DAL.DAL_MATERIAL.Material_Update(mat_test);
                         if (im == null)
-                            return;
+                            throw new InvalidOperationException();
                         else if (im == true)
                             {
                                 dr["note"] = "تم تعديل";
