@@ -320,6 +320,7 @@ namespace PELRIMEX
 
         private void trv_catagory_AfterLabelEdit(object sender, NodeLabelEditEventArgs e)
         {
+            if (e.Label == null) return;
             TreeNode node = trv_catagory.SelectedNode;
             MATERIAL med = new MATERIAL();
             med.mat_price1 = null;
@@ -365,6 +366,7 @@ namespace PELRIMEX
                     {
                         e.CancelEdit = true;
                         Program.Message_Error(this, "رقم الفهرس يجب أن يكون خانتين على الأقل...");
+                        break;
                     }
                     bool? res = DAL_MATERIAL.Material_Update(med);
                     if (res == null)
@@ -386,6 +388,7 @@ namespace PELRIMEX
             Point point = trv_catagory.PointToClient(new Point(e.X, e.Y));
             TreeNode intoNode = trv_catagory.GetNodeAt(point);
             TreeNode draggedNode = (TreeNode)e.Data.GetData(typeof(TreeNode));
+            if (intoNode == null) return;
 
             if (!draggedNode.Equals(intoNode) && !ContainsNode(draggedNode, intoNode))
             {
@@ -945,6 +948,7 @@ namespace PELRIMEX
             if (!Program.Has_Prmission("material_delete", true)) return;
             int[] rows = dgv.GetSelectedRows();
             if (!Program.Message_Quesion(this, "هل تريد بالفعل حذف المواد عدد (" + rows.Length.ToString() + ")")) return;
+            Array.Sort(rows);
             switch (1)
             {
                 default:
@@ -1217,6 +1221,9 @@ namespace PELRIMEX
                         }
                         if (parentNode == null) break;
                     }
+                TreeNode top_node = current_search_node;
+                while (top_node.Parent != null) top_node = top_node.Parent;
+                c = top_node.Index;
                 c++;
                 while (c < trv_catagory.Nodes.Count)
                 {
@@ -1374,6 +1381,7 @@ namespace PELRIMEX
         private void men_category_past_Click(object sender, EventArgs e)
         {
             TreeNode inside_node = trv_catagory.SelectedNode;
+            if (inside_node == cuting_node) return;
             if (inside_node.Level == 1)
             {
                 Program.Message_Error(this, "لا يمكن نقل الفهرس الى مجموعة فرعية");
@@ -1571,7 +1579,9 @@ namespace PELRIMEX
 
             TreeNode node = trv_catagory.SelectedNode;
             if (node == null) return;
-            DataRow dt = DAL_GENERAL.select("select mat_status from material where mat_id=" + int.Parse(node.Name).ToString()).Rows[0];
+            DataTable dt_status = DAL_GENERAL.select("select mat_status from material where mat_id=" + int.Parse(node.Name).ToString());
+            if (dt_status.Rows.Count == 0) return;
+            DataRow dt = dt_status.Rows[0];
             bool o = bool.Parse(dt[0].ToString());
             if (o)
                 men_category_on.Checked = true;
