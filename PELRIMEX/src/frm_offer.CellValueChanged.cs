@@ -119,14 +119,14 @@ namespace PELRIMEX
                 int quntity_serial = 0;
                 if (get_dgv_value(e.RowHandle, "det_quntity") != DBNull.Value)
                     quntity_serial = get_dgv_value(e.RowHandle, "det_serial").ToString().Split(',').Length;
-                int quntity_cur = (int)(decimal.Parse(get_dgv_value(e.RowHandle, "det_quntity").ToString()) + decimal.Parse(get_dgv_value(e.RowHandle, "det_bouns").ToString()));
+                int quntity_cur = (int)(get_dgv_value_decimal(e.RowHandle, "det_quntity") + get_dgv_value_decimal(e.RowHandle, "det_bouns"));
                 if (Math.Abs(quntity_cur) < quntity_serial)
                 {
-                    if (Program.Message_Resum(this, "سيتم الغاء الارقام التسلسلية المدخلة لهذا البند عدد " + (quntity_serial - quntity_cur)))
+                    if (Program.Message_Resum(this, "سيتم الغاء الارقام التسلسلية المدخلة لهذا البند عدد " + (quntity_serial - Math.Abs(quntity_cur))))
                     {
                         string[] sno = get_dgv_value(e.RowHandle, "det_serial").ToString().Split(',');
                         string new_sno = "";
-                        for (int i = 0; i < quntity_cur; i++)
+                        for (int i = 0; i < Math.Abs(quntity_cur); i++)
                         {
                             if (new_sno.Length > 0)
                             new_sno += ",";
@@ -207,7 +207,7 @@ namespace PELRIMEX
                             string[] op = sp[i].Split('+');
                             if (op.Length == 2)
                             {
-                                int quntity = int.Parse(get_dgv_value(e.RowHandle, "det_quntity").ToString());
+                                int quntity = (int)get_dgv_value_decimal(e.RowHandle, "det_quntity");
                                 int mod_number = int.Parse(op[0]);
                                 // An exact match on the first number stops the search. A multiple
                                 // of it sets the bonus but keeps looping, so a later pair that
@@ -452,6 +452,8 @@ namespace PELRIMEX
                 if (DAL.DAL_GENERAL.current_settings.EndDate_Type == 1)
                 {
                     string[] op = get_dgv_value(e.RowHandle, "det_enddate").ToString().Split('-');
+                    try
+                    {
                     if (op.Length == 2)
                     {
                         if (int.Parse(op[0]) > 12 && int.Parse(op[0]) < 100)
@@ -463,8 +465,6 @@ namespace PELRIMEX
                             dgv_SetValue(e.RowHandle, "det_enddate", op[0] + "-20" + op[1]);
                         }
                     }
-                    try
-                    {
                         DateTime d = DateTime.Parse(get_dgv_value(e.RowHandle, "det_enddate").ToString());
                     }
                     catch (Exception)
@@ -479,6 +479,8 @@ namespace PELRIMEX
                 if (DAL.DAL_GENERAL.current_settings.EndDate_Type == 1)
                 {
                     string[] op = get_dgv_value(e.RowHandle, "det_product").ToString().Split('-');
+                    try
+                    {
                     if (op.Length == 2)
                     {
                         if (int.Parse(op[0]) > 12 && int.Parse(op[0]) < 100)
@@ -490,8 +492,6 @@ namespace PELRIMEX
                             dgv_SetValue(e.RowHandle, "det_product", op[0] + "-20" + op[1]);
                         }
                     }
-                    try
-                    {
                         DateTime d = DateTime.Parse(get_dgv_value(e.RowHandle, "det_product").ToString());
                     }
                     catch (Exception)
@@ -512,7 +512,7 @@ namespace PELRIMEX
                     get_dgv_value_decimal(e.RowHandle, "det_bouns");
                 decimal consuming = decimal.Parse(txt_consuming.Text);
                 decimal bill_ammount = decimal.Parse(lbl_bill_ammount.Text);
-                decimal discount_ammount = int.Parse(txt_discount_ammount.Text);
+                decimal discount_ammount = decimal.Parse(txt_discount_ammount.Text);
                 decimal new_cost = price;
                 if (consuming > 0) new_cost += (((price * consuming) / bill_ammount));
                 if (discount_ammount > 0) new_cost -= ((price * discount_ammount) / bill_ammount);
