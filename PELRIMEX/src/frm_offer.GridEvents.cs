@@ -61,8 +61,10 @@ namespace PELRIMEX
             {
                 GridViewInfo viewInfo = (GridViewInfo)dgv_details.GetViewInfo();
                 GridCellInfo outInfo = viewInfo.GetGridCellInfo(dgv_details.FocusedRowHandle, this.dgv_details.FocusedColumn);
-                // outInfo is used without a null check here, unlike in the name branch. This
-                // relies on the serial cell being visible when it gets focus.
+                // outInfo is null when the serial cell is not in the visible view, and the label
+                // is then left as it is.
+                if (outInfo == null)
+                    return;
                 System.Drawing.Rectangle x = outInfo.CellValueRect;
                 this.lbl_serial.Location = new System.Drawing.Point(this.grd_details.Location.X + x.Left, this.grd_details.Location.Y + x.Top + 5);
                 this.lbl_serial.Visible = true;
@@ -169,6 +171,8 @@ namespace PELRIMEX
             {
                 GridViewInfo viewInfo = (GridViewInfo)dgv_details.GetViewInfo();
                 GridCellInfo outInfo = viewInfo.GetGridCellInfo(dgv_details.FocusedRowHandle, this.dgv_details.FocusedColumn);
+                if (outInfo == null)
+                    return;
                 System.Drawing.Rectangle x = outInfo.CellValueRect;
                 this.lbl_serial.Location = new System.Drawing.Point(this.grd_details.Location.X + x.Left, this.grd_details.Location.Y + x.Top + 5);
                 this.lbl_serial.Visible = true;
@@ -419,7 +423,7 @@ namespace PELRIMEX
                                         // The tier's bonus text is a '/'-separated list of
                                         // "qty+bonus" pairs, e.g. "10+1/20+3". Pairs without
                                         // exactly one '+' are skipped. int.Parse throws on a
-                                        // non-integer part or a fractional quantity.
+                                        // non-integer part.
                                         r = rows[0]["mat_bouns"].ToString().Split('/');
                                         // Pairs are tried in order. Only an exact quantity match
                                         // breaks the loop, so a later pair can overwrite a bonus
@@ -431,7 +435,7 @@ namespace PELRIMEX
                                             string[] myString = r[x].Split('+');
                                             if (myString.Length == 2)
                                             {
-                                                int quntity = int.Parse(get_dgv_value(i, "det_quntity").ToString());
+                                                int quntity = (int)get_dgv_value_decimal(i, "det_quntity");
                                                 int bouns_qty = int.Parse(myString[0]);
                                                 // An exact match gives the listed bonus once. When
                                                 // mat_auto_discount is true, the bonus replaces the
@@ -513,6 +517,8 @@ namespace PELRIMEX
                                     if (rows[0]["mat_extra"] != DBNull.Value)
                                         dgv_SetValue(i, "det_extra", rows[0]["mat_extra"]);
                                 }
+                            }
+                        }
 
                                 // Net and line price are cleared first, so a line missing its
                                 // quantity or single price ends up with no stale totals.
@@ -533,9 +539,6 @@ namespace PELRIMEX
                                     dgv_SetValue(i, "det_price", Math.Round(quntity * net, 2));
 
                                 }
-                            }
-
-                        }
                     }
                 }
                 lbl_bill_ammount.Text = DAL_GENERAL.Currency_Value_Get(Calculate_Bill_Total(), (int)cbo_currency.EditValue);
