@@ -222,10 +222,13 @@ namespace PELRIMEX
             }
             Text = setting_form.form_name;
             base.IconOptions.Image = Properties.Resources.offer_image;
-            // This runs after every branch above, so price-type selection and unit-price editing
-            // end up always enabled. The permission checks made earlier are overwritten here.
-            cbo_price_type.Enabled = true;
-            dgv_details.Columns["det_single_price"].OptionsColumn.AllowEdit = true;
+            // Form kinds without a price-change permission always allow price-type selection and
+            // unit-price editing. The permission checks made earlier are kept.
+            if (!setting_form.form_kind.Equals("sell") && !setting_form.form_kind.Equals("undo_sell"))
+            {
+                cbo_price_type.Enabled = true;
+                dgv_details.Columns["det_single_price"].OptionsColumn.AllowEdit = true;
+            }
             men_cost.Visible = Program.Has_Prmission("sell_cost", false);
             // Paste is enabled only when a bill has already been copied into the shared copy slot.
             if (DAL.DAL_GENERAL.copy_bill != null)
