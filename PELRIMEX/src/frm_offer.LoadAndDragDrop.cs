@@ -503,12 +503,12 @@ namespace PELRIMEX
             //Provide reordering
             switch (e.InsertType)
             {
-                // After drops the block below the target; when the target sits past the last
-                // dragged row, removing the dragged rows shifts it up by one, hence the minus one.
+                // After drops the block below the target; when the target sits above the first
+                // dragged row, the block goes one past it, hence the plus one.
                 // Rows are inserted last to first so each lands above the previous one at the same
                 // index, keeping their order.
                 case InsertType.After:
-                    insertIndex = nearestRowDataIndex > rowHandles[rowHandles.Length - 1] ? nearestRowDataIndex - 1 : nearestRowDataIndex;
+                    insertIndex = nearestRowDataIndex < sourceview.GetDataSourceRowIndex(rowHandles[0]) ? nearestRowDataIndex + 1 : nearestRowDataIndex;
                     for (int i = rows.Count - 1; i >= 0; i--)
                     {
                         DataRow targetDr = rows[i];
@@ -521,11 +521,11 @@ namespace PELRIMEX
 
                     }
                     break;
-                // Before drops the block above the target; when the target sits above the first
-                // dragged row it is shifted by one. Rows are inserted first to last at the same
-                // index.
+                // Before drops the block above the target; when the target sits past the last
+                // dragged row, removing the dragged rows shifts it up by one, hence the minus one.
+                // Rows are inserted first to last at the same index.
                 case InsertType.Before:
-                    insertIndex = nearestRowDataIndex < rowHandles[0] ? nearestRowDataIndex + 1 : nearestRowDataIndex;
+                    insertIndex = nearestRowDataIndex > sourceview.GetDataSourceRowIndex(rowHandles[rowHandles.Length - 1]) ? nearestRowDataIndex - 1 : nearestRowDataIndex;
                     for (int i = 0; i < rows.Count; i++)
                     {
                         DataRow targetDr = rows[i];
