@@ -65,15 +65,14 @@ namespace PELRIMEX
                 string[] arr_ser = arr_bil_serial_cur[i]["det_serial"].ToString().Split(',');
                 string[] arr_clr = arr_bil_serial_cur[i]["det_color"].ToString().Split(',');
                 string[] arr_motor = arr_bil_serial_cur[i]["det_motor"].ToString().Split(',');
-                // The colour and motor lists are indexed by the serial position, so each row must
-                // hold at least as many comma-separated colours and motors as serials, or indexing
-                // throws.
+                // The colour and motor lists are indexed by the serial position; a serial with no
+                // colour or motor entry takes an empty one.
                 for (int j = 0; j < arr_ser.Length; j++)
                 {
                     DataRow dr = dt_serial.NewRow();
                     dr["sn"] = arr_ser[j];
-                    dr["color"] = arr_clr[j];
-                    dr["motor"] = arr_motor[j];
+                    dr["color"] = j < arr_clr.Length ? arr_clr[j] : "";
+                    dr["motor"] = j < arr_motor.Length ? arr_motor[j] : "";
                     // Rows from the open form are tagged with the form kind, so they count in the
                     // balance below as one more movement of that kind.
                     dr["bil_kind"] = setting_form.form_kind;
@@ -393,9 +392,9 @@ namespace PELRIMEX
                             DataRow dr = dt.NewRow();
                             dr["det_unit"] = this.get_dgv_value(i, "det_unit").ToString();
                             dr["mat_id"] = att_row["mat_id"];
-                            // The sign here follows only sell and undo_buy, while the kit line
-                            // above is also negated for output.
-                            if (bil.BIL_KIND.Equals("sell") || bil.BIL_KIND.Equals("undo_buy"))
+                            // The sign here follows the same kinds as the kit line above: sell,
+                            // undo_buy and output.
+                            if (bil.BIL_KIND.Equals("sell") || bil.BIL_KIND.Equals("undo_buy") || bil.BIL_KIND.Equals("output"))
                             {
                                 // Component quantity is the kit quantity times the component
                                 // quantity per kit. Three kits of a component used twice give 6.
