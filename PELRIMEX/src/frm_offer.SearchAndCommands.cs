@@ -313,10 +313,10 @@ namespace PELRIMEX
             }
             else
             {
-                // An edit is checked against the stored date, not the date now shown in the
+                // An edit is checked against the stored date and the date now shown in the
                 // picker.
                 chek_date = browse_bill.BIL_DATE;
-                if (chek_date <= DAL_GENERAL.current_settings.lock_date)
+                if (chek_date <= DAL_GENERAL.current_settings.lock_date || dtp_date.Value.Date <= DAL_GENERAL.current_settings.lock_date)
                 {
                     Program.Message_Error(this, " لايمكن تعديل هذه الفاتورة لاقفال العمليات ");
                     return;
@@ -362,7 +362,7 @@ namespace PELRIMEX
                     return;
                 }
                 // Both -1 and -10 mean the add failed. Only -1 shows a message.
-                if (value != -1)
+                if (value != -1 && value != -10)
                 {
                     // Bonus values in the local detail table are made positive after the save.
                     foreach (DataRow r in frm_bill.DT_DETAILS.Rows)
@@ -623,10 +623,14 @@ namespace PELRIMEX
         {
             // Paste starts a new document, so it returns early if Changes_Check stops
             // btn_new_Click.
+            if (Changes_Check())
+                return;
+            CLEAR_BILL();
             btn_new_Click();
             // Setting the id to -1 makes the pasted document save as a new one.
             DAL_GENERAL.copy_bill.BIL_ID = -1;
             browse_bill = (BILL)DAL_GENERAL.copy_bill.Shallowcopy();
+            browse_bill.DT_DETAILS = DAL_GENERAL.copy_bill.DT_DETAILS.Copy();
             // Pasting an outgoing kind into an incoming form negates quantities and bonuses, so
             // quantities stay signed by direction. Null values are left as they are.
             if ((setting_form.form_kind == "buy" || setting_form.form_kind == "undo_sell" || setting_form.form_kind == "input")
