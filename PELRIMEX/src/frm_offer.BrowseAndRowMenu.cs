@@ -371,7 +371,7 @@ namespace PELRIMEX
             try
             {
                 string[] cond = DAL_GENERAL.dt_setting_condition.Select("form_name='frm_Cond_Cost'")[0]["cond"].ToString().Split('#');
-                cost_parm.cur_id = int.Parse(cond[0]);
+                cost_parm.cur_id = bil.CUR_ID;
                 cost_parm.price_type = int.Parse(cond[0]);
                 cost_parm.show_cond = bool.Parse(cond[1]);
                 cost_parm.bill_kind = cond[2];
@@ -384,11 +384,11 @@ namespace PELRIMEX
         }
         private void men_row_new_Click(object sender, EventArgs e)
         {
-            // The blank row is inserted just below the focused row. With no focused row (handle
-            // -1) it goes in at position 0.
+            // The blank row is inserted just below the focused row. With no focused row it goes in
+            // at position 0.
             DataTable dt = grd_details.DataSource as DataTable;
             DataRow dr = dt.NewRow();
-            dt.Rows.InsertAt(dr, dgv_details.FocusedRowHandle + 1);
+            dt.Rows.InsertAt(dr, Math.Max(0, dgv_details.FocusedRowHandle + 1));
         }
         private void men_row_delete_Click(object sender, EventArgs e)
         {
@@ -553,10 +553,10 @@ namespace PELRIMEX
         private void men_past_Click(object sender, EventArgs e)
         {
             DataTable dt = grd_details.DataSource as DataTable;
-            // Blank rows are appended until the grid has at least as many rows as the buffer.
-            // Pasting then writes one buffer row per grid row, starting at the focused row and
-            // moving down.
-            while (DAL_GENERAL.copy_items.Rows.Count > dt.Rows.Count)
+            // Blank rows are appended until the grid has room for the whole buffer from the
+            // focused row down. Pasting then writes one buffer row per grid row, starting at the
+            // focused row and moving down.
+            while (dgv_details.FocusedRowHandle + DAL_GENERAL.copy_items.Rows.Count > dt.Rows.Count)
             {
                 dt.Rows.Add(dt.NewRow());
             }
