@@ -403,9 +403,9 @@ namespace PELRIMEX
                             if (get_dgv_value(row_index, "mat_min") != DBNull.Value)
                             {
                                 decimal min = get_dgv_value_decimal(row_index, "mat_min");
-                                // The minimum check subtracts the quantity without det_num or
-                                // multiplying it.
-                                if ((balance - det_quntity) <= min) notification += " الكمية وصلت حد التخزين الأدنى";
+                                // The minimum check subtracts the quantity multiplied by the unit
+                                // size det_num.
+                                if ((balance - (det_quntity * det_num)) <= min) notification += " الكمية وصلت حد التخزين الأدنى";
                             }
                         }
                     }
@@ -609,7 +609,7 @@ namespace PELRIMEX
                 // Serials cover bonus units too; the sum is truncated to a whole number and the
                 // dialog opens only for at least one unit.
                 int det_quntity = (int)(decimal.Parse(get_dgv_value(dgv_details.FocusedRowHandle, "det_quntity").ToString()) +
-                    decimal.Parse(get_dgv_value(dgv_details.FocusedRowHandle, "det_bouns").ToString()));
+                    (get_dgv_value(dgv_details.FocusedRowHandle, "det_bouns") != DBNull.Value ? decimal.Parse(get_dgv_value(dgv_details.FocusedRowHandle, "det_bouns").ToString()) : 0));
                 if (det_quntity >= 1)
                 {
                     string det_serial = "";
