@@ -288,7 +288,7 @@ namespace PELRIMEX
                 // This applies the layout saved for the bill details form. If there is no saved
                 // layout, or it cannot be read, the current columns stay as they are.
                 string layoot_text = DAL.DAL_GENERAL.dt_setting_layout.Select("form_name='bill_details'")[0]["layout"].ToString();
-                byte[] byteArray = System.Text.Encoding.ASCII.GetBytes(layoot_text);
+                byte[] byteArray = System.Text.Encoding.UTF8.GetBytes(layoot_text);
                 System.IO.MemoryStream stream = new System.IO.MemoryStream(byteArray);
                 dgv_details.RestoreLayoutFromStream(stream);
             }
@@ -442,6 +442,7 @@ namespace PELRIMEX
         private void contextMenuStrip1_Opening(object sender, System.ComponentModel.CancelEventArgs e)
         {
             men_execute.Enabled = false;
+            men_execute_public.Enabled = false;
             men_open_debit.Enabled = false;
             men_open_bill.Enabled = false;
 
@@ -450,11 +451,13 @@ namespace PELRIMEX
 
             // If an order has no invoice yet, it can be executed; otherwise its invoice can be
             // opened.
-            if (dgv.GetRowCellValue(dgv.FocusedRowHandle, "bil_id") == DBNull.Value)
+            object bil_id = dgv.FocusedRowHandle > -1 ? dgv.GetRowCellValue(dgv.FocusedRowHandle, "bil_id") : null;
+            if (bil_id == DBNull.Value)
             {
                 men_execute.Enabled = true;
+                men_execute_public.Enabled = true;
             }
-            else
+            else if (bil_id != null)
                 men_open_debit.Enabled = true;
         }
 
