@@ -29,8 +29,10 @@ namespace PELRIMEX
             if (cbo_template.Items.Count > 0)
             {
                 cbo_template.SelectedIndex = 0;
-                // Index 0 is set first so an unmatched saved id still leaves a selected template.
+                // Index 0 is the fallback so an unmatched saved id still leaves a selected template.
                 cbo_template.SelectedValue = options.setting_form.print_desgin;
+                if (cbo_template.SelectedIndex == -1)
+                    cbo_template.SelectedIndex = 0;
             }
 
             if (options.report_type == "bill")
@@ -104,8 +106,9 @@ namespace PELRIMEX
                     ite.Checked = false;
             }
 
-            // Rebuilds with the current template; assumes a template is selected.
-            cbo_template_SelectedIndexChanged(null,null);
+            // Rebuilds with the current template when one is selected.
+            if (cbo_template.SelectedValue != null)
+                cbo_template_SelectedIndexChanged(null,null);
 
         }
 
