@@ -154,6 +154,8 @@ namespace PELRIMEX
         {
             // Cells are written by grid row position i, so the grid must be bound to dt_employee
             // before this runs.
+            foreach (DataRow dr_old in dt_employee.Rows)
+                dr_old["acc_id"] = DBNull.Value;
             for (int i = 0; i < browse_dt.dt_employee.Rows.Count; i++)
             {
                 dt_employee.Rows.Add(dt_employee.NewRow());
