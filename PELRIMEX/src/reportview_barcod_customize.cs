@@ -207,9 +207,9 @@ namespace PELRIMEX
                 np.PaperWidth = (float)width;
                 np.PaperHeight = (float)height;
                 
-                // The band is set just under the page height so each data row fills one label
+                // The band is set to the content height so each data row fills one label
                 // page.
-                db.Height = (float)height-4;
+                db.Height = lable_width * Units.Millimeters;
 
                 report1.Pages.Add(np);
 
