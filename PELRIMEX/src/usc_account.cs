@@ -141,9 +141,9 @@ namespace PELRIMEX
 					// kept here.
 					var list = rows[0]["sal_id"].ToString().Split(',');
 					if (list.Length > 0) if (list[0].Length > 0) sal_id = list[0];
-                    if (rows[0]["price_type"] != DBNull.Value) price_type = int.Parse(rows[0]["price_type"].ToString());
-                    if (rows[0]["show_type"] != DBNull.Value) show_type = int.Parse(rows[0]["show_type"].ToString());
-                    if (rows[0]["cur_id"] != DBNull.Value) cur_id = int.Parse(rows[0]["cur_id"].ToString());
+                    price_type = rows[0]["price_type"] != DBNull.Value ? int.Parse(rows[0]["price_type"].ToString()) : (int?)null;
+                    show_type = rows[0]["show_type"] != DBNull.Value ? int.Parse(rows[0]["show_type"].ToString()) : (int?)null;
+                    cur_id = rows[0]["cur_id"] != DBNull.Value ? int.Parse(rows[0]["cur_id"].ToString()) : 0;
 				}
 				else
 				{
@@ -154,6 +154,12 @@ namespace PELRIMEX
 					{
 						txt_search.Text = rows[0]["acc_number"] + " " + rows[0]["acc_name"];
 						this.Tag = rows[0]["acc_id"];
+						sal_id = null;
+						var list = rows[0]["sal_id"].ToString().Split(',');
+						if (list.Length > 0) if (list[0].Length > 0) sal_id = list[0];
+						price_type = rows[0]["price_type"] != DBNull.Value ? int.Parse(rows[0]["price_type"].ToString()) : (int?)null;
+						show_type = rows[0]["show_type"] != DBNull.Value ? int.Parse(rows[0]["show_type"].ToString()) : (int?)null;
+						cur_id = rows[0]["cur_id"] != DBNull.Value ? int.Parse(rows[0]["cur_id"].ToString()) : 0;
 					}
 					else
 					{
@@ -298,9 +304,9 @@ namespace PELRIMEX
 					return;
 				}
 				
-				// Throws if the typed text holds no number that int.Parse accepts.
-				int acc_id = int.Parse( DAL.DAL_GENERAL.get_num(txt_search.Text));
-                DataRow[] rows = dt.Select("acc_number=" + acc_id);
+				// Text that holds no number int.Parse accepts matches no account.
+				int acc_id;
+                DataRow[] rows = int.TryParse(DAL.DAL_GENERAL.get_num(txt_search.Text), out acc_id) ? dt.Select("acc_number=" + acc_id) : new DataRow[0];
 				// When one or two accounts share the number, the first is taken. With none, or
 				// more than two, the focused grid row is used instead.
 				if (rows.Length == 1 || rows.Length == 2)
