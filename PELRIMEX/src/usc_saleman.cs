@@ -551,7 +551,7 @@ namespace PELRIMEX
 
             MODEL.GENERAL_DT cls = new MODEL.GENERAL_DT();
 
-            cls.TABLE_NAME = "DT_SALEEMAN";
+            cls.TABLE_NAME = "DT_SALEMAN";
 
             cls.FIELD_ID_VALUE = GetValue();
 
