@@ -220,7 +220,8 @@ namespace PELRIMEX
 
             // Captured before the rate box is overwritten below. It is the previous currency's
             // rate that the conversion needs.
-            decimal old_cur = decimal.Parse(txt_cur_price.Text);
+            decimal old_cur;
+            bool has_old_cur = decimal.TryParse(txt_cur_price.Text, out old_cur);
 
             repositoryItemCalcEdit2.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
             repositoryItemCalcEdit2.Mask.EditMask = "f" + DAL.DAL_GENERAL.dt_cur.Select("cur_id=" + cbo_currency.EditValue?.ToString())[0]["cur_accourt"]?.ToString();
@@ -282,6 +283,8 @@ namespace PELRIMEX
             if (setting_form == null)
                 return;
             if (setting_form.price_change == 2)
+                return;
+            if (!has_old_cur)
                 return;
             int count_row = 0;
             for (int r = 0; r < dgv_details.RowCount; r++)

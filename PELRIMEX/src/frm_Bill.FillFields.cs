@@ -303,7 +303,8 @@ namespace PELRIMEX
         {
             if(e.KeyCode == Keys.Return)
             {
-                // int.Parse throws if the box is empty.
+                // An empty box is ignored.
+                if (txt_bil_no.Text.Length == 0) return;
                 DataRow[] r = dt_ids.Select("BIL_NUMBER=" + int.Parse(txt_bil_no.Text).ToString());
 
                 if (r.Length == 0)

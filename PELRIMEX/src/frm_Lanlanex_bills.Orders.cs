@@ -626,10 +626,10 @@ namespace PELRIMEX
                 return;
             }
 
-            // The stock check runs only when attention_balance is 2 and the bill is not a sales
-            // return. Inside this block the checks for attention_balance == 1 can never be true,
-            // so a shortage always shows an error and stops the save.
-            if (setting_form.attention_balance == 2 && browse_bill.BIL_KIND != "undo_sell")
+            // The stock check runs when attention_balance is 1 or 2 and the bill is not a sales
+            // return. A shortage asks the user whether to go on under 1, and shows an error and
+            // stops the save under 2.
+            if ((setting_form.attention_balance == 1 || setting_form.attention_balance == 2) && browse_bill.BIL_KIND != "undo_sell")
             {
                 // The list starts with -1 so the IN clause is never empty, even when no stock
                 // items are present. Example: items 5 and 9 give "-1,5,9".
@@ -674,8 +674,13 @@ namespace PELRIMEX
                             return;
                         }
                     }
-                    // Example: a balance of 6 against 2 units × num 4 = 8 fails the check.
-                    if (Convert.ToDecimal(rows2[0]["mat_balance"]) < (quntity1 * det_num))
+                    // The need is summed over every line of the material. Example: a balance of 6
+                    // against 2 units × num 4 = 8 fails the check.
+                    decimal need1 = 0;
+                    for (int j = 0; j < dgv_details.RowCount; j++)
+                        if (get_dgv_value(j, "mat_id") != DBNull.Value && int.Parse(get_dgv_value(j, "mat_id").ToString()) == mat_id1)
+                            need1 += (get_dgv_value_decimal(j, "det_quntity") + get_dgv_value_decimal(j, "det_bouns")) * get_dgv_value_decimal(j, "det_num");
+                    if (Convert.ToDecimal(rows2[0]["mat_balance"]) < need1)
                     {
                         if (setting_form.attention_balance == 1)
                         {

@@ -332,9 +332,6 @@ namespace PELRIMEX
             // exist in dt_cur, or indexing [0] throws.
             int flag_currency = int.Parse(DAL_GENERAL.dt_cur.Select("cur_id=" + cbo_currency.EditValue?.ToString())[0]["cur_image"].ToString());
             cbo_currency.Properties.ContextImageOptions.Image = Program.main_form_refernce.imageCollection1.Images[flag_currency];
-            // decimal.Parse here is outside the try, so empty or non-numeric rate text throws
-            // before the currency settings are applied.
-            decimal.Parse(txt_cur_price.Text);
             repositoryItemCalcEdit2.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
             repositoryItemCalcEdit2.Mask.EditMask = "f" + DAL_GENERAL.dt_cur.Select("cur_id=" + cbo_currency.EditValue?.ToString())[0]["cur_accourt"];
             // Failures while setting the rate, the masks or the colour are swallowed, so

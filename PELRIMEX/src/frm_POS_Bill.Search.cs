@@ -257,7 +257,8 @@ namespace PELRIMEX
         {
             // The old rate must be read before the try block overwrites txt_cur_price. It decides
             // which way the prices are converted.
-            decimal curnet_price = decimal.Parse(txt_cur_price.Text);
+            decimal curnet_price;
+            bool has_curnet_price = decimal.TryParse(txt_cur_price.Text, out curnet_price);
             try
             {
                 txt_cur_price.Enabled = false;
@@ -278,6 +279,7 @@ namespace PELRIMEX
 
             }
             catch (Exception ee) { }
+            if (!has_curnet_price) return;
             // Rates only change when moving between a currency at rate 1 and one above 1. A switch
             // between two currencies both above 1 leaves the line prices as they are.
             if (curnet_price == 1 && decimal.Parse(txt_cur_price.Text) > 1)

@@ -105,7 +105,8 @@ namespace PELRIMEX
             int image_index = int.Parse(DAL.DAL_GENERAL.dt_cur.Select("cur_id=" + cbo_currency.EditValue.ToString())[0]["cur_image"].ToString());
             cbo_currency.Properties.ContextImageOptions.Image = Program.main_form_refernce.imageCollection1.Images[image_index];
 
-            decimal past_price_value = decimal.Parse(txt_cur_price.Text);
+            decimal past_price_value;
+            bool has_past_price = decimal.TryParse(txt_cur_price.Text, out past_price_value);
             HAS_CHANGES = true;
 
             try
@@ -168,6 +169,8 @@ namespace PELRIMEX
             if (setting_form == null) return;
 
             if (setting_form.price_change == 2)
+                return;
+            if (!has_past_price)
                 return;
             int det_count = 0;
 

@@ -332,7 +332,8 @@ namespace PELRIMEX
             if (e.KeyCode == Keys.Return)
             {
                 // The typed number is looked up among the quote numbers loaded by Fill_ids. An
-                // empty box makes int.Parse throw.
+                // empty box is ignored.
+                if (txt_bil_no.Text.Length == 0) return;
                 DataRow[] drs = dt_ids.Select("BIL_NUMBER=" + int.Parse(txt_bil_no.Text));
 
                 if (drs.Length == 0)

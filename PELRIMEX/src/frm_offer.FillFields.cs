@@ -300,6 +300,11 @@ namespace PELRIMEX
                 usc_toolbar1.tsb_save.Enabled = false;
                 usc_toolbar1.tsb_delete.Enabled = false;
             }
+            else
+            {
+                progressPanel1.Visible = false;
+                usc_toolbar1.tsb_save.Enabled = true;
+            }
         }
 
         /// <summary>
@@ -677,10 +682,14 @@ namespace PELRIMEX
                                     }
                                     else
                                     {
-                                        // The stock check is done per line and not per material,
-                                        // so two lines of the same material are each compared with
-                                        // the full balance on their own.
-                                        if (decimal.Parse(mat[0]["mat_balance"].ToString()) < quntity_and_bouns)
+                                        // The need is quantity plus bonus summed over every line
+                                        // of the material, so two lines of the same material
+                                        // together cannot take more than the balance.
+                                        decimal mat_need = 0;
+                                        for (int j = 0; j < dgv_details.RowCount; j++)
+                                            if (get_dgv_value(j, "mat_id") != System.DBNull.Value && int.Parse(get_dgv_value(j, "mat_id").ToString()) == mat_id)
+                                                mat_need += decimal.Parse(get_dgv_value(j, "det_quntity").ToString()) + decimal.Parse(get_dgv_value(j, "det_bouns").ToString());
+                                        if (decimal.Parse(mat[0]["mat_balance"].ToString()) < mat_need)
                                         {
                                             if (setting_form.attention_balance == 1)
                                             {
