@@ -324,10 +324,13 @@ namespace PELRIMEX
 
         private void men_open_debit_Click(object sender, EventArgs e)
         {
-            // Takes the first journal entry linked to the bill. A bill with no entry throws at
-            // Rows[0].
+            // Takes the first journal entry linked to the bill, and does nothing when the bill has
+            // none.
             string deb_search_str = "select deb_id from debit where bil_id=" + int.Parse(dgv.GetRowCellValue(dgv.FocusedRowHandle, "bil_id").ToString());
-            int deb_id = int.Parse(DAL_GENERAL.select(deb_search_str).Rows[0][0].ToString());
+            var dt_debit = DAL_GENERAL.select(deb_search_str);
+            if (dt_debit.Rows.Count == 0)
+                return;
+            int deb_id = int.Parse(dt_debit.Rows[0][0].ToString());
             Program.open_debit(this, deb_id, DAL.DAL_SETTING.Setting_Form_Get("debit").form_id);
         }
 

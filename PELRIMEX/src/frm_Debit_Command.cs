@@ -1043,7 +1043,7 @@ namespace PELRIMEX
             // dgv_details_CustomRowFilter can capture the first match of this search.
             current_row_search = -1;
             dgv_details.ApplyFindFilter("\"" + textBox1.Text + "\"");
-            if (current_row_search != -1) dgv_details.MakeRowVisible(current_row_search);
+            if (current_row_search != -1) dgv_details.MakeRowVisible(dgv_details.GetRowHandle(current_row_search));
         }
 
         private void textBox1_Enter(object sender, EventArgs e)
@@ -1128,7 +1128,7 @@ namespace PELRIMEX
             }
             // If any account on the voucher has a balance match dated on or after the relevant
             // date, the save is refused. New vouchers compare against the chosen date, while edits
-            // compare against the stored voucher date.
+            // compare against both the stored voucher date and the chosen date.
             DataTable dt = DAL.DAL_ACCOUNT.ACCOUNTS_IDENTICAL_GET(local_accs);
             foreach (DataRow rw in dt.Rows)
             {
@@ -1144,7 +1144,7 @@ namespace PELRIMEX
                 }
                 else
                 {
-                    if ((DateTime)rw["deb_date"] >= browse_debit.deb_date)
+                    if ((DateTime)rw["deb_date"] >= browse_debit.deb_date || (DateTime)rw["deb_date"] >= dtp_date.Value.Date)
                     {
                         var accs = DAL.DAL_ACCOUNT.GET(int.Parse(rw["acc_id"].ToString()));
                         Program.Message_Error(this, "لا يمكن اتمام العملية لوجود مطابقة رصيد للحساب: " + accs.ACC_NUMBER + " " + accs.ACC_NAME + " بتاريخ " + rw["deb_date"].ToString());
@@ -1396,7 +1396,7 @@ namespace PELRIMEX
                     DataRow row = dt_dets.NewRow();
                     row["det_maduin"] = get_dgv_value("det_maduin", i);
                     row["det_loaner"] = get_dgv_value("det_loaner", i);
-                    row["ACC_ID"] = int.Parse(get_dgv_value("det_acc_id", i).ToString());
+                    row["ACC_ID"] = get_dgv_value("det_acc_id", i) == DBNull.Value ? (object)DBNull.Value : int.Parse(get_dgv_value("det_acc_id", i).ToString());
                     row["cur_id"] = get_dgv_value("cur_id", i);
                     row["cur_price"] = get_dgv_value("cur_price", i);
                     row["det_note"] = get_dgv_value("det_note", i);
@@ -1433,9 +1433,9 @@ namespace PELRIMEX
             browse_debit = DAL.DAL_GENERAL.copy_Command;
             browse_debit.deb_id = -1;
             Fill_Fields();
-            // A new voucher number is drawn only when the paste lands on an unsaved form. When
-            // pasting over a stored voucher, txt_bil_no keeps the number Fill_Fields put there.
-            if (temp_doc.deb_id == -1)
+            // The pasted voucher is always unsaved, so a new voucher number is drawn, also when
+            // pasting over a stored voucher.
+            if (browse_debit.deb_id == -1)
             {
                 txt_bil_no.Text = DAL.DAL_Debit.Debit_New_NO().ToString();
 
@@ -1581,8 +1581,8 @@ namespace PELRIMEX
         {
             DataTable local_dt = grd_details.DataSource as DataTable;
             DataRow newRow = local_dt.NewRow();
-            // The blank line goes directly below the focused line.
-            local_dt.Rows.InsertAt(newRow, dgv_details.FocusedRowHandle + 1);
+            // The blank line goes directly below the focused line, or at the top with none focused.
+            local_dt.Rows.InsertAt(newRow, Math.Max(dgv_details.FocusedRowHandle + 1, 0));
         }
 
         private void men_row_delete_Click(object sender, EventArgs e)
@@ -1659,8 +1659,8 @@ namespace PELRIMEX
         }
         private void men_undo_Click(object sender, EventArgs e)
         {
-            // -1 means nothing is left to undo. After redo has run off the end, the index equals
-            // the list count and is pulled back to the last entry first.
+            // -1 means nothing is left to undo. An index equal to the list count is pulled back
+            // to the last entry first.
             if (ar_cuurent_index == -1) return;
             if (ar_cuurent_index == ar_op.Count) ar_cuurent_index = ar_cuurent_index - 1;
             string[] ss = ar_op[ar_cuurent_index].ToString().Split(',');
@@ -1744,10 +1744,10 @@ namespace PELRIMEX
         }
         private void men_redo_Click(object sender, EventArgs e)
         {
-            // Redo works from ar_cuurent_index upward and reapplies ar_value2, the new value of
-            // each entry. It stops once the index reaches the end of the list.
-            if (ar_cuurent_index == ar_op.Count || ar_op.Count == 0) return;
-            if (ar_cuurent_index == -1) ar_cuurent_index = 0;
+            // Redo steps from ar_cuurent_index, the last applied entry, onto the next one and
+            // reapplies ar_value2, its new value. It stops when there is no next entry.
+            if (ar_cuurent_index + 1 >= ar_op.Count || ar_op.Count == 0) return;
+            ar_cuurent_index++;
             string[] ss = ar_op[ar_cuurent_index].ToString().Split(',');
             if (ss[0] == "delete_row")
             {
@@ -1818,8 +1818,7 @@ namespace PELRIMEX
                 dgv_details.FocusedColumn = dgv_details.Columns[ss[2]];
                 dgv_details.FocusedRowHandle = int.Parse(ss[1]);
             }
-            // The index moves forward after each reapplied entry.
-            ar_cuurent_index = ar_cuurent_index + 1;
+            // The index stays on the entry just redone, so the next undo reverts it.
             Calculate_Sum();
             has_changes = true;
         }
@@ -2017,6 +2016,7 @@ namespace PELRIMEX
             {
                 if (dgv_details.FocusedColumn == det_acc)
                 {
+                    trim_redo_entries();
                     ar_op.Add("update_account," + dgv_details.FocusedRowHandle.ToString() + ",det_acc");
                     ar_value.Add(get_dgv_value("det_acc_id", dgv_details.FocusedRowHandle));
                     // Delete on an account cell records the old id with DBNull as the new value,
@@ -2028,6 +2028,7 @@ namespace PELRIMEX
                 }
                 else if (dgv_details.FocusedColumn == det_acc2)
                 {
+                    trim_redo_entries();
                     ar_op.Add("update_account2," + dgv_details.FocusedRowHandle.ToString() + ",det_acc2");
                     ar_value.Add(get_dgv_value("det_acc_id2", dgv_details.FocusedRowHandle));
                     ar_value2.Add(DBNull.Value);
@@ -2037,6 +2038,7 @@ namespace PELRIMEX
                 }
                 else if (dgv_details.FocusedColumn.OptionsColumn.AllowEdit && dgv_details.ActiveEditor != null)
                 {
+                    trim_redo_entries();
                     ar_op.Add("updat_value," + dgv_details.FocusedRowHandle.ToString() + "," + dgv_details.FocusedColumn.Name);
                     ar_value.Add(dgv_details.ActiveEditor.OldEditValue.ToString());
                     ar_value2.Add(dgv_details.FocusedValue.ToString());
@@ -2044,6 +2046,16 @@ namespace PELRIMEX
                     dgv_SetValue(dgv_details.FocusedRowHandle, dgv_details.FocusedColumn.Name, DBNull.Value);
                     Calculate_Sum();
                 }
+            }
+        }
+        private void trim_redo_entries()
+        {
+            int start = ar_cuurent_index + 1;
+            if (start < ar_op.Count)
+            {
+                ar_op.RemoveRange(start, ar_op.Count - start);
+                ar_value.RemoveRange(start, ar_value.Count - start);
+                ar_value2.RemoveRange(start, ar_value2.Count - start);
             }
         }
 
@@ -2290,7 +2302,8 @@ namespace PELRIMEX
         {
             if (e.KeyCode == Keys.Return)
             {
-                DataRow[] rows = dt_ids.Select("voucher_number=" + int.Parse(txt_bil_no.Text).ToString());
+                int voucher_number;
+                DataRow[] rows = int.TryParse(txt_bil_no.Text, out voucher_number) ? dt_ids.Select("voucher_number=" + voucher_number.ToString()) : new DataRow[0];
                 if (rows.Length == 0)
                 {
                     if (browse_debit.deb_id != -1)

@@ -414,9 +414,13 @@ namespace PELRIMEX
             if (e.KeyCode == Keys.Return)
             {
                 DataRow[] rows;
-                // int.Parse throws on an empty or non-numeric number box, so Enter on such text
-                // raises an exception here.
-                rows = dt_ids.Select("DEB_NUMBER=" + int.Parse(txt_number.Text).ToString());
+                // An empty or non-numeric number box finds no rows, so Enter on such text is
+                // handled as an unknown number.
+                int deb_number;
+                if (int.TryParse(txt_number.Text, out deb_number))
+                    rows = dt_ids.Select("DEB_NUMBER=" + deb_number.ToString());
+                else
+                    rows = new DataRow[0];
                 if (rows.Length == 0) // غير موجود
                 {
                     // For a new voucher an unknown number is accepted as the new number and focus

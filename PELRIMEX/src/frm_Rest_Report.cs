@@ -275,7 +275,9 @@ namespace PELRIMEX
         private void dgv_DoubleClick(object sender, EventArgs e)
         {
             // A double click on a row runs the same path as the statement menu item, including the
-            // permission and security checks.
+            // permission and security checks. A group row or empty area has no data row.
+            if (dgv.FocusedRowHandle < 0)
+                return;
             men_account_statment_Click(null, null);
         }
 
