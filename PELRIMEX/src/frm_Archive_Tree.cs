@@ -160,6 +160,7 @@ namespace PELRIMEX
         {
 
             TreeNode currentNode = trv_catagory.SelectedNode;
+            if (e.Label == null) return;
             // The rename is saved first, and the node text changes only after the update succeeds.
             // If the update fails, the edit is cancelled so the tree keeps the old name.
             MODEL.DOCUMENT doc = DAL.DAL_DOCUMENT.DOCUMENT_GET_BY_ID(int.Parse(e.Node.Name));

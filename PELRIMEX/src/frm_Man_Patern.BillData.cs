@@ -30,10 +30,10 @@ namespace PELRIMEX
             if (browse_bill.DT_details != null)
             {
                 // The grid rows are added first so that DT_details row i lines up with grid row i.
-                // The rows that dt already has are overwritten in place, not appended after.
-                while (browse_bill.DT_details.Rows.Count > dt.Rows.Count)
+                // The rows the grid's table already has are overwritten in place, not appended after.
+                while (browse_bill.DT_details.Rows.Count > ((DataTable)grd_details.DataSource).Rows.Count)
                 {
-                    dt.Rows.Add(dt.NewRow());
+                    ((DataTable)grd_details.DataSource).Rows.Add(((DataTable)grd_details.DataSource).NewRow());
                 }
                 int j = 0;
                 for (int i = 0; i < (browse_bill.DT_details.Rows.Count); i++)
