@@ -6,6 +6,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
+using UI = PELRIMEX.Tests.FileTests.UI;
 
 namespace PELRIMEX.Tests
 {
@@ -97,6 +98,96 @@ namespace PELRIMEX.Tests
 
             Assert.Equal(-2, DAL_BILL.BILL_ADD(Stock.Bill(sell, number, new DateTime(2026, 3, 1), m.mat_id, 1, 10)));
             Assert.Equal(number + 1, DAL_BILL.Bill_New_NO(sell.form_id));
+        }
+
+        // The stock check of a sale (check_input, the form set to block a short stock and to keep
+        // repeated lines apart) counts all lines of a material: two lines of 3 each fit a stock of 5
+        // alone, together they are refused.
+        [Fact]
+        public void A_sale_whose_lines_together_exceed_the_stock_is_refused()
+        {
+            int cat = Stock.Category("os");
+            var m = Stock.Material("قلم", "os-1", cat);
+            SETTING_FORM buy = DAL_SETTING.Setting_Form_Get("buy");
+            DAL_BILL.BILL_ADD(Stock.Bill(buy, DAL_BILL.Bill_New_NO(buy.form_id), new DateTime(2026, 2, 1), m.mat_id, 5, 10));
+            Stock.Lists();
+            SETTING_FORM sell = DAL_SETTING.Setting_Form_Get("sell");
+            sell.print_after_save = 2;
+            sell.attention_balance = 2;
+            sell.merg_repeated = 1;
+            using (var frm = new frm_Bill(sell, -1))
+            using (UI.Answer<frm_Message>(box => box.Close()))
+            {
+                frm.Show();
+                var lines = Stock.Field<GridView>(frm, "dgv_details");
+                for (int i = 0; i < 2; i++)
+                {
+                    Stock.Type(lines, i, "mat_number", "os-1");
+                    Stock.Type(lines, i, "det_quntity", 3m);
+                    Stock.Type(lines, i, "det_single_price", 20m);
+                }
+                Stock.Call(frm, "btn_save_Click");
+            }
+
+            Assert.Equal(5m, DAL_MATERIAL.Material_Balance_NOW(m.mat_id, -1));
+        }
+
+        // An output bill (frm_Bill on the "output" form) of an assembled material (kind 2): its parts
+        // go out with it, so two sets of two parts each take four parts from a stock of 10.
+        [Fact]
+        public void An_output_bill_of_an_assembled_material_takes_its_parts_out_of_stock()
+        {
+            int cat = Stock.Category("ob");
+            var part = Stock.Material("برغي", "ob-1", cat);
+            var parts = new DataTable();
+            parts.Columns.Add("mat_id", typeof(int));
+            parts.Columns.Add("quntity", typeof(decimal));
+            parts.Columns.Add("ratio", typeof(decimal));
+            parts.Rows.Add(part.mat_id, 2m, 100m);
+            DAL_MATERIAL.Material_Add(new MATERIAL { mat_name = "طقم", mat_number = "ob-2", parent_id = cat, mat_code = ",ob-2,", mat_unit = "قطعة", mat_unit2_num = 1, mat_kind = 2, DT_CHILD = parts });
+            SETTING_FORM buy = DAL_SETTING.Setting_Form_Get("buy");
+            DAL_BILL.BILL_ADD(Stock.Bill(buy, DAL_BILL.Bill_New_NO(buy.form_id), new DateTime(2026, 2, 1), part.mat_id, 10, 5));
+            Stock.Lists();
+            SETTING_FORM output = DAL_SETTING.Setting_Form_Get("output");
+            output.print_after_save = 2;
+            using (var frm = new frm_Bill(output, -1))
+            {
+                frm.Show();
+                var lines = Stock.Field<GridView>(frm, "dgv_details");
+                Stock.Type(lines, 0, "mat_number", "ob-2");
+                Stock.Type(lines, 0, "det_quntity", 2m);
+                Stock.Type(lines, 0, "det_single_price", 10m);
+                Stock.Call(frm, "btn_save_Click");
+            }
+
+            Assert.Equal(6m, DAL_MATERIAL.Material_Balance_NOW(part.mat_id, -1));
+        }
+
+        // A sale paid in instalments (the payments tab of frm_Bill): a net of 1000 over three
+        // instalments is stored as 333, 333 and 334, so the schedule adds up to the bill.
+        [Fact]
+        public void The_instalments_of_a_sale_add_up_to_its_net()
+        {
+            Stock.Material("خزانة", "in-1", Stock.Category("in"));
+            Stock.Lists();
+            SETTING_FORM sell = DAL_SETTING.Setting_Form_Get("sell");
+            sell.print_after_save = 2;
+            int number;
+            using (var frm = new frm_Bill(sell, -1))
+            {
+                frm.Show();
+                var lines = Stock.Field<GridView>(frm, "dgv_details");
+                Stock.Type(lines, 0, "mat_number", "in-1");
+                Stock.Type(lines, 0, "det_quntity", 1m);
+                Stock.Type(lines, 0, "det_single_price", 1000m);
+                Stock.Field<NumericUpDown>(frm, "num_pay_count").Value = 3;
+                Stock.Call(frm, "btn_pay_apply_Click", null, null);
+                number = int.Parse(Stock.Field<Control>(frm, "txt_bil_no").Text);
+                Stock.Call(frm, "btn_save_Click");
+            }
+
+            int id = Convert.ToInt32(DAL_GENERAL.select("select bil_id from bill where form_id=@parm1 and bil_number=@parm2", sell.form_id, number).Rows[0][0]);
+            Assert.Equal(1000m, Convert.ToDecimal(DAL_BILL.BILL_GET_BY_ID(id).dt_payment.Compute("sum(pay_amount)", "")));
         }
     }
 }
