@@ -54,5 +54,22 @@ namespace PELRIMEX.Tests
                 Assert.False((bool)Stock.Call(frm, "Check_Input"));
             }
         }
+
+        // Undo on the card puts back the account as it was loaded and keeps it the same account, so
+        // a save after the undo updates it in place.
+        [Fact]
+        public void A_save_after_undo_on_the_account_card_updates_the_same_account()
+        {
+            int id = Ledger.Account("حساب التراجع", 2);
+            using (var frm = new frm_Account(DAL_ACCOUNT.GET(id)))
+            {
+                frm.Show();
+                Stock.Field<Control>(frm, "txt_phone").Text = "555";
+                Stock.Call(frm, "btn_undo_Click", null, null);
+                Stock.Field<Control>(frm, "txt_phone").Text = "777";
+                Stock.Call(frm, "btn_save_Click", null, null);
+            }
+            Assert.Equal("777", DAL_ACCOUNT.GET(id).ACC_PHONE);
+        }
     }
 }

@@ -76,6 +76,34 @@ namespace PELRIMEX.Tests
             }
         }
 
+        // The trial balance of a chosen account with zero accounts hidden: an account whose only
+        // entry lies before the period keeps its opening balance row, and the totals add up the
+        // chosen account's children.
+        [Fact]
+        public void The_trial_balance_of_a_chosen_account_keeps_opening_balances_in_its_totals()
+        {
+            int client = Ledger.Account("زبون الرصيد السابق", 2);
+            Ledger.Sale(client, 700, new DateTime(2026, 1, 20));
+
+            using (var frm = new frm_Accounts_Trial(new Parm { cnt_id = -1, acc_name = "" }))
+            {
+                frm.Show();
+                var cond = frm.OwnedForms.OfType<frm_Cond_Trail>().Single();
+                Stock.Field<DateTimePicker>(cond, "dtp_start").Value = new DateTime(2026, 2, 1);
+                Stock.Field<DateTimePicker>(cond, "dtp_end").Value = new DateTime(2026, 12, 31);
+                Stock.Field<CheckBox>(cond, "chk_prev").Checked = true;
+                Stock.Field<CheckBox>(cond, "chk_zero_account").Checked = false;
+                Stock.Field<GridLookUpEdit>(cond, "cbo_account").EditValue = 2;
+                Stock.Field<LookUpEdit>(cond, "cbo_currency").EditValue = 0;
+                Stock.Call(cond, "btn_ok_Click", null, EventArgs.Empty);
+
+                var rows = ((DataTable)Stock.Field<DevExpress.XtraTreeList.TreeList>(frm, "TreeList1").DataSource).Rows.Cast<DataRow>();
+                Assert.Equal(700m, (decimal)rows.Single(r => Convert.ToInt32(r["acc_id"]) == client)["prev_maduin"]);
+                var total = Stock.Field<usc_rib>(frm, "usc_rib1").dt_summury.Rows[0];
+                Assert.True((decimal)total["prev_maduin"] >= 700m);
+            }
+        }
+
         // The balances report (frm_Account_View over DAL_REPORT.Account_Balance): each account
         // shows its closing balance on its side, with its last payment.
         [Fact]

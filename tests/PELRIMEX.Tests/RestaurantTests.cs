@@ -27,5 +27,18 @@ namespace PELRIMEX.Tests
             Assert.Equal("sell", line["bil_kind"].ToString());
             Assert.Equal(-2m, Convert.ToDecimal(line["det_quntity"]));
         }
+
+        // The restaurant settings form (frm_Rest_Settings) opens on the stored store, so saving its accounts tab keeps that store.
+        [Fact]
+        public void Saving_the_restaurant_settings_keeps_the_stored_store()
+        {
+            int store = Stock.Store("33002", "مستودع المطبخ 33");
+            DAL_RESTURANT.Setting_Resturant_Get();
+            DAL_GENERAL.setting_resturant.str_id = store;
+            using (var form = new frm_Rest_Settings(false))
+                Ledger.Answering(() => Stock.Call(form, "tsb_save_accounts_ItemClick", null, null));
+            DAL_RESTURANT.Setting_Resturant_Get();
+            Assert.Equal(store, DAL_GENERAL.setting_resturant.str_id);
+        }
     }
 }
