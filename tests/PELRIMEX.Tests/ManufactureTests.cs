@@ -97,6 +97,39 @@ namespace PELRIMEX.Tests
             Assert.Equal(3m, DAL_MATERIAL.Material_Balance_NOW(sugar.mat_id, -1));
         }
 
+        // A manufacturing operation into another store (frm_Man_Bill): the made product's line is saved in
+        // the to-store, where its input bill puts it, and not in the from-store of the raw material.
+        [Fact]
+        public void An_operation_saves_the_made_product_in_the_to_store()
+        {
+            int cat = Stock.Category("mt");
+            var raw = Stock.Material("خشب", "mt-1", cat);
+            var product = Stock.Material("طاولة", "mt-2", cat);
+            int store = Stock.Store("73", "مستودع الانتاج");
+            SETTING_FORM buy = DAL_SETTING.Setting_Form_Get("buy");
+            DAL_BILL.BILL_ADD(Stock.Bill(buy, DAL_BILL.Bill_New_NO(buy.form_id), new DateTime(2026, 2, 1), raw.mat_id, 10, 5));
+            Clients(true);
+            Stock.Lists();
+            int number;
+            using (var frm = new frm_Man_Bill(-1))
+            {
+                frm.Show();
+                Stock.Field<ComboBox>(frm, "cbo_store_to").SelectedValue = store;
+                var lines = Stock.Field<GridView>(frm, "dgv_details");
+                Stock.Type(lines, 0, "mat_number", "mt-1");
+                Stock.Type(lines, 0, "det_quntity", 4m);
+                Stock.Type(lines, 1, "mat_number", "mt-2");
+                Stock.Type(lines, 1, "det_kind_name", "مادة مصنعة");
+                Stock.Type(lines, 1, "det_quntity", 2m);
+                number = int.Parse(Stock.Field<Control>(frm, "txt_bil_no").Text);
+                Stock.Call(frm, "btn_save_Click");
+            }
+            Clients(false);
+            int id = Convert.ToInt32(DAL_GENERAL.select("select bil_id from man_bill where bil_number=@parm1", number).Rows[0][0]);
+            DataTable saved = DAL_MANFACT.BILL_GET_BY_ID(id).DT_details;
+            Assert.Equal(store, Convert.ToInt32(saved.Select("mat_id=" + product.mat_id)[0]["str_id"]));
+        }
+
         // A pattern (frm_Man_Patern) needs a made product: raw and half-made rows alone are refused, and
         // a made product of quantity 0 saves, at a unit price of 0.
         [Fact]

@@ -109,6 +109,75 @@ namespace PELRIMEX.Tests
                 System.IO.File.Delete(path);
             }
         }
+
+        // A sheet with no group column still loads, and its rows are added (under a group with no name).
+        [Fact]
+        public void A_sheet_without_a_group_column_is_imported()
+        {
+            Stock.Lists();
+            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "t_stock_" + Guid.NewGuid().ToString("N") + ".xlsx");
+            var book = new NPOI.XSSF.UserModel.XSSFWorkbook();
+            var sheet = book.CreateSheet("Sheet1");
+            sheet.CreateRow(0).CreateCell(0).SetCellValue("اسم المادة");
+            sheet.CreateRow(1).CreateCell(0).SetCellValue("مصباح 7101");
+            using (var file = System.IO.File.Create(path)) book.Write(file);
+            try
+            {
+                using (var frm = new frm_material_import())
+                {
+                    Stock.Pick(path);
+                    frm.Show();
+                    Stock.Call(frm, "backgroundWorker1_DoWork", null, new System.ComponentModel.DoWorkEventArgs(null));
+                }
+                Assert.Equal(1, Convert.ToInt32(DAL_GENERAL.select("select count(*) from material where mat_name=@parm1", "مصباح 7101").Rows[0][0]));
+            }
+            finally
+            {
+                System.IO.File.Delete(path);
+            }
+        }
+
+        // The materials guide (frm_Materials_Edit): a name typed on the blank row and then its category
+        // saves the material with the next number of that category.
+        [Fact]
+        public void A_material_typed_into_the_guide_takes_the_next_number_of_its_category()
+        {
+            int cat = Stock.Category("355");
+            string number = DAL_MATERIAL.Generate_New_Number(cat);
+            Stock.Lists();
+            using (var frm = new frm_Materials_Edit(null))
+            {
+                frm.Show();
+                var dgv = Stock.Field<DevExpress.XtraGrid.Views.Grid.GridView>(frm, "dgv_details");
+                Ledger.Answering(() =>
+                {
+                    Stock.Type(dgv, 0, "mat_name", "مشبك ورق");
+                    Stock.Type(dgv, 0, "parent_name", "فهرس 355");
+                });
+            }
+            var back = DAL_GENERAL.select("select parent_id,mat_number from material where mat_name=@parm1", "مشبك ورق").Rows[0];
+            Assert.Equal(cat, Convert.ToInt32(back["parent_id"]));
+            Assert.Equal(number, back["mat_number"].ToString());
+        }
+
+        // A category renamed in the tree (frm_Material_Tree) with a one-digit number is refused, and
+        // keeps its number.
+        [Fact]
+        public void A_category_renamed_with_a_one_digit_number_keeps_its_number()
+        {
+            int cat = Stock.Category("mtr");
+            Stock.Lists();
+            using (var tree = new frm_Material_Tree())
+            {
+                tree.Show();
+                var trv = Stock.Field<TreeView>(tree, "trv_catagory");
+                trv.SelectedNode = trv.Nodes.Find(cat.ToString(), true)[0];
+                Stock.Call(tree, "men_category_edit_Click", null, EventArgs.Empty);
+                trv.Controls.OfType<TextBox>().Single().Text = "7 فهرس";
+                Ledger.Answering(() => trv.SelectedNode.EndEdit(false));
+            }
+            Assert.Equal("mtr", DAL_MATERIAL.Material_Get(cat, out int n).mat_number);
+        }
     }
 
     /// <summary>Materials, stores and bills for the stock tests, and the reflection that reaches a form's own fields, routines and dialogs.</summary>

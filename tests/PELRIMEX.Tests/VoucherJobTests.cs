@@ -60,6 +60,27 @@ namespace PELRIMEX.Tests
             open.ForEach(f => f.Dispose());
         }
 
+        // Attendance with output (frm_Debit_Employee_out, pattern 19): the intake bill of the made
+        // goods is priced at the row's own price (det_single_price), not at the raw material's.
+        [Fact]
+        public void The_attendance_intake_bill_is_priced_at_the_made_goods_price()
+        {
+            using (var frm = new frm_Debit_Employee_out(-1, DAL_SETTING.Setting_Form_Get(19)))
+            {
+                frm.Show();
+                Stock.Call(frm, "dgv_SetValue", 0, "det_acc_id", Ledger.Account("عامل الانتاج"));
+                Stock.Call(frm, "dgv_SetValue", 0, "mat_id", 1);
+                Stock.Call(frm, "dgv_SetValue", 0, "det_quntity", 3m);
+                Stock.Call(frm, "dgv_SetValue", 0, "det_single_price", 12m);
+                Stock.Call(frm, "dgv_SetValue", 0, "mat_id_out", 1);
+                Stock.Call(frm, "dgv_SetValue", 0, "det_quntity_out", 3m);
+                Stock.Call(frm, "dgv_SetValue", 0, "det_single_price_out", 5m);
+                var bill = (BILL)Stock.Call(frm, "Build_BillINPUT");
+                Assert.Equal(12m, Convert.ToDecimal(bill.DT_DETAILS.Rows[0]["det_single_price"]));
+                Assert.Equal(36m, bill.BIL_TOTAL);
+            }
+        }
+
         // The voucher patterns (frm_DT_Debit): a receipt pattern saved there is listed again when the
         // patterns screen reopens, and its kind is the one the voucher menus read.
         [Fact]

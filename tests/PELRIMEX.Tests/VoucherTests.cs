@@ -54,6 +54,49 @@ namespace PELRIMEX.Tests
             }
         }
 
+        // A saved voucher of another pattern (17, customised) reopened and saved again keeps the note
+        // stored with it, as Fill_Fields shows it in the note box that Build_Debit reads.
+        [Fact]
+        public void A_reopened_customised_voucher_keeps_its_note_when_saved()
+        {
+            var custom = DAL_SETTING.Setting_Form_Get(17);
+            int id;
+            using (var frm = new frm_Debit(-1, custom))
+            {
+                frm.Show();
+                var dgv = Stock.Field<GridView>(frm, "dgv_details");
+                Stock.Type(dgv, 0, "det_acc_id", Ledger.Account("مدين المخصص"));
+                Stock.Type(dgv, 0, "det_maduin", 40m);
+                Stock.Type(dgv, 1, "det_acc_id", Ledger.Account("دائن المخصص"));
+                Stock.Type(dgv, 1, "det_loaner", 40m);
+                Stock.Field<TextBox>(frm, "txt_note").Text = "اجور الشحن";
+                id = DAL_Debit.Debit_Add((Debit)Stock.Call(frm, "Build_Debit")).Value;
+            }
+            using (var frm = new frm_Debit(id, custom))
+            {
+                frm.Show();
+                Assert.True(DAL_Debit.Debit_Update((Debit)Stock.Call(frm, "Build_Debit")).Value);
+            }
+            Assert.Equal("اجور الشحن", DAL_Debit.Debit_Get(id).deb_note);
+        }
+
+        // Copy and paste (tsb_copy, tsb_past) over a saved voucher gives the pasted one a new number,
+        // so saving it adds a voucher instead of repeating the copied voucher's number.
+        [Fact]
+        public void A_voucher_pasted_over_a_saved_one_takes_a_new_number()
+        {
+            int id = Ledger.Voucher(Ledger.Account("مدين النسخ"), Ledger.Account("دائن النسخ"), 60, new DateTime(2026, 4, 3));
+            int number = DAL_Debit.Debit_Get(id).deb_number;
+            using (var frm = new frm_Debit(id, Journal))
+            {
+                frm.Show();
+                Stock.Call(frm, "tsb_copy_Click");
+                Stock.Call(frm, "tsb_past_Click");
+                Assert.Equal(DAL_Debit.Debit_New_NO(), int.Parse(Stock.Field<TextBox>(frm, "txt_number").Text));
+                Assert.NotEqual(number, int.Parse(Stock.Field<TextBox>(frm, "txt_number").Text));
+            }
+        }
+
         // The voucher's check: an entry whose debit and credit differ is refused with the form's
         // message, and so is one that has no amount at all.
         [Fact]
