@@ -132,6 +132,12 @@ namespace PELRIMEX
 			else
 			{
 				DataRow[] rows = dt.Select("ACC_ID =" + fid);
+				if (rows.Length == 0)
+				{
+					DAL.DAL_GENERAL.dt_accounts = DAL.DAL_ACCOUNT.GetAll("");
+					Fill_DATASOURCE();
+					rows = dt.Select("ACC_ID =" + fid);
+				}
 				if (rows.Length > 0)
 			    {
 					txt_search.Text = rows[0]["acc_number"] + " " + rows[0]["acc_name"];
@@ -147,25 +153,8 @@ namespace PELRIMEX
 				}
 				else
 				{
-					DAL.DAL_GENERAL.dt_accounts = DAL.DAL_ACCOUNT.GetAll("");
-					Fill_DATASOURCE();
-					rows = dt.Select("ACC_ID =" + fid);
-					if (rows.Length > 0)
-					{
-						txt_search.Text = rows[0]["acc_number"] + " " + rows[0]["acc_name"];
-						this.Tag = rows[0]["acc_id"];
-						sal_id = null;
-						var list = rows[0]["sal_id"].ToString().Split(',');
-						if (list.Length > 0) if (list[0].Length > 0) sal_id = list[0];
-						price_type = rows[0]["price_type"] != DBNull.Value ? int.Parse(rows[0]["price_type"].ToString()) : (int?)null;
-						show_type = rows[0]["show_type"] != DBNull.Value ? int.Parse(rows[0]["show_type"].ToString()) : (int?)null;
-						cur_id = rows[0]["cur_id"] != DBNull.Value ? int.Parse(rows[0]["cur_id"].ToString()) : 0;
-					}
-					else
-					{
-						this.Tag = -1;
-						txt_search.Text = string.Empty;
-				}
+					this.Tag = -1;
+					txt_search.Text = string.Empty;
 				}
 			}
 
