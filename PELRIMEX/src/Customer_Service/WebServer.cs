@@ -50,9 +50,7 @@ namespace Customer_Service
             catch
             {
                 _listener.Close();
-                _listener = new HttpListener();
-                _listener.Prefixes.Add($"http://localhost:{port}/");
-                _listener.Prefixes.Add($"http://127.0.0.1:{port}/");
+                _listener = LocalListener(port);
 
                 string localIp = GetLocalIp();
                 if (!string.IsNullOrEmpty(localIp) && localIp != "127.0.0.1")
@@ -67,15 +65,22 @@ namespace Customer_Service
                 catch
                 {
                     _listener.Close();
-                    _listener = new HttpListener();
-                    _listener.Prefixes.Add($"http://localhost:{port}/");
-                    _listener.Prefixes.Add($"http://127.0.0.1:{port}/");
+                    _listener = LocalListener(port);
                     _listener.Start();
                 }
             }
             _isRunning = true;
             _ = Task.Run(() => ListenLoop());
             return Task.CompletedTask;
+        }
+
+        // A listener on this machine's loopback names only.
+        private static HttpListener LocalListener(int port)
+        {
+            HttpListener listener = new HttpListener();
+            listener.Prefixes.Add($"http://localhost:{port}/");
+            listener.Prefixes.Add($"http://127.0.0.1:{port}/");
+            return listener;
         }
 
         private async Task ListenLoop()
