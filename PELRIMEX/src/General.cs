@@ -35,6 +35,16 @@ namespace PELRIMEX
     public static class General
     {
         public static DevExpress.Utils.ImageCollection imageCollection1_small;
+        /// <summary>
+        /// Drops the entries after current_index from a form's parallel undo lists, so an edit
+        /// made after an undo starts a new redo history.
+        /// </summary>
+        public static void trim_redo_entries(int current_index, params System.Collections.ArrayList[] lists)
+        {
+            foreach (System.Collections.ArrayList list in lists)
+                if (current_index + 1 < list.Count)
+                    list.RemoveRange(current_index + 1, list.Count - current_index - 1);
+        }
         /// report formate part
         public static void Set_Currency_Accourt(ref GridColumn col, int cur_id)
         {

@@ -2016,7 +2016,7 @@ namespace PELRIMEX
             {
                 if (dgv_details.FocusedColumn == det_acc)
                 {
-                    trim_redo_entries();
+                    General.trim_redo_entries(ar_cuurent_index, ar_op, ar_value, ar_value2);
                     ar_op.Add("update_account," + dgv_details.FocusedRowHandle.ToString() + ",det_acc");
                     ar_value.Add(get_dgv_value("det_acc_id", dgv_details.FocusedRowHandle));
                     // Delete on an account cell records the old id with DBNull as the new value,
@@ -2028,7 +2028,7 @@ namespace PELRIMEX
                 }
                 else if (dgv_details.FocusedColumn == det_acc2)
                 {
-                    trim_redo_entries();
+                    General.trim_redo_entries(ar_cuurent_index, ar_op, ar_value, ar_value2);
                     ar_op.Add("update_account2," + dgv_details.FocusedRowHandle.ToString() + ",det_acc2");
                     ar_value.Add(get_dgv_value("det_acc_id2", dgv_details.FocusedRowHandle));
                     ar_value2.Add(DBNull.Value);
@@ -2038,7 +2038,7 @@ namespace PELRIMEX
                 }
                 else if (dgv_details.FocusedColumn.OptionsColumn.AllowEdit && dgv_details.ActiveEditor != null)
                 {
-                    trim_redo_entries();
+                    General.trim_redo_entries(ar_cuurent_index, ar_op, ar_value, ar_value2);
                     ar_op.Add("updat_value," + dgv_details.FocusedRowHandle.ToString() + "," + dgv_details.FocusedColumn.Name);
                     ar_value.Add(dgv_details.ActiveEditor.OldEditValue.ToString());
                     ar_value2.Add(dgv_details.FocusedValue.ToString());
@@ -2046,16 +2046,6 @@ namespace PELRIMEX
                     dgv_SetValue(dgv_details.FocusedRowHandle, dgv_details.FocusedColumn.Name, DBNull.Value);
                     Calculate_Sum();
                 }
-            }
-        }
-        private void trim_redo_entries()
-        {
-            int start = ar_cuurent_index + 1;
-            if (start < ar_op.Count)
-            {
-                ar_op.RemoveRange(start, ar_op.Count - start);
-                ar_value.RemoveRange(start, ar_value.Count - start);
-                ar_value2.RemoveRange(start, ar_value2.Count - start);
             }
         }
 

@@ -355,7 +355,7 @@ namespace PELRIMEX
 
                     // Deleting an account records the old id for undo and DBNull for redo before
                     // clearing, so undo can restore the account.
-                    trim_redo_entries();
+                    General.trim_redo_entries(ar_cuurent_index, ar_op, ar_value, ar_value2);
                     ar_op.Add("update_account," + dgv_details.FocusedRowHandle.ToString() + ",det_acc");
                     ar_value.Add(get_dgv_value("det_acc_id", dgv_details.FocusedRowHandle));
                     ar_value2.Add(DBNull.Value);
@@ -372,7 +372,7 @@ namespace PELRIMEX
                 {
 
 
-                    trim_redo_entries();
+                    General.trim_redo_entries(ar_cuurent_index, ar_op, ar_value, ar_value2);
                     ar_op.Add("updat_value," + dgv_details.FocusedRowHandle.ToString() + "," + dgv_details.FocusedColumn.Name);
                     // The editor's old value and the focused value are stored as strings, so undo
                     // writes text back into the column.
@@ -384,16 +384,6 @@ namespace PELRIMEX
                 }
             }
 
-        }
-        private void trim_redo_entries()
-        {
-            int start = ar_cuurent_index + 1;
-            if (start < ar_op.Count)
-            {
-                ar_op.RemoveRange(start, ar_op.Count - start);
-                ar_value.RemoveRange(start, ar_value.Count - start);
-                ar_value2.RemoveRange(start, ar_value2.Count - start);
-            }
         }
         private void dgv_details_CustomRowFilter(object sender, DevExpress.XtraGrid.Views.Base.RowFilterEventArgs e)
         {

@@ -766,7 +766,7 @@ namespace PELRIMEX
                     // Clearing an account records the old id for undo and DBNull for redo. In
                     // men_redo_Click, DBNull.Value.ToString() is empty, so redo clears the cell
                     // again. Redo entries past the current one are dropped first.
-                    trim_redo_entries();
+                    General.trim_redo_entries(ar_cuurent_index, ar_op, ar_value, ar_value2);
                     ar_op.Add("update_account," + dgv_details.FocusedRowHandle.ToString() + "," + "det_acc");
                     ar_value.Add(get_dgv_value("det_acc_id", dgv_details.FocusedRowHandle));
                     ar_value2.Add(DBNull.Value);
@@ -782,7 +782,7 @@ namespace PELRIMEX
                     // the value that undo restores.
                     if (dgv_details.FocusedColumn.OptionsColumn.AllowEdit && dgv_details.ActiveEditor != null)
                     {
-                        trim_redo_entries();
+                        General.trim_redo_entries(ar_cuurent_index, ar_op, ar_value, ar_value2);
                         ar_op.Add("updat_value," + dgv_details.FocusedRowHandle.ToString() + "," + dgv_details.FocusedColumn.Name);
                         ar_value.Add(dgv_details.ActiveEditor.OldEditValue.ToString());
                         ar_value2.Add(dgv_details.FocusedValue.ToString());
@@ -790,16 +790,6 @@ namespace PELRIMEX
                         dgv_SetValue(dgv_details.FocusedRowHandle, dgv_details.FocusedColumn.Name, DBNull.Value);
                     }
                 }
-            }
-        }
-        private void trim_redo_entries()
-        {
-            int start = ar_cuurent_index + 1;
-            if (start < ar_op.Count)
-            {
-                ar_op.RemoveRange(start, ar_op.Count - start);
-                ar_value.RemoveRange(start, ar_value.Count - start);
-                ar_value2.RemoveRange(start, ar_value2.Count - start);
             }
         }
         /// <summary>
