@@ -16,7 +16,7 @@ namespace PELRIMEX
             {
                 // Bonus units count toward the quantity, and the cast drops any fraction, so 2.5 +
                 // 1 gives 3. Under 1 the serial dialog never opens.
-                int qty = (int)(decimal.Parse(get_dgv_value(dgv_details.FocusedRowHandle, "det_quntity").ToString()) + (get_dgv_value(dgv_details.FocusedRowHandle, "det_bouns") != DBNull.Value ? decimal.Parse(get_dgv_value(dgv_details.FocusedRowHandle, "det_bouns").ToString()) : 0));
+                int qty = (int)(decimal.Parse(get_dgv_value(dgv_details.FocusedRowHandle, "det_quntity").ToString()) + get_dgv_value_decimal(dgv_details.FocusedRowHandle, "det_bouns"));
                 if (qty >= 1)
                 {
                     string SN = "";

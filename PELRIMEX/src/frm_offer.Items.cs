@@ -609,7 +609,7 @@ namespace PELRIMEX
                 // Serials cover bonus units too; the sum is truncated to a whole number and the
                 // dialog opens only for at least one unit.
                 int det_quntity = (int)(decimal.Parse(get_dgv_value(dgv_details.FocusedRowHandle, "det_quntity").ToString()) +
-                    (get_dgv_value(dgv_details.FocusedRowHandle, "det_bouns") != DBNull.Value ? decimal.Parse(get_dgv_value(dgv_details.FocusedRowHandle, "det_bouns").ToString()) : 0));
+                    get_dgv_value_decimal(dgv_details.FocusedRowHandle, "det_bouns"));
                 if (det_quntity >= 1)
                 {
                     string det_serial = "";
