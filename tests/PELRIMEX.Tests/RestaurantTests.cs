@@ -1,5 +1,8 @@
 using DAL;
 using System;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
 using Xunit;
 
 namespace PELRIMEX.Tests
@@ -39,6 +42,37 @@ namespace PELRIMEX.Tests
                 Ledger.Answering(() => Stock.Call(form, "tsb_save_accounts_ItemClick", null, null));
             DAL_RESTURANT.Setting_Resturant_Get();
             Assert.Equal(store, DAL_GENERAL.setting_resturant.str_id);
+        }
+
+        // The restaurant's caller page (Customer_Service.WebServer) saves a caller; a page of another site that posts the same is refused.
+        [Fact]
+        public void The_caller_page_saves_a_caller_and_a_page_of_another_site_is_refused()
+        {
+            var free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            int port = ((IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+            var server = new Customer_Service.WebServer();
+            server.StartAsync(port);
+            int Save(string origin, string name)
+            {
+                var req = (HttpWebRequest)WebRequest.Create("http://localhost:" + port + "/api/customer/save");
+                req.Method = "POST";
+                req.Proxy = null;
+                req.Headers["Origin"] = origin;
+                byte[] body = Encoding.UTF8.GetBytes("{\"phone\":\"0933000133\",\"name\":\"" + name + "\"}");
+                using (var s = req.GetRequestStream()) s.Write(body, 0, body.Length);
+                try { using (var r = (HttpWebResponse)req.GetResponse()) return (int)r.StatusCode; }
+                catch (WebException e) when (e.Response != null) { return (int)((HttpWebResponse)e.Response).StatusCode; }
+            }
+            try
+            {
+                Assert.Equal(403, Save("http://other-site.example", "غريب"));
+                Assert.Equal(0, DAL_GENERAL.select("select name from customers where phone=@parm1", "0933000133").Rows.Count);
+                Assert.Equal(200, Save("http://localhost:" + port, "زبون 33"));
+                Assert.Equal("زبون 33", DAL_GENERAL.select("select name from customers where phone=@parm1", "0933000133").Rows[0]["name"].ToString());
+            }
+            finally { server.StopAsync(); }
         }
     }
 }

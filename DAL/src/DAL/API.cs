@@ -11,8 +11,10 @@ namespace DAL
 {
     public static class API
     {
+        // The orders server, the same one that MainForm's load makes its handshake with.
         private static readonly HttpClient _httpClient = new HttpClient
         {
+            BaseAddress = new Uri("https://orders-api.example/"),
             Timeout = TimeSpan.FromSeconds(30)
         };
 
@@ -89,8 +91,8 @@ namespace DAL
         {
             try
             {
-                // Relative paths here and in every caller only resolve if the shared client has a
-                // BaseAddress set.
+                // Relative paths here and in every caller resolve against the shared client's
+                // BaseAddress.
                 string json = await _httpClient.GetStringAsync("api/SecureApi/handshake");
                 var res = JsonConvert.DeserializeObject<HandshakeResponse>(json);
                 if (res?.data != null)

@@ -12,6 +12,7 @@ using Org.BouncyCastle.X509;
 using System;
 using System.Security.Cryptography;
 using System.Text;
+using System.Threading;
 using Org.BouncyCastle.Asn1.X9;
 using A;
 using ECPoint = Org.BouncyCastle.Math.EC.ECPoint;
@@ -20,16 +21,16 @@ namespace DAL
     /// <summary>
     /// Encrypts each request under a fresh ECDH agreement with the server key, using AES-GCM, and
     /// signs the plaintext with HMAC-SHA256. It can then decrypt the reply with the key from the
-    /// most recent request.
+    /// most recent request of the same call flow.
     /// </summary>
     public class EcdhCryptoService
     {
         private readonly string _appSecret = W.D(672);
         /// <summary>
-        /// Every EncryptPayload overwrites this key. DecryptResponse can therefore only open a
-        /// reply that belongs to the latest request on this instance.
+        /// Each call flow (thread or async call chain) keeps its own key, so a concurrent request on
+        /// the shared instance does not replace the key that this flow's reply needs.
         /// </summary>
-        private byte[] _lastAesKey;
+        private readonly AsyncLocal<byte[]> _lastAesKey = new AsyncLocal<byte[]>();
         private readonly object _cryptoLock = new object();  // قُفل للتزامن
         private ECPublicKeyParameters _serverPublicKey;
         private string _sessionId;
@@ -92,9 +93,9 @@ namespace DAL
             using (SHA256 sha5id = SHA256.Create())
             {
                 byte[] aesKey = sha5id.ComputeHash(rawShared);
-                // The key is written under the lock so a concurrent DecryptResponse reads either
-                // the old array or the new one, never a torn value.
-                lock (_cryptoLock) { _lastAesKey = aesKey; }
+                // The key is kept for this call flow only; a concurrent request in another flow
+                // keeps its own, so each reply is opened with the key of its own request.
+                lock (_cryptoLock) { _lastAesKey.Value = aesKey; }
                 byte[] nonce = new byte[H.S(188)];
                 new SecureRandom().NextBytes(nonce);
                 var gcm = new GcmBlockCipher(new AesEngine());
@@ -154,8 +155,8 @@ namespace DAL
             try
             {
                 byte[] currentKey;
-                lock (_cryptoLock) { currentKey = _lastAesKey; }
-                // This throws until EncryptPayload has run at least once on this instance.
+                lock (_cryptoLock) { currentKey = _lastAesKey.Value; }
+                // This throws until EncryptPayload has run at least once in this call flow.
                 if (currentKey == null) throw new Exception(W.D(552));
                 byte[] cipherBytes = Convert.FromBase64String(ciphertextBase64);
                 byte[] nonce = Convert.FromBase64String(nonceBase64);
@@ -189,7 +190,7 @@ namespace DAL
             public string Tag { get; set; }
         }
         /// <summary>
-        /// All callers share this one instance, so they also share its last AES key.
+        /// All callers share this one instance; each call flow keeps its own last AES key.
         /// </summary>
         public static class GlobalCryptoProvider
         {

@@ -105,6 +105,17 @@ namespace Customer_Service
                 string path = context.Request.Url.AbsolutePath.ToLowerInvariant();
                 string method = context.Request.HttpMethod.ToUpperInvariant();
 
+                // A page of another site is refused here, the socket included: only the page this
+                // server serves, or a caller with no page (the phone's webhook), reaches the paths below.
+                string ownOrigin = "http://" + context.Request.UserHostName;
+                string origin = context.Request.Headers["Origin"];
+                if (origin != null && !string.Equals(origin, ownOrigin, StringComparison.OrdinalIgnoreCase))
+                {
+                    context.Response.StatusCode = 403;
+                    context.Response.Close();
+                    return;
+                }
+
                 // 1. مسار الويب سوكت للاتصال اللحظي المباشر
                 if (path == "/ws")
                 {
@@ -138,8 +149,8 @@ namespace Customer_Service
                     return;
                 }
 
-                // تمكين الـ CORS البرمجية الكاملة لجميع الأجهزة
-                context.Response.AddHeader("Access-Control-Allow-Origin", "*");
+                // تمكين الـ CORS لصفحة هذا الخادم وحدها
+                context.Response.AddHeader("Access-Control-Allow-Origin", ownOrigin);
                 context.Response.AddHeader("Access-Control-Allow-Methods", "GET, POST, OPTIONS");
                 context.Response.AddHeader("Access-Control-Allow-Headers", "Content-Type");
 
