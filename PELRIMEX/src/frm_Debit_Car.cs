@@ -279,6 +279,7 @@ namespace PELRIMEX
         private void Fill_Fields()
         {
             txt_no.Text = browse_trip.TRP_NUMBER.ToString();
+            cbo_type.SelectedIndex = browse_trip.TRP_TYPE == 8 ? 0 : 1;
             // Setting the currency fires SelectedIndexChanged, which writes the table rate into
             // txt_cur_price. The stored rate is therefore assigned on the next line, after it.
             cbo_currency.SelectedValue = browse_trip.CUR_ID;
@@ -516,6 +517,11 @@ namespace PELRIMEX
             if (dt_ids.Rows.Count == 0)
             {
                 btn_new_Click();
+            }
+            else
+            {
+                browse_trip = DAL_Debit.Trip_Get(int.Parse(dt_ids.Rows[bs.Position]["trp_id"].ToString()));
+                Fill_Fields();
             }
 
             // With a single record, both halves apply, and all four navigation buttons end up

@@ -1,6 +1,7 @@
 using DAL;
 using DevExpress.XtraEditors;
 using System;
+using System.Data;
 using System.Windows.Forms;
 using Xunit;
 
@@ -52,6 +53,70 @@ namespace PELRIMEX.Tests
             }
             Assert.Equal("debit_discount_from", DAL_GENERAL.select("select ty from debit where deb_id=@parm1", id).Rows[0][0]);
             Assert.Equal(40m, Convert.ToDecimal(DAL_GENERAL.select("select det_maduin from debit_details where deb_id=@parm1 and acc_id=12", id).Rows[0][0]));
+        }
+
+        // The car trip (frm_Debit_Car): a saved revenue trip opened again shows its amount, and a save
+        // then updates that trip, still revenue, instead of adding a second one.
+        [Fact]
+        public void A_reopened_trip_is_shown_and_updated_not_added()
+        {
+            int car = Ledger.Account("سيارة الرحلة");
+            int id;
+            using (var frm = new frm_Debit_Car(-1))
+            {
+                frm.Show();
+                Stock.Field<ComboBox>(frm, "cbo_type").SelectedIndex = 0;
+                Stock.Field<usc_account>(frm, "usc_account_car").SetValue(car);
+                foreach (var box in new[] { "txt_amount", "txt_amount_driver", "txt_amount_winer" })
+                    Stock.Field<TextBox>(frm, box).Text = "75";
+                Stock.Call(frm, "btn_save_Click");
+                id = Stock.Field<MODEL.TRIP>(frm, "browse_trip").TRP_ID;
+            }
+            using (var frm = new frm_Debit_Car(id))
+            {
+                frm.Show();
+                Assert.Equal(75m, decimal.Parse(Stock.Field<TextBox>(frm, "txt_amount").Text));
+                Stock.Field<TextBox>(frm, "txt_amount").Text = "90";
+                Stock.Call(frm, "btn_save_Click");
+            }
+            var trip = DAL_GENERAL.select("select trp_amount,trp_type from trip where trp_id=@parm1", id).Rows[0];
+            Assert.Equal(90m, Convert.ToDecimal(trip["trp_amount"]));
+            Assert.Equal(8, Convert.ToInt32(trip["trp_type"]));
+            Assert.Equal(1, DAL_GENERAL.select("select trp_id from trip where acc_id_car=@parm1", car).Rows.Count);
+        }
+
+        // The account lists beside the box, receipt and payment order forms (frm_Debit_Box,
+        // frm_Debit_Voucher, frm_Debit_Command) offer a user whose account security level lets no
+        // account through an empty list, not every account.
+        [Fact]
+        public void A_user_whose_level_passes_no_account_is_offered_none()
+        {
+            MODEL.USER admin = DAL_GENERAL.Entered_user;
+            DataTable accounts = DAL_GENERAL.dt_accounts;
+            using (var box = new frm_Debit_Box(DAL_SETTING.Setting_Form_Get(12)))
+            using (var voucher = new frm_Debit_Voucher(-1, DAL_SETTING.Setting_Form_Get(13)))
+            using (var command = new frm_Debit_Command(-1, DAL_SETTING.Setting_Form_Get(15)))
+            {
+                box.Show(); voucher.Show(); command.Show();
+                var clerk = new MODEL.USER { usr_id = -7, usr_name = "clerk", dt_permissions = admin.dt_permissions.Clone() };
+                clerk.dt_permissions.Rows.Add("security_account", 0);
+                DAL_GENERAL.dt_accounts = accounts.Copy();
+                foreach (DataRow r in DAL_GENERAL.dt_accounts.Rows) r["acc_security"] = 1;
+                DAL_GENERAL.Entered_user = clerk;
+                try
+                {
+                    foreach (Form f in new Form[] { box, voucher, command })
+                    {
+                        Stock.Call(f, "Fill_Dgv_Account");
+                        Assert.Equal(0, ((DataTable)Stock.Field<DevExpress.XtraGrid.GridControl>(f, "grd_accounts").DataSource).Rows.Count);
+                    }
+                }
+                finally
+                {
+                    DAL_GENERAL.Entered_user = admin;
+                    DAL_GENERAL.dt_accounts = accounts;
+                }
+            }
         }
     }
 }

@@ -385,6 +385,30 @@ namespace DAL
             return Scalar_Int("select ifnull(max(trp_number),0) from trip where trp_type=@parm1", trp_type) + 1;
         }
 
+        /// <summary>Reads a trip; a missing trip comes back with TRP_ID -1.</summary>
+        public static TRIP Trip_Get(int trp_id)
+        {
+            TRIP m = new TRIP { TRP_ID = -1 };
+            DataTable dt = DAL_GENERAL.select("select * from trip where trp_id=@parm1", trp_id);
+            if (dt == null || dt.Rows.Count == 0) return m;
+            DataRow r = dt.Rows[0];
+            m.TRP_ID = Convert.ToInt32(r["trp_id"]);
+            m.TRP_NUMBER = Convert.ToInt32(r["trp_number"]);
+            m.TRP_TYPE = Convert.ToInt32(r["trp_type"]);
+            m.TRP_DATE = Convert.ToDateTime(r["trp_date"]);
+            m.TRP_NOTE = r["trp_note"].ToString();
+            m.CUR_ID = Convert.ToInt32(r["cur_id"]);
+            m.CUR_PRICE = Convert.ToDecimal(r["cur_price"]);
+            m.ACC_ID_CAR = Convert.ToInt32(r["acc_id_car"]);
+            m.ACC_ID_CLIENT = Convert.ToInt32(r["acc_id_client"]);
+            m.ACC_ID_DRIVER = Convert.ToInt32(r["acc_id_driver"]);
+            m.ACC_ID_WINER = Convert.ToInt32(r["acc_id_winer"]);
+            m.TRP_AMOUNT = Convert.ToDecimal(r["trp_amount"]);
+            m.TRP_AMOUNT_DRIVER = Convert.ToDecimal(r["trp_amount_driver"]);
+            m.TRP_AMOUNT_WINER = Convert.ToDecimal(r["trp_amount_winer"]);
+            m.ispost = Convert.ToBoolean(r["ispost"]);
+            return m;
+        }
         static void Add_Trip_Params(MySqlCommand cmd, TRIP m)
         {
             cmd.Parameters.AddWithValue("@trp_number", m.TRP_NUMBER);
