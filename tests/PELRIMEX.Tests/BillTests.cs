@@ -189,5 +189,73 @@ namespace PELRIMEX.Tests
             int id = Convert.ToInt32(DAL_GENERAL.select("select bil_id from bill where form_id=@parm1 and bil_number=@parm2", sell.form_id, number).Rows[0][0]);
             Assert.Equal(1000m, Convert.ToDecimal(DAL_BILL.BILL_GET_BY_ID(id).dt_payment.Compute("sum(pay_amount)", "")));
         }
+
+        // A bill discount with a fraction (2.5 on a line of 2 at 100) still spreads over the
+        // line's cost when the line is edited: (200 - 2.5) / 2.
+        [Fact]
+        public void A_fractional_bill_discount_is_spread_over_the_line_cost()
+        {
+            Stock.Material("مسطرة", "fd-1", Stock.Category("fd"));
+            Stock.Lists();
+            using (var frm = new frm_Bill(DAL_SETTING.Setting_Form_Get("sell"), -1))
+            {
+                frm.Show();
+                var lines = Stock.Field<GridView>(frm, "dgv_details");
+                Stock.Type(lines, 0, "mat_number", "fd-1");
+                Stock.Type(lines, 0, "det_quntity", 2m);
+                Stock.Type(lines, 0, "det_single_price", 100m);
+                Stock.Field<Control>(frm, "txt_discount_ammount").Text = "2.5";
+                Stock.Type(lines, 0, "det_single_price", 100m);
+                Assert.Equal(98.75m, Convert.ToDecimal(lines.GetRowCellValue(0, "det_cost")));
+            }
+        }
+
+        // Choosing "no offer" in a sale bill clears a line's discount and works its net and total
+        // out again: 2 at 100 with 10% off goes back to 200.
+        [Fact]
+        public void Clearing_the_offers_works_out_the_line_totals_again()
+        {
+            Stock.Material("مقص", "co-1", Stock.Category("co"));
+            Stock.Lists();
+            using (var frm = new frm_Bill(DAL_SETTING.Setting_Form_Get("sell"), -1))
+            {
+                frm.Show();
+                var lines = Stock.Field<GridView>(frm, "dgv_details");
+                Stock.Type(lines, 0, "mat_number", "co-1");
+                Stock.Type(lines, 0, "det_quntity", 2m);
+                Stock.Type(lines, 0, "det_single_price", 100m);
+                Stock.Type(lines, 0, "det_discount", 10m);
+                Assert.Equal(180m, Convert.ToDecimal(lines.GetRowCellValue(0, "det_price")));
+                Stock.Answer<frm_Message_Delete>(f => Stock.Call(f, "btn_yes_Click", null, EventArgs.Empty));
+                Stock.Field<ComboBox>(frm, "cbo_show").SelectedIndex = 3;
+                Assert.Equal(200m, Convert.ToDecimal(lines.GetRowCellValue(0, "det_price")));
+            }
+        }
+
+        // A blocked bill shows the progress panel and cannot be saved; the next bill, found by
+        // its number, can be saved again and hides the panel.
+        [Fact]
+        public void A_bill_shown_after_a_blocked_one_can_be_saved()
+        {
+            var m = Stock.Material("ورق", "bb-1", Stock.Category("bb"));
+            Stock.Lists();
+            SETTING_FORM sell = DAL_SETTING.Setting_Form_Get("sell");
+            int number = DAL_BILL.Bill_New_NO(sell.form_id);
+            int blocked = DAL_BILL.BILL_ADD(Stock.Bill(sell, number, DateTime.Today, m.mat_id, -1, 10)).Value;
+            DAL_BILL.BILL_ADD(Stock.Bill(sell, number + 1, DateTime.Today, m.mat_id, -1, 10));
+            DAL_GENERAL.one_op("update bill set block=1 where bil_id=@parm1", blocked);
+            using (var frm = new frm_Bill(sell, blocked))
+            {
+                frm.Show();
+                var toolbar = Stock.Field<usc_toolbar>(frm, "usc_toolbar1");
+                var panel = Stock.Field<Control>(frm, "progressPanel1");
+                Assert.False(toolbar.tsb_save.Enabled);
+                var box = Stock.Field<Control>(frm, "txt_bil_no");
+                box.Text = (number + 1).ToString();
+                Stock.Call(frm, "txt_bil_no_KeyDown", box, new KeyEventArgs(Keys.Return));
+                Assert.True(toolbar.tsb_save.Enabled);
+                Assert.False(panel.Visible);
+            }
+        }
     }
 }
