@@ -411,9 +411,9 @@ namespace PELRIMEX
                     // Dividing currencies are drawn in dark blue and multiplying ones in black,
                     // and the currency image is shown in the cell.
                     DataRow[] dr = DAL.DAL_GENERAL.dt_cur.Select("cur_id=" + e.CellValue.ToString());
-                    if (!(bool)dr[0]["cur_div"]) e.Appearance.ForeColor = Color.Black; else e.Appearance.ForeColor = Color.DarkBlue;
                     if (dr.Length != 0)
                     {
+                        if (!(bool)dr[0]["cur_div"]) e.Appearance.ForeColor = Color.Black; else e.Appearance.ForeColor = Color.DarkBlue;
                         SetImage(e, Program.main_form_refernce.imageCollection1.Images[int.Parse(dr[0]["cur_image"].ToString())]);
                     }
                 }

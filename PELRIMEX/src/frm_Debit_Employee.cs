@@ -236,9 +236,6 @@ namespace PELRIMEX
             usc_toolbar1.UC_SETTING_COLUMNS += btn_setting_fields_Click;
             usc_toolbar1.UC_DEBIT += tsb_debit_Click;
 
-            // This adds btn_new_Click to UC_NEW a second time, so it runs twice for each click.
-            usc_toolbar1.UC_NEW += btn_new_Click;
-
             // تعديل أزرار الشريط
             usc_toolbar1.tsb_setting.Visible = false;
             usc_toolbar1.tsb_Debit.Visible = true;

@@ -242,9 +242,6 @@ namespace PELRIMEX
             
             usc_toolbar1.UC_SETTING_COLUMNS += new MyDel_Controls(btn_setting_fields_Click);
             usc_toolbar1.UC_DEBIT += new MyDel_Controls(tsb_debit_Click);
-            // UC_NEW is subscribed here a second time, after the subscription above. Each UC_NEW
-            // raise therefore calls btn_new_Click twice.
-            usc_toolbar1.UC_NEW += new MyDel_Controls(btn_new_Click);
             usc_toolbar1.tsb_setting.Visible = false;
             usc_toolbar1.tsb_Debit.Visible = true;
             usc_toolbar1.men_security.Visible = true;

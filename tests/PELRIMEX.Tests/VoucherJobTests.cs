@@ -81,6 +81,22 @@ namespace PELRIMEX.Tests
             }
         }
 
+        // The toolbar's New on an attendance voucher (frm_Debit_Employee) with a typed line asks once
+        // whether to add it.
+        [Fact]
+        public void The_attendance_toolbar_new_asks_once()
+        {
+            using (var frm = new frm_Debit_Employee(-1, DAL_SETTING.Setting_Form_Get("debit_employee")))
+            {
+                frm.Show();
+                Stock.Call(frm, "dgv_SetValue", 0, "det_acc_id", Ledger.Account("عامل السند الجديد"));
+                int asked = 0;
+                using (FileTests.UI.Answer<frm_Message_Question_Result>(q => { asked++; q.Close(); }))
+                    Stock.Call(Stock.Field<usc_toolbar>(frm, "usc_toolbar1"), "tsb_new_Click", null, EventArgs.Empty);
+                Assert.Equal(1, asked);
+            }
+        }
+
         // The voucher patterns (frm_DT_Debit): a receipt pattern saved there is listed again when the
         // patterns screen reopens, and its kind is the one the voucher menus read.
         [Fact]

@@ -2,6 +2,8 @@ using DAL;
 using DevExpress.XtraGrid.Views.Grid;
 using MODEL;
 using System;
+using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -114,6 +116,20 @@ namespace PELRIMEX.Tests
             {
                 frm.Show();
                 Assert.False((bool)Stock.Call(frm, "Check_Input"));
+            }
+        }
+
+        // A line whose currency is missing from the cached currency list (DAL_GENERAL.dt_cur) is
+        // drawn without its colour and image instead of failing the grid's drawing.
+        [Fact]
+        public void A_line_in_a_currency_missing_from_the_cache_is_drawn()
+        {
+            using (var frm = New_Voucher(Ledger.Account("مدين العملة"), 10, Ledger.Account("دائن العملة"), 10))
+            {
+                var grd = Stock.Field<DevExpress.XtraGrid.GridControl>(frm, "grd_details");
+                ((DataTable)grd.DataSource).Rows[0]["cur_id"] = 999;
+                var cells = grd.Controls.OfType<DataGridView>().First();
+                cells.DrawToBitmap(new System.Drawing.Bitmap(cells.Width, cells.Height), cells.ClientRectangle);
             }
         }
     }
