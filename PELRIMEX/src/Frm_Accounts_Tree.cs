@@ -298,8 +298,9 @@ namespace PELRIMEX
                 if (!Program.Message_Quesion(this, "هل تريد بالفعل حذف الحسابات المحددة ")) return;
 
                 // Each account is deleted separately. A non-zero or null result skips that account
-                // without a message, and the rest are still tried.
-                for (int i = 0; i < sel.Count; i++)
+                // without a message, and the rest are still tried. The loop runs from the last one,
+                // as a removed row also leaves the live selection.
+                for (int i = sel.Count - 1; i >= 0; i--)
                 {
                     int id = int.Parse(sel[i]["acc_id"].ToString());
                     ACCOUNT account = DAL.DAL_ACCOUNT.GET(id);

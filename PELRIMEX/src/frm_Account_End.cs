@@ -1292,10 +1292,10 @@ and (cast(deb_date as date) between @parm1 and @parm2) and ACCOUNT.acc_id not in
                     label2.Text = "اجمالي الخسارة";
                     txt_loaner_balance.Text = DAL_GENERAL.Currency_Value_Get(Math.Abs(profit), parm.cur_id);
                     // On a loss the missing amount goes to the credit side. Debit 1000 and credit
-                    // 900 give a loss of 100, and both finals show |−100 + 900| = 900.
-                    txt_maduin_final.Text = DAL_GENERAL.Currency_Value_Get(Math.Abs(profit + loaner), parm.cur_id);
+                    // 900 give a loss of 100, and both finals show |−100| + 900 = 1000.
+                    txt_maduin_final.Text = DAL_GENERAL.Currency_Value_Get(Math.Abs(profit) + loaner, parm.cur_id);
                     label3.Text = " المجموع النهائي";
-                    txt_loaner_final.Text = DAL_GENERAL.Currency_Value_Get(Math.Abs(profit + loaner), parm.cur_id);
+                    txt_loaner_final.Text = DAL_GENERAL.Currency_Value_Get(Math.Abs(profit) + loaner, parm.cur_id);
                 }
                 // The summary table copies the footer text into a clone of the grid's schema for
                 // usc_rib1.
@@ -1396,10 +1396,10 @@ and (cast(deb_date as date) between @parm1 and @parm2) and ACCOUNT.acc_id not in
                     txt_madion_balance.Text = "0";
                     label2.Text = "صافي الخسارة";
                     txt_loaner_balance.Text = DAL_GENERAL.Currency_Value_Get(Math.Abs(profit), parm.cur_id);
-                    txt_maduin_final.Text = DAL_GENERAL.Currency_Value_Get(Math.Abs(profit + loaner), parm.cur_id);
+                    txt_maduin_final.Text = DAL_GENERAL.Currency_Value_Get(Math.Abs(profit) + loaner, parm.cur_id);
                     label3.Text = "المجموع النهائي";
 
-                    txt_loaner_final.Text = DAL_GENERAL.Currency_Value_Get(Math.Abs(profit + loaner), parm.cur_id);
+                    txt_loaner_final.Text = DAL_GENERAL.Currency_Value_Get(Math.Abs(profit) + loaner, parm.cur_id);
 
 
                 }
@@ -1614,9 +1614,9 @@ and (cast(deb_date as date) between @parm1 and @parm2) and ACCOUNT.acc_id not in
                     txt_madion_balance.Text = "0";
                     label2.Text = "اجمالي تكاليف التصنيع";
                     txt_loaner_balance.Text = DAL_GENERAL.Currency_Value_Get(Math.Abs(profit), parm.cur_id);
-                    txt_maduin_final.Text = DAL_GENERAL.Currency_Value_Get(Math.Abs(profit + loaner), parm.cur_id);
+                    txt_maduin_final.Text = DAL_GENERAL.Currency_Value_Get(Math.Abs(profit) + loaner, parm.cur_id);
                     label3.Text = " المجموع النهائي";
-                    txt_loaner_final.Text = DAL_GENERAL.Currency_Value_Get(Math.Abs(profit + loaner), parm.cur_id);
+                    txt_loaner_final.Text = DAL_GENERAL.Currency_Value_Get(Math.Abs(profit) + loaner, parm.cur_id);
                 }
                 DataTable dt = dt_manfact.Clone();
                 DataRow r1 = dt.NewRow();

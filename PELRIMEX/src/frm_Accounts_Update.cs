@@ -71,6 +71,8 @@ namespace PELRIMEX
             // from the accounts.
             if (rdo_category.Checked && (cbo_category.EditValue == null))
             { Program.Set_Error("يرجى تحديد الخيار", rdo_category); return false; }
+            if (rdo_paytype.Checked && cbo_paytype.SelectedIndex == -1)
+            { Program.Set_Error("يرجى تحديد الخيار", cbo_paytype); return false; }
             //--------------
             return true;
         }
@@ -209,7 +211,7 @@ namespace PELRIMEX
             else if (rdo_paytype.Checked)
             {
                 // Writes the item position, where 0 is the first payment type and 1 is the second.
-                // With nothing chosen, this is -1.
+                // Check_info rejects nothing chosen (-1).
                 if (!DAL_GENERAL.one_op("update account set pay_type=" + cbo_paytype.SelectedIndex + "   where acc_id in (" + ids_list + ")"))
                     Program.Message_Error(this, "لم يتم تعديل طريقة الدفع للحسابات المحددة ");
                 else

@@ -367,6 +367,7 @@ namespace PELRIMEX
                 browse_dt.FIELD_ID_VALUE = rom_id;
                 browse_dt.DEP_ID = int.Parse(dt.Rows[0]["dep_id"].ToString());
                 browse_dt.FIELD_NAME_VALUE = dt.Rows[0]["rom_name"].ToString();
+                browse_dt.FIELD_NUMBER_VALUE = dt.Rows[0]["rom_number"].ToString();
                 txt_number.Text = browse_dt.FIELD_NUMBER_VALUE;
                 Fill_fields();
             }

@@ -374,7 +374,10 @@ namespace PELRIMEX
                 ss = ss.Replace("سعر المستهلك", "mat_price4");
                 ss = ss.Replace("سعر النت", "mat_price1");
                 ss = ss.Replace("سعر العموم", "mat_price2");
-                ss = ss.Replace("اخر شراء", "  \r\n    (SELECT bd.det_single_price\r\n     FROM bill_details bd\r\n     INNER JOIN bill b ON b.bil_id = bd.bil_id\r\n     WHERE bd.mat_id = material.mat_id and bil_kind in('bill0','buy') ORDER BY b.bil_date DESC LIMIT 1)") ;
+                // Check_info reads the formula without its spaces (Calcualte_Formal drops them); so does the
+                // statement, or a space could split a number or start a "-- " comment that drops the where.
+                ss = ss.Replace(" ", "");
+                ss = ss.Replace("اخرشراء", "  \r\n    (SELECT bd.det_single_price\r\n     FROM bill_details bd\r\n     INNER JOIN bill b ON b.bil_id = bd.bil_id\r\n     WHERE bd.mat_id = material.mat_id and bil_kind in('bill0','buy') ORDER BY b.bil_date DESC LIMIT 1)") ;
 
 
 

@@ -71,5 +71,20 @@ namespace PELRIMEX.Tests
             }
             Assert.Equal("777", DAL_ACCOUNT.GET(id).ACC_PHONE);
         }
+
+        // Changing the selected accounts together (frm_Accounts_Update): with the payment type
+        // option checked and no type picked, the save is refused and the account keeps its type.
+        [Fact]
+        public void Changing_the_payment_type_of_accounts_with_no_type_picked_is_refused()
+        {
+            int id = Ledger.Account("حساب طريقة الدفع", 2);
+            using (var frm = new frm_Accounts_Update(id.ToString()))
+            {
+                frm.Show();
+                Stock.Field<RadioButton>(frm, "rdo_paytype").Checked = true;
+                Ledger.Answering(() => Stock.Call(frm, "btn_update_Click", null, null));
+            }
+            Assert.Null(DAL_ACCOUNT.GET(id).PAY_TYPE);
+        }
     }
 }

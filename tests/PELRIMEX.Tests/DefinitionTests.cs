@@ -55,5 +55,23 @@ namespace PELRIMEX.Tests
             }
             Assert.Equal(1, DAL_GENERAL.select("select grp_id from pos_group where grp_id=@parm1", g.FIELD_ID_VALUE).Rows.Count);
         }
+        // A room (frm_DT_Room, from the basic data) reached with the next button shows its own number.
+        [Fact]
+        public void The_next_room_shows_its_own_number()
+        {
+            Stock.Lists();
+            int dep = DAL_DT.ADD(new GENERAL_DT { TABLE_NAME = "dt_department", FIELD_ID_NAME = "dep_id", FIELD_NUMBER_NAME = "dep_number", FIELD_NAME_NAME = "dep_name", FIELD_ID_VALUE = -1, FIELD_NUMBER_VALUE = "1", FIELD_NAME_VALUE = "الجناح" });
+            var room = new GENERAL_DT { TABLE_NAME = "DT_ROOM", FIELD_ID_NAME = "ROM_ID", FIELD_NAME_NAME = "ROM_NAME", FIELD_NUMBER_NAME = "ROM_NUMBER", FIELD_ID_VALUE = -1, DEP_ID = dep };
+            int n = DAL_DT.Generate_New_NO(room);
+            DAL_DT.ROOM_ADD(new GENERAL_DT { FIELD_ID_VALUE = -1, FIELD_NUMBER_VALUE = (n + 1).ToString(), FIELD_NAME_VALUE = "غرفة " + (n + 1), DEP_ID = dep });
+            room.FIELD_NUMBER_VALUE = n.ToString(); room.FIELD_NAME_VALUE = "غرفة " + n;
+            room.FIELD_ID_VALUE = DAL_DT.ROOM_ADD(room);
+            using (var frm = new frm_DT_Room(DAL_DT.GET_ALL(room), room))
+            {
+                frm.Show();
+                Stock.Call(frm, "tsb_next_Click", null, null);
+                Assert.Equal((n + 1).ToString(), Stock.Field<Control>(frm, "txt_number").Text);
+            }
+        }
     }
 }

@@ -178,6 +178,24 @@ namespace PELRIMEX.Tests
             }
             Assert.Equal("mtr", DAL_MATERIAL.Material_Get(cat, out int n).mat_number);
         }
+
+        // The price formula of the materials update (frm_Medicins_Update) is read as its check reads
+        // it: "1 000" is a thousand there, and the wholesale price becomes the retail price plus 1000.
+        [Fact]
+        public void A_price_formula_is_applied_as_its_check_reads_it()
+        {
+            var m = Stock.Material("دفتر", "pf-1", Stock.Category("pf"));
+            DAL_GENERAL.one_op("update material set mat_price3=20 where mat_id=@parm1", m.mat_id);
+            Stock.Lists();
+            using (var frm = new frm_Medicins_Update(m.mat_id.ToString()))
+            {
+                frm.Show();
+                Stock.Field<DevExpress.XtraTab.XtraTabControl>(frm, "xtraTabControl1").SelectedTabPageIndex = 1;
+                Stock.Field<Control>(frm, "txt_price1").Text = "سعر المفرق + 1 000";
+                Ledger.Answering(() => Stock.Call(frm, "btn_update_Click", null, EventArgs.Empty));
+            }
+            Assert.Equal(1020m, DAL_MATERIAL.Material_Get(m.mat_id, out int n).mat_price1);
+        }
     }
 
     /// <summary>Materials, stores and bills for the stock tests, and the reflection that reaches a form's own fields, routines and dialogs.</summary>

@@ -248,5 +248,31 @@ namespace PELRIMEX.Tests
                 Assert.True(Convert.ToDecimal(closing["loaner"]) >= 1000m);
             }
         }
+
+        // The trading account (frm_Account_End, all material kinds) with a loss: goods bought dear
+        // and sold cheap put the loss on the credit side, and both final totals show the debit total.
+        [Fact]
+        public void The_trading_account_with_a_loss_shows_the_debit_total_as_both_final_totals()
+        {
+            var mat = Stock.Material("بضاعة الخسارة", "loss-1", Stock.Category("loss"));
+            DAL_BILL.BILL_ADD(Stock.Bill(DAL_SETTING.Setting_Form_Get(1), DAL_BILL.Bill_New_NO(1), new DateTime(2026, 3, 1), mat.mat_id, 10, 1000000));
+            DAL_BILL.BILL_ADD(Stock.Bill(DAL_SETTING.Setting_Form_Get(3), DAL_BILL.Bill_New_NO(3), new DateTime(2026, 3, 2), mat.mat_id, -10, 1));
+            var parm = new Parm { ACC_ID = 0, acc_name = "المتاجرة", start_date = new DateTime(2026, 1, 1), end_date = new DateTime(2026, 12, 31), cnt_id = -1 };
+            using (var frm = new frm_Account_End(parm))
+            {
+                frm.Show();
+                var cond = frm.OwnedForms.OfType<frm_Cond_End>().Single();
+                Stock.Field<CheckedListBoxControl>(cond, "lst_kind").SetItemChecked(0, true);
+                Stock.Call(cond, "btn_ok_Click", null, EventArgs.Empty);
+                var work = Stock.Field<System.ComponentModel.BackgroundWorker>(frm, "backgroundWorker1");
+                while (work.IsBusy)
+                    Application.DoEvents();
+
+                Assert.Equal("اجمالي الخسارة", Stock.Field<Control>(frm, "label2").Text);
+                string debit = Stock.Field<Control>(frm, "txt_maduin").Text;
+                Assert.Equal(debit, Stock.Field<Control>(frm, "txt_maduin_final").Text);
+                Assert.Equal(debit, Stock.Field<Control>(frm, "txt_loaner_final").Text);
+            }
+        }
     }
 }
