@@ -225,6 +225,20 @@ namespace PELRIMEX.Tests
             }
         }
 
+        // Opens the trading account of 2026 with all material kinds ticked and waits until it is worked out.
+        static frm_Account_End Trading_Account()
+        {
+            var frm = new frm_Account_End(new Parm { ACC_ID = 0, acc_name = "المتاجرة", start_date = new DateTime(2026, 1, 1), end_date = new DateTime(2026, 12, 31), cnt_id = -1 });
+            frm.Show();
+            var cond = frm.OwnedForms.OfType<frm_Cond_End>().Single();
+            Stock.Field<CheckedListBoxControl>(cond, "lst_kind").SetItemChecked(0, true);
+            Stock.Call(cond, "btn_ok_Click", null, EventArgs.Empty);
+            var work = Stock.Field<System.ComponentModel.BackgroundWorker>(frm, "backgroundWorker1");
+            while (work.IsBusy)
+                Application.DoEvents();
+            return frm;
+        }
+
         // The trading account (frm_Account_End through its dialog frm_Cond_End, all material kinds):
         // the closing stock includes the trading goods (kind 0) bought in the period.
         [Fact]
@@ -232,17 +246,8 @@ namespace PELRIMEX.Tests
         {
             var mat = Stock.Material("بضاعة الحساب الختامي", "fa-1", Stock.Category("fa"));
             DAL_BILL.BILL_ADD(Stock.Bill(DAL_SETTING.Setting_Form_Get(1), DAL_BILL.Bill_New_NO(1), new DateTime(2026, 2, 1), mat.mat_id, 10, 100));
-            var parm = new Parm { ACC_ID = 0, acc_name = "المتاجرة", start_date = new DateTime(2026, 1, 1), end_date = new DateTime(2026, 12, 31), cnt_id = -1 };
-            using (var frm = new frm_Account_End(parm))
+            using (var frm = Trading_Account())
             {
-                frm.Show();
-                var cond = frm.OwnedForms.OfType<frm_Cond_End>().Single();
-                Stock.Field<CheckedListBoxControl>(cond, "lst_kind").SetItemChecked(0, true);
-                Stock.Call(cond, "btn_ok_Click", null, EventArgs.Empty);
-                var work = Stock.Field<System.ComponentModel.BackgroundWorker>(frm, "backgroundWorker1");
-                while (work.IsBusy)
-                    Application.DoEvents();
-
                 var closing = Stock.Field<DataTable>(frm, "dt_trading").Rows[0];
                 Assert.StartsWith("بضاعة", closing["acc_name2"].ToString());
                 Assert.True(Convert.ToDecimal(closing["loaner"]) >= 1000m);
@@ -257,17 +262,8 @@ namespace PELRIMEX.Tests
             var mat = Stock.Material("بضاعة الخسارة", "loss-1", Stock.Category("loss"));
             DAL_BILL.BILL_ADD(Stock.Bill(DAL_SETTING.Setting_Form_Get(1), DAL_BILL.Bill_New_NO(1), new DateTime(2026, 3, 1), mat.mat_id, 10, 1000000));
             DAL_BILL.BILL_ADD(Stock.Bill(DAL_SETTING.Setting_Form_Get(3), DAL_BILL.Bill_New_NO(3), new DateTime(2026, 3, 2), mat.mat_id, -10, 1));
-            var parm = new Parm { ACC_ID = 0, acc_name = "المتاجرة", start_date = new DateTime(2026, 1, 1), end_date = new DateTime(2026, 12, 31), cnt_id = -1 };
-            using (var frm = new frm_Account_End(parm))
+            using (var frm = Trading_Account())
             {
-                frm.Show();
-                var cond = frm.OwnedForms.OfType<frm_Cond_End>().Single();
-                Stock.Field<CheckedListBoxControl>(cond, "lst_kind").SetItemChecked(0, true);
-                Stock.Call(cond, "btn_ok_Click", null, EventArgs.Empty);
-                var work = Stock.Field<System.ComponentModel.BackgroundWorker>(frm, "backgroundWorker1");
-                while (work.IsBusy)
-                    Application.DoEvents();
-
                 Assert.Equal("اجمالي الخسارة", Stock.Field<Control>(frm, "label2").Text);
                 string debit = Stock.Field<Control>(frm, "txt_maduin").Text;
                 Assert.Equal(debit, Stock.Field<Control>(frm, "txt_maduin_final").Text);
