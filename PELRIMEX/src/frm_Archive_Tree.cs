@@ -267,9 +267,10 @@ namespace PELRIMEX
 
         private void trv_catagory_DragEnter(object sender, DragEventArgs e)
         {
-            // DragEnter accepts whatever the source allowed. A right-button drag offers only Copy,
-            // and DragDrop acts only on Move, so a Copy drop just expands the target.
-            e.Effect = e.AllowedEffect;
+            // DragEnter accepts a tree node with whatever the source allowed, and other data (a file)
+            // not at all. A right-button drag offers only Copy, and DragDrop acts only on Move, so a
+            // Copy drop just expands the target.
+            e.Effect = e.Data.GetDataPresent(typeof(TreeNode)) ? e.AllowedEffect : DragDropEffects.None;
         }
 
         private void trv_catagory_ItemDrag(object sender, ItemDragEventArgs e)

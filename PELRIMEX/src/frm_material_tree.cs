@@ -457,7 +457,7 @@ namespace PELRIMEX
 
         private void trv_catagory_DragEnter(object sender, DragEventArgs e)
         {
-            e.Effect = e.AllowedEffect;
+            e.Effect = e.Data.GetDataPresent(typeof(TreeNode)) ? e.AllowedEffect : DragDropEffects.None;
         }
 
         private void trv_catagory_ItemDrag(object sender, ItemDragEventArgs e)

@@ -122,6 +122,20 @@ namespace PELRIMEX.Tests
             }
         }
 
+        // A file dragged onto the materials tree (frm_Material_Tree) is not taken, so no drop
+        // follows that would look for a dragged category node.
+        [Fact]
+        public void A_file_dragged_onto_the_materials_tree_is_not_taken()
+        {
+            using (var frm = new frm_Material_Tree())
+            {
+                frm.Show();
+                var drag = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { "صورة.png" }), 0, 0, 0, DragDropEffects.Copy | DragDropEffects.Move, DragDropEffects.None);
+                Stock.Call(frm, "trv_catagory_DragEnter", null, drag);
+                Assert.Equal(DragDropEffects.None, drag.Effect);
+            }
+        }
+
         // The stock count (frm_Material_Inventory): a count above the book balance makes a stock-in
         // bill of the difference, one below it a stock-out bill.
         [Fact]

@@ -430,7 +430,7 @@ namespace DAL
             conn.ConnectionString = DAL_GENERAL.str_connection_string;
 
             // pat_id is an int, so only digits and a sign are concatenated into the call.
-            string SQL = "CALL sppatientget( " + pat_id.ToString();
+            string SQL = "CALL sppatientget( " + pat_id.ToString() + ")";
             try
             {
                 conn.Open();
@@ -1045,7 +1045,7 @@ namespace DAL
             VST.VST_ID = -1;
             conn.ConnectionString = DAL_GENERAL.str_connection_string;
 
-            string SQL = "CALL vstget(" + vst_id.ToString();
+            string SQL = "CALL vstget(" + vst_id.ToString() + ")";
             try
             {
                 conn.Open();

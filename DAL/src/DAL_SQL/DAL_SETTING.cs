@@ -885,9 +885,7 @@ namespace DAL_SQL
 
             var set = new MODEL.SETTING_GENERAL();
 
-            // System_Title is converted with get_int, so the model property holds the number form
-            // of the column.
-            set.System_Title = General.get_int(row["System_Title"]);
+            set.System_Title = row["System_Title"].ToString();
             set.System_Company_Ar_Name = row["System_Company_Ar_Name"].ToString();
             set.System_Company_En_Name = row["System_Company_En_Name"].ToString();
             set.System_Company_Email = row["System_Company_Email"].ToString();

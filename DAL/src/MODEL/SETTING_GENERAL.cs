@@ -192,7 +192,7 @@ namespace MODEL
         public bool IsActiveHidden { get; set; }
         public bool IsActiveHidden_second { get; set; }
         public bool ThousandSeparator { get; set; }
-        public int System_Title { get; set; }
+        public string System_Title { get; set; }
         public bool System_Title_Show { get; set; }
         public byte[] System_Title_Image { get; set; }
         public string System_Company_Ar_Name { get; set; }
