@@ -985,8 +985,9 @@ namespace PELRIMEX
             // The balance is loaner minus maduin after both totals are formatted and parsed back,
             // so it uses the same rounding the user sees. A positive value shows under loaner, a
             // negative one shows as an absolute value under maduin, and zero shows "0" under
-            // loaner.
+            // loaner. The hidden box holds "0", as Build_Debit reads both for the closing line.
             decimal ballnce = decimal.Parse(txt_loaner.Text) - decimal.Parse(txt_maduin.Text);
+            txt_balance_madion.Text = txt_balance_loaner.Text = "0";
             if (ballnce > 0)
             {
 

@@ -472,7 +472,7 @@ namespace PELRIMEX
                 // Copying needs a row above, so row 0 is skipped.
                 if (dgv_details.FocusedRowHandle > 0)
                 {
-                    dgv_SetValue(dgv_details.FocusedRowHandle, dgv_details.FocusedColumn.Name, get_dgv_value(dgv_details.FocusedColumn.Name, dgv_details.FocusedRowHandle - 1));
+                    dgv_SetValue(dgv_details.FocusedRowHandle, dgv_details.FocusedColumn.FieldName, get_dgv_value(dgv_details.FocusedColumn.FieldName, dgv_details.FocusedRowHandle - 1));
                     if (dgv_details.FocusedColumn == det_acc)
                         dgv_SetValue(dgv_details.FocusedRowHandle, "det_acc_id", get_dgv_value("det_acc_id", dgv_details.FocusedRowHandle - 1));
                     // Debit and credit exclude each other. Copying one amount zeroes the other on

@@ -93,7 +93,7 @@ namespace PELRIMEX
                     return;
                 // Copies the cell directly above into the focused cell of the same column, then
                 // moves focus down one row so repeated presses fill a column downward.
-                dgv_SetValue((dgv_details.FocusedRowHandle), dgv_details.FocusedColumn.Name, get_dgv_value(dgv_details.FocusedColumn.Name, dgv_details.FocusedRowHandle - 1));
+                dgv_SetValue((dgv_details.FocusedRowHandle), dgv_details.FocusedColumn.FieldName, get_dgv_value(dgv_details.FocusedColumn.FieldName, dgv_details.FocusedRowHandle - 1));
                 dgv_details.ClearSelection();
                 dgv_details.FocusedRowHandle = dgv_details.FocusedRowHandle + 1;
                 dgv_details.Focus();

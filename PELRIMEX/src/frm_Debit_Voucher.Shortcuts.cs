@@ -214,7 +214,7 @@ namespace PELRIMEX
                 // Row 0 is skipped because there is no row above it to copy from.
                 if (dgv_details.FocusedRowHandle > 0)
                 {
-                    dgv_SetValue(dgv_details.FocusedRowHandle, dgv_details.FocusedColumn.Name, get_dgv_value(dgv_details.FocusedColumn.Name, dgv_details.FocusedRowHandle - 1));
+                    dgv_SetValue(dgv_details.FocusedRowHandle, dgv_details.FocusedColumn.FieldName, get_dgv_value(dgv_details.FocusedColumn.FieldName, dgv_details.FocusedRowHandle - 1));
                     if (dgv_details.FocusedColumn == det_acc)
                         dgv_SetValue(dgv_details.FocusedRowHandle, "det_acc_id", get_dgv_value("det_acc_id", dgv_details.FocusedRowHandle - 1));
                     dgv_details.ClearSelection();
@@ -381,7 +381,7 @@ namespace PELRIMEX
 
         private void dgv_details_RowDeleted(object sender, DevExpress.Data.RowDeletedEventArgs e)
         {
-            SaveState();
+            // The undo state is taken in men_row_delete_Click, before the row goes.
         }
         #endregion
     }

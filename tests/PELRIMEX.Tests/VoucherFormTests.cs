@@ -29,6 +29,24 @@ namespace PELRIMEX.Tests
             Assert.Equal(130m, Convert.ToDecimal(DAL_GENERAL.select("select dd.det_maduin from debit d inner join debit_details dd on d.deb_id=dd.deb_id where d.form_id=20 and d.voucher_number=@parm1 and dd.acc_id=1", number).Rows[0][0]));
         }
 
+        // The receipt voucher (frm_Debit_Voucher, pattern 13): a line deleted from the menu comes back
+        // with undo (Ctrl+Z).
+        [Fact]
+        public void A_deleted_receipt_line_comes_back_with_undo()
+        {
+            using (var frm = new frm_Debit_Voucher(-1, DAL_SETTING.Setting_Form_Get(13)))
+            {
+                frm.Show();
+                var lines = Stock.Field<DevExpress.XtraGrid.Views.Grid.GridView>(frm, "dgv_details");
+                Stock.Call(frm, "dgv_SetValue", 0, "det_loaner", 100m);
+                Stock.Call(frm, "dgv_SetValue", 1, "det_loaner", 200m);
+                lines.FocusedRowHandle = 1;
+                Stock.Call(frm, "men_row_delete_Click", null, EventArgs.Empty);
+                frm.Undo();
+                Assert.Equal("200", lines.GetRowCellValue(1, "det_loaner")?.ToString());
+            }
+        }
+
         // The discount voucher (frm_Debit_Discount, pattern 22): an earned discount opened again and saved
         // stays earned, with its sides as they were.
         [Fact]

@@ -97,6 +97,24 @@ namespace PELRIMEX.Tests
             }
         }
 
+        // The attendance voucher (frm_Debit_Employee): the copy-cell shortcut on the Saturday column
+        // (det_loaner, its field det_sat) copies the hours of the row above.
+        [Fact]
+        public void Copying_a_day_cell_of_the_attendance_sheet_takes_the_hours_of_the_row_above()
+        {
+            using (var frm = new frm_Debit_Employee(-1, DAL_SETTING.Setting_Form_Get("debit_employee")))
+            {
+                frm.Show();
+                var lines = Stock.Field<GridView>(frm, "dgv_details");
+                Stock.Call(frm, "dgv_SetValue", 0, "det_sat", 8m);
+                Stock.Field<DevExpress.XtraGrid.GridControl>(frm, "grd_details").Focus();
+                lines.FocusedColumn = Stock.Field<DevExpress.XtraGrid.Columns.GridColumn>(frm, "det_loaner");
+                lines.FocusedRowHandle = 1;
+                Stock.Call(frm, "men_short_cell_copy_Click", null, EventArgs.Empty);
+                Assert.Equal("8", lines.GetRowCellValue(1, "det_sat")?.ToString());
+            }
+        }
+
         // The voucher patterns (frm_DT_Debit): a receipt pattern saved there is listed again when the
         // patterns screen reopens, and its kind is the one the voucher menus read.
         [Fact]
@@ -166,6 +184,28 @@ namespace PELRIMEX.Tests
             var row = DAL_REPORT.Debit_Command(parm).Rows.Cast<DataRow>().Single(r => r["acc_name2"].ToString() == "مستفيد أمر الدفع");
             Assert.Equal("debit_pc", row["ty"]);
             Assert.Equal(750m, Convert.ToDecimal(row["deb_amount"]));
+        }
+
+        // A payment order (frm_Debit_Command, pattern 16) whose line turns from the credit side to the
+        // debit side: the closing line carries the balance on the credit side only.
+        [Fact]
+        public void A_payment_order_turned_to_the_debit_side_closes_on_one_side()
+        {
+            using (var frm = new frm_Debit_Command(-1, DAL_SETTING.Setting_Form_Get(16)))
+            {
+                frm.Show();
+                Stock.Field<usc_account>(frm, "usc_account1").SetValue(1);
+                Stock.Call(frm, "dgv_SetValue", 0, "det_acc_id", 12);
+                Stock.Call(frm, "dgv_SetValue", 0, "det_maduin", 0m);
+                Stock.Call(frm, "dgv_SetValue", 0, "det_loaner", 500m);
+                Stock.Call(frm, "Calculate_Sum");
+                Stock.Call(frm, "dgv_SetValue", 0, "det_maduin", 800m);
+                Stock.Call(frm, "dgv_SetValue", 0, "det_loaner", 0m);
+                Stock.Call(frm, "Calculate_Sum");
+                var closing = ((Debit)Stock.Call(frm, "Build_Debit")).dt_dets.Rows.Cast<DataRow>().Single(r => r["det_kind"].ToString() == "command");
+                Assert.Equal(0m, Convert.ToDecimal(closing["det_maduin"]));
+                Assert.Equal(800m, Convert.ToDecimal(closing["det_loaner"]));
+            }
         }
 
         // The instalments due (frm_Bill_Reminder): a sale bill's open instalment due tomorrow is
