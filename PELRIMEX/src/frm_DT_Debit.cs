@@ -386,7 +386,7 @@ namespace PELRIMEX
                 Program.main_form_refernce.frm_message.show(this, "تم حذف النوع");
                 // The list is reloaded after a delete and the screen switches to new-entry mode,
                 // because the deleted position no longer exists.
-                dt_items = DAL.DAL_SETTING.Setting_Forms_All_Get("'debit_customize','debit_rv','debit_pv','debit_box','debit_pc','debit_rc','debit_employee','debit_rv_simple','debit_pv_simple' ");
+                dt_items = DAL.DAL_SETTING.Setting_Forms_All_Get("'debit_customize','debit_rv','debit_pv','debit_box','debit_pc','debit_rc','debit_employee','debit_rv_simple','debit_pv_simple','debit_discount' ");
                 bs.DataSource = dt_items.DefaultView;
                 lbl_count.Caption = dt_items.Rows.Count.ToString();
                 Tsb_new_ItemClick(null, null);
@@ -403,7 +403,7 @@ namespace PELRIMEX
 
         private void Frm_DT_Bill_Load(object sender, EventArgs e)
         {
-            dt_items = DAL.DAL_SETTING.Setting_Forms_All_Get("'debit_customize','debit_rv','debit_pv','debit_box','debit_pc','debit_rc','debit_employee','debit_rv_simple','debit_pv_simple' ");
+            dt_items = DAL.DAL_SETTING.Setting_Forms_All_Get("'debit_customize','debit_rv','debit_pv','debit_box','debit_pc','debit_rc','debit_employee','debit_rv_simple','debit_pv_simple','debit_discount' ");
 
 
 

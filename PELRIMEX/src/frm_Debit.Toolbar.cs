@@ -288,11 +288,14 @@ namespace PELRIMEX
             browse_debit.deb_id = -1;
 
             Fill_Fields();
-            // The pasted voucher is always unsaved, so it gets a new number and the "add"
-            // caption.
+            // The pasted voucher is always unsaved, so it gets a new number of this form's series,
+            // as New gives, and the "add" caption.
             if (browse_debit.deb_id == -1)
             {
-                txt_number.Text = DAL.DAL_Debit.Debit_New_NO().ToString();
+                if (settting_forms.form_kind == "debit")
+                    txt_number.Text = DAL.DAL_Debit.Debit_New_NO().ToString();
+                else
+                    txt_number.Text = DAL.DAL_Debit.Voucher_New_NO(settting_forms.form_id).ToString();
                 usc_toolbar1.tsb_save.Text = "اضافة";
                 usc_toolbar1.tsb_save.ImageOptions.Image = Resources.saveas_32x32;
             }

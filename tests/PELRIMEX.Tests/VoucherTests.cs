@@ -99,6 +99,54 @@ namespace PELRIMEX.Tests
             }
         }
 
+        // On a voucher form of another pattern (17, customised) the voucher pasted over a saved one
+        // takes the next number of that form's own series, as New gives it.
+        [Fact]
+        public void A_customised_voucher_pasted_over_a_saved_one_takes_its_forms_next_number()
+        {
+            var custom = DAL_SETTING.Setting_Form_Get(17);
+            int id;
+            using (var frm = new frm_Debit(-1, custom))
+            {
+                frm.Show();
+                var dgv = Stock.Field<GridView>(frm, "dgv_details");
+                Stock.Type(dgv, 0, "det_acc_id", Ledger.Account("مدين نسخ المخصص"));
+                Stock.Type(dgv, 0, "det_maduin", 30m);
+                Stock.Type(dgv, 1, "det_acc_id", Ledger.Account("دائن نسخ المخصص"));
+                Stock.Type(dgv, 1, "det_loaner", 30m);
+                id = DAL_Debit.Debit_Add((Debit)Stock.Call(frm, "Build_Debit")).Value;
+            }
+            using (var frm = new frm_Debit(id, custom))
+            {
+                frm.Show();
+                Stock.Call(frm, "tsb_copy_Click");
+                Stock.Call(frm, "tsb_past_Click");
+                Assert.Equal(DAL_Debit.Voucher_New_NO(17), int.Parse(Stock.Field<TextBox>(frm, "txt_number").Text));
+            }
+        }
+
+        // The voucher patterns (frm_DT_Debit): a pattern of the discount kind, which the kinds list
+        // offers, is listed when the screen reopens, so the screen opens on it by its id.
+        [Fact]
+        public void A_saved_discount_pattern_opens_on_the_patterns_screen()
+        {
+            int id;
+            using (var frm = new frm_DT_Debit(-1))
+            {
+                frm.Show();
+                Stock.Field<Control>(frm, "txt_name").Text = "حسم فرع الاختبار";
+                Stock.Field<ComboBox>(frm, "cbo_kind").SelectedValue = "debit_discount";
+                Stock.Call(frm, "men1_Click", Stock.Field<ToolStripMenuItem>(frm, "m62"), EventArgs.Empty);
+                Stock.Call(frm, "Tsb_save_ItemClick", null, null);
+                id = Stock.Field<SETTING_FORM>(frm, "browse_setting_form").form_id;
+            }
+            using (var frm = new frm_DT_Debit(id))
+            {
+                frm.Show();
+                Assert.Equal("حسم فرع الاختبار", Stock.Field<Control>(frm, "txt_name").Text);
+            }
+        }
+
         // The voucher's check: an entry whose debit and credit differ is refused with the form's
         // message, and so is one that has no amount at all.
         [Fact]
