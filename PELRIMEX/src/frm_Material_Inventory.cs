@@ -1635,10 +1635,12 @@ namespace PELRIMEX
                  DAL.DAL_GENERAL.one_op("update material set mat_jard=1 where mat_id in(" + mat_ids + ")");
                  foreach (DataRow r in vw_material_balance1.Rows)
                  {
-                     DataRow rr = dt_inventory.Select("mat_id=" + r["mat_id"]?.ToString())[0];
-                     rr["mat_balance_unit1"] = r["mat_balance_unit1"];
-                     rr["mat_balance_unit2"] = r["mat_balance_unit2"];
-                     rr["mat_balance"] = r["mat_balance"];
+                     foreach (DataRow rr in dt_inventory.Select("mat_id=" + r["mat_id"]?.ToString()))
+                     {
+                         rr["mat_balance_unit1"] = r["mat_balance_unit1"];
+                         rr["mat_balance_unit2"] = r["mat_balance_unit2"];
+                         rr["mat_balance"] = r["mat_balance"];
+                     }
                  }
              }
              else if (bil_new_input == -1)
@@ -1659,10 +1661,12 @@ namespace PELRIMEX
                  DAL.DAL_GENERAL.one_op("update material set mat_jard=1 where mat_id in(" + mat_ids + ")");
                  foreach (DataRow r in vw_material_balance1.Rows)
                  {
-                     DataRow rr = dt_inventory.Select("mat_id=" + r["mat_id"]?.ToString())[0];
-                     rr["mat_balance_unit1"] = r["mat_balance_unit1"];
-                     rr["mat_balance_unit2"] = r["mat_balance_unit2"];
-                     rr["mat_balance"] = r["mat_balance"];
+                     foreach (DataRow rr in dt_inventory.Select("mat_id=" + r["mat_id"]?.ToString()))
+                     {
+                         rr["mat_balance_unit1"] = r["mat_balance_unit1"];
+                         rr["mat_balance_unit2"] = r["mat_balance_unit2"];
+                         rr["mat_balance"] = r["mat_balance"];
+                     }
                  }
              }
              else if (bil_new_output == -1)
@@ -2041,9 +2045,10 @@ namespace PELRIMEX
                 foreach (DataRow r in vw_material_balance1.Rows)
                 {
                     // Each material returned by the balance report is looked up in dt_source by
-                    // mat_id. The first match takes the refreshed balance.
-                    DataRow rr = dt_source.Select("mat_id=" + r["mat_id"]?.ToString())[0];
-                    rr["mat_balance"] = r["mat_balance"];
+                    // mat_id and takes the refreshed balance. A material the grid does not show
+                    // (another category, or a hidden zero balance) has no row and is passed over.
+                    foreach (DataRow rr in dt_source.Select("mat_id=" + r["mat_id"]?.ToString()))
+                        rr["mat_balance"] = r["mat_balance"];
 
                 }
             }
@@ -2064,8 +2069,8 @@ namespace PELRIMEX
                 DAL.DAL_GENERAL.one_op("update material set mat_jard=1 where mat_id in(" + mat_ids + ")");
                 foreach (DataRow r in vw_material_balance1.Rows)
                 {
-                    DataRow rr = dt_source.Select("mat_id=" + r["mat_id"]?.ToString())[0];
-                    rr["mat_balance"] = r["mat_balance"];
+                    foreach (DataRow rr in dt_source.Select("mat_id=" + r["mat_id"]?.ToString()))
+                        rr["mat_balance"] = r["mat_balance"];
 
                 }
             }

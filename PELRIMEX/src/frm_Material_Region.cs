@@ -499,7 +499,7 @@ namespace PELRIMEX
             // The material list is limited by the user's material security level and excludes
             // mat_kind 5. A row without mat_id opens the card with id -1.
             DataTable dt = DAL.DAL_MATERIAL.Material_All_Get(" where mat_kind<>5 and mat_security<=" + Program.Security_Prmission_Value("security_material").ToString());
-            if (dgv.GetRowCellValue(dgv.FocusedRowHandle, "mat_id") == DBNull.Value)
+            if ((dgv.GetRowCellValue(dgv.FocusedRowHandle, "mat_id") ?? DBNull.Value) == DBNull.Value)
             {
               
                 frm_Medicin frm_M = new frm_Medicin(dt.Copy(), -1,null);
@@ -522,7 +522,7 @@ namespace PELRIMEX
             if (dgv.FocusedRowHandle < 0)
                 return;
 
-            if (dgv.GetRowCellValue(dgv.FocusedRowHandle, "mat_id") == DBNull.Value)
+            if ((dgv.GetRowCellValue(dgv.FocusedRowHandle, "mat_id") ?? DBNull.Value) == DBNull.Value)
             {
                 return;
             }

@@ -163,6 +163,27 @@ namespace PELRIMEX.Tests
             Assert.Equal(0m, Convert.ToDecimal(DAL_GENERAL.select("select d.det_single_price from man_patern_details d inner join man_patern p on d.bil_id=p.bil_id where p.bil_name='كيك pz' and d.mat_id=@parm1", cake.mat_id).Rows[0][0]));
         }
 
+        // A copied pattern pasted over a pattern with unsaved changes (frm_Man_Patern): the user
+        // answers the save question with cancel, and the pattern keeps its edits.
+        [Fact]
+        public void A_paste_cancelled_at_the_save_question_keeps_the_unsaved_edits()
+        {
+            int pat = Cake_Pattern("mc", out MATERIAL flour, out MATERIAL sugar, out MATERIAL cake);
+            Clients(false);
+            using (var frm = new frm_Man_Patern(-1))
+            {
+                frm.Show();
+                Stock.Call(frm, "tsb_last_ItemClick");
+                DAL_GENERAL.copy_man_patern = (MANFACT)Stock.Call(frm, "BuildBillObject");
+                Stock.Type(Stock.Field<GridView>(frm, "dgv_details"), 0, "det_quntity", 3m);
+                Stock.Field<Control>(frm, "txt_note").Text = "ثلاثة طحين";
+                Stock.Answer<frm_Message_Question_Result>(f => Stock.Call(f, "btn_cancel_Click", null, EventArgs.Empty));
+                Stock.Call(frm, "tsb_past_Click");
+                Assert.Equal("ثلاثة طحين", Stock.Field<Control>(frm, "txt_note").Text);
+                Assert.Equal(pat, Stock.Field<MANFACT>(frm, "browse_bill").BIL_ID);
+            }
+        }
+
         /// <summary>
         /// Flour 10 bought at 2000 and sugar 5 at 4000, and a pattern (saved by frm_Man_Patern) that makes
         /// one cake of 2 flour and 1 sugar at the last purchase price; the manufacturing bill forms get a

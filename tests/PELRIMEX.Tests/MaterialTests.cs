@@ -196,6 +196,37 @@ namespace PELRIMEX.Tests
             }
             Assert.Equal(1020m, DAL_MATERIAL.Material_Get(m.mat_id, out int n).mat_price1);
         }
+
+        // The sales of a group by region (frm_Material_Region): its rows are accounts by day, with a
+        // column for each material, so a double click on a row finds no material and opens nothing.
+        [Fact]
+        public void A_double_click_on_a_row_of_the_sales_by_region_opens_nothing()
+        {
+            int cat = Stock.Category("rw");
+            var m = Stock.Material("دفتر رسم", "rw-1", cat);
+            // The client lives on a route (dt_path), as the report groups its accounts by route.
+            int client = Ledger.Account("زبون المنطقة");
+            int route = DAL_DT.ADD(new GENERAL_DT { TABLE_NAME = "dt_path", FIELD_ID_NAME = "pth_id", FIELD_NUMBER_NAME = "pth_number", FIELD_NAME_NAME = "pth_name",
+                FIELD_ID_VALUE = -1, FIELD_NUMBER_VALUE = "81", FIELD_NAME_VALUE = "الحي الشرقي" });
+            DAL_GENERAL.one_op("update account set pth_id=@parm1 where acc_id=@parm2", route, client);
+            SETTING_FORM sell = DAL_SETTING.Setting_Form_Get("sell");
+            BILL b = Stock.Bill(sell, DAL_BILL.Bill_New_NO(sell.form_id), DateTime.Now, m.mat_id, -3, 5);
+            b.ACC_ID = client;
+            DAL_BILL.BILL_ADD(b);
+            Stock.Lists();
+            using (var frm = new frm_Material_Region(new Parm { parent_id = cat, start_date = DateTime.Today, end_date = DateTime.Today }))
+            {
+                frm.Show();
+                var cond = frm.OwnedForms.OfType<frm_Cond_Material_Region>().Single();
+                Stock.Field<Control>(cond, "txt_cur_price").Text = "1";
+                Stock.Call(cond, "btn_ok_Click", null, EventArgs.Empty);
+                var dgv = Stock.Field<DevExpress.XtraGrid.Views.Grid.GridView>(frm, "dgv");
+                dgv.FocusedRowHandle = 0;
+                Assert.Equal(3, Convert.ToInt32(dgv.GetRowCellValue(0, m.mat_id.ToString())));
+                Stock.Call(frm, "dgv_DoubleClick", null, EventArgs.Empty);
+                Assert.Empty(frm.OwnedForms);
+            }
+        }
     }
 
     /// <summary>Materials, stores and bills for the stock tests, and the reflection that reaches a form's own fields, routines and dialogs.</summary>

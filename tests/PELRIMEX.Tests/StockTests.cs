@@ -101,6 +101,42 @@ namespace PELRIMEX.Tests
             Assert.Equal(2m, DAL_MATERIAL.Material_Balance_NOW(product.mat_id, -1));
         }
 
+        // A stock count saved while the materials of no balance are hidden, as the conditions dialog
+        // leaves them (frm_Material_Inventory): the save's refresh passes over a material the grid
+        // does not show, and the counted row takes its new balance.
+        [Fact]
+        public void A_stock_count_saves_while_the_materials_of_no_balance_are_hidden()
+        {
+            int cat = Stock.Category("sh");
+            var m = Stock.Material("ممحاة", "sh-1", cat);
+            Stock.Material("براية", "sh-2", cat);
+            SETTING_FORM buy = DAL_SETTING.Setting_Form_Get("buy");
+            DAL_BILL.BILL_ADD(Stock.Bill(buy, DAL_BILL.Bill_New_NO(buy.form_id), DateTime.Now, m.mat_id, 10, 1));
+            Stock.Lists();
+
+            using (var frm = new frm_Material_Inventory(new Parm { show_cond = true, end_date = DateTime.Today }))
+            {
+                frm.Show();
+                var cond = frm.OwnedForms.OfType<frm_Cond_Material_Inventory>().Single();
+                Stock.Field<CheckBox>(cond, "chk_zero").Checked = false;
+                Stock.Call(cond, "btn_ok_Click", null, null);
+                DataTable counted = Stock.Field<DataTable>(frm, "dt_source");
+                counted.Select("mat_id=" + m.mat_id)[0]["new_quntity"] = 12;
+                // The save then asks whether to open its bill: the answer is no.
+                EventHandler idle = null;
+                idle = (s, e) =>
+                {
+                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name.Contains("MessageBox") && f.Visible);
+                    if (box == null) return;
+                    Application.Idle -= idle;
+                    box.Close();
+                };
+                Application.Idle += idle;
+                Ledger.Answering(() => Stock.Call(frm, "Jard_Update_Click"));
+                Assert.Equal(12m, Convert.ToDecimal(counted.Select("mat_id=" + m.mat_id)[0]["mat_balance"]));
+            }
+        }
+
         /// <summary>
         /// The stock value of one material as the inventory report shows it: opened as its menu item opens
         /// it, priced the given way in its conditions dialog (0 average, 3 first-in first-out).
