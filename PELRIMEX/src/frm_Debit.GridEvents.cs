@@ -620,8 +620,7 @@ namespace PELRIMEX
         }
         private void dgv_details_RowDeleted(object sender, DevExpress.Data.RowDeletedEventArgs e)
         {
-            // Deleting a row records a state so the deletion joins the undo history.
-            SaveState();
+            // The undo state is taken in men_row_delete_Click, before the row goes.
         }
 
         protected override void Dispose(bool disposing)

@@ -232,6 +232,8 @@ namespace PELRIMEX
             // rounding as the display. For example, credit 500 and debit 300 give 200, shown as
             // credit. A negative result shows as debit, and zero shows as balanced.
             decimal tafket = decimal.Parse(txt_loaner.Text) - decimal.Parse(txt_maduin.Text);
+            // Both boxes are emptied first, as the print summary prints each box that holds text.
+            txt_balance_madion.Text = txt_balance_loaner.Text = "";
             if (tafket > 0)
             {
                 lbl_tafket.Text = "دائن ";

@@ -69,7 +69,6 @@ namespace PELRIMEX
             usc_toolbar1.UC_PRINT += new MyDel_Controls(btn_print_Click);
             usc_toolbar1.UC_SAVE += new MyDel_Controls(btn_save_Click);
             usc_toolbar1.UC_DEBIT += new MyDel_Controls(tsb_debit_Click);
-            usc_toolbar1.UC_NEW += new MyDel_Controls(btn_new_Click);
 
             usc_toolbar1.tsb_setting.Visible = false;
 

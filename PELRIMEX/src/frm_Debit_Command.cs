@@ -99,7 +99,6 @@ namespace PELRIMEX
             usc_toolbar1.UC_SAVE += btn_save_Click;
             usc_toolbar1.UC_DEBIT += tsb_debit_Click;
             usc_toolbar1.UC_SETTING_COLUMNS += btn_setting_fields_Click;
-            usc_toolbar1.UC_NEW += btn_new_Click;
             usc_toolbar1.tsb_setting.Visible = false;
             usc_toolbar1.initlize("debit");
             dt = new DataTable();
@@ -1438,7 +1437,7 @@ namespace PELRIMEX
             // pasting over a stored voucher.
             if (browse_debit.deb_id == -1)
             {
-                txt_bil_no.Text = DAL.DAL_Debit.Debit_New_NO().ToString();
+                txt_bil_no.Text = DAL.DAL_Debit.Voucher_New_NO(sett.form_id).ToString();
 
                 usc_toolbar1.tsb_save.Text = "اضافة";
                 usc_toolbar1.tsb_save.ImageOptions.Image = Resources.saveas_32x32;

@@ -515,8 +515,8 @@ namespace PELRIMEX
 		}
 		private void tsb_past_Click()
 		{
-			// The pasted voucher is always unsaved, so it gets a fresh number and the button
-			// switches to add mode.
+			// The pasted voucher is always unsaved, so it gets a fresh number of this form's series,
+			// as New gives, and the button switches to add mode.
 			Debit backup_debit = browse_debit;
 
 			browse_debit = DAL.DAL_GENERAL.copy_debit;
@@ -527,7 +527,10 @@ namespace PELRIMEX
 
 			if (browse_debit.deb_id == -1)
 			{
-				txt_number.Text = DAL.DAL_Debit.Debit_New_NO().ToString();
+				if (settting_forms.form_kind == "debit")
+					txt_number.Text = DAL.DAL_Debit.Debit_New_NO().ToString();
+				else
+					txt_number.Text = DAL.DAL_Debit.Voucher_New_NO(settting_forms.form_id).ToString();
 
 				usc_toolbar1.tsb_save.Text = "اضافة";
 				usc_toolbar1.tsb_save.ImageOptions.Image = PELRIMEX.Properties.Resources.saveas_32x32;

@@ -357,6 +357,10 @@ namespace PELRIMEX
         private void tsb_past_Click()
         {
             MODEL.Debit copy_voucher = DAL_GENERAL.copy_voucher;
+            // Pasting over a saved voucher starts a new one, so the paste is added and does not
+            // update the shown voucher.
+            if (browse_debit.deb_id != -1)
+                Clear_Fields();
             txt_bil_no.Text = copy_voucher.voucher_number.ToString();
             txt_cur_price.Text = DAL_GENERAL.Equal_Value_Get(copy_voucher.cur_price);
             cbo_currency.EditValue = copy_voucher.cur_id.Value;
@@ -378,7 +382,7 @@ namespace PELRIMEX
                 row_num++;
             }
             Calculate_Sum();
-            // When pasting into a new voucher, the copied voucher number is replaced with a fresh
+            // The pasted voucher is new, so the copied voucher number is replaced with a fresh
             // one. The pasted copy then does not reuse the source's number.
             if (browse_debit.deb_id == -1)
             {

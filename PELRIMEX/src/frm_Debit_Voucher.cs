@@ -308,7 +308,6 @@ namespace PELRIMEX
             usc_toolbar1.UC_SAVE += btn_save_Click;
             usc_toolbar1.UC_DEBIT += tsb_debit_Click;
             usc_toolbar1.UC_SETTING_COLUMNS += btn_setting_fields_Click;
-            usc_toolbar1.UC_NEW += btn_new_Click;
             usc_toolbar1.tsb_setting.Visible = false;
             usc_toolbar1.initlize("debit");
             dt = new DataTable();

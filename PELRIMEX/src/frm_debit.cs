@@ -330,7 +330,6 @@ namespace PELRIMEX
             usc_toolbar1.UC_EXPORT_EXCEL += tsb_excel_export_Click;
             usc_toolbar1.UC_FIRST += tsb_first_Click;
             usc_toolbar1.UC_LAST += tsb_last_Click;
-            // UC_NEW is subscribed twice, so a single New click runs btn_new_Click two times.
             usc_toolbar1.UC_NEW += btn_new_Click;
             usc_toolbar1.UC_NEXT += tsb_next_Click;
             usc_toolbar1.UC_PAST += tsb_past_Click;
@@ -338,7 +337,6 @@ namespace PELRIMEX
             usc_toolbar1.UC_PRINT += btn_print_Click;
             usc_toolbar1.UC_SAVE += btn_save_Click;
             usc_toolbar1.UC_SETTING_COLUMNS += btn_setting_fields_Click;
-            usc_toolbar1.UC_NEW += btn_new_Click;
             // The settings and debit buttons are hidden here in Load, which overrides the
             // constructor making settings visible for the opening-balance voucher.
             usc_toolbar1.tsb_setting.Visible = false;

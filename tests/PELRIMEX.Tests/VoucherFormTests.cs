@@ -2,6 +2,7 @@ using DAL;
 using DevExpress.XtraEditors;
 using System;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -44,6 +45,92 @@ namespace PELRIMEX.Tests
                 Stock.Call(frm, "men_row_delete_Click", null, EventArgs.Empty);
                 frm.Undo();
                 Assert.Equal("200", lines.GetRowCellValue(1, "det_loaner")?.ToString());
+            }
+        }
+
+        // A receipt (frm_Debit_Voucher, pattern 13) pasted over a saved one is a new receipt with the
+        // form's next number, not the copied receipt's number on the shown one.
+        [Fact]
+        public void A_receipt_pasted_over_a_saved_one_takes_a_new_number()
+        {
+            var sett = DAL_SETTING.Setting_Form_Get(13);
+            int id;
+            using (var frm = new frm_Debit_Voucher(-1, sett))
+            {
+                frm.Show();
+                Stock.Field<usc_account>(frm, "usc_account1").SetValue(1);
+                Stock.Call(frm, "dgv_SetValue", 0, "det_acc_id", 12);
+                Stock.Call(frm, "dgv_SetValue", 0, "cur_id", 0);
+                Stock.Call(frm, "dgv_SetValue", 0, "cur_price", 1m);
+                Stock.Call(frm, "dgv_SetValue", 0, "det_loaner", 90m);
+                id = DAL_Debit.Debit_Add((MODEL.Debit)Stock.Call(frm, "Build_Debit")).Value;
+            }
+            using (var frm = new frm_Debit_Voucher(id, sett))
+            {
+                frm.Show();
+                Stock.Call(frm, "tsb_copy_Click");
+                Stock.Call(frm, "tsb_past_Click");
+                Assert.Equal(-1, Stock.Field<MODEL.Debit>(frm, "browse_debit").deb_id);
+                Assert.Equal(DAL_Debit.Voucher_New_NO(13), int.Parse(Stock.Field<TextBox>(frm, "txt_bil_no").Text));
+            }
+        }
+
+        // A pasted attendance voucher (frm_Debit_Employee) and a pasted payment order (frm_Debit_Command)
+        // show their form's next number, as New gives it.
+        [Fact]
+        public void A_pasted_attendance_voucher_or_payment_order_shows_its_forms_next_number()
+        {
+            using (var employee = new frm_Debit_Employee(-1, DAL_SETTING.Setting_Form_Get("debit_employee")))
+            using (var command = new frm_Debit_Command(-1, DAL_SETTING.Setting_Form_Get(16)))
+            {
+                foreach (Form frm in new Form[] { employee, command })
+                {
+                    frm.Show();
+                    Stock.Call(frm, "tsb_copy_Click");
+                    Stock.Call(frm, "tsb_past_Click");
+                }
+                Assert.Equal(DAL_Debit.Voucher_New_NO(employee.settting_forms.form_id), int.Parse(Stock.Field<TextBox>(employee, "txt_number").Text));
+                Assert.Equal(DAL_Debit.Voucher_New_NO(16), int.Parse(Stock.Field<TextBox>(command, "txt_bil_no").Text));
+            }
+        }
+
+        // The toolbar's New on a journal, receipt or payment order (frm_Debit, frm_Debit_Voucher,
+        // frm_Debit_Command) with a typed line asks once whether to add it.
+        [Fact]
+        public void The_voucher_toolbars_new_asks_once()
+        {
+            using (var journal = new frm_Debit(-1, DAL_SETTING.Setting_Form_Get(11)))
+            using (var receipt = new frm_Debit_Voucher(-1, DAL_SETTING.Setting_Form_Get(13)))
+            using (var command = new frm_Debit_Command(-1, DAL_SETTING.Setting_Form_Get(16)))
+                foreach (Form frm in new Form[] { journal, receipt, command })
+                {
+                    frm.Show();
+                    Stock.Call(frm, "dgv_SetValue", 0, "det_acc_id", 12);
+                    Stock.Call(frm, "dgv_SetValue", 0, "det_loaner", 70m);
+                    int asked = 0;
+                    using (FileTests.UI.Answer<frm_Message_Question_Result>(q => { asked++; q.Close(); }))
+                        Stock.Call(Stock.Field<usc_toolbar>(frm, "usc_toolbar1"), "tsb_new_Click", null, EventArgs.Empty);
+                    Assert.Equal(1, asked);
+                }
+        }
+
+        // The box journal (frm_Debit_Box, pattern 12) turned from credit-heavy to debit-heavy prints its
+        // balance on the debit side only.
+        [Fact]
+        public void A_box_journal_turned_debit_heavy_prints_its_balance_on_one_side()
+        {
+            using (var frm = new frm_Debit_Box(DAL_SETTING.Setting_Form_Get(12)))
+            {
+                frm.Show();
+                Stock.Call(frm, "dgv_SetValue", 0, "cur_price", 1m);
+                Stock.Call(frm, "dgv_SetValue", 0, "det_loaner", 1000000m);
+                Stock.Call(frm, "Calculate_Sum");
+                Stock.Call(frm, "dgv_SetValue", 0, "det_loaner", 0m);
+                Stock.Call(frm, "dgv_SetValue", 0, "det_maduin", 2000000m);
+                Stock.Call(frm, "Calculate_Sum");
+                Stock.Call(frm, "btn_print_Click");
+                using (var rep = Application.OpenForms.OfType<reportview_dgv>().Last())
+                    Assert.Equal(DBNull.Value, rep.dt_summury.Rows[1]["det_loaner"]);
             }
         }
 

@@ -180,5 +180,22 @@ namespace PELRIMEX.Tests
                 cells.DrawToBitmap(new System.Drawing.Bitmap(cells.Width, cells.Height), cells.ClientRectangle);
             }
         }
+
+        // A journal line deleted from the menu comes back with undo (Ctrl+Z).
+        [Fact]
+        public void A_deleted_journal_line_comes_back_with_undo()
+        {
+            using (var frm = new frm_Debit(-1, Journal))
+            {
+                frm.Show();
+                var dgv = Stock.Field<GridView>(frm, "dgv_details");
+                Stock.Call(frm, "dgv_SetValue", 0, "det_maduin", 40m);
+                Stock.Call(frm, "dgv_SetValue", 1, "det_loaner", 40m);
+                dgv.FocusedRowHandle = 1;
+                Stock.Call(frm, "men_row_delete_Click", null, EventArgs.Empty);
+                frm.Undo();
+                Assert.Equal(40m, Convert.ToDecimal(dgv.GetRowCellValue(1, "det_loaner")));
+            }
+        }
     }
 }
