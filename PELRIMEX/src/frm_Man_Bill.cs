@@ -329,7 +329,6 @@ namespace PELRIMEX
             usc_toolbar1.UC_SETTING_COLUMNS += new MyDel_Controls(btn_setting_fields_Click);
             usc_toolbar1.UC_EXPORT_EXCEL += new MyDel_Controls(tsb_excel_export_Click);
             usc_toolbar1.UC_NEW_COPY += new MyDel_Controls(btn_new_copy_Click);
-            usc_toolbar1.UC_NEW += new MyDel_Controls(btn_new_Click);
 
             usc_toolbar1.initlize("man_bill");
             usc_toolbar1.men_security.Visible = false;

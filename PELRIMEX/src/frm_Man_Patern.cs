@@ -347,7 +347,6 @@ namespace PELRIMEX
             usc_toolbar1.UC_SAVE += btn_save_Click;
             usc_toolbar1.UC_EXPORT_EXCEL += tsb_excel_export_Click;
             usc_toolbar1.UC_SETTING_COLUMNS += btn_setting_fields_Click;
-            usc_toolbar1.UC_NEW += btn_new_Click;
             usc_toolbar1.initlize("man_patern");
             usc_toolbar1.men_security.Visible = false;
             usc_toolbar1.tsb_new_copy.Visible = true;

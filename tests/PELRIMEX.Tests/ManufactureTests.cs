@@ -184,6 +184,25 @@ namespace PELRIMEX.Tests
             }
         }
 
+        // The pattern screen (frm_Man_Patern): the toolbar's New on an edited pattern asks once.
+        [Fact]
+        public void The_pattern_toolbar_new_asks_once()
+        {
+            Cake_Pattern("mq", out MATERIAL flour, out MATERIAL sugar, out MATERIAL cake);
+            Clients(false);
+            using (var frm = new frm_Man_Patern(-1))
+            {
+                frm.Show();
+                Stock.Call(frm, "tsb_last_ItemClick");
+                Stock.Type(Stock.Field<GridView>(frm, "dgv_details"), 0, "det_quntity", 3m);
+                Stock.Field<Control>(frm, "txt_note").Text = "ثلاثة طحين";
+                int asked = 0;
+                using (FileTests.UI.Answer<frm_Message_Question_Result>(q => { asked++; q.Close(); }))
+                    Stock.Call(Stock.Field<usc_toolbar>(frm, "usc_toolbar1"), "tsb_new_Click", null, EventArgs.Empty);
+                Assert.Equal(1, asked);
+            }
+        }
+
         /// <summary>
         /// Flour 10 bought at 2000 and sugar 5 at 4000, and a pattern (saved by frm_Man_Patern) that makes
         /// one cake of 2 flour and 1 sugar at the last purchase price; the manufacturing bill forms get a
