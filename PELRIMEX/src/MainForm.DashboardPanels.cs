@@ -232,11 +232,11 @@ namespace PELRIMEX
         }
         public void Fill_Reminders()
         {
-            // The user filter is a LIKE on the id, so id 1 also matches a users field containing
-            // 12. Reminders with rem_start=0 show during the rem_days before rem_date; those with
+            // The user filter looks for the id among the comma-separated ids of the users field.
+            // Reminders with rem_start=0 show during the rem_days before rem_date; those with
             // rem_start=1 show during the rem_days after it.
-            string str = " where users like '%" + DAL.DAL_GENERAL.Entered_user.usr_id.ToString()
-     + "%' and ( rem_date>=date(now()) and (date_add(rem_date,INTERVAL -1*rem_days DAY)<=date(Now()) and rem_start=0)"
+            string str = " where find_in_set('" + DAL.DAL_GENERAL.Entered_user.usr_id.ToString()
+     + "',users) and ( rem_date>=date(now()) and (date_add(rem_date,INTERVAL -1*rem_days DAY)<=date(Now()) and rem_start=0)"
      + " or (rem_date<=date(now()) and date_add(rem_date,INTERVAL rem_days DAY)>=date(Now()) and rem_start=1))";
 
 

@@ -594,7 +594,7 @@ namespace PELRIMEX
                 parm_temp.cat_name = pr1[8];
                 parm_temp.show_cond = true;
                 parm_temp.bil_note = "";
-                parm_temp.start_date = DateTime.Parse(pr1[0]);
+                parm_temp.start_date = DateTime.Parse(pr1[1]);
                 parm_temp.bil_reminder = -1;
                 parm_temp.bil_reminder_date_from = null;
                 parm_temp.price_type = int.Parse(pr1[9]);

@@ -307,7 +307,7 @@ namespace PELRIMEX
             bill.BIL_TOTAL = decimal.Parse(txt_total.Text);
             // The stored amounts stay in the base currency (CUR_ID 0, rate 1). The chosen currency
             // and its rate are recorded only on the PAYMENT1 fields.
-            bill.BIL_NET = decimal.Parse(txt_total.Text) + bill.BIL_EXTRA - bill.BIL_DISCOUNT;
+            bill.BIL_NET = decimal.Parse(txt_total.Text) + bill.BIL_EXTRA + bill.bil_tax - bill.BIL_DISCOUNT;
             bill.CUR_ID = 0;
             bill.CUR_PRICE = 1;
             bill.CUR_PRICE_PAYMENT1 = decimal.Parse(txt_cur_price.Text);

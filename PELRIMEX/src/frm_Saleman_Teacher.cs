@@ -583,8 +583,8 @@ GROUP BY bill_details.mat_id", Parm.start_date.Date, Parm.end_date.Date);
         {
             // The detail view's layout is written back to the shared 'bill_details' row, or a row
             // is added for the current user. This happens only when the form closes on report_type
-            // 0.
-            if (Parm.report_type == 0)
+            // 1, the report that fills the detail view.
+            if (Parm.report_type == 1)
             {
                 string layout = "";
                 MemoryStream stream = new MemoryStream();

@@ -126,6 +126,82 @@ namespace PELRIMEX.Tests
                 Assert.Equal(400m, Convert.ToDecimal(row["bil_amount"]));
             }
         }
+
+        // The representatives report (frm_Saleman_Teacher) closed on its summary, which has no
+        // detail view, leaves the saved layout of the bill lines as it was.
+        [Fact]
+        public void Closing_the_representatives_summary_keeps_the_saved_bill_lines_layout()
+        {
+            var saved = DAL_GENERAL.dt_setting_layout.Select("form_name='bill_details'");
+            var row = saved.Length == 1 ? saved[0] : DAL_GENERAL.dt_setting_layout.Rows.Add();
+            object before = row["layout"];
+            row["form_name"] = "bill_details";
+            row["layout"] = "تخطيط محفوظ";
+            try
+            {
+                var frm = new frm_Saleman_Teacher(new Parm { sal_id = -1, pth_id = -1, IDS = "", cur_id = 0, cur_price = 1, report_type = 0, start_date = new DateTime(2026, 1, 1), end_date = new DateTime(2026, 12, 31), show_cond = true });
+                frm.Show();
+                var cond = frm.OwnedForms.OfType<frm_Cond_Salman>().Single();
+                Stock.Call(cond, "btn_ok_Click", null, EventArgs.Empty);
+                frm.Close();
+                Assert.Equal("تخطيط محفوظ", row["layout"].ToString());
+            }
+            finally
+            {
+                if (saved.Length == 1) row["layout"] = before;
+                else DAL_GENERAL.dt_setting_layout.Rows.Remove(row);
+            }
+        }
+
+        // The representatives report on one salesman (frm_Saleman_Teacher, report 1) lists his
+        // sale bill with the bill's lines beneath it.
+        [Fact]
+        public void The_representatives_detail_report_lists_a_salesmans_bill_with_its_lines()
+        {
+            DAL_GENERAL.one_op("insert into dt_saleman(sal_id,sal_number,sal_name,sal_comission_type,sync) values(34,34,'مندوب 34',0,0)");
+            var m = Stock.Material("مادة المندوب", "58341", Stock.Category("58340"));
+            var sell = Stock.Bill(DAL_SETTING.Setting_Form_Get(3), DAL_BILL.Bill_New_NO(3), new DateTime(2026, 4, 2), m.mat_id, -3, 10);
+            sell.ACC_ID = sell.ACC_ID_CACH = 1;
+            sell.SAL_ID = 34;
+            int bill = DAL_BILL.BILL_ADD(sell).Value;
+
+            var frm = new frm_Saleman_Teacher(new Parm { sal_id = 34, pth_id = -1, IDS = "", cur_id = 0, cur_price = 1, report_type = 1, start_date = new DateTime(2026, 1, 1), end_date = new DateTime(2026, 12, 31), show_cond = true });
+            frm.Show();
+            Stock.Call(frm.OwnedForms.OfType<frm_Cond_Salman>().Single(), "btn_ok_Click", null, EventArgs.Empty);
+            var row = ((DataTable)Stock.Field<DevExpress.XtraGrid.GridControl>(frm, "grd").DataSource).Rows[0];
+            Assert.Equal(bill, Convert.ToInt32(row["bil_id"]));
+            Assert.Equal(-3m, Convert.ToDecimal(row.GetChildRows("اجراءات").Single()["det_quntity"]));
+            frm.Close();
+        }
+
+        // The reminders of the home page (MainForm.Fill_Reminders) are those whose users list
+        // holds the logged-in user's id, not one of another user whose id contains it.
+        [Fact]
+        public void A_reminder_of_another_user_whose_id_contains_mine_is_not_shown()
+        {
+            string other = DAL_GENERAL.Entered_user.usr_id + "2";
+            DAL_GENERAL.one_op("insert into reminder(rem_date,rem_days,rem_start,rem_degree,rem_description,rem_create_date,users,usr_id) values(date(now()),1,0,0,'تذكير لغيري',now(),@parm1,1)", other);
+            try
+            {
+                Ledger.Opened().Fill_Reminders();
+                Assert.DoesNotContain(DAL_GENERAL.DT_REMINDER.Rows.Cast<DataRow>(), r => r["rem_description"].ToString() == "تذكير لغيري");
+            }
+            finally { DAL_GENERAL.one_op("delete from reminder where rem_description='تذكير لغيري'"); }
+        }
+
+        // The bill profits menu (ارباح فواتير المبيعات) reopens its condition dialog
+        // (frm_Cond_Bill_Winer) on the start date saved by the last one.
+        [Fact]
+        public void The_bill_profits_report_reopens_on_its_saved_start_date()
+        {
+            Program.cond_Setting_Save("frm_Cond_Bill_Winer", "-1#" + new DateTime(2026, 3, 5) + "#" + new DateTime(2026, 12, 31) + "#0#0#-1#جميع الانواع#-1#الكل#0");
+            var main = Ledger.Opened();
+            Stock.Call(main, "men_report_bill_winer_Click", null, EventArgs.Empty);
+            var frm = main.OwnedForms.OfType<frm_Bills_Winer>().Single();
+            var cond = frm.OwnedForms.OfType<frm_Cond_Bill_Winer>().Single();
+            Assert.Equal(new DateTime(2026, 3, 5), Stock.Field<DateTimePicker>(cond, "dtp_start").Value.Date);
+            cond.Close();
+        }
     }
 
     /// <summary>Accounts, sale bills and vouchers for the account, voucher and report tests, and a closer for the program's message box.</summary>

@@ -31,6 +31,32 @@ namespace PELRIMEX.Tests
             Assert.Equal(-2m, Convert.ToDecimal(line["det_quntity"]));
         }
 
+        // The payment screen (frm_Rest_Payment) adds the restaurant's taxes to the net, and the bill it saves keeps that net.
+        [Fact]
+        public void A_paid_table_order_saves_its_net_with_the_restaurant_tax()
+        {
+            var m = Stock.Material("طبق الضريبة", "33011", Stock.Category("33010"));
+            DAL_GENERAL.one_op("insert into pos_tax(tax_name,tax_amount,tax_percent) values('خدمة 33',5,0)");
+            DAL_GENERAL.one_op("insert into pos_bill(bil_number,bil_date,tbl_id,usr_id,bil_status) values(34,now(),1,1,'busy')");
+            int pos = Convert.ToInt32(DAL_GENERAL.select("select max(bil_id) from pos_bill").Rows[0][0]);
+            DAL_GENERAL.one_op("insert into pos_bill_details(bil_id,mat_id,det_quntity,det_single_price,det_price,det_net) values(@parm1,@parm2,2,20,40,20)", pos, m.mat_id);
+            try
+            {
+                DAL_RESTURANT.Setting_Resturant_Get();
+                using (var frm = new frm_Rest_Payment(pos))
+                {
+                    frm.Show();
+                    Ledger.Answering(() => Stock.Call(frm, "fix", false));
+                }
+                Assert.Equal(45m, Convert.ToDecimal(DAL_GENERAL.select("select b.bil_net from bill b where b.pos_id=@parm1", pos).Rows[0][0]));
+            }
+            finally
+            {
+                DAL_GENERAL.one_op("delete from pos_tax where tax_name='خدمة 33'");
+                DAL_RESTURANT.Setting_Resturant_Get();
+            }
+        }
+
         // The restaurant settings form (frm_Rest_Settings) opens on the stored store, so saving its accounts tab keeps that store.
         [Fact]
         public void Saving_the_restaurant_settings_keeps_the_stored_store()

@@ -1061,7 +1061,7 @@ namespace DAL
                 "left join dt_currency on debit.cur_id=dt_currency.cur_id where debit.bil_id is null and debit_details.sal_id=@parm3 and cast(debit.deb_date as date) between @parm1 and @parm2 " +
                 "group by debit.deb_id,debit.ty,setting_forms.form_name,debit.deb_date,account.acc_name,debit.deb_note,dt_currency.cur_name,debit.cur_price,dt_currency.cur_accourt,dt_currency.cur_formate order by bil_date",
                 parm.start_date.Date, parm.end_date.Date, parm.sal_id);
-            DataTable det = Select("select bd.bil_id as ID,bd.mat_id,m.mat_number,m.mat_name,bd.det_quntity,bd.det_bouns,bd.det_single_price,bd.det_discount,bd.det_extra,bd.det_net,bd.det_price,bd.det_cost," +
+            DataTable det = Select("select cast(bd.bil_id as signed) as ID,bd.bil_id,bd.mat_id,m.mat_number,m.mat_name,bd.det_quntity,bd.det_bouns,bd.det_single_price,bd.det_discount,bd.det_extra,bd.det_net,bd.det_price,bd.det_cost," +
                 "bd.det_enddate,case when bd.det_num=1 then m.mat_unit else m.mat_unit2 end as det_unit,bd.det_note,bd.det_width,bd.det_length,bd.det_height,bd.det_area,bd.det_size " +
                 "from bill_details bd inner join bill b on bd.bil_id=b.bil_id inner join material m on bd.mat_id=m.mat_id where b.sal_id=@parm3 and cast(b.bil_date as date) between @parm1 and @parm2 order by bd.bil_id,bd.det_id",
                 parm.start_date.Date, parm.end_date.Date, parm.sal_id);
