@@ -508,7 +508,7 @@ namespace PELRIMEX
 
         private void dgv_details_RowDeleted(object sender, DevExpress.Data.RowDeletedEventArgs e)
         {
-            SaveState();
+            // The row is gone by now: the undo state is saved before the delete (row menu, Delete key).
         }
 
         private void men_shorcuts_ItemClicked(object sender, ToolStripItemClickedEventArgs e)

@@ -76,8 +76,8 @@ namespace PELRIMEX
 
         private void dgv_details_RowDeleted(object sender, DevExpress.Data.RowDeletedEventArgs e)
         {
-            // Each row deletion records a state, so Ctrl+Z can restore the table from before it.
-            SaveState();
+            // The row is gone by now: the undo state is saved before the delete (row menu, Delete
+            // key), so Ctrl+Z can restore the table from before it.
         }
 
         /// <summary>

@@ -487,12 +487,11 @@ namespace PELRIMEX
                             decimal bill_ammount_p = decimal.Parse(lbl_bill_ammount.Text);
                             decimal discount = 0, extra = 0;
                             // txt_discount holds either a discount or an extra, depending on its
-                            // Tag. It is parsed as an int, so a fractional entry throws and sets
-                            // det_cost to null.
+                            // Tag.
                             if (txt_discount.Tag.ToString() == "discount")
-                                discount = int.Parse(txt_discount.Text);
+                                discount = decimal.Parse(txt_discount.Text);
                             else
-                                extra = int.Parse(txt_discount.Text);
+                                extra = decimal.Parse(txt_discount.Text);
 
                             // The bill-level discount or extra is spread over the lines in
                             // proportion to each line's share of the bill total. For example, a

@@ -118,13 +118,13 @@ namespace PELRIMEX
                 if (txt_payment2.Text == "0")
                 {
                     cbo_currency_payment2.EditValue = cbo_currency.EditValue;
-                    txt_cur_price_payment1.Visible = false;
+                    txt_cur_price_payment2.Visible = false;
                 }
 
                 if (txt_bill_payment1.Text == "0")
                 {
                     cbo_currency_payment1.EditValue = cbo_currency.EditValue;
-                    txt_cur_price_payment2.Visible = false;
+                    txt_cur_price_payment1.Visible = false;
                 }
 
 

@@ -232,6 +232,30 @@ namespace PELRIMEX.Tests
             }
         }
 
+        // A line deleted from a sale bill (its row menu) comes back with Ctrl+Z: the undo state is
+        // taken before the row goes.
+        [Fact]
+        public void A_line_deleted_from_a_bill_comes_back_with_undo()
+        {
+            int cat = Stock.Category("ud");
+            Stock.Material("غراء", "ud-1", cat);
+            Stock.Material("شريط", "ud-2", cat);
+            Stock.Lists();
+            using (var frm = new frm_Bill(DAL_SETTING.Setting_Form_Get("sell"), -1))
+            {
+                frm.Show();
+                var lines = Stock.Field<GridView>(frm, "dgv_details");
+                Stock.Type(lines, 0, "mat_number", "ud-1");
+                Stock.Type(lines, 1, "mat_number", "ud-2");
+                lines.FocusedRowHandle = 1;
+                Stock.Call(frm, "men_row_delete_Click", null, EventArgs.Empty);
+                Assert.Equal("ud-1", lines.GetRowCellValue(0, "mat_number"));
+                Assert.Equal(DBNull.Value, lines.GetRowCellValue(1, "mat_number"));
+                frm.Undo();
+                Assert.Equal("ud-2", lines.GetRowCellValue(1, "mat_number"));
+            }
+        }
+
         // A blocked bill shows the progress panel and cannot be saved; the next bill, found by
         // its number, can be saved again and hides the panel.
         [Fact]

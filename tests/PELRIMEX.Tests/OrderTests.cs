@@ -117,6 +117,45 @@ namespace PELRIMEX.Tests
             }
         }
 
+        // A line deleted from an order (its row menu) comes back with Ctrl+Z: the undo state is taken
+        // before the row goes.
+        [Fact]
+        public void A_line_deleted_from_an_order_comes_back_with_undo()
+        {
+            int cat = Stock.Category("ou");
+            var a = Stock.Material("مادة التراجع 1", "ou-1", cat);
+            var b = Stock.Material("مادة التراجع 2", "ou-2", cat);
+            using (var frm = new frm_offer(Form(8), Order(1999, a, b)))
+            {
+                frm.Show();
+                var lines = Stock.Field<GridView>(frm, "dgv_details");
+                lines.FocusedRowHandle = 1;
+                Stock.Call(frm, "men_row_delete_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { a.mat_id }, Materials(lines));
+                frm.Undo();
+                Assert.Equal(new[] { a.mat_id, b.mat_id }, Materials(lines));
+            }
+        }
+
+        // Changing an order's currency while its second payment is 0 makes that payment follow the
+        // currency and hides its rate box; the first payment, in dollars, keeps its rate box.
+        [Fact]
+        public void A_currency_change_leaves_the_first_payments_rate_box_shown()
+        {
+            using (var frm = new frm_offer(Form(8), -1))
+            {
+                frm.Show();
+                var rate1 = Stock.Field<Control>(frm, "txt_cur_price_payment1");
+                Stock.Field<GridLookUpEdit>(frm, "cbo_currency_payment1").EditValue = 1;
+                Stock.Field<Control>(frm, "txt_bill_payment1").Text = "100";
+                Stock.Field<Control>(frm, "txt_payment2").Text = "0";
+                Assert.True(rate1.Visible);
+                Stock.Field<GridLookUpEdit>(frm, "cbo_currency").EditValue = 1;
+                Assert.Equal(1, Stock.Field<GridLookUpEdit>(frm, "cbo_currency_payment2").EditValue);
+                Assert.True(rate1.Visible);
+            }
+        }
+
         // Serial numbers generated for three units on a bill line (frm_Material_SN) are all kept,
         // the first one included, while the grid's first cell is in edit mode.
         [Fact]
