@@ -194,7 +194,6 @@ namespace PELRIMEX
             this.usc_toolbar1.UC_SAVE += new MyDel_Controls(btn_save_Click);
             this.usc_toolbar1.UC_SETTING += new MyDel_Controls(tsb_setting_Click);
             this.usc_toolbar1.UC_SETTING_COLUMNS += new MyDel_Controls(btn_setting_fields_Click);
-            this.usc_toolbar1.UC_NEW += new MyDel_Controls(btn_new_Click);
             usc_toolbar1.tsb_Debit.Visible = false;
             usc_toolbar1.initlize("transport");
             dt = new DataTable();

@@ -264,8 +264,6 @@ namespace PELRIMEX
             this.usc_toolbar1.UC_CONVERT += this.convert_Click;
             this.usc_toolbar1.men_convert.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
 
-            this.usc_toolbar1.UC_NEW += btn_new_Click;
-
             this.usc_toolbar1.initlize("bill");
             Fill_Dgv_Material();
             // The material list is filled again just above, so the balance format is set once more

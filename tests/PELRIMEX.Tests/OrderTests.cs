@@ -137,6 +137,23 @@ namespace PELRIMEX.Tests
             }
         }
 
+        // The toolbar's New on an order with a typed line asks once.
+        [Fact]
+        public void The_order_toolbar_new_asks_once()
+        {
+            Stock.Material("مادة الجديد", "on-1", Stock.Category("on"));
+            Stock.Lists();
+            using (var frm = new frm_offer(Form(8), -1))
+            {
+                frm.Show();
+                Stock.Type(Stock.Field<GridView>(frm, "dgv_details"), 0, "mat_number", "on-1");
+                int asked = 0;
+                using (FileTests.UI.Answer<frm_Message_Question_Result>(q => { asked++; q.Close(); }))
+                    Stock.Call(Stock.Field<usc_toolbar>(frm, "usc_toolbar1"), "tsb_new_Click", null, EventArgs.Empty);
+                Assert.Equal(1, asked);
+            }
+        }
+
         // Changing an order's currency while its second payment is 0 makes that payment follow the
         // currency and hides its rate box; the first payment, in dollars, keeps its rate box.
         [Fact]
