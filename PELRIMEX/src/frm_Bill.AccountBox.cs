@@ -506,9 +506,9 @@ namespace PELRIMEX
             return base.ProcessCmdKey(ref msg, keyData);
         }
 
-        private void dgv_details_RowDeleted(object sender, DevExpress.Data.RowDeletedEventArgs e)
+        private void dgv_details_RowDeleting(object sender, DevExpress.Data.RowDeletingEventArgs e)
         {
-            // The row is gone by now: the undo state is saved before the delete (row menu, Delete key).
+            SaveState();
         }
 
         private void men_shorcuts_ItemClicked(object sender, ToolStripItemClickedEventArgs e)

@@ -658,7 +658,7 @@ namespace PELRIMEX
             this.dgv_details.LeftCoordChanged += new System.EventHandler(this.dgv_details_LeftCoordChanged);
             this.dgv_details.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.dgv_details_CellValueChanged);
             this.dgv_details.ValidateRow += new DevExpress.XtraGrid.Views.Base.ValidateRowEventHandler(this.dgv_details_ValidateRow);
-            this.dgv_details.RowDeleted += new DevExpress.Data.RowDeletedEventHandler(this.dgv_details_RowDeleted);
+            this.dgv_details.RowDeleting += new DevExpress.Data.RowDeletingEventHandler(this.dgv_details_RowDeleting);
             this.dgv_details.CustomColumnDisplayText += new DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventHandler(this.gridView1_CustomColumnDisplayText);
             this.dgv_details.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgv_details_KeyDown_1);
             this.dgv_details.MouseDown += new System.Windows.Forms.MouseEventHandler(this.dgv_details_MouseDown);

@@ -466,7 +466,6 @@ namespace PELRIMEX
 
             if (dgv_details.FocusedRowHandle < 0)
                 return;
-            SaveState();
             dgv_details.DeleteRow(dgv_details.FocusedRowHandle);
             // After a delete, the column handler runs again and the total is recalculated, so the
             // form stays in step with the remaining lines.

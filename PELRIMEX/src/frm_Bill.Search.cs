@@ -232,7 +232,6 @@ namespace PELRIMEX
                 // text.
                 if (txt_search.Text.Trim().Length == 0)
                 {
-                    SaveState();
                     dgv_details.DeleteRow(dgv_details.FocusedRowHandle);
                     txt_search.Visible = false;
                     dgv_details.Focus();

@@ -945,7 +945,7 @@ namespace PELRIMEX
             this.dgv_details.TopRowChanged += new System.EventHandler(this.dgv_details_TopRowChanged);
             this.dgv_details.ColumnPositionChanged += new System.EventHandler(this.dgv_details_ColumnPositionChanged);
             this.dgv_details.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.dgv_details_CellValueChanged);
-            this.dgv_details.RowDeleted += new DevExpress.Data.RowDeletedEventHandler(this.dgv_details_RowDeleted);
+            this.dgv_details.RowDeleting += new DevExpress.Data.RowDeletingEventHandler(this.dgv_details_RowDeleting);
             this.dgv_details.CustomUnboundColumnData += new DevExpress.XtraGrid.Views.Base.CustomColumnDataEventHandler(this.dgv_details_CustomUnboundColumnData);
             this.dgv_details.CustomColumnDisplayText += new DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventHandler(this.dgv_materials_CustomColumnDisplayText);
             this.dgv_details.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgv_details_KeyDown);

@@ -556,7 +556,6 @@ namespace PELRIMEX
             // left as they are.
             if (s.Equals("mat_name") || ctrl != null)
             {
-                SaveState();
                 dgv_details.DeleteRow(dgv_details.FocusedRowHandle);
                 dgv_details_FocusedColumnChanged(null, null);
 

@@ -651,6 +651,7 @@ namespace PELRIMEX
             this.dgv_details.FocusedColumnChanged += new FocusedColumnChangedEventHandler(this.dgv_details_FocusedColumnChanged);
             this.dgv_details.KeyDown += new KeyEventHandler(this.dgv_details_KeyDown);
             this.dgv_details.DoubleClick += new EventHandler(this.dgv_details_DoubleClick);
+            this.dgv_details.RowDeleting += new DevExpress.Data.RowDeletingEventHandler(this.dgv_details_RowDeleting);
             this.det_maduin.Caption = "مدين";
             this.det_maduin.FieldName = "det_maduin";
             this.det_maduin.MinWidth = 23;

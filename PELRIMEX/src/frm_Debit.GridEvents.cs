@@ -618,9 +618,10 @@ namespace PELRIMEX
             }
             return base.ProcessCmdKey(ref msg, keyData);
         }
-        private void dgv_details_RowDeleted(object sender, DevExpress.Data.RowDeletedEventArgs e)
+        private void dgv_details_RowDeleting(object sender, DevExpress.Data.RowDeletingEventArgs e)
         {
-            // The undo state is taken in men_row_delete_Click, before the row goes.
+            // Deleting a row records a state so the deletion joins the undo history.
+            SaveState();
         }
 
         protected override void Dispose(bool disposing)

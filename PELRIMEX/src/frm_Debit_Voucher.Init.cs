@@ -796,7 +796,7 @@ namespace PELRIMEX
             this.dtp_date.ValueChanged += this.dtp_date_ValueChanged;
             this.txt_bil_no.KeyDown += this.txt_bil_no_KeyDown;
             this.usc_account1.ValueChanged += this.usc_account1_ValueChanged;
-            this.dgv_details.RowDeleted += this.dgv_details_RowDeleted;
+            this.dgv_details.RowDeleting += this.dgv_details_RowDeleting;
             this.tableLayoutPanel2.AutoSize = true;
             base.ClientSize = new Size(1382, 689);
             base.Controls.Add(this.panelControl1);

@@ -379,9 +379,9 @@ namespace PELRIMEX
             return base.ProcessCmdKey(ref msg, keyData);
         }
 
-        private void dgv_details_RowDeleted(object sender, DevExpress.Data.RowDeletedEventArgs e)
+        private void dgv_details_RowDeleting(object sender, DevExpress.Data.RowDeletingEventArgs e)
         {
-            // The undo state is taken in men_row_delete_Click, before the row goes.
+            SaveState();
         }
         #endregion
     }

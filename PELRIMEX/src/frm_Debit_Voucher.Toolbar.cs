@@ -545,8 +545,6 @@ namespace PELRIMEX
         {
             if (dgv_details.FocusedRowHandle < 0) return;
 
-            // The undo state is taken while the row is still there, so Ctrl+Z brings it back.
-            SaveState();
             dgv_details.DeleteRow(dgv_details.FocusedRowHandle);
             Calculate_Sum();
             HAS_CHANGES = true;

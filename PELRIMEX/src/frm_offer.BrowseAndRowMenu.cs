@@ -396,7 +396,6 @@ namespace PELRIMEX
             if (dgv_details.FocusedRowHandle < 0)
                 return;
 
-            SaveState();
             // After deleting, the focus handler runs again for the new focused row and the total
             // is recalculated. The bill is marked as changed so navigating away asks first.
             dgv_details.DeleteRow(dgv_details.FocusedRowHandle);

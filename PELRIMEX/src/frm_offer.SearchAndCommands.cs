@@ -176,7 +176,6 @@ namespace PELRIMEX
                 if (txt_search.Text.Trim().Length == 0)
                 {
                     // Delete removes the focused detail row only when the search box is empty.
-                    SaveState();
                     dgv_details.DeleteRow(dgv_details.FocusedRowHandle);
                     txt_search.Visible = false;
                     dgv_details.Focus();

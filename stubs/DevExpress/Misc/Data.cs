@@ -29,11 +29,11 @@ namespace DevExpress.Data
     }
     public delegate void CustomSummaryEventHandler(object sender, CustomSummaryEventArgs e);
 
-    public class RowDeletedEventArgs : EventArgs
+    public class RowDeletingEventArgs : EventArgs
     {
-        public RowDeletedEventArgs(int rowHandle, object row) { RowHandle = rowHandle; Row = row; }
+        public RowDeletingEventArgs(int rowHandle, object row) { RowHandle = rowHandle; Row = row; }
         public int RowHandle { get; private set; }
         public object Row { get; private set; }
     }
-    public delegate void RowDeletedEventHandler(object sender, RowDeletedEventArgs e);
+    public delegate void RowDeletingEventHandler(object sender, RowDeletingEventArgs e);
 }

@@ -77,7 +77,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public event RowFilterEventHandler CustomRowFilter;
         public event ValidateRowEventHandler ValidateRow;
         public event DevExpress.XtraGrid.Views.Grid.InitNewRowEventHandler InitNewRow;
-        public event RowDeletedEventHandler RowDeleted;
+        public event RowDeletingEventHandler RowDeleting;
         public event CustomSummaryEventHandler CustomSummaryCalculate;
         public event EventHandler ColumnFilterChanged;
         public event EventHandler EndSorting;
@@ -727,11 +727,10 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             int li = GetDataSourceRowIndex(rowHandle);
             if (li < 0) return;
-            object row = list[li];
+            RowDeleting?.Invoke(this, new RowDeletingEventArgs(rowHandle, list[li]));
             list.RemoveAt(li);
             selectedListRows.Clear();
             dirty = true;
-            RowDeleted?.Invoke(this, new RowDeletedEventArgs(rowHandle, row));
             LayoutChanged();
         }
         public void DeleteSelectedRows()
