@@ -1690,7 +1690,7 @@ namespace PELRIMEX
                 // and the display text are cleared.
                 if (ar_value[ar_cuurent_index].ToString().Length == 0)
                 {
-                    dgv_SetValue(local_row, col_name, DBNull.Value);
+                    dgv_SetValue(local_row, "det_acc_id", DBNull.Value);
                     dgv_SetValue(local_row, "det_acc", DBNull.Value);
 
                 }
@@ -1712,7 +1712,7 @@ namespace PELRIMEX
                 int local_row = int.Parse(ss[1]);
                 if (ar_value[ar_cuurent_index].ToString().Length == 0)
                 {
-                    dgv_SetValue(local_row, col_name, DBNull.Value);
+                    dgv_SetValue(local_row, "det_acc_id2", DBNull.Value);
                     dgv_SetValue(local_row, "det_acc2", DBNull.Value);
 
                 }
@@ -1770,7 +1770,7 @@ namespace PELRIMEX
                 int local_row = int.Parse(ss[1]);
                 if (ar_value2[ar_cuurent_index].ToString().Length == 0)
                 {
-                    dgv_SetValue(local_row, col_name, DBNull.Value);
+                    dgv_SetValue(local_row, "det_acc_id", DBNull.Value);
                     dgv_SetValue(local_row, "det_acc", DBNull.Value);
 
                 }
@@ -1793,7 +1793,7 @@ namespace PELRIMEX
                 int local_row = int.Parse(ss[1]);
                 if (ar_value2[ar_cuurent_index].ToString().Length == 0)
                 {
-                    dgv_SetValue(local_row, col_name, DBNull.Value);
+                    dgv_SetValue(local_row, "det_acc_id2", DBNull.Value);
                     dgv_SetValue(local_row, "det_acc2", DBNull.Value);
 
                 }

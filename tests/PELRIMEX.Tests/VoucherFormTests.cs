@@ -75,6 +75,49 @@ namespace PELRIMEX.Tests
             }
         }
 
+        // Enter in the receipt's (frm_Debit_Voucher, pattern 13) empty number box does nothing.
+        [Fact]
+        public void Enter_in_an_empty_receipt_number_box_does_nothing()
+        {
+            using (var frm = new frm_Debit_Voucher(-1, DAL_SETTING.Setting_Form_Get(13)))
+            {
+                frm.Show();
+                var box = Stock.Field<TextBox>(frm, "txt_bil_no");
+                box.Text = "";
+                Stock.Call(frm, "txt_bil_no_KeyDown", box, new KeyEventArgs(Keys.Return));
+                Assert.Equal(-1, Stock.Field<MODEL.Debit>(frm, "browse_debit").deb_id);
+            }
+        }
+
+        // A payment order (frm_Debit_Command, pattern 16): an account picked into an empty line, on
+        // either side, and undone leaves the line with no account; undo of a Delete, redone, clears it again.
+        [Fact]
+        public void An_account_picked_into_an_empty_order_line_and_undone_leaves_no_account()
+        {
+            using (var frm = new frm_Debit_Command(-1, DAL_SETTING.Setting_Form_Get(16)))
+            {
+                frm.Show();
+                var lines = Stock.Field<DevExpress.XtraGrid.Views.Grid.GridView>(frm, "dgv_details");
+                foreach (var col in new[] { "det_acc", "det_acc2" })
+                {
+                    string id = col == "det_acc" ? "det_acc_id" : "det_acc_id2";
+                    lines.FocusedRowHandle = 0;
+                    lines.FocusedColumn = lines.Columns[col];
+                    Stock.Field<TextBox>(frm, "txt_search").Text = "رأس المال";
+                    Stock.Call(frm, "dgv_account_RowCellClick", null, null);
+                    Assert.Equal(12, Convert.ToInt32(lines.GetRowCellValue(0, id)));
+                    Stock.Call(frm, "men_undo_Click", null, EventArgs.Empty);
+                    Assert.Equal(DBNull.Value, lines.GetRowCellValue(0, id));
+                    Stock.Call(frm, "men_redo_Click", null, EventArgs.Empty);
+                    lines.FocusedColumn = lines.Columns[col];
+                    Stock.Call(frm, "dgv_details_KeyDown", null, new KeyEventArgs(Keys.Delete));
+                    Stock.Call(frm, "men_undo_Click", null, EventArgs.Empty);
+                    Stock.Call(frm, "men_redo_Click", null, EventArgs.Empty);
+                    Assert.Equal(DBNull.Value, lines.GetRowCellValue(0, id));
+                }
+            }
+        }
+
         // A pasted attendance voucher (frm_Debit_Employee) and a pasted payment order (frm_Debit_Command)
         // show their form's next number, as New gives it.
         [Fact]
