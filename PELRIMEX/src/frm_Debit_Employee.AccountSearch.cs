@@ -243,7 +243,9 @@ namespace PELRIMEX
                     {
                         // Kind-1 picks are pushed onto the ar_op, ar_value and ar_value2 lists,
                         // which hold the operation, the old account id and the new account id.
-                        // ar_cuurent_index then points at this newest entry.
+                        // ar_cuurent_index then points at this newest entry, after the redo
+                        // entries past it are dropped.
+                        General.trim_redo_entries(ar_cuurent_index, ar_op, ar_value, ar_value2);
                         ar_op.Add("update_account," + dgv_details.FocusedRowHandle.ToString() + ",det_acc");
                         ar_value.Add(get_dgv_value("det_acc_id" , dgv_details.FocusedRowHandle));
                         ar_value2.Add(dgv_account.GetRowCellValue(dgv_account.FocusedRowHandle, "acc_id"));
@@ -261,6 +263,7 @@ namespace PELRIMEX
                     }
                     else
                     {
+                        General.trim_redo_entries(ar_cuurent_index, ar_op, ar_value, ar_value2);
                         ar_op.Add("update_account2," + dgv_details.FocusedRowHandle.ToString()+",det_acc2");
                         ar_value.Add(get_dgv_value("det_acc_id2" , dgv_details.FocusedRowHandle));
                         ar_value2.Add(dgv_account.GetRowCellValue(dgv_account.FocusedRowHandle, "acc_id"));

@@ -41,8 +41,8 @@ namespace PELRIMEX
                 DataTable dt = grd_details.DataSource as DataTable;
                 DataRow new_data_row = dt.NewRow();
 
-                for (int i = 0; i < dgv_details.Columns.Count; i++)
-                    new_data_row[dgv_details.Columns[i].FieldName] = dr_item[dgv_details.Columns[i].FieldName];
+                for (int i = 0; i < dt.Columns.Count; i++)
+                    new_data_row[i] = dr_item[i];
 
                 // The saved index is the grid row handle taken when the step was recorded.
                 // Inserting at that position into the DataTable only matches the grid while the
@@ -65,7 +65,7 @@ namespace PELRIMEX
                 // column and the display text are cleared.
                 if (ar_value[ar_cuurent_index].ToString().Length == 0)
                 {
-                    dgv_SetValue(row_index, column, DBNull.Value);
+                    dgv_SetValue(row_index, "det_acc_id", DBNull.Value);
                     dgv_SetValue(row_index, "det_acc", DBNull.Value);
                 }
                 else
@@ -88,7 +88,7 @@ namespace PELRIMEX
                 int row_index = int.Parse(values[1]);
                 if (ar_value[ar_cuurent_index].ToString().Length == 0)
                 {
-                    dgv_SetValue(row_index, column, DBNull.Value);
+                    dgv_SetValue(row_index, "det_acc_id2", DBNull.Value);
                     dgv_SetValue(row_index, "det_acc2", DBNull.Value);
                 }
                 else
@@ -134,14 +134,14 @@ namespace PELRIMEX
             else if (values[0] == "add_material")
             {
 
-                // ar_value2 holds the added row itself, so redo rebuilds it the same way undo
+                // ar_value holds the added row itself, so redo rebuilds it the same way undo
                 // rebuilds a deleted row.
-                DataRow dr_item = (DataRow)ar_value2[ar_cuurent_index];
+                DataRow dr_item = (DataRow)ar_value[ar_cuurent_index];
                 DataTable dt = grd_details.DataSource as DataTable;
                 DataRow new_data_row = dt.NewRow();
 
-                for (int i = 0; i < dgv_details.Columns.Count; i++)
-                    new_data_row[dgv_details.Columns[i].FieldName] = dr_item[dgv_details.Columns[i].FieldName];
+                for (int i = 0; i < dt.Columns.Count; i++)
+                    new_data_row[i] = dr_item[i];
 
                 int new_row_index = int.Parse(values[1]);
                 dt.Rows.InsertAt(new_data_row, new_row_index);
@@ -152,7 +152,7 @@ namespace PELRIMEX
                 int row_index = int.Parse(values[1]);
                 if (ar_value2[ar_cuurent_index].ToString().Length == 0)
                 {
-                    dgv_SetValue(row_index, column, DBNull.Value);
+                    dgv_SetValue(row_index, "det_acc_id", DBNull.Value);
                     dgv_SetValue(row_index, "det_acc", DBNull.Value);
                 }
                 else
@@ -172,7 +172,7 @@ namespace PELRIMEX
                 int row_index = int.Parse(values[1]);
                 if (ar_value2[ar_cuurent_index].ToString().Length == 0)
                 {
-                    dgv_SetValue(row_index, column, DBNull.Value);
+                    dgv_SetValue(row_index, "det_acc_id2", DBNull.Value);
                     dgv_SetValue(row_index, "det_acc2", DBNull.Value);
                 }
                 else

@@ -675,15 +675,16 @@ namespace PELRIMEX
 			if (dgv_details.FocusedRowHandle < 0) return;
 			// Each row change is pushed onto parallel lists (operation with row index, row
 			// snapshot, extra value) and ar_cuurent_index points at the latest entry. The three
-			// lists must stay in step.
+			// lists must stay in step; redo entries past the index are dropped first.
+			General.trim_redo_entries(ar_cuurent_index, ar_op, ar_value, ar_value2);
 			ar_op.Add("delete_row," + dgv_details.FocusedRowHandle.ToString());
 			int focused_row_index = dgv_details.FocusedRowHandle;
 			// The snapshot row is made from a copy of the table so it has the same columns without
 			// being added to the grid's source.
 			DataTable dt = (grd_details.DataSource as DataTable).Copy();
 			DataRow dr = dt.NewRow();
-			for (int i = 0; i < dgv_details.Columns.Count; i++)
-				dr[dgv_details.Columns[i].FieldName] = get_dgv_value(dgv_details.Columns[i].FieldName, focused_row_index);
+			for (int i = 0; i < dt.Columns.Count; i++)
+				dr[i] = get_dgv_value(dt.Columns[i].ColumnName, focused_row_index);
 			this.ar_value.Add(dr);
 			this.ar_value2.Add("");
 			ar_cuurent_index = ar_value.Count - 1;
@@ -707,17 +708,16 @@ namespace PELRIMEX
 			int focused_row_index = dgv_details.FocusedRowHandle;
 			DataTable dataTable = (grd_details.DataSource as DataTable);
 			DataRow newRow = dataTable.NewRow();
-			// This copies by table column count while indexing grid columns, so the grid must have
-			// at least as many columns as the table.
 			for (int i = 0; i < dataTable.Columns.Count; i++)
-				newRow[dgv_details.Columns[i].FieldName] = get_dgv_value(dgv_details.Columns[i].FieldName, focused_row_index);
+				newRow[i] = get_dgv_value(dataTable.Columns[i].ColumnName, focused_row_index);
 			dataTable.Rows.InsertAt(newRow, focused_row_index + 1);
 
 			DataTable dt = (grd_details.DataSource as DataTable).Copy();
 			DataRow dr = dataTable.NewRow();
 			for (int i = 0; i < dt.Columns.Count; i++)
-				dr[dgv_details.Columns[i].FieldName] = get_dgv_value(dgv_details.Columns[i].FieldName, focused_row_index);
+				dr[i] = get_dgv_value(dt.Columns[i].ColumnName, focused_row_index);
 
+			General.trim_redo_entries(ar_cuurent_index, ar_op, ar_value, ar_value2);
 			ar_op.Add("add_material," + (focused_row_index + 1).ToString());
 			this.ar_value.Add(dr);
 			this.ar_value2.Add("");

@@ -215,7 +215,8 @@ namespace PELRIMEX
                 {
                     // Each account change is recorded as an operation string with the prior and
                     // new ids. ar_cuurent_index points at the newest entry in these parallel
-                    // lists, so they must grow together.
+                    // lists, so they must grow together; redo entries past it are dropped first.
+                    General.trim_redo_entries(ar_cuurent_index, ar_op, ar_value, ar_value2);
                     ar_op.Add("update_account," + dgv_details.FocusedRowHandle.ToString() + ",det_acc");
                     ar_value.Add(get_dgv_value("det_acc_id", dgv_details.FocusedRowHandle));
                     ar_value2.Add(dgv_account.GetRowCellValue(dgv_account.FocusedRowHandle, "acc_id"));
@@ -236,6 +237,7 @@ namespace PELRIMEX
                 }
                 else
                 {
+                    General.trim_redo_entries(ar_cuurent_index, ar_op, ar_value, ar_value2);
                     ar_op.Add("update_account," + dgv_details.FocusedRowHandle.ToString() + ",det_acc2");
                     ar_value.Add(get_dgv_value("det_acc_id2", dgv_details.FocusedRowHandle));
                     ar_value2.Add(dgv_account.GetRowCellValue(dgv_account.FocusedRowHandle, "acc_id"));

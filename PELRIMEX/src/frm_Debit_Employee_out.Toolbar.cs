@@ -379,6 +379,7 @@ namespace PELRIMEX
             // "operation,row[,column]", ar_value holds the value to restore on undo, and ar_value2
             // holds the value to reapply on redo. All three must grow together so that one index
             // addresses a single entry.
+            General.trim_redo_entries(ar_cuurent_index, ar_op, ar_value, ar_value2);
             ar_op.Add("delete_row," + dgv_details.FocusedRowHandle.ToString());
             int i = dgv_details.FocusedRowHandle;
 
@@ -387,12 +388,11 @@ namespace PELRIMEX
             // live grid source, so deleting the row below does not affect the stored values.
             DataTable dt = ((DataTable)grd_details.DataSource).Copy();
             DataRow dr = dt.NewRow();
-            for (int xy = 0; xy < dgv_details.Columns.Count; xy++)
-                dr[dgv_details.Columns[xy].FieldName] = get_dgv_value(dgv_details.Columns[xy].FieldName, i);
+            for (int xy = 0; xy < dt.Columns.Count; xy++)
+                dr[xy] = get_dgv_value(dt.Columns[xy].ColumnName, i);
             ar_value.Add(dr);
             ar_value2.Add("");
-            // The cursor moves to the newest entry. Entries past the old cursor stay in the lists
-            // and are not cleared.
+            // The cursor moves to the newest entry.
             ar_cuurent_index = ar_value.Count - 1;
             dgv_details.DeleteRow(dgv_details.FocusedRowHandle);
             txt_search.Visible = false;
@@ -416,15 +416,16 @@ namespace PELRIMEX
             DataTable dt = grd_details.DataSource as DataTable;
             DataRow dr = dt.NewRow();
             for (int i = 0; i < dt.Columns.Count; i++)
-                dr[dgv_details.Columns[i].FieldName] = get_dgv_value(dgv_details.Columns[i].FieldName, selected_index);
+                dr[i] = get_dgv_value(dt.Columns[i].ColumnName, selected_index);
             dt.Rows.InsertAt(dr, selected_index + 1);
             DataTable dt2 = (grd_details.DataSource as DataTable).Copy();
             // A second snapshot of the same values is stored for redo. The row already inserted
             // into the grid cannot be reused after undo deletes it.
             DataRow dr2 = dt.NewRow();
             for (int i = 0; i < dt2.Columns.Count; i++)
-                dr2[dgv_details.Columns[i].FieldName] = get_dgv_value(dgv_details.Columns[i].FieldName, selected_index);
+                dr2[i] = get_dgv_value(dt2.Columns[i].ColumnName, selected_index);
 
+            General.trim_redo_entries(ar_cuurent_index, ar_op, ar_value, ar_value2);
             ar_op.Add("add_material," + (selected_index + 1).ToString());
             ar_value.Add(dr2);
             ar_value2.Add("");
@@ -456,8 +457,8 @@ namespace PELRIMEX
 
                 DataTable dt = (grd_details.DataSource as DataTable);
                 DataRow new_dr = dt.NewRow();
-                for (int i = 0; i < dgv_details.Columns.Count; i++)
-                    new_dr[dgv_details.Columns[i].FieldName] = dr[dgv_details.Columns[i].FieldName];
+                for (int i = 0; i < dt.Columns.Count; i++)
+                    new_dr[i] = dr[i];
                 int index = int.Parse(s[1]);
                 dt.Rows.InsertAt(new_dr, index);
 
@@ -475,7 +476,7 @@ namespace PELRIMEX
                 // account cell and its display text are both cleared.
                 if (ar_value[ar_cuurent_index].ToString().Length == 0)
                 {
-                    dgv_SetValue(row, column_name, DBNull.Value);
+                    dgv_SetValue(row, "det_acc_id", DBNull.Value);
                     dgv_SetValue(row, "det_acc", DBNull.Value);
                 }
                 else
@@ -526,8 +527,8 @@ namespace PELRIMEX
 
                 DataTable dt = (grd_details.DataSource as DataTable);
                 DataRow new_dr = dt.NewRow();
-                for (int i = 0; i < dgv_details.Columns.Count; i++)
-                    new_dr[dgv_details.Columns[i].FieldName] = dr[dgv_details.Columns[i].FieldName];
+                for (int i = 0; i < dt.Columns.Count; i++)
+                    new_dr[i] = dr[i];
                 int index = int.Parse(s[1]);
                 dt.Rows.InsertAt(new_dr, index);
             }
@@ -537,7 +538,7 @@ namespace PELRIMEX
                 int row = int.Parse(s[1]);
                 if (ar_value2[ar_cuurent_index].ToString().Length == 0)
                 {
-                    dgv_SetValue(row, column_name, DBNull.Value);
+                    dgv_SetValue(row, "det_acc_id", DBNull.Value);
                     dgv_SetValue(row, "det_acc", DBNull.Value);
                 }
                 else

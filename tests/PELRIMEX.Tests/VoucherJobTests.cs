@@ -115,6 +115,62 @@ namespace PELRIMEX.Tests
             }
         }
 
+        // The attendance voucher (frm_Debit_Employee): an account deleted from a line and brought back
+        // with undo stays when another line's account is deleted after it; redoing that delete clears
+        // the other line's account, its id included, so the line is not saved.
+        [Fact]
+        public void A_new_delete_after_undo_drops_the_undone_steps_and_redo_clears_the_account()
+        {
+            using (var frm = new frm_Debit_Employee(-1, DAL_SETTING.Setting_Form_Get("debit_employee")))
+            {
+                frm.Show();
+                var lines = Stock.Field<GridView>(frm, "dgv_details");
+                for (int row = 0; row < 2; row++)
+                {
+                    Stock.Call(frm, "dgv_SetValue", row, "det_acc_id", Ledger.Account("عامل التراجع " + row));
+                    Stock.Call(frm, "dgv_SetValue", row, "det_acc", "عامل التراجع " + row);
+                }
+                lines.FocusedColumn = Stock.Field<DevExpress.XtraGrid.Columns.GridColumn>(frm, "det_acc");
+                foreach (string step in new[] { "0", "undo", "1", "undo", "undo", "redo", "redo" })
+                {
+                    if (step.Length == 1)
+                    {
+                        lines.FocusedRowHandle = int.Parse(step);
+                        Stock.Call(frm, "dgv_details_KeyDown", null, new KeyEventArgs(Keys.Delete));
+                    }
+                    else
+                        Stock.Call(frm, "men_" + step + "_Click", null, EventArgs.Empty);
+                }
+                Assert.Contains("عامل التراجع 0", lines.GetRowCellValue(0, "det_acc")?.ToString());
+                Assert.Equal("", lines.GetRowCellValue(1, "det_acc_id")?.ToString() ?? "");
+            }
+        }
+
+        // The attendance voucher (frm_Debit_Employee): a copied line taken back with undo comes back
+        // with redo, and a deleted line comes back with undo.
+        [Fact]
+        public void A_copied_or_deleted_attendance_line_comes_back_with_redo_or_undo()
+        {
+            using (var frm = new frm_Debit_Employee(-1, DAL_SETTING.Setting_Form_Get("debit_employee")))
+            {
+                frm.Show();
+                var lines = Stock.Field<GridView>(frm, "dgv_details");
+                Stock.Call(frm, "dgv_SetValue", 0, "det_note", "سطر منسوخ");
+                lines.FocusedRowHandle = 0;
+                Stock.Call(frm, "men_row_copy_Click", null, EventArgs.Empty);
+                Stock.Call(frm, "men_undo_Click", null, EventArgs.Empty);
+                Assert.Equal("", lines.GetRowCellValue(1, "det_note")?.ToString() ?? "");
+                Stock.Call(frm, "men_redo_Click", null, EventArgs.Empty);
+                Assert.Equal("سطر منسوخ", lines.GetRowCellValue(1, "det_note")?.ToString());
+                lines.FocusedRowHandle = 1;
+                Stock.Call(frm, "men_row_delete_Click", null, EventArgs.Empty);
+                Assert.Equal("", lines.GetRowCellValue(1, "det_note")?.ToString() ?? "");
+                Stock.Call(frm, "men_undo_Click", null, EventArgs.Empty);
+                Assert.Equal("سطر منسوخ", lines.GetRowCellValue(0, "det_note")?.ToString());
+                Assert.Equal("سطر منسوخ", lines.GetRowCellValue(1, "det_note")?.ToString());
+            }
+        }
+
         // The voucher patterns (frm_DT_Debit): a receipt pattern saved there is listed again when the
         // patterns screen reopens, and its kind is the one the voucher menus read.
         [Fact]
