@@ -291,6 +291,7 @@ namespace PELRIMEX
                     Rows["det_count"] = get_dgv_value(i, "det_count");
                     Rows["mat_time_option"] = get_dgv_value(i, "mat_time_option");
                     Rows["mat_serial_option"] = get_dgv_value(i, "mat_serial_option");
+                    Rows["mat_min"] = get_dgv_value(i, "mat_min");
                     // The store falls back to the store selected on the form.
                     if (get_dgv_value(i, "str_id") == DBNull.Value) Rows["str_id"] = cbo_store.SelectedValue;
                     else Rows["str_id"] = get_dgv_value(i, "str_id");

@@ -43,10 +43,9 @@ namespace PELRIMEX
                 dgv_SetValue(row, "mat_id", DAL_GENERAL.copy_items.Rows[i]["mat_id"]);
                 dgv_SetValue(row, "mat_number", DAL_GENERAL.copy_items.Rows[i]["mat_number"]);
                 dgv_SetValue(row, "mat_name", DAL_GENERAL.copy_items.Rows[i]["mat_name"]);
-                // The copy table names this column mat_min while the grid uses mat_min_quntity.
                 // Upper-case source names resolve because DataTable column lookup falls back to
                 // case-insensitive matching.
-                dgv_SetValue(row, "mat_min_quntity", DAL_GENERAL.copy_items.Rows[i]["mat_min"]);
+                dgv_SetValue(row, "mat_min", DAL_GENERAL.copy_items.Rows[i]["mat_min"]);
                 dgv_SetValue(row, "det_unit", DAL_GENERAL.copy_items.Rows[i]["DET_UNIT"]);
 
                 // Quantity and bonus are pasted as magnitudes, so a copied -4 becomes 4. A DBNull
@@ -127,7 +126,7 @@ namespace PELRIMEX
                     // For these three kinds the stored quantity and bonus are written back as they
                     // are. For every other kind both are negated, so a stored -5 comes back into
                     // the grid as 5.
-                    if(browse_bill.BIL_KIND.Equals("buy") || browse_bill.BIL_KIND.Equals("undo_sell") || browse_bill.BIL_KIND.Equals("input"))
+                    if(setting_form.form_kind.Equals("buy") || setting_form.form_kind.Equals("undo_sell") || setting_form.form_kind.Equals("input"))
                     {
                         dgv_SetValue(co, "det_quntity", sortedTable.Rows[i]["det_quntity"]);
                         dgv_SetValue(co, "det_bouns", sortedTable.Rows[i]["det_bouns"]);

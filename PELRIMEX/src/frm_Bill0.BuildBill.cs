@@ -178,15 +178,15 @@ namespace PELRIMEX
                     dr["det_single_price"] = decimal.Parse(get_dgv_value(i, "det_single_price").ToString());
                     // Cost per unit counts bonus units as received. For example, det_price 100
                     // with quantity 8 and bonus 2 gives a cost of 10. When quantity plus bonus is
-                    // 0, this division throws.
+                    // 0, the cost is 0.
                     decimal det_price = get_dgv_value_decimal(i, "det_price");
                     decimal det_quntity = Convert.ToDecimal(get_dgv_value(i, "det_quntity"));
                     if (get_dgv_value(i, "det_bouns") != System.DBNull.Value)
                         det_quntity += Convert.ToDecimal(get_dgv_value(i, "det_bouns"));
                     // The grid shows the cost rounded to the currency's cur_accourt digits, while
                     // the detail row stores the cost unrounded.
-                    dgv_SetValue(i, "det_cost", Math.Round((det_price / det_quntity), (int)DAL.DAL_GENERAL.dt_cur.Select("cur_id=" + cbo_currency.EditValue?.ToString())[0]["cur_accourt"]));
-                    dr["det_cost"] = det_price / det_quntity;
+                    dgv_SetValue(i, "det_cost", det_quntity == 0 ? 0 : Math.Round((det_price / det_quntity), (int)DAL.DAL_GENERAL.dt_cur.Select("cur_id=" + cbo_currency.EditValue?.ToString())[0]["cur_accourt"]));
+                    dr["det_cost"] = det_quntity == 0 ? 0 : det_price / det_quntity;
                     dr["det_net"] = decimal.Parse(get_dgv_value(i, "det_single_price").ToString());
                     dr["det_price"] = get_dgv_value_decimal(i, "det_price");
                     dr["DET_ENDDATE"] = get_dgv_value(i, "det_enddate");

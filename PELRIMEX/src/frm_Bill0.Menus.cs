@@ -154,7 +154,7 @@ namespace PELRIMEX
                 dgv_SetValue(row, "mat_id", DAL.DAL_GENERAL.copy_items.Rows[i]["mat_id"]);
                 dgv_SetValue(row, "mat_number", DAL.DAL_GENERAL.copy_items.Rows[i]["mat_number"]);
                 dgv_SetValue(row, "mat_name", DAL.DAL_GENERAL.copy_items.Rows[i]["mat_name"]);
-                dgv_SetValue(row, "mat_min_quntity", DAL.DAL_GENERAL.copy_items.Rows[i]["mat_min"]);
+                dgv_SetValue(row, "mat_min", DAL.DAL_GENERAL.copy_items.Rows[i]["mat_min"]);
                 dgv_SetValue(row, "det_unit", DAL.DAL_GENERAL.copy_items.Rows[i]["DET_UNIT"]);
                 // Math.Abs drops any sign added when copying. A line copied as -5 from a sell form
                 // is pasted as 5 whatever form receives it.

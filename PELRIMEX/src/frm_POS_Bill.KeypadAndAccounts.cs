@@ -557,7 +557,7 @@ namespace PELRIMEX
                 dgv_SetValue(k, "mat_id", DAL_GENERAL.copy_items.Rows[i]["mat_id"]);
                 dgv_SetValue(k, "mat_number", DAL_GENERAL.copy_items.Rows[i]["mat_number"]);
                 dgv_SetValue(k, "mat_name", DAL_GENERAL.copy_items.Rows[i]["mat_name"]);
-                dgv_SetValue(k, "mat_min_quntity", DAL_GENERAL.copy_items.Rows[i]["mat_min"]);
+                dgv_SetValue(k, "mat_min", DAL_GENERAL.copy_items.Rows[i]["mat_min"]);
                 dgv_SetValue(k, "det_unit", DAL_GENERAL.copy_items.Rows[i]["DET_UNIT"]);
                 dgv_SetValue(k, "det_quntity", Math.Abs(decimal.Parse(DAL_GENERAL.copy_items.Rows[i]["det_quntity"].ToString())));
                 dgv_SetValue(k, "det_bouns", Math.Abs(decimal.Parse(DAL_GENERAL.copy_items.Rows[i]["det_bouns"].ToString())));

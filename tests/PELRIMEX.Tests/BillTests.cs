@@ -256,6 +256,33 @@ namespace PELRIMEX.Tests
             }
         }
 
+        // Sorting a sale bill's lines (its row menu) keeps each line's colour and minimum
+        // quantity with its material, in a bill not yet saved.
+        [Fact]
+        public void Sorting_the_lines_keeps_their_colour_and_minimum()
+        {
+            int cat = Stock.Category("bz");
+            Stock.Material("فرجار", "bz-1", cat);
+            DAL_MATERIAL.Material_Add(new MATERIAL { mat_name = "منقلة", mat_number = "bz-2", parent_id = cat, mat_code = ",bz-2,", mat_unit = "قطعة", mat_unit2_num = 1, mat_min = 4 });
+            Stock.Lists();
+            using (var frm = new frm_Bill(DAL_SETTING.Setting_Form_Get("sell"), -1))
+            {
+                frm.Show();
+                var lines = Stock.Field<GridView>(frm, "dgv_details");
+                Stock.Type(lines, 0, "mat_number", "bz-1");
+                Stock.Type(lines, 0, "det_quntity", 1m);
+                Stock.Type(lines, 1, "mat_number", "bz-2");
+                Stock.Type(lines, 1, "det_quntity", 2m);
+                lines.SetRowCellValue(1, "det_color", "أحمر");
+                lines.FocusedColumn = lines.Columns["det_quntity"];
+                Stock.Call(frm, "men_sort_Click", new ToolStripMenuItem { Tag = "asc" }, EventArgs.Empty);
+                Assert.Equal("bz-2", lines.GetRowCellValue(0, "mat_number"));
+                Assert.Equal("أحمر", lines.GetRowCellValue(0, "det_color"));
+                Assert.Equal(4, Convert.ToInt32(lines.GetRowCellValue(0, "mat_min")));
+                Assert.Equal(DBNull.Value, lines.GetRowCellValue(1, "det_color"));
+            }
+        }
+
         // A blocked bill shows the progress panel and cannot be saved; the next bill, found by
         // its number, can be saved again and hides the panel.
         [Fact]

@@ -70,5 +70,28 @@ namespace PELRIMEX.Tests
             DataTable lines_in = DAL_GENERAL.select("select d.det_quntity from bill_details d join bill b on b.bil_id=d.bil_id where b.form_id=@parm1 and b.bil_number=@parm2", buy.form_id, number);
             Assert.Equal(3m, Convert.ToDecimal(lines_in.Rows[0]["det_quntity"]));
         }
+
+        // A line of quantity 0 and no bonus is saved with a cost of 0, not divided by zero.
+        [Fact]
+        public void A_line_of_no_quantity_is_saved_with_a_zero_cost()
+        {
+            Stock.Material("مادة بكمية صفر", "oz-1", Stock.Category("oz"));
+            Stock.Lists();
+            SETTING_FORM bill0 = DAL_SETTING.Setting_Form_Get("bill0");
+            int number;
+            using (var owner = new Form())
+            using (var frm = new frm_Bill0(bill0, -1))
+            {
+                frm.Show(owner);
+                var lines = Stock.Field<GridView>(frm, "dgv_details");
+                Stock.Type(lines, 0, "mat_number", "oz-1");
+                Stock.Type(lines, 0, "det_quntity", 0m);
+                Stock.Type(lines, 0, "det_single_price", 10m);
+                number = int.Parse(Stock.Field<Control>(frm, "txt_bil_no").Text);
+                Stock.Call(frm, "btn_save_Click");
+            }
+            DataTable saved = DAL_GENERAL.select("select d.det_cost from bill_details d join bill b on b.bil_id=d.bil_id where b.form_id=@parm1 and b.bil_number=@parm2", bill0.form_id, number);
+            Assert.Equal(0m, Convert.ToDecimal(saved.Rows[0]["det_cost"]));
+        }
     }
 }
