@@ -399,7 +399,7 @@ namespace PELRIMEX
                     payment1 = payment1 * (cur_price_p / cur_price);
                 }
                 decimal payment2 = decimal.Parse(txt_payment2.Text);
-                if (cbo_currency.EditValue != cbo_currency_payment2.EditValue)
+                if ((int)cbo_currency.EditValue != (int)cbo_currency_payment2.EditValue)
                 {
                     decimal cur_price_p2 = decimal.Parse(txt_cur_price_payment2.Text);
                     if ((bool)DAL.DAL_GENERAL.dt_cur.Select("cur_id=" + cbo_currency_payment2.EditValue)[0]["cur_div"])

@@ -86,5 +86,19 @@ namespace PELRIMEX.Tests
             }
             Assert.Null(DAL_ACCOUNT.GET(id).PAY_TYPE);
         }
+
+        // The balances report's account-card menu item (men_edit) on an empty list opens nothing.
+        [Fact]
+        public void The_account_card_menu_on_an_empty_balances_list_opens_nothing()
+        {
+            int parent = Ledger.Account("حساب بلا فروع", 2);
+            var parm = new Parm { parent_id = parent, cur_id = 0, cur_price = 1, start_date = System.DateTime.Today, end_date = System.DateTime.Today, cat_name = "" };
+            using (var frm = new frm_Account_View(parm))
+            {
+                frm.Show();
+                Stock.Call(frm, "men_update_Click", null, null);
+                Assert.Empty(frm.OwnedForms);
+            }
+        }
     }
 }

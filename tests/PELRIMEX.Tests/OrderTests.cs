@@ -173,6 +173,41 @@ namespace PELRIMEX.Tests
             }
         }
 
+        // A second payment in the order's own currency is taken as it is, whatever the order's rate.
+        [Fact]
+        public void A_second_payment_in_the_orders_currency_is_not_converted()
+        {
+            using (var frm = new frm_offer(Form(8), -1))
+            {
+                frm.Show();
+                Stock.Field<GridLookUpEdit>(frm, "cbo_account").EditValue = 4;
+                Stock.Field<GridLookUpEdit>(frm, "cbo_currency").EditValue = 1;
+                Stock.Field<GridLookUpEdit>(frm, "cbo_currency_payment2").EditValue = 1;
+                Stock.Field<Control>(frm, "txt_cur_price").Text = "2";
+                Stock.Field<Control>(frm, "txt_payment2").Text = "100";
+                decimal net = decimal.Parse(Stock.Field<Control>(frm, "lbl_bill_net").Text);
+                Assert.Equal(net - 100, decimal.Parse(Stock.Field<Control>(frm, "txt_remain").Text));
+            }
+        }
+
+        // Paste over an order with unsaved edits stops when the user cancels the question.
+        [Fact]
+        public void A_paste_cancelled_at_the_unsaved_changes_question_keeps_the_order()
+        {
+            int cat = Stock.Category("op");
+            int id = Order(1998, Stock.Material("مادة اللصق 1", "op-1", cat), Stock.Material("مادة اللصق 2", "op-2", cat));
+            DAL_GENERAL.copy_bill = DAL_BILL.OFFER_GET_BY_ID(id);
+            using (var frm = new frm_offer(Form(8), id))
+            {
+                frm.Show();
+                Stock.Field<Control>(frm, "txt_note").Text = "تعديل";
+                using (FileTests.UI.Answer<frm_Message_Question_Result>(q => q.Close()))
+                    Stock.Call(frm, "tsb_past_Click");
+                Assert.Equal("تعديل", Stock.Field<Control>(frm, "txt_note").Text);
+                Assert.Equal("1998", Stock.Field<Control>(frm, "txt_bil_no").Text);
+            }
+        }
+
         // Serial numbers generated for three units on a bill line (frm_Material_SN) are all kept,
         // the first one included, while the grid's first cell is in edit mode.
         [Fact]
