@@ -163,15 +163,14 @@ namespace PELRIMEX
             }
             else
             {   
-                // An update never edits the stored operation in place. It deletes the existing one
-                // and adds the form contents as a new operation, so the operation gets a new
-                // BIL_ID. If the delete fails, nothing is added and no message is shown here.
-                if (DAL_MANFACT.BILL_DELETE(browse_bill, ""))
+                // An update never edits the stored operation in place. BILL_ADD deletes the
+                // existing one (Bill carries its BIL_ID) and adds the form contents as a new
+                // operation, so the operation gets a new BIL_ID.
                 {
 
-                    // If this add returns -1 after the delete succeeded, the old operation is
-                    // already gone and only the error message below is shown.
-                    int bil_id = DAL_MANFACT.BILL_ADD(Bill, Build_BillINPUT(), Build_BillOUTPUT(), null); // هنا تم اختفاء الفاتورة القديمة نهائيا
+                    // BILL_ADD returns -1 for a used number before it deletes anything, so the
+                    // stored operation stays and only the error message below is shown.
+                    int bil_id = DAL_MANFACT.BILL_ADD(Bill, Build_BillINPUT(), Build_BillOUTPUT(), null);
 
                     if (bil_id != -1)
                     {

@@ -2033,11 +2033,12 @@ namespace PELRIMEX
                 {
                     mat_ids += "," + r["mat_id"]?.ToString();
                     // Write-back goes to dt_source, the table bound to the grid. The row gets the
-                    // counted flag and loses its entered count, so the row colour updates at once
+                    // counted flag and loses its entered counts, so the row colour updates at once
                     // and a later save does not post it twice.
                     DataRow rr = dt_source.Select("mat_id=" + r["mat_id"]?.ToString())[0];
                     rr["mat_jard"] = 1;
                     rr["new_quntity"] = DBNull.Value;
+                    rr["new_quntity_unit2"] = DBNull.Value;
                 }
                 // The counted flag is also stored on the material rows, so the highlight survives
                 // a reload.
@@ -2065,6 +2066,7 @@ namespace PELRIMEX
                     DataRow rr = dt_source.Select("mat_id=" + r["mat_id"]?.ToString())[0];
                     rr["mat_jard"] = 1;
                     rr["new_quntity"] = DBNull.Value;
+                    rr["new_quntity_unit2"] = DBNull.Value;
                 }
                 DAL.DAL_GENERAL.one_op("update material set mat_jard=1 where mat_id in(" + mat_ids + ")");
                 foreach (DataRow r in vw_material_balance1.Rows)

@@ -130,6 +130,31 @@ namespace PELRIMEX.Tests
             Assert.Equal(store, Convert.ToInt32(saved.Select("mat_id=" + product.mat_id)[0]["str_id"]));
         }
 
+        // A manufacturing operation (frm_Man_Bill) edited to the number of another one: the save is
+        // refused as a used number, and the stored operation stays.
+        [Fact]
+        public void An_operation_edited_to_a_used_number_stays_stored()
+        {
+            int pat = Cake_Pattern("me", out MATERIAL flour, out MATERIAL sugar, out MATERIAL cake);
+            for (int i = 0; i < 2; i++)
+                using (var frm = new frm_Man_Bill(-1))
+                {
+                    frm.Show();
+                    Stock.Field<DevExpress.XtraEditors.LookUpEdit>(frm, "cbo_patern").EditValue = pat;
+                    Stock.Call(frm, "btn_save_Click");
+                }
+            DataTable ops = DAL_GENERAL.select("select bil_id,bil_number from man_bill where pat_id=@parm1 order by bil_id", pat);
+            using (var frm = new frm_Man_Bill(Convert.ToInt32(ops.Rows[0][0])))
+            {
+                frm.Show();
+                Stock.Field<Control>(frm, "txt_bil_no").Text = ops.Rows[1][1].ToString();
+                Assert.Equal("رقم الفاتورة مكرر", Ledger.Answering(() => Stock.Call(frm, "btn_save_Click")));
+            }
+            Clients(false);
+            Assert.Equal(2, DAL_GENERAL.select("select bil_id from man_bill where pat_id=@parm1", pat).Rows.Count);
+            Assert.Equal(2, DAL_GENERAL.select("select bil_id from bill where lnk_id=@parm1 and bil_kind in('input','output')", ops.Rows[0][0]).Rows.Count);
+        }
+
         // A pattern (frm_Man_Patern) needs a made product: raw and half-made rows alone are refused, and
         // a made product of quantity 0 saves, at a unit price of 0.
         [Fact]

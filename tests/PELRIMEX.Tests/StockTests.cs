@@ -137,6 +137,35 @@ namespace PELRIMEX.Tests
             }
         }
 
+        // A counted row that also holds a second-unit count (frm_Material_Inventory): the save posts
+        // it once, and a second save finds nothing left to post.
+        [Fact]
+        public void A_stock_count_with_a_second_unit_count_is_posted_once()
+        {
+            int cat = Stock.Category("su");
+            var m = Stock.Material("دفتر", "su-1", cat);
+            DAL_GENERAL.one_op("update material set mat_unit2='علبة',mat_unit2_num=10 where mat_id=@parm1", m.mat_id);
+            SETTING_FORM buy = DAL_SETTING.Setting_Form_Get("buy");
+            DAL_BILL.BILL_ADD(Stock.Bill(buy, DAL_BILL.Bill_New_NO(buy.form_id), DateTime.Now, m.mat_id, 10, 1));
+            Stock.Lists();
+
+            using (var frm = new frm_Material_Inventory(new Parm { show_cond = true, end_date = DateTime.Today }))
+            {
+                frm.Show();
+                Stock.Call(frm.OwnedForms.OfType<frm_Cond_Material_Inventory>().Single(), "btn_ok_Click", null, null);
+                DataRow counted = Stock.Field<DataTable>(frm, "dt_source").Select("mat_id=" + m.mat_id)[0];
+                counted["new_quntity"] = 12;
+                counted["new_quntity_unit2"] = 1;
+                // Each save ends in a question or a message: each is answered as it opens.
+                using (FileTests.UI.Answer<Form>(f => f.Close()))
+                {
+                    Stock.Call(frm, "Jard_Update_Click");
+                    Stock.Call(frm, "Jard_Update_Click");
+                }
+            }
+            Assert.Equal(12m, DAL_MATERIAL.Material_Balance_NOW(m.mat_id, -1));
+        }
+
         /// <summary>
         /// The stock value of one material as the inventory report shows it: opened as its menu item opens
         /// it, priced the given way in its conditions dialog (0 average, 3 first-in first-out).
