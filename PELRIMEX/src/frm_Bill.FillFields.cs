@@ -454,8 +454,9 @@ namespace PELRIMEX
            
             Fill_Bill_Fields();
 
-            // Only rows with a material contribute ids to the IN list.
+            // Only rows with a material contribute ids to the IN list; with none, -1 matches nothing.
             string ids = string.Join(",", browse_bill.DT_DETAILS.AsEnumerable().Where(row => row["mat_id"] != DBNull.Value).Select(row => Convert.ToInt64(row["mat_id"]).ToString()));
+            if (ids.Length == 0) ids = "-1";
 
             // Balance per material and store is the bill quantity plus bonus times DET_NUM, minus
             // transfers out, plus transfers in. A null DET_NUM counts as 1.

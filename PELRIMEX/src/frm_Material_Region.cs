@@ -626,9 +626,12 @@ namespace PELRIMEX
 
   
             // The selection is walked from last to first, so the bill lines come out in reverse
-            // selection order.
+            // selection order. A row without a material (every row of this report, whose materials
+            // are its columns) gives no line.
             for (int r = rows.Length - 1; r >= 0; r--)
             {
+                if ((dgv.GetRowCellValue(rows[r], "mat_id") ?? DBNull.Value) == DBNull.Value)
+                    continue;
                 DataRow dr = dt_transfer.NewRow();
                 dr["mat_id"] = dgv.GetRowCellValue(rows[r], "mat_id");
                 if(dgv.Columns["mat_full_name"].Visible)
@@ -715,6 +718,7 @@ namespace PELRIMEX
             bill.CUR_ID = parm.cur_id;
 
             bill.DT_DETAILS = dt_transfer;
+            bill.dt_out = new DataTable();
 
             frm_Bill frm = new frm_Bill( sett, -1);
             frm.Show();

@@ -298,7 +298,7 @@ namespace PELRIMEX
                 // 4 and 8 are booleans, and 5 and 6 are text. If any part is missing or fails to
                 // parse, only start_date is reset. Fields assigned before the failure keep their
                 // values.
-                var dff = DAL_GENERAL.dt_setting_condition.Select("form_name='frm_Bill_cost'")[0].ToString();
+                var dff = DAL_GENERAL.dt_setting_condition.Select("form_name='frm_Bill_cost'")[0]["cond"].ToString();
                 var dd = dff.Split('#');
                 parm.show_cond = false;
                 parm.IDS = "";

@@ -420,6 +420,14 @@ namespace PELRIMEX
             txt_unit2_price2.Text = txt_unit2_price2.Text.Replace(",", "");
             txt_unit2_price3.Text = txt_unit2_price3.Text.Replace(",", "");
             txt_unit2_price4.Text = txt_unit2_price4.Text.Replace(",", "");
+            parent_mat.mat_price1 = decimal.Parse(txt_price1.Text);
+            parent_mat.mat_price2 = decimal.Parse(txt_price2.Text);
+            parent_mat.mat_price3 = decimal.Parse(txt_price3.Text);
+            parent_mat.mat_price4 = decimal.Parse(txt_price4.Text);
+            parent_mat.mat_unit2_price1 = decimal.Parse(txt_unit2_price1.Text);
+            parent_mat.mat_unit2_price2 = decimal.Parse(txt_unit2_price2.Text);
+            parent_mat.mat_unit2_price3 = decimal.Parse(txt_unit2_price3.Text);
+            parent_mat.mat_unit2_price4 = decimal.Parse(txt_unit2_price4.Text);
 
             // An empty tax box stores 0; any other text must parse as a decimal or the save
             // throws.
@@ -728,6 +736,10 @@ namespace PELRIMEX
             {
                 if (pic_image.Image != null)
                 {
+                    if (!Directory.Exists(DAL_GENERAL.current_settings.Attachment_Path + @"\material\"))
+                    {
+                        Directory.CreateDirectory(DAL_GENERAL.current_settings.Attachment_Path + @"\material\");
+                    }
                     // This path matches the one show_material reads for non-cloud editions.
                     pic_image.Image.Save(DAL_GENERAL.current_settings.Attachment_Path + @"\material\" + new_id + ".png");
                 }

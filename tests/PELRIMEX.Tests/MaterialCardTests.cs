@@ -37,6 +37,23 @@ namespace PELRIMEX.Tests
             }
         }
 
+        // The materials' edit grid opens a material's movement with its saved conditions: the saved
+        // start date is the movement's.
+        [Fact]
+        public void A_movement_opened_from_the_materials_edit_grid_takes_the_saved_start_date()
+        {
+            var m = Stock.Material("مادة 34003", "34003", Stock.Category("34020"));
+            Program.cond_Setting_Save("frm_Bill_cost", DateTime.Today + "#" + DateTime.Today + "#False#False#False###-1#False");
+            using (var frm = new frm_Materials_Edit(DAL_MATERIAL.Material_All_Get(" where mat_id=@parm1", m.mat_id)))
+            {
+                frm.Show();
+                Stock.Field<GridView>(frm, "dgv_details").FocusedRowHandle = 0;
+                Stock.Call(frm, "men_material_movment_Click", null, EventArgs.Empty);
+                var movement = frm.OwnedForms.OfType<frm_Material_Movment>().Single();
+                Assert.Equal(DateTime.Today, Stock.Field<Parm>(movement, "parm").start_date);
+            }
+        }
+
         // An order is executed once a bill is made from it: the orders report lists it under "executed"
         // (offer_status 1) and no longer under "not executed" (0).
         [Fact]

@@ -198,9 +198,10 @@ namespace PELRIMEX.Tests
         }
 
         // The sales of a group by region (frm_Material_Region): its rows are accounts by day, with a
-        // column for each material, so a double click on a row finds no material and opens nothing.
+        // column for each material, so a double click on a row finds no material and opens nothing,
+        // and a new bill made from a selected row opens with no lines.
         [Fact]
-        public void A_double_click_on_a_row_of_the_sales_by_region_opens_nothing()
+        public void A_row_of_the_sales_by_region_opens_no_material_and_makes_an_empty_bill()
         {
             int cat = Stock.Category("rw");
             var m = Stock.Material("دفتر رسم", "rw-1", cat);
@@ -225,6 +226,11 @@ namespace PELRIMEX.Tests
                 Assert.Equal(3, Convert.ToInt32(dgv.GetRowCellValue(0, m.mat_id.ToString())));
                 Stock.Call(frm, "dgv_DoubleClick", null, EventArgs.Empty);
                 Assert.Empty(frm.OwnedForms);
+                dgv.SelectRow(0);
+                Stock.Field<ToolStripMenuItem>(frm, "men_bill_new").DropDownItems.Cast<ToolStripItem>().First(i => (string)i.Tag == "sell").PerformClick();
+                var bill = Application.OpenForms.OfType<frm_Bill>().Last();
+                Assert.Equal(DBNull.Value, Stock.Call(bill, "get_dgv_value", 0, "mat_id"));
+                bill.Close();
             }
         }
     }
