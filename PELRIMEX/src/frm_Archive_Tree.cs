@@ -201,49 +201,20 @@ namespace PELRIMEX
                     if (!Program.Message_Quesion(this, "هل تريد بالفعل نقل المجموعة " + draggedNode.Text + "\n إلى المجموعة :" + targetNode.Text))
                         return;
 
-                    int n;
-                    MODEL.MATERIAL mat = DAL.DAL_MATERIAL.Material_Get(null, null, int.Parse(draggedNode.Name), out n);
-                    if (targetNode.Name.Equals("-1"))
-                    {
-                        mat.parent_id = 0;
-                        mat.mat_number = DAL.DAL_MATERIAL.Generate_New_Number(0);
-                    }
-                    else
-                    {
-                        mat.parent_id = int.Parse(targetNode.Name);
-                        mat.mat_number = DAL.DAL_MATERIAL.Generate_New_Number(mat.parent_id);
-                    }
-                    // The child ids are read before the update. Once the move succeeds, each child
-                    // is renumbered as the new number plus a two-digit suffix in row order. For
-                    // example, the new number "03" gives children "0301", "0302", and so on up to
-                    // "0309", then "0310".
-                    DataTable dt = DAL.DAL_GENERAL.select("select mat_id from material where parent_id=" + mat.mat_id.ToString());
-                    bool? isadded = DAL.DAL_MATERIAL.Material_Update(mat);
-                    // A null result ends the drop without a message and without touching the tree.
-                    if (isadded == null)
-                        return;
+                    int parent = 0;
+                    if (!targetNode.Name.Equals("-1"))
+                        parent = int.Parse(targetNode.Name);
+                    // Only the folder's documents row takes the new parent. Its subfolders and
+                    // documents keep their parent_id, so they move with it.
+                    bool isadded = DAL.DAL_GENERAL.one_op("update documents set parent_id=@parm1 where doc_id=@parm2", parent, int.Parse(draggedNode.Name));
 
                     if (isadded == true)
                     {
-                        int i = 1;
-                        foreach (DataRow dr in dt.Rows)
-                        {
-                            string tmp = mat.mat_number;
-                            if (i < 10)
-                                tmp = mat.mat_number + "0" + i.ToString();
-                            else
-                                tmp = mat.mat_number + i.ToString();
-
-                            DAL.DAL_GENERAL.one_op("update material set mat_number='" + tmp + "' where mat_id=" + dr["mat_id"].ToString());
-                            i++;
-                        }
-
                         Program.Message_information(this, "تم نقل المجموعة");
                         // The node is taken off its old parent before it is re-added under the
                         // target. A target Name of "-1" means it goes back to the top level of the
                         // tree.
                         draggedNode.Remove();
-                        draggedNode.Text = mat.mat_number + mat.mat_name;
                         if (targetNode.Name.Equals("-1"))
                             trv_catagory.Nodes.Add(draggedNode);
                         else

@@ -237,6 +237,7 @@ namespace PELRIMEX
                 }
                 catch (Exception ex)
                 {
+                    Program.Message_Error(this, ex.Message);
                 }
                 finally
                 {

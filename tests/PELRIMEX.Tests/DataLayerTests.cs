@@ -136,6 +136,28 @@ namespace PELRIMEX.Tests
             }
         }
 
+        // A folder of the archive tree (frm_Archive_Tree) dragged onto another moves its documents
+        // row under that folder.
+        [Fact]
+        public void An_archive_folder_dropped_on_another_moves_under_it()
+        {
+            DAL_GENERAL.one_op("insert into documents(parent_id,doc_kind,doc_name) values(0,0,'أرشيف منقول'),(0,0,'أرشيف الهدف')");
+            string moved = DAL_GENERAL.select("select doc_id from documents where doc_name='أرشيف منقول'").Rows[0][0].ToString();
+            string target = DAL_GENERAL.select("select doc_id from documents where doc_name='أرشيف الهدف'").Rows[0][0].ToString();
+            using (var frm = new frm_Archive_Tree())
+            {
+                frm.Show();
+                var trv = Stock.Field<TreeView>(frm, "trv_catagory");
+                TreeNode node = trv.Nodes.Find(moved, false)[0], onto = trv.Nodes.Find(target, false)[0];
+                var at = trv.PointToScreen(new System.Drawing.Point(onto.Bounds.X + 2, onto.Bounds.Y + 2));
+                var drop = new DragEventArgs(new DataObject(node), 0, at.X, at.Y, DragDropEffects.Move, DragDropEffects.Move);
+                Stock.Answer<frm_Message_Delete>(f => Stock.Call(f, "btn_yes_Click", null, EventArgs.Empty));
+                Ledger.Answering(() => Stock.Call(frm, "trv_catagory_DragDrop", null, drop));
+                Assert.Same(onto, node.Parent);
+            }
+            Assert.Equal(target, DAL_GENERAL.select("select parent_id from documents where doc_id=" + moved).Rows[0][0].ToString());
+        }
+
         // The stock count (frm_Material_Inventory): a count above the book balance makes a stock-in
         // bill of the difference, one below it a stock-out bill.
         [Fact]

@@ -50,5 +50,23 @@ namespace PELRIMEX.Tests
                 File.Delete(copy);
             }
         }
+
+        // Local settings → shortcuts (frm_Setting_Shortcut, page 1): a save that cannot open
+        // config.mdb tells the user so.
+        [Fact]
+        public void Saving_shortcuts_that_cannot_reach_config_mdb_shows_the_error()
+        {
+            string kept = DAL_GENERAL.Access_str_connection_string;
+            DAL_GENERAL.Access_str_connection_string = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Path.Combine(Path.GetTempPath(), "no-such-folder", "config.mdb");
+            try
+            {
+                using (var frm = new frm_Setting_Shortcut(1))
+                {
+                    frm.Show();
+                    Assert.NotNull(Ledger.Answering(() => Stock.Call(frm, "tsb_save_ItemClick", null, null)));
+                }
+            }
+            finally { DAL_GENERAL.Access_str_connection_string = kept; }
+        }
     }
 }

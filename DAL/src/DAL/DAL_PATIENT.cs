@@ -698,7 +698,7 @@ namespace DAL
 
 
 
-                string SQL3 = "DELETE FROM `tmp_person` WHERE tmp_person.Wsl_id=" + VST.PAT_ID.ToString() + " and tmp_person.visit_id =" + VST.PAT_ID.ToString();
+                string SQL3 = "DELETE FROM `tmp_person` WHERE tmp_person.Wsl_id=" + VST.PAT_ID.ToString() + " and tmp_person.visit_id =" + VST.VST_ID.ToString();
                 MySqlCommand MyCommand3 = new MySqlCommand(SQL3, myConnection, myTrns);
                 MyCommand3.CommandType = CommandType.Text;
                 MyCommand3.ExecuteNonQuery();
@@ -938,7 +938,7 @@ namespace DAL
                 }
 
 
-                string SQL5 = "DELETE FROM `tmp_person` WHERE tmp_person.Wsl_id=" + VST.PAT_ID.ToString() + " and tmp_person.visit_id =" + VST.PAT_ID.ToString();
+                string SQL5 = "DELETE FROM `tmp_person` WHERE tmp_person.Wsl_id=" + VST.PAT_ID.ToString() + " and tmp_person.visit_id =" + VST.VST_ID.ToString();
                 MySqlCommand MyCommand5 = new MySqlCommand(SQL5, myConnection, myTrns);
                 MyCommand5.CommandType = CommandType.Text;
                 MyCommand5.ExecuteNonQuery();
@@ -1010,7 +1010,7 @@ namespace DAL
                 MySqlCommand MyCommand4 = new MySqlCommand(SQL4, myConnection, myTrns);
                 MyCommand4.CommandType = CommandType.Text;
                 MyCommand4.ExecuteNonQuery();
-                string SQL5 = "DELETE FROM `tmp_person` WHERE tmp_person.Wsl_id=" + vst.PAT_ID.ToString() + " and tmp_person.visit_id =" + vst.PAT_ID.ToString();
+                string SQL5 = "DELETE FROM `tmp_person` WHERE tmp_person.Wsl_id=" + vst.PAT_ID.ToString() + " and tmp_person.visit_id =" + vst.VST_ID.ToString();
                 MySqlCommand MyCommand5 = new MySqlCommand(SQL5, myConnection, myTrns);
                 MyCommand5.CommandType = CommandType.Text;
                 MyCommand5.ExecuteNonQuery();
