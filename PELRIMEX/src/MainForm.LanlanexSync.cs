@@ -51,8 +51,8 @@ namespace PELRIMEX
             try
             {
                 // The sync runs on a pool thread so the form stays responsive. Anything in it that
-                // touches a control must go through UpdateProgress, which marshals back to the UI
-                // thread.
+                // touches a control must be marshalled back to the UI thread with BeginInvoke, as
+                // UpdateProgress does.
                 await Task.Run(() => DoMyWorkAsync());
 
                 // An empty sync_result means success. It is cleared at the start of DoMyWorkAsync,
@@ -152,10 +152,10 @@ namespace PELRIMEX
             MySqlSync.sync_delete_Lanlanex("bill");
 
             count_new = 0;
-            pro_mobile_status.EditValue = 0;
+            BeginInvoke(new Action(() => pro_mobile_status.EditValue = 0));
             // The progress bar counts the four bill steps below. The product loop resets its
             // maximum later.
-            repositoryItemProgressBar1.Maximum = 4;
+            BeginInvoke(new Action(() => repositoryItemProgressBar1.Maximum = 4));
             // Center 1 downloads sales and uploads output bills. Every other center does the
             // reverse: it downloads output bills addressed to it and uploads its sales.
             if (DAL.DAL_GENERAL.Mycenter_id == 1)
@@ -228,7 +228,7 @@ namespace PELRIMEX
                 int itemsToMigrate = 0;
                 DataTable localProducts = await DAL.API.GetUnsyncedProducts(DAL.DAL_GENERAL.Mycenter_id);
                 // A null product table sets the maximum to 0 and the loop is skipped.
-                repositoryItemProgressBar1.Maximum = localProducts?.Rows.Count ?? 0;
+                BeginInvoke(new Action(() => repositoryItemProgressBar1.Maximum = localProducts?.Rows.Count ?? 0));
                 if (localProducts != null)
                 {
                     foreach (DataRow row in localProducts.Rows)

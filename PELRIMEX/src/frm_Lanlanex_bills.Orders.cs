@@ -349,10 +349,10 @@ namespace PELRIMEX
 
 
 
-            // bs is replaced with an order-result source here. The bill navigation buttons also
-            // move bs and index it against dt_ids, so after a search the two share the same field.
-            bs = new BindingSource(dataTable, null);
-            grd_order.DataSource = bs;
+            // The order results get a source of their own: bs stays with dt_ids, which the bill
+            // navigation buttons move and index.
+            BindingSource bs_order = new BindingSource(dataTable, null);
+            grd_order.DataSource = bs_order;
             dgv_order.Columns["network_id"].Visible = false;
             dgv_order.Columns["bil_id"].Visible = false;
             dgv_order.Columns["order_id"].Visible = false;

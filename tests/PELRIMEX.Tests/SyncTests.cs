@@ -4,6 +4,7 @@ using System;
 using System.Data;
 using System.IO;
 using System.Runtime.CompilerServices;
+using System.Windows.Forms;
 using Xunit;
 
 namespace PELRIMEX.Tests
@@ -75,6 +76,25 @@ namespace PELRIMEX.Tests
                 DAL_GENERAL.remote_db_name = null;
                 frm_File_New.Server_Execute("DROP DATABASE IF EXISTS `" + server + "`");
                 frm_File_New.Server_Execute("DROP DATABASE IF EXISTS `" + copy + "`");
+            }
+        }
+
+        // The online orders window (frm_Lanlanex_bills) keeps its bill navigation on the form's own
+        // bills after an order search fills the orders grid: "last" opens the form's last bill.
+        [Fact]
+        public void The_orders_window_opens_its_last_bill_after_an_order_search()
+        {
+            Ledger.Opened();
+            var sf = DAL_SETTING.Setting_Form_Get(115);
+            int id = DAL_BILL.BILL_ADD(new MODEL.BILL { BIL_NUMBER = DAL_BILL.Bill_New_NO(115), BIL_KIND = sf.form_kind, BIL_DATE = DateTime.Today, ACC_ID = 4, ACC_ID_CACH = 1, CUR_ID = 0, CUR_PRICE = 1, order_id = 8801, PAY_TYPE = -1, setting_form = sf }).Value;
+            using (var frm = new frm_Lanlanex_bills())
+            {
+                frm.Show();
+                var search = frm.SearchAsync();
+                while (!search.IsCompleted)
+                    Application.DoEvents();
+                Stock.Call(frm, "tsb_last_Click", null, EventArgs.Empty);
+                Assert.Equal(id, Stock.Field<MODEL.BILL>(frm, "browse_bill").BIL_ID);
             }
         }
     }
