@@ -1316,14 +1316,14 @@ namespace PELRIMEX
             int it_ln = dgv_details.FocusedRowHandle;
             DataTable dt = (DataTable)grd_details.DataSource;
             DataRow newrow = dt.NewRow();
-            for (int i = 0; i < dt.Columns.Count; i++)
+            for (int i = 0; i < dgv_details.Columns.Count; i++)
                 newrow[dgv_details.Columns[i].FieldName] = get_dgv_value(it_ln, dgv_details.Columns[i].FieldName);
             dt.Rows.InsertAt(newrow, it_ln + 1);
 
             //Add the undo step
             DataTable dt_detail = ((DataTable)grd_details.DataSource).Copy();
             DataRow row = dt.NewRow();
-            for (int i = 0; i < dt_detail.Columns.Count; i++)
+            for (int i = 0; i < dgv_details.Columns.Count; i++)
                 row[dgv_details.Columns[i].FieldName] = get_dgv_value(it_ln, dgv_details.Columns[i].FieldName);
             int index = ar_op.Add("add_material," + (it_ln + 1).ToString());
             int index2 = ar_value.Add(row);

@@ -505,6 +505,7 @@ namespace PELRIMEX
                 {
                     // The account pick is recorded for undo before the cell is written, with the
                     // old id in ar_value and the new id in ar_value2.
+                    General.trim_redo_entries(ar_cuurent_index, ar_op, ar_value, ar_value2);
                     ar_op.Add("update_account," + dgv_details.FocusedRowHandle.ToString() + ",det_acc");
                     ar_value.Add(get_dgv_value("det_acc_id", dgv_details.FocusedRowHandle));
                     ar_value2.Add(dgv_account.GetRowCellValue(dgv_account.FocusedRowHandle, "acc_id"));
@@ -514,6 +515,7 @@ namespace PELRIMEX
                 }
                 else
                 {
+                    General.trim_redo_entries(ar_cuurent_index, ar_op, ar_value, ar_value2);
                     ar_op.Add("update_account2," + dgv_details.FocusedRowHandle.ToString() + ",det_acc2");
                     ar_value.Add(get_dgv_value("det_acc_id2", dgv_details.FocusedRowHandle));
                     ar_value2.Add(dgv_account.GetRowCellValue(dgv_account.FocusedRowHandle, "acc_id"));
@@ -1595,6 +1597,7 @@ namespace PELRIMEX
                 Program.Message_Error(this, "لايمكن حذف قيد بضاعة اول المدة");
                 return;
             }
+            General.trim_redo_entries(ar_cuurent_index, ar_op, ar_value, ar_value2);
             ar_op.Add("delete_row," + dgv_details.FocusedRowHandle.ToString());
             int cur_handle = dgv_details.FocusedRowHandle;
 
@@ -1627,17 +1630,18 @@ namespace PELRIMEX
             DataTable local_dt = grd_details.DataSource as DataTable;
             DataRow newRow = local_dt.NewRow();
             for (int i = 0; i < local_dt.Columns.Count; i++)
-                newRow[dgv_details.Columns[i].FieldName] = get_dgv_value(dgv_details.Columns[i].FieldName, cur_handle);
+                newRow[i] = get_dgv_value(local_dt.Columns[i].ColumnName, cur_handle);
             local_dt.Rows.InsertAt(newRow, cur_handle + 1);
             Calculate_Sum();
 
             DataTable temp_dt = (grd_details.DataSource as DataTable).Copy();
             DataRow temp_row = local_dt.NewRow();
             for (int i = 0; i < temp_dt.Columns.Count; i++)
-                temp_row[dgv_details.Columns[i].FieldName] = get_dgv_value(dgv_details.Columns[i].FieldName, cur_handle);
+                temp_row[i] = get_dgv_value(temp_dt.Columns[i].ColumnName, cur_handle);
 
             // The duplicate's index is recorded so that undo can delete it and redo can re-insert
             // the saved copy there.
+            General.trim_redo_entries(ar_cuurent_index, ar_op, ar_value, ar_value2);
             ar_op.Add("add_material," + (cur_handle + 1).ToString());
 
             ar_value.Add(temp_row);
@@ -1837,6 +1841,7 @@ namespace PELRIMEX
         {
             if (set_value) return;
             has_changes = true;
+            General.trim_redo_entries(ar_cuurent_index, ar_op, ar_value, ar_value2);
             ar_op.Add("updat_value," + e.RowHandle.ToString() + "," + e.Column.Name);
             ar_value.Add(dgv_details.ActiveEditor.OldEditValue.ToString());
             ar_value2.Add(e.Value.ToString());

@@ -40,6 +40,21 @@ namespace PELRIMEX.Tests
             Assert.Equal(10m, DAL_MATERIAL.Material_Balance_NOW(m.mat_id, -1));
         }
 
+        // A transfer's (frm_Bill_Transction) line copied from its menu is repeated just below it.
+        [Fact]
+        public void A_copied_transfer_line_is_repeated_below_it()
+        {
+            using (var frm = new frm_Bill_Transction(DAL_SETTING.Setting_Form_Get("transport"), -1))
+            {
+                frm.Show();
+                var lines = Stock.Field<GridView>(frm, "dgv_details");
+                Stock.Call(frm, "dgv_SetValue", 0, "det_note", "سطر مناقلة منسوخ");
+                lines.FocusedRowHandle = 0;
+                Stock.Call(frm, "men_row_copy_Click", null, EventArgs.Empty);
+                Assert.Equal("سطر مناقلة منسوخ", lines.GetRowCellValue(1, "det_note")?.ToString());
+            }
+        }
+
         // Inventory valuation (frm_Material_Inventory over DAL_REPORT.Goods_Price_AVG and _FIFO): ten
         // bought at 10, ten at 20, fifteen sold; the five left are worth 75 at the average cost and
         // 100 first-in first-out, where they come from the last purchase.

@@ -118,6 +118,27 @@ namespace PELRIMEX.Tests
             }
         }
 
+        // A payment order (frm_Debit_Command, pattern 16): an account picked into a line and undone, then
+        // the line copied, undone twice and redone, leaves the line with no account and its copy below it.
+        [Fact]
+        public void A_new_order_step_after_undo_drops_the_undone_one()
+        {
+            using (var frm = new frm_Debit_Command(-1, DAL_SETTING.Setting_Form_Get(16)))
+            {
+                frm.Show();
+                var lines = Stock.Field<DevExpress.XtraGrid.Views.Grid.GridView>(frm, "dgv_details");
+                Stock.Call(frm, "dgv_SetValue", 0, "det_note", "سطر أمر منسوخ");
+                lines.FocusedRowHandle = 0;
+                lines.FocusedColumn = lines.Columns["det_acc"];
+                Stock.Field<TextBox>(frm, "txt_search").Text = "رأس المال";
+                Stock.Call(frm, "dgv_account_RowCellClick", null, null);
+                foreach (string step in new[] { "undo", "row_copy", "undo", "undo", "redo" })
+                    Stock.Call(frm, "men_" + step + "_Click", null, EventArgs.Empty);
+                Assert.Equal(DBNull.Value, lines.GetRowCellValue(0, "det_acc_id"));
+                Assert.Equal("سطر أمر منسوخ", lines.GetRowCellValue(1, "det_note")?.ToString());
+            }
+        }
+
         // A pasted attendance voucher (frm_Debit_Employee) and a pasted payment order (frm_Debit_Command)
         // show their form's next number, as New gives it.
         [Fact]
