@@ -60,6 +60,9 @@ namespace PELRIMEX
             DAL_GENERAL.copy_items.Columns.Add("det_width", typeof(decimal));
             DAL_GENERAL.copy_items.Columns.Add("det_length", typeof(decimal));
             DAL_GENERAL.copy_items.Columns.Add("det_height", typeof(decimal));
+            DAL_GENERAL.copy_items.Columns.Add("det_area", typeof(decimal));
+            DAL_GENERAL.copy_items.Columns.Add("det_size", typeof(decimal));
+            DAL_GENERAL.copy_items.Columns.Add("det_unit2", typeof(int));
             DAL_GENERAL.copy_items.Columns.Add("det_serial", typeof(string));
             DAL_GENERAL.copy_items.Columns.Add("det_num", typeof(decimal));
             DAL_GENERAL.copy_items.Columns.Add("mat_time_option", typeof(int));

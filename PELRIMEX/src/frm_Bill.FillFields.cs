@@ -447,8 +447,8 @@ namespace PELRIMEX
                 if (bill.BIL_DISCOUNT > 0)
                     Net = Net - (price * bill.BIL_DISCOUNT) / bill.BIL_TOTAL;
                 // Math.Abs keeps the cost's sign equal to the price's sign when quantities are
-                // negative.
-                r["det_cost"] = Math.Round(Net / Math.Abs(qty), (int)DAL.DAL_GENERAL.dt_cur.Select("cur_id=" + cbo_currency.EditValue?.ToString())[0]["cur_accourt"]);
+                // negative. A line of no quantity costs 0.
+                r["det_cost"] = qty == 0 ? 0 : Math.Round(Net / Math.Abs(qty), (int)DAL.DAL_GENERAL.dt_cur.Select("cur_id=" + cbo_currency.EditValue?.ToString())[0]["cur_accourt"]);
                 r["det_net"] = r["det_cost"];
             }
            

@@ -1099,6 +1099,11 @@ namespace PELRIMEX
             gvSource.Columns.Add("mat_balance_unit1", typeof(decimal));
             gvSource.Columns.Add("mat_balance_unit2", typeof(decimal));
             gvSource.Columns.Add("cnt_id", typeof(decimal));
+            gvSource.Columns.Add("det_color", typeof(string));
+            gvSource.Columns.Add("det_motor", typeof(string));
+            gvSource.Columns.Add("det_count", typeof(decimal));
+            gvSource.Columns.Add("det_unit2", typeof(string));
+            gvSource.Columns.Add("mat_print", typeof(string));
             //-------
             DataTable source1 = DAL.DAL_MATERIAL.Material_All_Get("");
             int[] row_handles = dgv.GetSelectedRows();
@@ -1163,6 +1168,7 @@ namespace PELRIMEX
             b.CUR_PRICE = parm.cur_price;
             b.CUR_ID = parm.cur_id;
             b.DT_DETAILS = gvSource;
+            b.dt_out = new DataTable();
             //-------
             b.BIL_KIND = frm2.form_kind;
             frm_Bill frm = new frm_Bill(frm2, -1);

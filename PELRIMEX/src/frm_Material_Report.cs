@@ -136,6 +136,18 @@ namespace PELRIMEX
 
             dt.Columns.Add("tax_per", typeof(decimal));
             dt.Columns.Add("tax_amount", typeof(decimal));
+            dt.Columns.Add("mat_price1", typeof(decimal));
+            dt.Columns.Add("mat_price2", typeof(decimal));
+            dt.Columns.Add("mat_price3", typeof(decimal));
+            dt.Columns.Add("mat_price4", typeof(decimal));
+            dt.Columns.Add("mat_balance_unit1", typeof(decimal));
+            dt.Columns.Add("mat_balance_unit2", typeof(decimal));
+            dt.Columns.Add("cnt_id", typeof(decimal));
+            dt.Columns.Add("det_color", typeof(string));
+            dt.Columns.Add("det_motor", typeof(string));
+            dt.Columns.Add("det_count", typeof(decimal));
+            dt.Columns.Add("det_unit2", typeof(string));
+            dt.Columns.Add("mat_print", typeof(string));
 
             DataTable dt_all = DAL.DAL_MATERIAL.Material_All_Get("");
             int[] hand_index = dgv.GetSelectedRows();
@@ -222,6 +234,7 @@ namespace PELRIMEX
 
             new_page.BIL_KIND = item.Tag.ToString();
             new_page.DT_DETAILS = dt;
+            new_page.dt_out = new DataTable();
 
             frm_Bill frm_bill = new frm_Bill(page_items, -1);
             frm_bill.Show();

@@ -101,11 +101,11 @@ namespace PELRIMEX
                 lbl_bill_no.Text = new_num.ToString();
                 bill.BIL_NUMBER = new_num;
                 int? i_back = DAL.DAL_BILL.BILL_ADD(bill);
-                // A null result ends the save without a message; -1 is the failure case reported
-                // below.
+                // A null result ends the save without a message; -1, and -2 for a number taken
+                // meanwhile, are the failure cases reported below.
                 if (i_back == null) return;
 
-                if (i_back != -1)
+                if (i_back != -1 && i_back != -2)
                 {
                     bill.BIL_ID = i_back.Value;// back is new bill id
                     browse_bill = bill;
@@ -211,6 +211,7 @@ namespace PELRIMEX
                 else
                 {
                     Program.Message_Error_POS(this, "Error");
+                    Current_save_type = string.Empty;
                     return;
                 }
             }

@@ -568,7 +568,7 @@ namespace PELRIMEX
                 dgv_SetValue(focus, "mat_number", DAL_GENERAL.copy_items.Rows[i]["mat_number"]);
 
                 dgv_SetValue(focus, "mat_name", DAL_GENERAL.copy_items.Rows[i]["mat_name"]);
-                dgv_SetValue(focus, "mat_min_quntity", DAL_GENERAL.copy_items.Rows[i]["mat_min"]);
+                dgv_SetValue(focus, "mat_min", DAL_GENERAL.copy_items.Rows[i]["mat_min"]);
                 dgv_SetValue(focus, "det_unit", DAL_GENERAL.copy_items.Rows[i]["DET_UNIT"]);
                 // Quantities are pasted as absolute values, which undoes the negative sign stored
                 // by outgoing bill kinds.

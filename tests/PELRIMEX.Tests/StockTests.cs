@@ -181,6 +181,47 @@ namespace PELRIMEX.Tests
             Assert.Equal(12m, DAL_MATERIAL.Material_Balance_NOW(m.mat_id, -1));
         }
 
+        // A new bill from a selected row of the inventory report or the materials report (their
+        // menu "انشاء فاتورة") opens with that row's material.
+        [Fact]
+        public void A_new_bill_from_the_inventory_and_materials_reports_opens_with_the_selected_material()
+        {
+            int cat = Stock.Category("ib");
+            MATERIAL m = Stock.Material("قلم الجرد", "ib-1", cat), unsold = Stock.Material("قلم لم يبع", "ib-2", cat);
+            SETTING_FORM buy = DAL_SETTING.Setting_Form_Get("buy"), sell = DAL_SETTING.Setting_Form_Get("sell");
+            DAL_BILL.BILL_ADD(Stock.Bill(buy, DAL_BILL.Bill_New_NO(buy.form_id), DateTime.Now, m.mat_id, 3, 2));
+            DAL_BILL.BILL_ADD(Stock.Bill(sell, DAL_BILL.Bill_New_NO(sell.form_id), DateTime.Now, m.mat_id, -1, 4));
+            DAL_BILL.BILL_ADD(Stock.Bill(buy, DAL_BILL.Bill_New_NO(buy.form_id), DateTime.Now, unsold.mat_id, 3, 2));
+            Stock.Lists();
+            // Selects the material's row, picks the sell item of the report's "new bill" menu and
+            // checks the bill's first line.
+            void NewSellBill(Form frm, int mat_id)
+            {
+                var dgv = Stock.Field<GridView>(frm, "dgv");
+                dgv.ClearSelection();
+                dgv.SelectRow(Enumerable.Range(0, dgv.RowCount).First(i => Convert.ToInt32(dgv.GetRowCellValue(i, "mat_id")) == mat_id));
+                Stock.Field<ToolStripMenuItem>(frm, "men_bill_new").DropDownItems.Cast<ToolStripItem>().First(i => (string)i.Tag == "sell").PerformClick();
+                var bill = Application.OpenForms.OfType<frm_Bill>().Last();
+                Assert.Equal(mat_id, Convert.ToInt32(Stock.Call(bill, "get_dgv_value", 0, "mat_id")));
+                bill.Dispose();
+            }
+            using (var frm = new frm_Material_Inventory(new Parm { show_cond = true, end_date = DateTime.Today }))
+            {
+                frm.Show();
+                Stock.Call(frm.OwnedForms.OfType<frm_Cond_Material_Inventory>().Single(), "btn_ok_Click", null, null);
+                NewSellBill(frm, m.mat_id);
+            }
+            // The same from the materials report, its rows being materials too.
+            using (var frm = new frm_Material_Report(new Parm { start_date = DateTime.Today, end_date = DateTime.Today, cur_id = 0, cur_price = 1 }))
+            {
+                frm.Show();
+                Stock.Call(frm, "Fill");
+                NewSellBill(frm, m.mat_id);
+                // A material of no sales gives a line of no quantity, which costs 0.
+                NewSellBill(frm, unsold.mat_id);
+            }
+        }
+
         /// <summary>
         /// The stock value of one material as the inventory report shows it: opened as its menu item opens
         /// it, priced the given way in its conditions dialog (0 average, 3 first-in first-out).
